@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using TDLocalhost.SDK;
+using System.Security.Principal;
+using System.Xml.Serialization;
+using ComponentiLibreria.Priritor.SqlServer;
+using System.Data.SqlClient;
+using IntegrazioneSdk.TDNetBridge;
+using Utility;
+using GestoreFramework;
+using GestoreArchSost;
+using GestoreFramework.WS;
+using PRIRITORGestoreXML;
+using Business;
+
+namespace IntegrazioneSdk
+{
+    public partial class ClsIntegrazioneSdk
+    {
+        #region Delegati
+        private delegate void MyTaskWorkerDelegate();
+        #endregion
+
+        #region Enumeratori
+        /// <summary>
+        /// Distinguishes incoming, outgoing and final XML; values are 0, 1 and 2 in declaration
+        /// order.
+        /// </summary>
+        private enum enumTipoXml : int
+        {
+            INGRESSO,
+            USCITA,
+            FINALE
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using Utility;
+using TDLocalhost.SDK.Information;
+using TDLocalhost.SDK.Search;
+using TDLocalhost.SDK.Storage;
+using TDLocalhost.SDK;
+using GestoreFramework;
+using PRIRITORGestoreXML;
+
+namespace IntegrazioneSdk
+{
+    #region Enumeratori
+
+    /// <summary>
+    /// Values are stored as ints, so existing numbers must not be renumbered.
+    /// </summary>
+    public enum enumPermessi : int
+    {
+        NESSUN_PERMESSO             = 0,
+        LETTURA                     = 1,
+        LETTURA_COPIA_FILE          = 2,
+        SCRITTURA_LETTURA           = 3,
+        LETTURA_DOC                 = 4
+    }
+
+    #endregion
+}

@@ -1,0 +1,28 @@
+using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.VisualBasic;
+using TeamSystem.Data;
+using TeamSystem.Data.Collections;
+
+namespace DB
+{
+	/// <summary>
+	/// Estensioni e commenti alla classe AS_ImprontaInf_DitteBFDitteImpronta
+	/// </summary>
+    public class AS_ImprontaInf_DitteBFDitteImpronta_Validation 
+    {
+		#region Constructors
+        /// <summary>
+        /// Holds no members; this class only reserves a place for manual extensions to
+        /// AS_ImprontaInf_DitteBFDitteImpronta.
+        /// </summary>
+        public AS_ImprontaInf_DitteBFDitteImpronta_Validation()
+        {
+        }
+        #endregion
+		#region Properties
+
+		#endregion
+
+    }
+}

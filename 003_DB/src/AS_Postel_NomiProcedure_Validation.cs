@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace DB
+{
+	/// <summary>
+	/// This class has no members.
+	/// </summary>
+	public class AS_Postel_NomiProcedure_Validation
+	{
+	}
+}

@@ -1,0 +1,26 @@
+using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.VisualBasic;
+using TeamSystem.Data;
+using TeamSystem.Data.Collections;
+
+namespace DB
+{
+	/// <summary>
+	/// Estensioni e commenti alla classe BUS_Ditte
+	/// </summary>
+    public class BUS_Ditte_Validation 
+    {
+		#region Constructors
+        /// <summary>
+        /// Holds no members; this class only reserves a place for manual extensions to BUS_Ditte.
+        /// </summary>
+        public BUS_Ditte_Validation()
+        {
+        }
+        #endregion
+		#region Properties
+		#endregion
+
+    }
+}

@@ -1,0 +1,20 @@
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
+
+using Utente;
+using TNE.FunctionsCustom;
+using tnsql;
+
+namespace DB
+{
+    /// <summary>
+    /// Empty class with only a parameterless constructor and no validation members.
+    /// </summary>
+    public class CampiTabella_Temp_Validation
+    {
+        public CampiTabella_Temp_Validation()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace DB
+{
+    /// <summary>
+    /// class di validazione per la Entity DIFF_Link_CampiOggetto_CampiCategoria
+    /// </summary>
+    public class DIFF_Link_CampiOggetto_CampiCategoria_Validation
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using System.Data.SqlClient;
+using System.Data.Common;
+using Microsoft.VisualBasic;
+using TeamSystem.Data;
+using TeamSystem.Data.Collections;
+
+namespace DB
+{
+	/// <summary>
+	/// Estensioni e commenti alla classe FE_CausalePagamento
+	/// </summary>
+    public class FE_CausalePagamento_Validation 
+    {
+		#region Constructors
+        /// <summary>
+        /// Holds no members; this class only reserves a place for manual extensions to
+        /// FE_CausalePagamento.
+        /// </summary>
+        public FE_CausalePagamento_Validation()
+        {
+        }
+        #endregion
+		#region Properties
+		#endregion
+
+    }
+}

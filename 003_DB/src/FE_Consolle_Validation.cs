@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace DB
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	public class FE_Consolle_Validation {
+
+	}
+}

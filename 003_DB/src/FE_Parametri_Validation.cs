@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace DB
+{ 
+    /// <summary>
+    /// Summary description for FE_Parametri_Validation
+    /// </summary>
+    public class FE_Parametri_Validation
+    {   
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+
+namespace DB
+{
+    [Serializable]
+    public class Gruppi_Anagrafe_Collection : List<Gruppi_Anagrafe>
+    {
+        /// <summary>
+        /// Total row count of a paged query; stays 0 for unpaged reads.
+        /// </summary>
+        private int _totaleRighePerPaginazione = 0;
+        public Gruppi_Anagrafe_Collection()
+        {
+        }
+        public int TotaleRighePerPaginazione
+        {
+            get {return _totaleRighePerPaginazione; }
+            set { _totaleRighePerPaginazione = value; }
+        }
+    }
+}

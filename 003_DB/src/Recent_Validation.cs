@@ -1,0 +1,13 @@
+using SOLSANIA.Validazione;
+
+
+namespace DB
+{
+    /// <summary>
+    /// Empty validation class for Recent; it has no members.
+    /// </summary>
+    public class Recent_Validation
+    {
+    }
+
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Collection di un oggetto di tipo Dictionary Guid/Decimal
+/// </summary>
+public class dicGuidDecimal : Dictionary<Guid, decimal>
+{
+}

@@ -1,0 +1,11 @@
+using System.Data.OleDb;
+
+namespace DB
+{
+    /// <summary>
+    /// Declares no members, so it performs no validation.
+    /// </summary>
+    public class tabcena_Validation
+    {
+    }
+}

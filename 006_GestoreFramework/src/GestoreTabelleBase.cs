@@ -1,0 +1,16 @@
+using Utility;
+using AccessoDB;
+using GestoreMessaggi;
+using GestoreFramework;
+
+namespace GestoreFramework
+{
+    /// <summary>
+    /// Has no members; it is only constructed.
+    /// </summary>
+    public class GestoreTabelleBase
+    {
+        public GestoreTabelleBase()
+        { }
+    }
+}

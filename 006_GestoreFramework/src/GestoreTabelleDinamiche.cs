@@ -1,0 +1,12 @@
+using System.Data.SqlClient; 
+
+namespace GestoreFramework
+{
+    public class GestoreTabelleDinamiche
+    {
+        public GestoreTabelleDinamiche()
+        {
+
+        }
+    }
+}

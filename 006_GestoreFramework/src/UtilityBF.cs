@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using System.Text;
+using DB;
+using System.Xml.Serialization;
+using System.Xml;
+using System.Data;
+using System.Globalization;
+
+namespace GestoreFramework
+{
+    public class UtilityBF
+    {
+        public enum TypeOperat
+        {
+            NotIsNull = 0,
+            IsNull = 1,
+            Equals = 2,
+            NotEquals = 3,
+            NotOperat = 4
+        };
+        public enum TypeSep
+        {
+            TSComma = 0,
+            TSAnd = 1
+        };
+
+        private const string notIsNull = "  Is Not null ";
+        private const string isNull = " Is null ";
+        private const string equals = " = ";
+        private const string notEquals = " <> ";
+        private const string sepComma = " , ";
+        private const string sepAnd = " And ";
+
+        /// <summary>
+        /// Ritorna una lista di campi divisa da , esempio C.NC,C.ACRELEASED
+        /// </summary>
+        /// <param name="typeOp">Quando si desidera impostare dei campi con not is null</param>
+        public static string get_ListFildsOggettiBus(ClsBusOggetti oOggettiBus, TypeSep typeSep, TypeOperat typeOp, DataRow dtr, String dbAlternativo, params string[] EscludiFileds)
+        {
+            System.Text.StringBuilder strB = new System.Text.StringBuilder();
+            bool bTrovato = false;
+            try
+            {
+
+                string[] eleSeparati = oOggettiBus.CampiSalvataggioDoc.Split(',');
+
+                for (int i = 0; i < eleSeparati.Length; i++)
+                {
+
+                    foreach (object esclusi in EscludiFileds)
+                    {
+                        if (esclusi.ToString().Equals(eleSeparati[i]))
+                        {
+                            bTrovato = true;
+                            break;
+                        }
+                    }
+                    //Salto 
+                    if (bTrovato == true)
+                    {
+                        bTrovato = false;
+                        continue;
+                    }
+
+                    if (strB.ToString().Length > 0)
+                    {
+                        if (typeSep == TypeSep.TSAnd)
+                        {
+                            strB.Append(sepAnd);
+                        }
+                        else
+                        {
+                            strB.Append(sepComma);
+                        }
+                    }
+                    switch (typeOp)
+                    {
+                        case TypeOperat.NotIsNull:
+                            strB.Append(eleSeparati[i] + " " + notIsNull);
+                            break;
+                        case TypeOperat.IsNull:
+                            strB.Append(eleSeparati[i] + " " + isNull);
+                            break;
+                        case TypeOperat.Equals:
+                            strB.Append(eleSeparati[i] + equals + formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString()));
+                            break;
+                        case TypeOperat.NotEquals:
+                            strB.Append(eleSeparati[i] + notEquals + formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString()));
+                            break;
+                        case TypeOperat.NotOperat:
+                            strB.Append(eleSeparati[i]);
+                            break;
+                        default:
+                            break;
+                    }
+                }
+                return strB.ToString();
+            }
+            catch (Exception ex)
+            {
+
+                throw new Exception(ex.StackTrace.ToString());
+            }
+
+
+
+        }
+
+        private static string formatValue(string NameTable, string nameField, string DBAlternativo, string value)
+        {
+            string tipoProp = DB.DB_InfoBus.ChekCampo(NameTable, nameField, DBAlternativo);
+            string valToreturn = "";
+            switch (tipoProp.ToLower())
+            {
+                case "bigint":
+                case "numeric":
+                case "bit":
+                case "smallint":
+                case "decimal":
+                case "smallmoney":
+                case "int":
+                case "tinyint":
+                case "money":
+                    decimal numero;
+                    if (value.Length == 0 || decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out numero))
+                        valToreturn = value.ToString();
+                    else
+                        valToreturn = "'" + value.Replace("'", "''") + "'";
+                    break;
+                case "varchar":
+                case "nvarchar":
+                case "char":
+                case "text":
+                    valToreturn = "'" + value.Replace("'", "''") + "'";
+                    break;
+                case "date":
+                case "smalldatetime":
+                case "datetime":
+                    valToreturn = "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd") + "'";
+                    break;
+            }
+            return valToreturn;
+        }
+    }
+}
