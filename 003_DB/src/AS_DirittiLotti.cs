@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Data;
-using Utility;
 using System;
-using BNHHNTSP;
 
 namespace DB
 {
@@ -98,21 +95,21 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dataTable= BNHHNTSP.TnetSql.ExecuteReader("SELECT * FROM AS_DirittiLotti");
+			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti");
 			return dataTable;
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dataTable= BNHHNTSP.TnetSql.ExecuteReader("SELECT * FROM AS_DirittiLotti ORDER BY "+ColsOrder + " ");
+			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti ORDER BY "+ColsOrder + " ");
 			return dataTable;
 		}
 
 		public static AS_DirittiLotti_Collection GetByDataReader(SqlCommand cmd)
 		{
 			AS_DirittiLotti_Collection coll = new AS_DirittiLotti_Collection();
-			SqlConnection conn = new SqlConnection( BNHHNTSP.TnetSql.ConnectionString);
+			SqlConnection conn = new SqlConnection( BranotorSql.ConnectionString);
 			SqlDataReader rd = null;	
 			cmd.Connection = conn;
 			conn.Open();
@@ -311,7 +308,7 @@ namespace DB
             cmd.Parameters.Add(new SqlParameter("@CodiceLotto", SqlDbType.VarChar) { Value = (object)codLotto ?? DBNull.Value });
             cmd.CommandText = "SELECT GestioneLotto FROM AS_DirittiLotti WHERE CodGruppo IN (" + String.Join(", ", nomiParametri) + ")  AND CodiceLotto=@CodiceLotto";
             DataTable dataTable = new DataTable();
-            using (SqlConnection conn = new SqlConnection(BNHHNTSP.TnetSql.ConnectionString))
+            using (SqlConnection conn = new SqlConnection(BranotorSql.ConnectionString))
             {
                 cmd.Connection = conn;
                 using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))

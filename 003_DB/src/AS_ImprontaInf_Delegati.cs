@@ -522,7 +522,7 @@ namespace DB
 		{
 			AS_ImprontaInf_Delegati_Query q=new AS_ImprontaInf_Delegati_Query();
 
-			q.AddWhereUguale(AS_ImprontaInf_Delegati_Query.Columns.Id, par_Id);
+			q.AddWhereUguale(AS_ImprontaInf_Delegati.Columns.Id, par_Id);
 
 			AS_ImprontaInf_Delegati_Collection coll=q.GetCollection();
 

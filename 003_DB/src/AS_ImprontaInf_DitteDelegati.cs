@@ -1,9 +1,7 @@
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Data;
-using Utility;
 using System;
-using BNHHNTSP;
 
 namespace DB
 {
@@ -99,21 +97,21 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dataTable= BNHHNTSP.TnetSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati");
+			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati");
 			return dataTable;
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dataTable= BNHHNTSP.TnetSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati ORDER BY "+ColsOrder + " ");
+			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati ORDER BY "+ColsOrder + " ");
 			return dataTable;
 		}
 
 		public static AS_ImprontaInf_DitteDelegati_Collection GetByDataReader(SqlCommand cmd)
 		{
 			AS_ImprontaInf_DitteDelegati_Collection coll = new AS_ImprontaInf_DitteDelegati_Collection();
-			SqlConnection conn = new SqlConnection( BNHHNTSP.TnetSql.ConnectionString);
+			SqlConnection conn = new SqlConnection( BranotorSql.ConnectionString);
 			SqlDataReader rd = null;	
 			cmd.Connection = conn;
 			conn.Open();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 namespace DB
 {
 	public class AS_Lotti_Corpo_Validation

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
-using Utility;
-using BusinessLogic;
-using DataLayer;
 
 namespace DB
 {

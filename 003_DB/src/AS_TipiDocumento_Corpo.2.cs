@@ -1,9 +1,5 @@
-using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Data;
-using Utility;
 using System;
-using BNHHNTSP;
 
 namespace DB
 {

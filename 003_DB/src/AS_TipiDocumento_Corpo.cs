@@ -870,7 +870,7 @@ this._DataFineValiditaDocumenti = "N";
             par_codTipoDocumento.SqlDbType = SqlDbType.Int;
             cmd.Parameters.Add(par_codTipoDocumento);
 
-            System.Data.DataTable dt = DB.BranotorSql.ExecuteReader(cmd);
+            System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
             // The key is CodCampoCategoria cast to int and the value is Descrizione cast to
             // string. A NULL Descrizione is DBNull and fails the cast with InvalidCastException.
@@ -911,7 +911,7 @@ this._DataFineValiditaDocumenti = "N";
             par_codTipoDocumento.SqlDbType = SqlDbType.Int;
             cmd.Parameters.Add(par_codTipoDocumento);
 
-            System.Data.DataTable dt = DB.BranotorSql.ExecuteReader(cmd);
+            System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
             // A NULL AttributoDocEasy (nullable in this entity) fails the string cast. The
             // dictionary rows are fetched in CodCampo order.

@@ -1,7 +1,5 @@
 namespace DB
 {
-    using System.Data.SqlTypes;
-    using System.Data.SqlClient;
 
     /// <summary>
     /// Holds no members; it defines no validation rules.

@@ -1,11 +1,8 @@
 namespace DB
 {
     using System;
-    using System.Data.SqlTypes;
     using System.Data;
     using System.Data.SqlClient;
-    using Utility;
-    using TNExtension;
     using System.Collections.Generic;
 
     [Serializable()]

@@ -1,11 +1,7 @@
 namespace DB
 {
     using System;
-    using System.Data.SqlTypes;
     using System.Data;
-    using System.Data.SqlClient;
-    using Utility;
-    using TNExtension;
 
     /// <summary>
     /// Reads every structure field of a category, joined with its table, its key flag and any

@@ -458,7 +458,7 @@ namespace DB
 	/// Links an internal user (UtenteBed) to a management-system user (UtenteBusiness). The pair of
 	/// the two values is the key used by GetByPk, update and delete.
 	/// </summary>
-	public class BUS_Utenti : BNHHNTSP.EntityGeneric
+	public class BUS_Utenti : EntityGeneric
 	{
 		private string _UtenteBed;
 		public string UtenteBed
@@ -548,12 +548,12 @@ namespace DB
 		/// </summary>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = BNHHNTSP.TnetSql.ExecuteReader ("SELECT * FROM BUS_Utenti");
+			System.Data.DataTable dt = BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti");
 			return dt;
 		}
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = BNHHNTSP.TnetSql.ExecuteReader ("SELECT * FROM BUS_Utenti ORDER BY " + CheckColsOrder(ColsOrder) + " ");
+			System.Data.DataTable dt = BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti ORDER BY " + CheckColsOrder(ColsOrder) + " ");
 			return dt;
 		}
 		/// <summary>
@@ -565,7 +565,7 @@ namespace DB
 		public static	BUS_Utenti_Collection GetByDataReader(System.Data.SqlClient.SqlCommand cmd)
 		{
 			BUS_Utenti_Collection resCollection = new BUS_Utenti_Collection();
-			System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(BNHHNTSP.TnetSql.ConnectionString);
+			System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(BranotorSql.ConnectionString);
 			System.Data.SqlClient.SqlDataReader rd = null;
 			// The connection is opened before the try block, so a failure to open propagates as
 			// the raw exception rather than the wrapped one below.
@@ -651,7 +651,7 @@ namespace DB
 		}
 		public int Insert()
 		{
-			return BNHHNTSP.TnetSql.ExecuteNonQuery (GetInsertCommand());
+			return BranotorSql.ExecuteNonQuery (GetInsertCommand());
 		}
 		/// <summary>
 		/// Validates first and binds both key parameters to the current property values, so
@@ -667,7 +667,7 @@ namespace DB
 		}
 		public int Update()
 		{
-			return BNHHNTSP.TnetSql.ExecuteNonQuery (GetUpdateCommand());
+			return BranotorSql.ExecuteNonQuery (GetUpdateCommand());
 		}
 		/// <summary>
 		/// Builds the same two parameters as AddParameters, inline. The row is matched on both
@@ -703,7 +703,7 @@ namespace DB
 		}
 		public int Delete()
 		{
-			return BNHHNTSP.TnetSql.ExecuteNonQuery (GetDeleteCommand());
+			return BranotorSql.ExecuteNonQuery (GetDeleteCommand());
 		}
 		/// <summary>
 		/// Chooses insert or update from IsNew alone. Insert does not reset IsNew afterwards, so a

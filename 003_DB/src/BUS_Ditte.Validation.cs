@@ -1,8 +1,3 @@
-using System.Data.SqlClient;
-using System.Data.Common;
-using Microsoft.VisualBasic;
-using TeamSystem.Data;
-using TeamSystem.Data.Collections;
 
 namespace DB
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using Utility;
-using TNT.BNHHNTSP.NET.DAL;
-using System.Xml.Serialization;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using TNT.BNHHNTSP.NET.DAL;
-using System.Xml.Serialization;
 
 
 

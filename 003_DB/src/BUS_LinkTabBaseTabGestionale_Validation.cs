@@ -1,5 +1,3 @@
-using System.Data.SqlClient;
-using System.Data.SqlTypes;
 
 namespace DB {
 #region Validation

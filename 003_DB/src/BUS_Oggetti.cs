@@ -140,12 +140,12 @@ namespace DB
             var dr = BranotorSql.ExecuteReader(comm,idDb);
             if (dr == null)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0046, obj.FunzioneNomeFascicolo.Trim(),idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneNonTrovata, obj.FunzioneNomeFascicolo.Trim(),idDb);
                 return false;
             }
             if (dr.Rows.Count == 0 )
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0046, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneNonTrovata, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             // If more than one function with this name exists in different schemas, the first row
@@ -156,18 +156,18 @@ namespace DB
             dr = BranotorSql.ExecuteReader(comm, idDb);
             if (dr == null)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0047, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneSenzaParametroOut, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             if (dr.Rows.Count == 0)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0047, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneSenzaParametroOut, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             // Only one OUT row is allowed; more than one is reported with a distinct error code.
             if (dr.Rows.Count > 1)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0048, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneConTroppiParametroOut, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             //verifico il numero di parametri
@@ -175,12 +175,12 @@ namespace DB
             var drParameters = BranotorSql.ExecuteReader(comm, idDb);
             if (drParameters == null)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0049, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneSenzaParametroIN, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             if (drParameters.Rows.Count == 0)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0049, obj.FunzioneNomeFascicolo.Trim(), idDb);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_FunzioneSenzaParametroIN, obj.FunzioneNomeFascicolo.Trim(), idDb);
                 return false;
             }
             // The count of input parameters must equal the number of supplied fields exactly, so
@@ -189,7 +189,7 @@ namespace DB
             if (drParameters.Rows.Count!= ElencoCampi.Count)
             {
                 var listaparametri = drParameters.AsEnumerable().Select(r => r.Field<string>("parameter_name")).ToList();
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0050, obj.FunzioneNomeFascicolo.Trim(), codOggettoGestionale, idDb, codOggettoGestionale, obj.CampiSalvataggioDoc, obj.FunzioneNomeFascicolo.Trim(), string.Join(", ", listaparametri.ToArray()));
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_ParametriNonConcordi, obj.FunzioneNomeFascicolo.Trim(), codOggettoGestionale, idDb, codOggettoGestionale, obj.CampiSalvataggioDoc, obj.FunzioneNomeFascicolo.Trim(), string.Join(", ", listaparametri.ToArray()));
                 return false;
             }
             //creo il comando
@@ -226,7 +226,7 @@ namespace DB
                 // a key must pass this test before the looser match runs.
                 if (!ElencoCampi.Keys.Contains(nomeparametro))
                 {
-                    Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0051, nomeparametro, obj.FunzioneNomeFascicolo.Trim(), string.Join(", ", ElencoCampi.Keys.ToArray()));
+                    Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_ParametriNonTrovati, nomeparametro, obj.FunzioneNomeFascicolo.Trim(), string.Join(", ", ElencoCampi.Keys.ToArray()));
                     return false;
                 }
                 // FirstOrDefault on a KeyValuePair never returns null; if nothing matched, Value
@@ -255,12 +255,12 @@ namespace DB
                     NomeFascicolo = risultato.ToString();
                     return true;
                 }
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0052);
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_NessunValore);
                 return false;
             }
             catch(Exception ex)
             {
-                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERR_PRE_0052, obj.FunzioneNomeFascicolo.Trim(),ex.ToString());
+                Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_ErroreGenerico, obj.FunzioneNomeFascicolo.Trim(),ex.ToString());
                 return false;
             }
         }
@@ -571,7 +571,7 @@ namespace DB
 		public static DataTable GetAllDatatable()
 		{
             DataTable table =
-                DB.BranotorSql.ExecuteReader("SELECT * FROM BUS_Oggetti");
+                BranotorSql.ExecuteReader("SELECT * FROM BUS_Oggetti");
 			return table;
 		}
         /// <summary>
@@ -580,7 +580,7 @@ namespace DB
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             DataTable table =
-                DB.BranotorSql.ExecuteReader("SELECT * FROM BUS_Oggetti ORDER BY " + GetOrderBy(ColsOrder) + " ");
+                BranotorSql.ExecuteReader("SELECT * FROM BUS_Oggetti ORDER BY " + GetOrderBy(ColsOrder) + " ");
             return table;
         }
 
@@ -631,7 +631,7 @@ namespace DB
 		/// </summary>
 		public static BUS_Oggetti_Collection GetByDataReader(SqlCommand cmd)
 		{
-			var myConnection = new SqlConnection(DB.BranotorSql.ConnectionString);
+			var myConnection = new SqlConnection(BranotorSql.ConnectionString);
 
 			SqlDataReader rd = null;
 			cmd.Connection = myConnection;

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.Common;
 using System.Text.RegularExpressions;
-using AccessoDB;
 
 namespace DB
 {

@@ -1,6 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
-using AccessoDB;
 
 namespace DB
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 namespace DB
 {
 	public class Barcode_MappaturaTesta_Validation

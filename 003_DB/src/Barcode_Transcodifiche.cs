@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 
 
 namespace DB

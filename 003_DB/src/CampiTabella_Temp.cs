@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using System.Data;
 using System.Data.SqlClient;
 namespace DB
 {

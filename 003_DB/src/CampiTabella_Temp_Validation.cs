@@ -1,9 +1,4 @@
-using System.Data.SqlClient;
-using System.Data.SqlTypes;
 
-using Utente;
-using TNE.FunctionsCustom;
-using tnsql;
 
 namespace DB
 {

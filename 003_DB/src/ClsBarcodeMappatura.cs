@@ -1,6 +1,3 @@
-using System.Data.SqlClient;
-using System.Data.OleDb;
-using System.Data.Common;
 
 namespace DB
 {

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using TLCBase;
 using Utility;
 using System.Data;
-using SOLSANIA.Validazione;
-using SOLSANIA_Helper;
-using SOLSANIA.BusinessObjects;
 using System.Data.SqlClient;
-using SOLSANIA.Entity;
 
 
 namespace DB
@@ -80,23 +75,23 @@ namespace DB
                 strRiga = "SERVER:" + NomeServer;
                 // strRigaCript is reused for each line; every Crypta call overwrites it through
                 // the ref parameter before it is written.
-                ClsCrypt.Crypta(strRiga, ref strRigaCript, false);
+                ClsCrypt.Crypta(strRiga, out strRigaCript, false);
                 sW.WriteLine(strRigaCript);
 
                 strRiga = "DATABASE:" + NomeDb;
-                ClsCrypt.Crypta(strRiga, ref strRigaCript, false);
+                ClsCrypt.Crypta(strRiga, out strRigaCript, false);
                 sW.WriteLine(strRigaCript);
 
                 strRiga = "UTENTE:" + UtenteDb;
-                ClsCrypt.Crypta(strRiga, ref strRigaCript, false);
+                ClsCrypt.Crypta(strRiga, out strRigaCript, false);
                 sW.WriteLine(strRigaCript);
 
                 strRiga = "PASSWORD:" + passwordDb;
-                ClsCrypt.Crypta(strRiga, ref strRigaCript, false);
+                ClsCrypt.Crypta(strRiga, out strRigaCript, false);
                 sW.WriteLine(strRigaCript);
 
                 strRiga = "TIPODB:" + tipoDB;
-                ClsCrypt.Crypta(strRiga, ref strRigaCript, false);
+                ClsCrypt.Crypta(strRiga, out strRigaCript, false);
                 sW.WriteLine(strRigaCript);
             }
 
@@ -670,7 +665,7 @@ namespace DB
                 {
                     string DatoDecriptato = string.Empty;
                     riga = riga.Trim();
-                    ClsCrypt.Decrypt(riga, ref DatoDecriptato, true);
+                    ClsCrypt.Decrypt(riga, out DatoDecriptato, true);
 
                     // Only the first colon separates key and value, so a password containing
                     // colons is kept whole. A line with no colon, or one starting with a colon,

@@ -890,7 +890,7 @@ namespace DB
                         // A table name cannot be a parameter, so it is built from the prefix and
                         // the table description inside brackets. Only the company code is passed
                         // as a parameter.
-                        cmd2.CommandText = " DELETE [" + ClsStrutture.Prefisso.TAB_ + tmp.Descrizione + "] Where CodiceDitta= @Codice";
+                        cmd2.CommandText = " DELETE [" + ClsStrutture.Prefisso.T_ + tmp.Descrizione + "] Where CodiceDitta= @Codice";
                         cmds.AddCommand(cmd2);
                     }
                 }

@@ -119,7 +119,7 @@ namespace DB
             set { _aggiornamentoListaCampiDaMappatua = value; }
         }
 
-        private enumTipoProvenienza _provenienza = enumTipoProvenienza.normale;
+        private enumTipoProvenienza _provenienza = enumTipoProvenienza.Manuale;
         public enumTipoProvenienza Provenienza
         {
             get { return _provenienza; }
@@ -131,7 +131,7 @@ namespace DB
 
         public DB_InfoBus()
         {
-            _provenienza = enumTipoProvenienza.normale;
+            _provenienza = enumTipoProvenienza.Manuale;
             _registro = "*";
             _serie = "*";
         }
@@ -218,7 +218,7 @@ namespace DB
 
             info.DaArchiviazioneConBarcode = "N";
 
-            info.Provenienza = enumTipoProvenienza.normale;
+            info.Provenienza = enumTipoProvenienza.Manuale;
 
             return info;
         }
@@ -255,11 +255,11 @@ namespace DB
                 info.DaArchiviazioneConBarcode = Convert.ToString(rd["DaArchiviazioneConBarcode"]);
 
             if (info.DaArchiviazioneAutomatica == "S")
-                info.Provenienza = enumTipoProvenienza.automatica;
+                info.Provenienza = enumTipoProvenienza.ArchiviazioneAutomatica;
             else if (info.DaArchiviazioneConBarcode == "S")
-                info.Provenienza = enumTipoProvenienza.barcode;
+                info.Provenienza = enumTipoProvenienza.ArchivioBarcode;
             else if (info.DaAssociazioneDifferita == "S")
-                info.Provenienza = enumTipoProvenienza.associazioneDifferita;
+                info.Provenienza = enumTipoProvenienza.AssociazioneDifferita;
 
             return info;
         }

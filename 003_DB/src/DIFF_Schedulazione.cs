@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.Common; //synccenter
-using System.Globalization;
 using System.Text.RegularExpressions;
-using AccessoDB;
 
 namespace DB
 {

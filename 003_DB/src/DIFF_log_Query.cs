@@ -1,9 +1,6 @@
 // Questo file &#232; stato generato automaticamente.
 // Il suo contenuto potrebbe essere sovrascritto: possono esserci modifiche apportate in altro file
 using System;
-using System.Data.SqlClient;
-using System.Data;
-using Business;
 namespace DB
 {
 #region  Query

@@ -1,7 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using System.Data;
-using System.Collections.Generic;
 
 namespace DB
 {

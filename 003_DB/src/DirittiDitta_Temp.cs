@@ -1,15 +1,8 @@
 using System;
 using System.Data;
-using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-using AccessoDB.Entity;
-using AccessoDB.EntityQueries;
-using Utente;
-using TNE.FunctionsCustom;
-using tnsql;
 
 namespace DB
 {

@@ -231,13 +231,13 @@ namespace DB
             {
                 //Se l'utente è amministratore di back office mi fermo qui
                 if (isUtenteAmministratore)
-                    return ClsStrutture.enumPermessi.getScrittura;
+                    return ClsStrutture.enumPermessi.SCRITTURA_LETTURA;
 
                 //Ottengo i gruppi di utenti di appartenenza
                 if (!Gruppi_AssociazioneUtenti.GetGruppiAppartenenzaUtente(login, out _strCodGruppo))
                 {
                     //L'utente non appartiene ad alcun gruppo, è un errore!
-                    return ClsStrutture.enumPermessi.getNessuno;
+                    return ClsStrutture.enumPermessi.NESSUN_PERMESSO;
                 }
 
                 //Con i gruppi di appartenenza estraggo i permessi intorno al documento
@@ -248,20 +248,20 @@ namespace DB
                 {
                     if (_dtb.Rows[0]["Scrittura"].ToString().Equals("S"))
                     {
-                        return ClsStrutture.enumPermessi.getScrittura;
+                        return ClsStrutture.enumPermessi.SCRITTURA_LETTURA;
                     }
                     else
-                        return ClsStrutture.enumPermessi.getLettura;
+                        return ClsStrutture.enumPermessi.LETTURA;
                 }
                 else
-                    return ClsStrutture.enumPermessi.getNessuno;
+                    return ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
             catch
             {
                 // Any exception, including a null table or a failed group lookup, ends as
                 // getNessuno, so a failure denies access.
                 errore = "Si è verificata la seguente eccezione nella routine di ottenimento tipo permesso utente verso ditta:";
-                return ClsStrutture.enumPermessi.getNessuno;
+                return ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
         }
         #endregion

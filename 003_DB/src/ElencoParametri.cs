@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
-using Utility;
 
 namespace DB
 {

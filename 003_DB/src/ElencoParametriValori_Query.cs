@@ -1,5 +1,3 @@
-using System.Data.SqlClient;
-using System.Data;
 namespace DB
 {
 	public class  ElencoParametriValori_Query : EntityQuery

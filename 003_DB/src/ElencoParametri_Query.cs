@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using Utility;
 
 namespace DB
 {

@@ -139,7 +139,7 @@ namespace DB
             TestataProspettiva recordProspettiva = TestataProspettiva.GetByPk(idCategoria);
             if (recordProspettiva == null) return -1;
 
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string filtri = string.Empty;
 
 
@@ -155,7 +155,7 @@ namespace DB
 
             if (!bVisibile)
             {
-                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.Nessuno);
+                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.NESSUN_PERMESSO);
             }
 
             //VERIFICA TIPO DI FILTRO ATTIVO
@@ -200,7 +200,7 @@ namespace DB
             }
             else campiselect += " * ";
 
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string filtri = string.Empty;
 
 
@@ -216,7 +216,7 @@ namespace DB
 
             if (!bVisibile)
             {
-                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.Nessuno);
+                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.NESSUN_PERMESSO);
             }
 
             //VERIFICA TIPO DI FILTRO ATTIVO
@@ -250,15 +250,15 @@ namespace DB
             StrutturaProspettive_Collection coll = StrutturaProspettive.GetByCodice(idCategoria);
 
 
-            ClsStrutture.enumPermessi permesso = ClsStrutture.enumPermessi.Nessuno;
+            ClsStrutture.enumPermessi permesso = ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             string sql = string.Empty;
 
             string sql1 = "SELECT IdCampo " +
-                         "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "] " +
+                         "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "] " +
                          "WHERE idCampo=" + idDocumento;
 
             //condizione di visibilita per sola scrittura
-            string SQLWhereScrittura = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.Scrittura);
+            string SQLWhereScrittura = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.SCRITTURA_LETTURA);
             if (!string.IsNullOrEmpty(SQLWhereScrittura))
             {
                 sql = sql1 + "  AND  " + SQLWhereScrittura;
@@ -266,12 +266,12 @@ namespace DB
 
                 if (dtScrittura != null)
                     if (dtScrittura.Rows.Count > 0)
-                        return ClsStrutture.enumPermessi.Scrittura;
+                        return ClsStrutture.enumPermessi.SCRITTURA_LETTURA;
 
             }
 
             //condizione di visibilita per sola copiafile e stampa
-            string SQLWhereStampa = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.CopiaFile);
+            string SQLWhereStampa = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.LETTURA_COPIA_FILE);
             if (!string.IsNullOrEmpty(SQLWhereStampa))
             {
                 sql = sql1 + "  AND  " + SQLWhereStampa;
@@ -281,12 +281,12 @@ namespace DB
 
                 if (dtPermesso != null)
                     if (dtPermesso.Rows.Count > 0)
-                        return ClsStrutture.enumPermessi.CopiaFile;
+                        return ClsStrutture.enumPermessi.LETTURA_COPIA_FILE;
 
             }
 
             //condizione di visibilita per sola lettura
-            string SQLWhereLettura = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.Lettura);
+            string SQLWhereLettura = EstraiWhereVisibilitaEstesa(login, idCategoria, true, ClsStrutture.enumPermessi.LETTURA);
             if (!string.IsNullOrEmpty(SQLWhereLettura))
             {
                 sql = sql1 + "  AND  " + SQLWhereLettura;
@@ -294,7 +294,7 @@ namespace DB
 
                 if (dtPermessoLet != null)
                     if (dtPermessoLet.Rows.Count > 0)
-                        return ClsStrutture.enumPermessi.Lettura;
+                        return ClsStrutture.enumPermessi.LETTURA;
             }
 
             return permesso;
@@ -310,7 +310,7 @@ namespace DB
             string sql = string.Empty;
 
             string campiselect = "SELECT IdCampo";
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string filtri = string.Empty;
 
 
@@ -331,7 +331,7 @@ namespace DB
 
                 if (!bVisibile)
                 {
-                    SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.Nessuno);
+                    SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.NESSUN_PERMESSO);
                 }
 
 
@@ -377,7 +377,7 @@ namespace DB
                     filtri = CostruisciFiltri(lstFiltriDittaRev, " AND ");
 
 
-                string sqlMltf = GetsqlInnerTabMultifile(ClsStrutture.Prefisso.Tabella.ToString(), recordProspettiva.Descrizione, lstFiltri);
+                string sqlMltf = GetsqlInnerTabMultifile(ClsStrutture.Prefisso.P_.ToString(), recordProspettiva.Descrizione, lstFiltri);
                 sql = campiselect + from + sqlMltf + filtri;
 
                 //VERIFICA TIPO DI FILTRO ATTIVO
@@ -451,15 +451,15 @@ namespace DB
                 }
                 else
                 {
-                    if (sPermesso == ClsStrutture.enumPermessi.Lettura)
+                    if (sPermesso == ClsStrutture.enumPermessi.LETTURA)
                     {
                         sql += " and  ([LETTURA]='S') ";
                     }
-                    if (sPermesso == ClsStrutture.enumPermessi.Scrittura)
+                    if (sPermesso == ClsStrutture.enumPermessi.SCRITTURA_LETTURA)
                     {
                         sql += " and  ([SCRITTURA]='S') ";
                     }
-                    if (sPermesso == ClsStrutture.enumPermessi.CopiaFile)
+                    if (sPermesso == ClsStrutture.enumPermessi.LETTURA_COPIA_FILE)
                     {
                         sql += " and  ([COPIAFILE]='S') ";
                     }
@@ -611,15 +611,15 @@ namespace DB
                 }
                 else
                 {
-                    if (sPermesso == ClsStrutture.enumPermessi.Lettura)
+                    if (sPermesso == ClsStrutture.enumPermessi.LETTURA)
                     {
                         sql += " and  ([LETTURA]='S') ";
                     }
-                    if (sPermesso == ClsStrutture.enumPermessi.Scrittura)
+                    if (sPermesso == ClsStrutture.enumPermessi.SCRITTURA_LETTURA)
                     {
                         sql += " and  ([SCRITTURA]='S') ";
                     }
-                    if (sPermesso == ClsStrutture.enumPermessi.CopiaFile)
+                    if (sPermesso == ClsStrutture.enumPermessi.LETTURA_COPIA_FILE)
                     {
                         sql += " and  ([COPIAFILE]='S') ";
                     }
@@ -766,7 +766,7 @@ namespace DB
             string sql = string.Empty;
 
             string campiselect = "SELECT IdCampo";
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
 
             string[] arIdDocNotSort = lstIdDocNotSort.Select(i => i.ToString()).ToArray();
             string strIdDocNotSort = string.Join(",", arIdDocNotSort);
@@ -820,7 +820,7 @@ namespace DB
 
                     if (errore.Equals(string.Empty))
                     {
-                        GetValori(iTop, ClsStrutture.Prefisso.Tabella.ToString(), entityTestata.Descrizione, lstFiltro, filtroAndOr, lstEntity, campiOrdinamento, campiVisibili, bVisibilitaEstesa, login, idCategoria, out table);
+                        GetValori(iTop, ClsStrutture.Prefisso.P_.ToString(), entityTestata.Descrizione, lstFiltro, filtroAndOr, lstEntity, campiOrdinamento, campiVisibili, bVisibilitaEstesa, login, idCategoria, out table);
                     }
                     else
                     {
@@ -859,7 +859,7 @@ namespace DB
 
                     if (errore.Equals(string.Empty))
                     {
-                        GetValori(ClsStrutture.Prefisso.Tabella.ToString(), entityTestata.Descrizione, icodLotto, icodiceCategoria, out table);
+                        GetValori(ClsStrutture.Prefisso.P_.ToString(), entityTestata.Descrizione, icodLotto, icodiceCategoria, out table);
                     }
                     else
                     {
@@ -937,7 +937,7 @@ namespace DB
                    
                     if (errore.Equals(string.Empty))
                     {
-                        GetValori(iTop, ClsStrutture.Prefisso.Tabella.ToString(), entityTestata.Descrizione, lstFiltro, filtroAndOr, lstEntity, campiOrd, campiVisibili, bVisibilitaEstesa, login, idCategoria, out table);
+                        GetValori(iTop, ClsStrutture.Prefisso.P_.ToString(), entityTestata.Descrizione, lstFiltro, filtroAndOr, lstEntity, campiOrd, campiVisibili, bVisibilitaEstesa, login, idCategoria, out table);
                     }
                     else
                     {
@@ -986,7 +986,7 @@ namespace DB
                         //INIZIALIZZAZIONE DEI DATI PER FORMARE LO SCRIPT DI CREAZIONE TABELLA
                         recordTest = recordTestataProspettiva;
 
-                        string strScript = " CREATE TABLE [" + ClsStrutture.Prefisso.Tabella + recordTestataProspettiva.Descrizione + " ](";
+                        string strScript = " CREATE TABLE [" + ClsStrutture.Prefisso.P_ + recordTestataProspettiva.Descrizione + " ](";
                         string strCorpoScript = string.Empty;
                         string strChiavePrimaria = string.Empty;
                         string strDefault = string.Empty;
@@ -1029,7 +1029,7 @@ namespace DB
                                     if (recordDescCategoria.ValDefault != null)
                                     {
                                         Tipo tipoOp = Tipo.GetTipoGenericByLettera(recordDescCategoria.Tipo);
-                                        strDefault = (string.Concat(new string[] { " ALTER TABLE [", ClsStrutture.Prefisso.Tabella.ToString(), recordTestataProspettiva.Descrizione, "] ADD DEFAULT ( ", tipoOp.GetFormatoParametroByOperatore(recordDescCategoria.ValDefault), ") FOR [", recordDescCategoria.Nome, "]" }));
+                                        strDefault = (string.Concat(new string[] { " ALTER TABLE [", ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] ADD DEFAULT ( ", tipoOp.GetFormatoParametroByOperatore(recordDescCategoria.ValDefault), ") FOR [", recordDescCategoria.Nome, "]" }));
                                     }
                                 }
 
@@ -1037,7 +1037,7 @@ namespace DB
                                 {
                                     strClustered = strClustered.TrimEnd(',');
                                     strChiavePrimaria = (string.Concat(new string[]
-                                   { "CONSTRAINT [dbo].[",  ClsStrutture.Prefisso.Tabella.ToString(),recordTestataProspettiva.Descrizione, "]ASC, CONSTRAINT [PK_",  ClsStrutture.Prefisso.Tabella.ToString(), recordTestataProspettiva.Descrizione, "] PRIMARY KEY CLUSTERED (", Environment.NewLine, strClustered, ") ON [PRIMARY]) ON [PRIMARY]" }));
+                                   { "CONSTRAINT [dbo].[",  ClsStrutture.Prefisso.P_.ToString(),recordTestataProspettiva.Descrizione, "]ASC, CONSTRAINT [PK_",  ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] PRIMARY KEY CLUSTERED (", Environment.NewLine, strClustered, ") ON [PRIMARY]) ON [PRIMARY]" }));
                                 }
                                 else
                                 {
@@ -1184,6 +1184,205 @@ namespace DB
             return ret;
         }
 
+        /// <summary>
+        /// Salva una categoria (operazione Insert o Update) in un'unica transazione: testata, struttura dei campi
+        /// e tabella dinamica P_, diritti di gruppi e ditte, regole del nome file, visibilità utenti,
+        /// mappature barcode e, se presenti, associazione al tipo documento e relativi campi.
+        /// </summary>
+        public static bool EseguiSalvataggioCategoria(ClsStrutture.enumOperazione operazione,
+                                                      TestataProspettiva recordTestataProspettiva,
+                                                      List<StrutturaProspettive> lstStrutturaProspettiva,
+                                                      List<DirittiGruppi> lstDirittiGruppi,
+                                                      List<DirittiDitta> lstDirittiDitta,
+                                                      List<RegolaNomeFile> lstRegolaNomeFile,
+                                                      List<UtenteVisibilita> lstUtenteVisibilita,
+                                                      AS_Categorie associazioneCategoria,
+                                                      List<AS_CampiCategorie> lstAssociazioneCampiCategoria,
+                                                      List<ClsBarcodeMappatura> lstBarcodeMappatura,
+                                                      ref string errore)
+        {
+            errore = string.Empty;
+            try
+            {
+                if (recordTestataProspettiva == null || recordTestataProspettiva.Codice == null)
+                {
+                    errore = "Errore Categoria: Codice TestataProspettiva nullo.";
+                    return false;
+                }
+
+                int codice = recordTestataProspettiva.Codice.Value;
+                string nomeTabella = ClsStrutture.Prefisso.P_ + recordTestataProspettiva.Descrizione;
+                BranotorSqlCommandCollection cmdCollection = new BranotorSqlCommandCollection();
+                List<StrutturaProspettive> lstOld = new List<StrutturaProspettive>(StrutturaProspettive.GetByCodice(codice) ?? new StrutturaProspettive_Collection());
+
+                //I CAMPI NUOVI PRENDONO UN NUMERO CAMPO MAI USATO NELLA CATEGORIA
+                int iMaxNumCampo = Math.Max(MaxNumCampo(lstOld), MaxNumCampo(lstStrutturaProspettiva));
+                foreach (StrutturaProspettive campo in lstStrutturaProspettiva)
+                    if (campo.NumCampo == null || campo.NumCampo == 0)
+                        campo.NumCampo = ++iMaxNumCampo;
+
+                string esito = ValidaListaStrutturaProspettiva(iMaxNumCampo, lstStrutturaProspettiva, codice);
+                if (!esito.Equals("OK."))
+                {
+                    errore = esito;
+                    return false;
+                }
+
+                if (operazione == ClsStrutture.enumOperazione.Insert)
+                {
+                    if (TestataProspettiva.GetByPk(codice) != null)
+                    {
+                        errore = "Categoria esistente.";
+                        return false;
+                    }
+
+                    //INSERIMENTO TESTATA, CORPO E CREAZIONE DELLA TABELLA DINAMICA
+                    cmdCollection.AddCommand(recordTestataProspettiva.GetInsertCommand());
+                    foreach (StrutturaProspettive campo in lstStrutturaProspettiva)
+                        cmdCollection.AddCommand(campo.GetInsertCommand());
+                    cmdCollection.AddCommand(CreaScriptNuovaCategoria(recordTestataProspettiva.Descrizione, lstStrutturaProspettiva, false));
+                }
+                else if (operazione == ClsStrutture.enumOperazione.Update)
+                {
+                    TestataProspettiva recordOld = TestataProspettiva.GetByPk(codice);
+                    if (recordOld == null)
+                    {
+                        errore = "Errore Categoria: Categoria non trovata";
+                        return false;
+                    }
+
+                    //AGGIORNAMENTO TESTATA E SOSTITUZIONE DEL CORPO
+                    cmdCollection.AddCommand(recordTestataProspettiva.GetUpdateCommand());
+                    foreach (StrutturaProspettive campo in lstOld)
+                        cmdCollection.AddCommand(campo.GetDeleteCommand());
+                    foreach (StrutturaProspettive campo in lstStrutturaProspettiva)
+                        cmdCollection.AddCommand(campo.GetInsertCommand());
+
+                    string nomeTabellaOld = ClsStrutture.Prefisso.P_ + recordOld.Descrizione;
+                    bool bRinominata = nomeTabellaOld != nomeTabella;
+                    if (GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.P_, recordOld.Descrizione) == 0)
+                    {
+                        //TABELLA VUOTA: SI RICREA CON LA NUOVA STRUTTURA
+                        if (bRinominata && IsTabellaEsistente(nomeTabellaOld))
+                            cmdCollection.AddCommand(new SqlCommand("DROP TABLE [" + nomeTabellaOld + "]"));
+                        cmdCollection.AddCommand(CreaScriptNuovaCategoria(recordTestataProspettiva.Descrizione, lstStrutturaProspettiva, true));
+                    }
+                    else
+                    {
+                        //TABELLA CON DATI: SI MODIFICANO LE SOLE COLONNE CAMBIATE
+                        if (bRinominata)
+                            cmdCollection.AddCommand(new SqlCommand("EXECUTE sp_rename N'dbo.[" + nomeTabellaOld + "]', N'" + nomeTabella + "', 'OBJECT'"));
+                        foreach (StrutturaProspettive campoOld in lstOld)
+                        {
+                            StrutturaProspettive campoNew = RecuperaRecordStrutturaProspettiveByNumCampo(campoOld.NumCampo, lstStrutturaProspettiva);
+                            if (campoNew == null)
+                            {
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] DROP CONSTRAINT [" + GetNomeConstraintDefault(nomeTabellaOld, campoOld.Nome) + "]"));
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] DROP COLUMN [" + campoOld.Nome + "]"));
+                                continue;
+                            }
+                            if (campoNew.Nome != campoOld.Nome)
+                                cmdCollection.AddCommand(new SqlCommand("EXECUTE sp_rename N'dbo.[" + nomeTabella + "].[" + campoOld.Nome + "]', N'" + campoNew.Nome + "', 'COLUMN'"));
+                            if (campoNew.Tipo != campoOld.Tipo || campoNew.Lunghezza != campoOld.Lunghezza)
+                            {
+                                //IL DEFAULT LEGATO ALLA COLONNA VA TOLTO PRIMA DEL CAMBIO DI TIPO E RIMESSO DOPO
+                                Tipo tipoOp = Tipo.GetTipoGenericByLettera(campoNew.Tipo);
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] DROP CONSTRAINT [" + GetNomeConstraintDefault(nomeTabellaOld, campoOld.Nome) + "]"));
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] ALTER COLUMN [" + campoNew.Nome + "] " + CostruisciTipo(campoNew.Tipo, campoNew.Lunghezza) + CostruisciObbligatorio(campoNew.Obbligatorio)));
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] ADD DEFAULT ( " + tipoOp.GetFormatoParametroByOperatore(campoNew.ValDefault) + ") FOR [" + campoNew.Nome + "]"));
+                            }
+                        }
+
+                        foreach (StrutturaProspettive campoNew in lstStrutturaProspettiva)
+                        {
+                            if (RecuperaRecordStrutturaProspettiveByNumCampo(campoNew.NumCampo, lstOld) == null)
+                            {
+                                Tipo tipoOp = Tipo.GetTipoGenericByLettera(campoNew.Tipo);
+                                cmdCollection.AddCommand(new SqlCommand("ALTER TABLE [" + nomeTabella + "] ADD [" + campoNew.Nome + "] " + CostruisciTipo(campoNew.Tipo, campoNew.Lunghezza) + CostruisciObbligatorio(campoNew.Obbligatorio) + " DEFAULT ( " + tipoOp.GetFormatoParametroByOperatore(campoNew.ValDefault) + ")"));
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    errore = "Errore Categoria: operazione " + operazione + " non prevista nel salvataggio.";
+                    return false;
+                }
+
+                //DIRITTI SUI GRUPPI E SULLE DITTE - SE IL CODICE E` ZERO VALORIZZO IL CODICE CON IL CODICE DELLA CATEGORIA
+                cmdCollection.AddCommandColl(GetCmdEliminaDiritti(ClsStrutture.enumOggettiPerDiritti.DIRITTI_SU_CATEGORIA, codice));
+                foreach (DirittiGruppi recordDir in lstDirittiGruppi ?? new List<DirittiGruppi>())
+                {
+                    if (recordDir.Codice == null || recordDir.Codice == 0)
+                        recordDir.Codice = codice;
+                    cmdCollection.AddCommand(recordDir.GetInsertCommand());
+                }
+                foreach (DirittiDitta recordDir in lstDirittiDitta ?? new List<DirittiDitta>())
+                {
+                    if (recordDir.Codice == null || recordDir.Codice == 0)
+                        recordDir.Codice = codice;
+                    cmdCollection.AddCommand(recordDir.GetInsertCommand());
+                }
+
+                //REGOLE SUL NOME FILE
+                foreach (RegolaNomeFile recordRegola in RegolaNomeFile.GetByCategoria(codice) ?? new RegolaNomeFile_Collection())
+                    cmdCollection.AddCommand(recordRegola.GetDeleteCommand());
+                foreach (RegolaNomeFile recordRegola in lstRegolaNomeFile ?? new List<RegolaNomeFile>())
+                {
+                    recordRegola.CodCategoria = codice;
+                    cmdCollection.AddCommand(recordRegola.GetInsertCommand());
+                }
+
+                //VISIBILITA` DEGLI UTENTI
+                foreach (UtenteVisibilita recordVis in UtenteVisibilita.GetByCategoria(codice) ?? new UtenteVisibilita_Collection())
+                    cmdCollection.AddCommand(recordVis.GetDeleteCommand());
+                foreach (UtenteVisibilita recordVis in lstUtenteVisibilita ?? new List<UtenteVisibilita>())
+                {
+                    recordVis.CodCategoria = codice;
+                    cmdCollection.AddCommand(recordVis.GetInsertCommand());
+                }
+
+                //MAPPATURE BARCODE
+                foreach (Barcode_MappaturaTesta recTesta in Barcode_MappaturaTesta.GetByCategoria(codice) ?? new Barcode_MappaturaTesta_Collection())
+                {
+                    foreach (Barcode_MappaturaCorpo recCorpo in Barcode_MappaturaCorpo.GetByCategoriaTestata(recTesta.Codice, recTesta.CodCategoria) ?? new Barcode_MappaturaCorpo_Collection())
+                        cmdCollection.AddCommand(recCorpo.GetDeleteCommand());
+                    cmdCollection.AddCommand(recTesta.GetDeleteCommand());
+                }
+                foreach (ClsBarcodeMappatura mappatura in lstBarcodeMappatura ?? new List<ClsBarcodeMappatura>())
+                {
+                    cmdCollection.AddCommand(mappatura.TestaDB.GetInsertCommand());
+                    if (mappatura.LstCorpoDB != null)
+                        foreach (Barcode_MappaturaCorpo recCorpo in mappatura.LstCorpoDB)
+                            cmdCollection.AddCommand(recCorpo.GetInsertCommand());
+                }
+
+                //ASSOCIAZIONE AL TIPO DOCUMENTO
+                if (associazioneCategoria != null)
+                {
+                    if (AS_Categorie.GetByPk(codice) != null)
+                        cmdCollection.AddCommand(associazioneCategoria.GetUpdateCommand());
+                    else
+                        cmdCollection.AddCommand(associazioneCategoria.GetInsertCommand());
+                }
+                if (lstAssociazioneCampiCategoria != null)
+                {
+                    foreach (AS_CampiCategorie recCampo in AS_CampiCategorie.GetByCategoria(codice) ?? new AS_CampiCategorie_Collection())
+                        cmdCollection.AddCommand(recCampo.GetDeleteCommand());
+                    foreach (AS_CampiCategorie recCampo in lstAssociazioneCampiCategoria)
+                        cmdCollection.AddCommand(recCampo.GetInsertCommand());
+                }
+
+                BranotorSql.ExecuteTransaction(cmdCollection);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errore = ex.Message;
+                return false;
+            }
+        }
+
         public static string InserisciChiavePrimaria(string NomeTabella, string listaCampi, out string errore)
         {
             string ret = string.Empty;
@@ -1206,7 +1405,7 @@ namespace DB
         private static SqlCommand CreaScriptNuovaTabellaBase(Tabelle recordTestataTabella,
                                                             List<CampiTabella> lstCampiTabella)
         {
-            string strScript = " CREATE TABLE [" + ClsStrutture.Prefisso.TabellaBase + recordTestataTabella.Descrizione + " ](";
+            string strScript = " CREATE TABLE [" + ClsStrutture.Prefisso.T_ + recordTestataTabella.Descrizione + " ](";
             string strCorpoScript = string.Empty;
             string strChiavePrimaria = string.Empty;
             string strDefault = string.Empty;
@@ -1222,7 +1421,7 @@ namespace DB
                 {
                     if (strChiavePrimaria.Equals(string.Empty))
                     {
-                        strChiavePrimaria = strChiavePrimaria + "CONSTRAINT [PK_" + ClsStrutture.Prefisso.TabellaBase + recordTestataTabella.Descrizione + "] PRIMARY KEY CLUSTERED ([" + recordDescTabella.Nome + "] ASC,";
+                        strChiavePrimaria = strChiavePrimaria + "CONSTRAINT [PK_" + ClsStrutture.Prefisso.T_ + recordTestataTabella.Descrizione + "] PRIMARY KEY CLUSTERED ([" + recordDescTabella.Nome + "] ASC,";
                     }
                     else
                     {
@@ -1235,7 +1434,7 @@ namespace DB
                     rand = new Random();
                     rand.Next();
                     tipoOp = Tipo.GetTipoGenericByLettera(recordDescTabella.Tipo);
-                    strDefault = strDefault + " ALTER TABLE [" + ClsStrutture.Prefisso.TabellaBase + recordTestataTabella.Descrizione + "] ADD CONSTRAINT [DF_" + ClsStrutture.Prefisso.TabellaBase + recordTestataTabella.Descrizione + "_" + recordDescTabella.Nome + rand.Next() + "]" + "DEFAULT ( " + tipoOp.GetFormatoParametroByOperatore(recordDescTabella.ValDefault) + ") FOR [" + recordDescTabella.Nome + "]";
+                    strDefault = strDefault + " ALTER TABLE [" + ClsStrutture.Prefisso.T_ + recordTestataTabella.Descrizione + "] ADD CONSTRAINT [DF_" + ClsStrutture.Prefisso.T_ + recordTestataTabella.Descrizione + "_" + recordDescTabella.Nome + rand.Next() + "]" + "DEFAULT ( " + tipoOp.GetFormatoParametroByOperatore(recordDescTabella.ValDefault) + ") FOR [" + recordDescTabella.Nome + "]";
                 }
             }
             if (!strChiavePrimaria.Equals(string.Empty))
@@ -1257,13 +1456,13 @@ namespace DB
 
             if (bCancellaSeEsiste)
             {
-                if (IsTabellaEsistente(ClsStrutture.Prefisso.Tabella.ToString() + NomeTabella))
+                if (IsTabellaEsistente(ClsStrutture.Prefisso.P_.ToString() + NomeTabella))
                 {
-                    strScript = "DROP TABLE [" + ClsStrutture.Prefisso.Tabella.ToString() + NomeTabella + "] ";
+                    strScript = "DROP TABLE [" + ClsStrutture.Prefisso.P_.ToString() + NomeTabella + "] ";
                 }
             }
 
-            strScript = strScript + " CREATE TABLE [" + ClsStrutture.Prefisso.Tabella.ToString() + NomeTabella + " ] (";
+            strScript = strScript + " CREATE TABLE [" + ClsStrutture.Prefisso.P_.ToString() + NomeTabella + " ] (";
 
             string strCorpoScript = string.Empty;
 
@@ -1606,23 +1805,23 @@ namespace DB
         {
             switch (Tipo.GetTipoOperatoreByLettera(tipo))
             {
-                case Tipo.TipoOperatore.STRINGA:
+                case Tipo.TipoOperatore.TipoStringa:
 
                     return " ";
 
-                case Tipo.TipoOperatore.DATA:
+                case Tipo.TipoOperatore.TipoData:
 
                     return DateTime.Now.ToShortDateString();
 
-                case Tipo.TipoOperatore.INTERO:
+                case Tipo.TipoOperatore.TipoIntero:
 
                     return "0";
 
-                case Tipo.TipoOperatore.FLOAT:
+                case Tipo.TipoOperatore.TipoVirgolaMobile:
 
                     return "0";
 
-                case Tipo.TipoOperatore.SN:
+                case Tipo.TipoOperatore.TipoBooleano:
 
                     return "N";
 
@@ -1691,7 +1890,7 @@ namespace DB
             Tabelle tab = Tabelle.GetByPk(codTabella);
             CampiTabella entity = CampiTabella.GetByPk(codTabella, codCampo);
 
-            string sql = "SELECT MAX([" + entity.Nome + "]) AS massimo FROM  [" + ClsStrutture.Prefisso.TabellaBase + tab.Descrizione+ "]";
+            string sql = "SELECT MAX([" + entity.Nome + "]) AS massimo FROM  [" + ClsStrutture.Prefisso.T_ + tab.Descrizione+ "]";
 
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
@@ -1711,7 +1910,7 @@ namespace DB
         }
         public static int GetProgressivoTabellaBase(string nomeCampo, string nomeTabella)
         {
-            string sql = "SELECT MAX([" + nomeCampo + "]) AS massimo FROM  [" + ClsStrutture.Prefisso.TabellaBase + nomeTabella + "]";
+            string sql = "SELECT MAX([" + nomeCampo + "]) AS massimo FROM  [" + ClsStrutture.Prefisso.T_ + nomeTabella + "]";
                        
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
@@ -1740,7 +1939,7 @@ namespace DB
 
         private static int GetProgressivoCategoria(string nomeCampo, string nomeTabella)
         {
-            string sql = "SELECT MAX(" + nomeCampo + ") AS massimo FROM  [" + ClsStrutture.Prefisso.Tabella + nomeTabella + "]";
+            string sql = "SELECT MAX(" + nomeCampo + ") AS massimo FROM  [" + ClsStrutture.Prefisso.P_ + nomeTabella + "]";
             
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
@@ -1820,7 +2019,7 @@ namespace DB
                             //COMANDO CHE CANCELLA I RECORD CHE OCCUPANO GLI ID CAMPI DELLE PROSPETTIVE SALVATE CLASSICAMENTE SOLO PER LA DITTA
                             string cancellaRecordIdCampo = "DELETE FROM [P_" + recordTestataProspettiva.Descrizione + "] WHERE CodiceDitta=@CodiceDitta";
 
-                            SqlCommand cmdCancellaRecordIdCampo = new SqlCommand(sqlBustaDoc);
+                            SqlCommand cmdCancellaRecordIdCampo = new SqlCommand(cancellaRecordIdCampo);
                             cmdCancellaRecordIdCampo.Parameters.AddWithValue("@CodiceDitta", codiceDitta ?? string.Empty);
                             cmdCollection.AddCommand(cmdCancellaRecordIdCampo);
                         }
@@ -1839,7 +2038,7 @@ namespace DB
 
 
                         //VERIFICO CHE LA TABELLA DINAMICA SIA VUOTA
-                        int iContaRecordTabDina = GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.Tabella, recordTestataProspettiva.Descrizione);
+                        int iContaRecordTabDina = GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.P_, recordTestataProspettiva.Descrizione);
 
 
                         if (iContaRecordTabDina == 0)
@@ -1877,7 +2076,7 @@ namespace DB
 
                             //Cancella i dati precedenti dalla tabella dei diritti
 
-                            cmdCollection.AddCommandColl(GetCmdEliminaDiritti(ClsStrutture.enumOggettiPerDiritti.Categoria, Convert.ToInt32(recordTestataProspettiva.Codice)));
+                            cmdCollection.AddCommandColl(GetCmdEliminaDiritti(ClsStrutture.enumOggettiPerDiritti.DIRITTI_SU_CATEGORIA, Convert.ToInt32(recordTestataProspettiva.Codice)));
 
                             //COMANDO PER EVENTUALI CANCELLAZIONI DEI PROGRESSIVI
                             SqlCommand cmdDeleteProg = Progressivi.EliminaProgressivo(ClsStrutture.enumTipologiaProgressivo.Categoria, Convert.ToInt32(recordTestataProspettiva.Codice));
@@ -1910,10 +2109,10 @@ namespace DB
                             SqlCommand cmdProsp = recordTestataProspettiva.GetDeleteCommand();
                             cmdCollection.AddCommand(cmdProsp);
 
-                            if (IsTabellaEsistente(" " + ClsStrutture.Prefisso.Tabella + recordTestataProspettiva.Descrizione + " "))
+                            if (IsTabellaEsistente(" " + ClsStrutture.Prefisso.P_ + recordTestataProspettiva.Descrizione + " "))
                             {
                                 //Crea il comando per la Drop della tabella dinamica
-                                SqlCommand cmdDrop = DropTabDinamica(recordTestataProspettiva.Codice.Value, ClsStrutture.Prefisso.Tabella);
+                                SqlCommand cmdDrop = DropTabDinamica(recordTestataProspettiva.Codice.Value, ClsStrutture.Prefisso.P_);
                                 cmdCollection.AddCommand(cmdDrop);
                             }
                         }
@@ -1974,15 +2173,15 @@ namespace DB
         {
             string strTipo = string.Empty;
 
-            if (tipo == ClsStrutture.enumOggettiPerDiritti.Tabella)
+            if (tipo == ClsStrutture.enumOggettiPerDiritti.DIRITTI_SU_TABELLABASE)
             {
                 strTipo = "T";
             }
-            else if (tipo == ClsStrutture.enumOggettiPerDiritti.Categoria)
+            else if (tipo == ClsStrutture.enumOggettiPerDiritti.DIRITTI_SU_CATEGORIA)
             {
                 strTipo = "C";
             }
-            else if (tipo == ClsStrutture.enumOggettiPerDiritti.Fascicolo)
+            else if (tipo == ClsStrutture.enumOggettiPerDiritti.DIRITTI_SU_FASCICOLO)
             {
                 strTipo = "F";
             }
@@ -2160,7 +2359,7 @@ namespace DB
                 {
                     if (recordTabella.Codice != null)
                     {
-                        if (GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.TabellaBase, recordTabella.Descrizione) == 0 || bForzaEliminazione)
+                        if (GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.T_, recordTabella.Descrizione) == 0 || bForzaEliminazione)
                         {
                             if (GetCategorieAssociateAllaTabellaBase(recordTabella.Codice) == string.Empty)
                             {
@@ -2192,7 +2391,7 @@ namespace DB
                                 }
 
                                 //Crea il comando per la DROP della tabella di base dinamica
-                                SqlCommand cmdDrop = DropTabDinamica(recordTabella.Codice.Value, ClsStrutture.Prefisso.TabellaBase);
+                                SqlCommand cmdDrop = DropTabDinamica(recordTabella.Codice.Value, ClsStrutture.Prefisso.T_);
                                 cmdCollection.AddCommand(cmdDrop);
 
                                 //Cancella i dati precedenti dalla tabella dei campi
@@ -2254,10 +2453,34 @@ namespace DB
             return i;
         }
 
+        private static SqlCommand GetDropColonnaCommand(int? CodiceTabella, int? CodiceCampo, ClsStrutture.Prefisso prefisso)
+        {
+            SqlCommand cmd = new SqlCommand();
+            if (prefisso == ClsStrutture.Prefisso.P_)
+            {
+                TestataProspettiva entity = TestataProspettiva.GetByPk(CodiceTabella);
+                StrutturaProspettive campo = StrutturaProspettive.GetByPk(CodiceTabella, CodiceCampo);
+                if (entity != null && campo != null)
+                {
+                    cmd.CommandText = " ALTER TABLE [" + prefisso + entity.Descrizione + "] DROP COLUMN [" + campo.Nome + "]";
+                }
+            }
+            else if (prefisso == ClsStrutture.Prefisso.T_)
+            {
+                Tabelle entity = Tabelle.GetByPk(CodiceTabella);
+                CampiTabella campo = CampiTabella.GetByPk(CodiceTabella, CodiceCampo);
+                if (entity != null && campo != null)
+                {
+                    cmd.CommandText = " ALTER TABLE [" + prefisso + entity.Descrizione + "] DROP COLUMN [" + campo.Nome + "]";
+                }
+            }
+            return cmd;
+        }
+
         private static SqlCommand GetDropCommand(int iCodice, ClsStrutture.Prefisso prefisso)
         {
             SqlCommand cmd = new SqlCommand();
-            if (prefisso == ClsStrutture.Prefisso.Tabella)
+            if (prefisso == ClsStrutture.Prefisso.P_)
             {
                 TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
                 if (entity != null)
@@ -2265,7 +2488,7 @@ namespace DB
                     cmd.CommandText = " DROP TABLE [" + prefisso + entity.Descrizione + "]";
                 }
             }
-            else if (prefisso == ClsStrutture.Prefisso.TabellaBase)
+            else if (prefisso == ClsStrutture.Prefisso.T_)
             {
                 Tabelle entity = Tabelle.GetByPk(iCodice);
                 if (entity != null)
@@ -2492,23 +2715,23 @@ namespace DB
                 recordTabella.Descrizione = recordTabella.Descrizione + "_Tempkkk";
 
                 //CRETATE TABLE
-                SqlCommand cmd2 = CreaScriptNuovaTabellaBase(recordTabella, lstCampiTabella);
-                cmdCollection.AddCommand(cmd2);
+                SqlCommand cmdCrea = CreaScriptNuovaTabellaBase(recordTabella, lstCampiTabella);
+                cmdCollection.AddCommand(cmdCrea);
                 //ripristino il nome originale per la ddrop delle tabelle vecchie
                 recordTabella.Descrizione = descrizioneOldOriginale;
 
 
                 //INSERT INO NEW TABLE DAL DATI DI QUELL VECCHIO
-                string sqlInsert = "INSERT INTO [" + ClsStrutture.Prefisso.TabellaBase + recordTabella.Descrizione
-                    + "_Tempkkk] (" + sqlCampiUguali + ") SELECT " + sqlCampiUguali + " FROM [" + ClsStrutture.Prefisso.TabellaBase + r.Descrizione + "]";
+                string sqlInsert = "INSERT INTO [" + ClsStrutture.Prefisso.T_ + recordTabella.Descrizione
+                    + "_Tempkkk] (" + sqlCampiUguali + ") SELECT " + sqlCampiUguali + " FROM [" + ClsStrutture.Prefisso.T_ + r.Descrizione + "]";
 
-                SqlCommand cmd3 = new SqlCommand(sqlInsert);
+                SqlCommand cmdInsert = new SqlCommand(sqlInsert);
 
-                cmdCollection.AddCommand(cmd3);
+                cmdCollection.AddCommand(cmdInsert);
 
 
                 //DROP OLD TABLE
-                string sqlDropTable = "DROP TABLE [" + ClsStrutture.Prefisso.TabellaBase + r.Descrizione + "] ";
+                string sqlDropTable = "DROP TABLE [" + ClsStrutture.Prefisso.T_ + r.Descrizione + "] ";
 
                 SqlCommand cmd4 = new SqlCommand(sqlDropTable);
 
@@ -2516,21 +2739,21 @@ namespace DB
 
 
                 //TOLGO LA CHIAVE PRIMARIA
-                string sqlDropKey = CancellaChiavePrimaria(ClsStrutture.Prefisso.TabellaBase + recordTabella.Descrizione +"_Tempkkk");
+                string sqlDropKey = CancellaChiavePrimaria(ClsStrutture.Prefisso.T_ + recordTabella.Descrizione +"_Tempkkk");
 
                 SqlCommand cmd4b = new SqlCommand(sqlDropKey);
 
                 cmdCollection.AddCommand(cmd4b);
 
 
-                string sqlRenameTable = "EXECUTE sp_rename N'dbo.[" + ClsStrutture.Prefisso.TabellaBase + recordTabella.Descrizione + "_Tempkkk]', N'" + ClsStrutture.Prefisso.TabellaBase + recordTabella.Descrizione + "', 'OBJECT'";
+                string sqlRenameTable = "EXECUTE sp_rename N'dbo.[" + ClsStrutture.Prefisso.T_ + recordTabella.Descrizione + "_Tempkkk]', N'" + ClsStrutture.Prefisso.T_ + recordTabella.Descrizione + "', 'OBJECT'";
 
                 SqlCommand cmd5 = new SqlCommand(sqlRenameTable);
 
                 cmdCollection.AddCommand(cmd5);
 
 
-                string sqlChiavePrimaria = InserisciChiavePrimaria(ClsStrutture.Prefisso.TabellaBase + recordTabella.Descrizione, defaultCampo, out errore);
+                string sqlChiavePrimaria = InserisciChiavePrimaria(ClsStrutture.Prefisso.T_ + recordTabella.Descrizione, defaultCampo, out errore);
 
 
 
@@ -2589,7 +2812,7 @@ namespace DB
             {
                 if (GetCategorieAssociateAlCampoTabellaBase(CampoTabella.CodCampo, CampoTabella.CodTabella) == string.Empty)
                 {
-                    int iRowAffected = DropColonnaTabDinamica(CampoTabella.CodCampo, CampoTabella.CodTabella, ClsStrutture.Prefisso.TabellaBase);
+                    int iRowAffected = DropColonnaTabDinamica(CampoTabella.CodTabella, CampoTabella.CodCampo, ClsStrutture.Prefisso.T_);
                     if (iRowAffected == -1)
                     {
                         CampoTabella.Delete();
@@ -2779,7 +3002,7 @@ namespace DB
                         }
 
 
-                        GetValoriFromTabBaseMultifileAssociazione(iTop, ClsStrutture.Prefisso.TabellaBase.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, bDittaCanBeNULL, idCategoria, idDocumento, codiceDittaBusinessFile, out table);
+                        GetValoriFromTabBaseMultifileAssociazione(iTop, ClsStrutture.Prefisso.T_.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, bDittaCanBeNULL, idCategoria, idDocumento, codiceDittaBusinessFile, out table);
                     }
                     else
                     {
@@ -2883,7 +3106,7 @@ namespace DB
 
             if (!bVisibilita)
             {
-                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.Nessuno);
+                SQLWhereVisibile = EstraiWhereVisibilitaEstesa(login, idCategoria, false, ClsStrutture.enumPermessi.NESSUN_PERMESSO);
             }
 
             //VERIFICA TIPO DI FILTRO ATTIVO
@@ -3442,7 +3665,7 @@ namespace DB
                     List<CampiTabella> lstEntity = CampiTabella.GetByCodice(iCodice);
                     if (errore.Equals(string.Empty))
                     {
-                        GetValori(iTop, ClsStrutture.Prefisso.TabellaBase.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, campiOrd, out table);
+                        GetValori(iTop, ClsStrutture.Prefisso.T_.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, campiOrd, out table);
                     }
                     else
                     {
@@ -3490,7 +3713,7 @@ namespace DB
                     List<CampiTabella> lstEntity = CampiTabella.GetByCodice(iCodice);
                     if (errore.Equals(string.Empty))
                     {
-                        GetValori(iTop, ClsStrutture.Prefisso.TabellaBase.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity,campiOrd, out table);
+                        GetValori(iTop, ClsStrutture.Prefisso.T_.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity,campiOrd, out table);
                     }
                     else
                     {
@@ -3547,7 +3770,7 @@ namespace DB
                         }
 
 
-                        GetValoriFromTabBase(iTop, ClsStrutture.Prefisso.TabellaBase.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, out table);
+                        GetValoriFromTabBase(iTop, ClsStrutture.Prefisso.T_.ToString(), entity.Descrizione, lstFiltro, strFiltroAndOr, lstEntity, out table);
                     }
                     else
                     {
@@ -3566,7 +3789,7 @@ namespace DB
 		}
         private static string GetNomeTabella(int iCodice, ClsStrutture.Prefisso prefisso)
         {
-            if (prefisso == ClsStrutture.Prefisso.Tabella)
+            if (prefisso == ClsStrutture.Prefisso.P_)
             {
                 TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
                 if (entity != null)
@@ -3574,7 +3797,7 @@ namespace DB
                     return entity.Descrizione;
                 }
             }
-            else if (prefisso == ClsStrutture.Prefisso.TabellaBase)
+            else if (prefisso == ClsStrutture.Prefisso.T_)
             {
                 TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
                 if (entity != null)
@@ -3605,7 +3828,7 @@ namespace DB
         private static SqlCommand GetInsertCommandTabellaBase(int iCodice, List<ClsValoriCorpoTabellaBase> lstValori)
         {
             SqlCommand cmdReturn = new SqlCommand();
-            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.TabellaBase;
+            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.T_;
             Tabelle entity = Tabelle.GetByPk(iCodice);
 
             if (entity != null)
@@ -3648,7 +3871,7 @@ namespace DB
         private static SqlCommand GetInsertCommandCategorie(int iProgressivo, int iCodice, List<ClsValoriCorpoCategoria> lstValori)
         {
             SqlCommand cmdReturn = new SqlCommand();
-            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.Tabella;
+            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.P_;
             TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
 
             if (entity != null)
@@ -3709,15 +3932,15 @@ namespace DB
 
             switch (tipoOperat)
             {
-                case Tipo.TipoOperatore.STRINGA:
+                case Tipo.TipoOperatore.TipoStringa:
                     cmdPar.SqlDbType = SqlDbType.VarChar;
                     cmdPar.Value = valore;
                     break;
-                case Tipo.TipoOperatore.INTERO:
+                case Tipo.TipoOperatore.TipoIntero:
                     cmdPar.SqlDbType = SqlDbType.Int;
                     cmdPar.Value = valore;
                     break;
-                case Tipo.TipoOperatore.DATA:
+                case Tipo.TipoOperatore.TipoData:
                     cmdPar.SqlDbType = SqlDbType.DateTime;
 
                     DateTime tDt = Convert.ToDateTime(valore);
@@ -3725,7 +3948,7 @@ namespace DB
 
                     cmdPar.Value = tDtFormatted;
                     break;
-                case Tipo.TipoOperatore.FLOAT:
+                case Tipo.TipoOperatore.TipoVirgolaMobile:
                     cmdPar.SqlDbType = SqlDbType.Float;
                     cmdPar.Value = valore;
                     break;
@@ -3740,7 +3963,7 @@ namespace DB
 
         private static int GetProgressivoIdCampo(string strNomeTabella, ClsStrutture.Prefisso prefisso)
         {
-            if (prefisso == ClsStrutture.Prefisso.Tabella)
+            if (prefisso == ClsStrutture.Prefisso.P_)
             {
                 string sql = "SELECT MAX(IdCampo) AS massimo FROM  [" + prefisso.ToString() + strNomeTabella + "]";
 
@@ -3775,7 +3998,7 @@ namespace DB
         {
             SqlCommand cmdReturn = new SqlCommand();
             Tabelle entity = Tabelle.GetByPk(iCodice);
-            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.TabellaBase;
+            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.T_;
             if (entity != null)
             {
 
@@ -3842,7 +4065,7 @@ namespace DB
         private static SqlCommand GetUpdateCommandCategoria(int iCodice, List<ClsValoriCorpoCategoria> lstValori, List<ClsFiltroGenerico> lstFiltri)
         {
             SqlCommand cmdReturn = new SqlCommand();
-            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.Tabella;
+            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.P_;
             TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
 
             if (entity != null)
@@ -3938,7 +4161,7 @@ namespace DB
                 }
             }
 
-            cmd.CommandText = " DELETE [" + ClsStrutture.Prefisso.TabellaBase + entity.Descrizione + "]" + strFiltri + " ";
+            cmd.CommandText = " DELETE [" + ClsStrutture.Prefisso.T_ + entity.Descrizione + "]" + strFiltri + " ";
 
             return cmd;
         }
@@ -3946,7 +4169,7 @@ namespace DB
         private static SqlCommand GetDeleteCommandCategorie(int iCodice, List<ClsFiltroGenerico> lstFiltri)
         {
             SqlCommand cmd = new SqlCommand();
-            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.Tabella;
+            ClsStrutture.Prefisso prefisso = ClsStrutture.Prefisso.P_;
             TestataProspettiva entity = TestataProspettiva.GetByPk(iCodice);
 
             string strFiltri = string.Empty;
@@ -4310,7 +4533,7 @@ namespace DB
             }
             campiselect += "PathFile";
 
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string sqlFiltri = string.Empty;
             if (lstFiltri != null && lstFiltri.Count > 0)
             {
@@ -4397,7 +4620,7 @@ namespace DB
 
             string filtri = string.Empty;
             string campiselect = "SELECT DataUltimaModifica";
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string sqlFiltri = string.Empty;
             if (lstFiltri != null && lstFiltri.Count > 0)
             {
@@ -4469,7 +4692,7 @@ namespace DB
 
             string campiselect = "SELECT TOP 1 PathFile";
 
-            string from = "  FROM [" + ClsStrutture.Prefisso.Tabella + recordProspettiva.Descrizione + "]";
+            string from = "  FROM [" + ClsStrutture.Prefisso.P_ + recordProspettiva.Descrizione + "]";
             string sqlFiltri = string.Empty;
             if (lstFiltri != null && lstFiltri.Count > 0)
             {

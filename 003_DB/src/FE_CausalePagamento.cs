@@ -1,10 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using System.Data.Common;
-using Microsoft.VisualBasic;
-using TeamSystem.Data;
-using TeamSystem.Data.Collections;
 
 namespace DB
 {

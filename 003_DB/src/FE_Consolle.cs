@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.Web;
 using Utility;
 using System.Reflection;
 
@@ -78,7 +76,7 @@ namespace DB
                     paramList.Add(lFiltriFe[filtri].Value);
                     // Only a Between filter carries a second value; every other filter type is
                     // invoked with exactly two arguments (column, value).
-                    if (lFiltriFe[filtri].TipoFiltro.ToString().Trim().ToUpper() == TipoFiltro.Between.ToString().Trim().ToUpper())
+                    if (lFiltriFe[filtri].TipoFiltro.ToString().Trim().ToUpper() == TipoFiltro.AddWhereBetween.ToString().Trim().ToUpper())
                     {
                         paramList.Add(lFiltriFe[filtri].Value1);
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Data;
-using dpoSQL;
 
 namespace DB
 {

@@ -1,12 +1,4 @@
-using DichiarazioniWindows;
-using DichiarazioniDatabase;
-using DB;
-using Database;
-using updateTools;
 using System.Data;
-using System.Data.SqlClient;
-using funzioni_comuni;
-using dpoSQL;
 
 namespace DB
 {

@@ -1,9 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Data.Common;
-using Microsoft.VisualBasic;
-using TeamSystem.Data;
 
 namespace DB
 {

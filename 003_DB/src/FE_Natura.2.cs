@@ -2,15 +2,8 @@
 
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Collections.Generic;
-using System.Web;
-using System.Web.SessionState;
-using System.Web.Security;
-using System.Web.Profile;
 
-using TorleRo.Gartelix.AccessoDatiGenerico;
-using System.Data.SqlTypes;
 
 #endregion
 

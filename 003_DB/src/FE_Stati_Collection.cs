@@ -1,7 +1,5 @@
 using System;
-using System.Data.SqlClient;
 using System.Collections.Generic;
-using System.Linq.Expressions;
 
 namespace DB
 {

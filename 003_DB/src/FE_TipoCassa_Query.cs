@@ -1,6 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
-using System.Linq.Expressions;
 
 namespace DB
 {

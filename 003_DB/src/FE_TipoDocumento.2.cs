@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Collections.Generic;
-using Utility;
 
 namespace DB
 {

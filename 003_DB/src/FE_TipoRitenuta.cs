@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using System.Security.Cryptography;
 
 /// <summary>
 /// Represent a record of the "FE_TipoRitenuta" table.

@@ -4,10 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
-using TSD;
 using Utility;
 
-using System.Globalization;
 
 
 #endregion

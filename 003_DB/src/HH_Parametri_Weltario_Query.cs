@@ -1,5 +1,3 @@
-using System.Data;
-using System.Data.SqlClient;
 namespace DB
 {
 	/// <summary>

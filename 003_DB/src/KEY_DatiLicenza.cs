@@ -9,7 +9,7 @@ namespace DB
 	/// <summary>
 	/// Entity class for KEY_DatiLicenza
 	/// </summary>
-	public class KEY_DatiLicenza: DB.EntityGeneric
+	public class KEY_DatiLicenza: EntityGeneric
 	{
 		#region Private attributes
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Collections.Generic;
-using DranolorSql;
 
 namespace DB
 {

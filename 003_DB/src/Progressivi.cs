@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Data;
 using System.Text.RegularExpressions;
-using Business;
 
 namespace DB
 {

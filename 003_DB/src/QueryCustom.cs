@@ -314,13 +314,13 @@ namespace DB
                 switch (statoLotto)
                 {
                     case "A": //aperto
-                        stato = ClsStrutture.enumStatoLotto.Aperto;
+                        stato = ClsStrutture.enumStatoLotto.LT_APERTO;
                         return stato;
                     case "C": //chiuso
-                        stato = ClsStrutture.enumStatoLotto.Chiuso;
+                        stato = ClsStrutture.enumStatoLotto.LT_CHIUSO;
                         return stato;
                     case "F": //spedito
-                        stato = ClsStrutture.enumStatoLotto.Spedito;
+                        stato = ClsStrutture.enumStatoLotto.LT_FIRMATO;
                         return stato;
                     default:
                         errore = "Lotto non trovato.";

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using QuadebexDB.DataClasses;
-using QuadebexDB.DataClasses.Classes;
 
 namespace DB
 {

@@ -1,8 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.SqlClient;
-using QuadebexDB.DataClasses;
-using QuadebexDB.DataClasses.Classes;
 
 namespace DB
 {

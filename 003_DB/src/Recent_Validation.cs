@@ -1,4 +1,3 @@
-using SOLSANIA.Validazione;
 
 
 namespace DB

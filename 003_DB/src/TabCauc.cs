@@ -1,8 +1,5 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Data.SqlTypes;
-using System.Xml.Serialization;
 using System.Globalization;
 using System.Text.RegularExpressions;
 

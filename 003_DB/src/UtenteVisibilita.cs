@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 
 namespace DB
 {
-	public class UtenteVisibilita : DB.EntityGeneric
+	public class UtenteVisibilita : EntityGeneric
 	{
 		#region Fields
 

@@ -1,7 +1,3 @@
-using System;
-using System.Data;
-using System.Data.SqlClient;
-using Utility;
 
 namespace DB
 {

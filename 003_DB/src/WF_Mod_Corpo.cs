@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using Zaldenor.HP3.Core.Utility.ObjectHelper;
-using System.Xml.Serialization;
 
 namespace DB
 {

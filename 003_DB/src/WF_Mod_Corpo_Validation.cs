@@ -1,11 +1,3 @@
-using DB;
-using Zaldenor.HP3.Core.Base;
-using Zaldenor.HP3.Core.Base.ModuleElement;
-using Zaldenor.HP3.Core.User.ObjectValue;
-using Zaldenor.HP3.Core.Web;
-using Zaldenor.HP3.Core.Web.DBManager;
-using Zaldenor.HP3.Core.Web.ObjectValue;
-using Zaldenor.HP3.Core.Web.Configuration;
 
 namespace DB
 {

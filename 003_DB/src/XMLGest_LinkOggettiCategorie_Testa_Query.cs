@@ -1,14 +1,7 @@
 #region Using Directives
 
 using System.Data;
-using System.Data.SqlClient;
-using System.Web;
-using System.Web.SessionState;
-using System.Web.Security;
-using System.Web.Profile;
 
-using TorleRo.Gartelix.AccessoDatiGenerico;
-using System.Data.SqlTypes;
 
 #endregion
 

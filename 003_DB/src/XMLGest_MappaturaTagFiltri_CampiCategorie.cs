@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Data;
 using System.Data.SqlClient;
-using Utility;
 
 namespace DB
 {

@@ -1,10 +1,6 @@
 using System;
 using System.Data;
-using System.Data.Common;
 using System.Data.SqlClient;
-using System.Xml.XPath;
-using System.Xml.Serialization;
-using System.Xml.Schema;
 using System.Text.RegularExpressions;
 
 namespace DB

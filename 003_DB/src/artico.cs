@@ -1,11 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using System.Data;
-using TnetDataAccess;
-using System.Data.SqlTypes;
 using System.Collections.Generic;
 using System.Reflection;
-using BusinessHardHat.Utentit;
 
 
 namespace DB
@@ -40,7 +36,7 @@ namespace DB
 			var cmd = new SqlCommand(commandStr);
 			cmd.Parameters.AddWithValue("@hhschesic", hhschesic ?? string.Empty);
 			cmd.Parameters.AddWithValue("@codditt", codditt ?? string.Empty);
-			var dbDt = TnetDataAccess.TnetSql.ExecuteReaderBus(cmd, idDb);
+			var dbDt = BranotorSql.ExecuteReaderBus(cmd, idDb);
 
 			return dbDt;
 		}

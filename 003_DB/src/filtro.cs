@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Xml.Serialization;
 using System.Data.SqlClient;
-using Utility;
 namespace DB
 {
     [Serializable()]

@@ -1,4 +1,3 @@
-using ValidationColonna;
 
 namespace DB
 {

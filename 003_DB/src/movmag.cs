@@ -1,11 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Accesso;
 using System.Globalization;
 namespace DB
 {
-    public class movmag : Accesso.EntityGeneric
+    public class movmag : EntityGeneric
     {
         private string _codditt;
         private string _mm_tipork;

@@ -1,9 +1,5 @@
-using System;
 using System.Data;
-using System.Data.SqlClient;
 
-using System.Data.Common; //synccenter
-using AccessoDB;
 
 namespace DB
 {

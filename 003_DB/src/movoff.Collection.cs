@@ -1,10 +1,6 @@
 using System;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 
-using EntityBase;
-using UtilityDic;
-using BNHHNTSP;
 
 
 

@@ -1,10 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 
-using EntityBase;
-using UtilityDic;
-using BNHHNTSP;
 
 
 						

@@ -1,9 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using Utility;
 
 namespace DB
 {

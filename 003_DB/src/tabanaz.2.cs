@@ -1,6 +1,4 @@
 using System;
-using System.Data.Common;
-using Utility;
 
 namespace DB {
     #region tabanaz.cs

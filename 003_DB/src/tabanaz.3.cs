@@ -1,6 +1,4 @@
 using System;
-using Utility;
-using DB;
 
 namespace DB {
     public partial class tabanaz : EntityGeneric {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Microsoft.SqlServer;
 
 namespace DB
 {   

@@ -1,8 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Utility;
-using Business;
-using BNHHNTSP;
 using System.Data;
 
 namespace DB

@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Data.Common;
-using Utility;
 namespace DB
 {
 	// classe che mappa il database

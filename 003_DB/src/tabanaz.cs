@@ -1,5 +1,4 @@
 using System;
-using System.Linq.Expressions;
 
 namespace DB
     {
@@ -154,58 +153,6 @@ namespace DB
         private string _tb_azwebuid;
         private string _tb_azwebpwd;
         private string _tb_azstanasc;
-        private string _tb_azcodfisest;
-        private string _tb_azcell;
-        private string _tb_aztitolo;
-        private Nullable<DateTime> _tb_azultagg;
-        private string _tb_azcoddpr;
-        private string _tb_azsolo740;
-        private string _tb_azstatofed;
-        private Nullable<Int32> _tb_pgullg;
-        private string _tb_azdoppes;
-        private Nullable<Int16> _tb_escompp;
-        private Nullable<DateTime> _tb_dtullgp;
-        private Nullable<Int32> _tb_rgullgp;
-        private Nullable<Int32> _tb_riullgp;
-        private Nullable<decimal> _tb_prdalgp;
-        private Nullable<decimal> _tb_pravlgp;
-        private Nullable<Int32> _tb_pgullgp;
-        private string _tb_azsoggresi;
-        private string _tb_azomocodice;
-        private string _tb_azestcodiso;
-        private string _tb_azestpariva;
-        private Nullable<Int16> _tb_azcodrtac;
-        private string _tb_aznrtipo;
-        private Nullable<Int32> _tb_aznranid;
-        private Nullable<Int32> _tb_aznranrf;
-        private Nullable<Int16> _tb_codstatos;
-        private string _tb_azesconc;
-        private Nullable<DateTime> _tb_datascad;
-        private string _tb_siglasoc;
-        private Nullable<Int32> _tb_azcodabi;
-        private Nullable<Int32> _tb_azcodcab;
-        private string _tb_azrifriba;
-        private string _tb_azcodcc;
-        private Nullable<Int16> _tb_azcodcaf;
-        private string _tb_azdichuni;
-        private string _tb_flriccf;
-        private Nullable<decimal> _tb_capdelco;
-        private Nullable<decimal> _tb_capsotco;
-        private Nullable<decimal> _tb_capverco;
-        private Nullable<decimal> _tb_capvalaz;
-        private Nullable<decimal> _tb_capnumaz;
-        private Nullable<DateTime> _tb_dtulvcs;
-        private Nullable<DateTime> _tb_dtulvat;
-        private Nullable<DateTime> _tb_dtulvng;
-        private Nullable<DateTime> _tb_dtulliqtri;
-        private Nullable<DateTime> _tb_dtulcalamm;
-        private Nullable<DateTime> _tb_dtulcontce;
-        private Nullable<DateTime> _tb_dtulregce;
-        private Nullable<Int32> _tb_pgulregce;
-        /// <summary>
-        /// This flag has no property in this part of the class.
-        /// </summary>
-        private bool _IsNew;
         /// <summary>
         /// Key-like text is stored exactly as assigned. Padding or case differences are not
         /// normalised here, so two values that differ only in those still compare unequal.

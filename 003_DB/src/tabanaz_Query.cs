@@ -1,7 +1,6 @@
-using System;
 
 namespace DB {
-    public class tabanaz_Query : DataBaseAccess.EntityQuery {
+    public class tabanaz_Query : EntityQuery {
         public tabanaz_Query() : base() {
             // The outer SELECT wraps tabanaz as a derived table aliased with the table's own name,
             // so filters, sort orders or paging added to this text can refer to the columns as
@@ -15,7 +14,7 @@ namespace DB {
             // against these columns carry the declared type instead of one inferred from the .NET
             // value. Every name must match a column of tabanaz exactly, and a column left out of
             // the map has no declared type here.
-            DataBaseAccess.EntityQuery_ColumnSqlDbType columnSqlDbType = new DataBaseAccess.EntityQuery_ColumnSqlDbType();
+            EntityQuery_ColumnSqlDbType columnSqlDbType = new EntityQuery_ColumnSqlDbType();
             // codditt is the one VarChar key column listed before the tb_ fields. If it is the
             // company code that rows are filtered by, a string parameter compared against it must
             // keep the VarChar type so the comparison matches the column's own type.

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Common;
-using System.Data.SqlClient;
 namespace DB
 {
 	/// <summary>

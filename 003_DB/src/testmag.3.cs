@@ -1,9 +1,4 @@
-using DB;
-using BK;
 using System;
-using System.Data.SqlClient;
-using System.Data.Common;
-using BNHHNTSP;
 
 namespace DB
 {

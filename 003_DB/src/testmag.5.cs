@@ -1,4 +1,3 @@
-using System;
 namespace DB 
 {
 public partial class testmag : EntityGeneric

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using EntityClass;
 
 namespace DB
 {

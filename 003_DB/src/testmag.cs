@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 
 namespace DB
 {
@@ -868,649 +867,134 @@ namespace DB
             set { _tm_codaspe = value; }
         }
         private Nullable<int> _tm_abi;
-        public Nullable<int> tm_abi
-        {
-            get { return _tm_abi; }
-            set { _tm_abi = value; }
-        }
         private Nullable<int> _tm_cab;
-        public Nullable<int> tm_cab
-        {
-            get { return _tm_cab; }
-            set { _tm_cab = value; }
-        }
         private Nullable<decimal> _tm_pesonetto;
-        public Nullable<decimal> tm_pesonetto
-        {
-            get { return _tm_pesonetto; }
-            set { _tm_pesonetto = value; }
-        }
         private Nullable<DateTime> _tm_datpar;
-        public Nullable<DateTime> tm_datpar
-        {
-            get { return _tm_datpar; }
-            set { _tm_datpar = value; }
-        }
-        public string tm_datpar_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datpar); }
-            set { _tm_datpar = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<short> _tm_annfat;
-        public Nullable<short> tm_annfat
-        {
-            get { return _tm_annfat; }
-            set { _tm_annfat = value; }
-        }
         private string _tm_tiporkfat;
-        public string tm_tiporkfat
-        {
-            get { return _tm_tiporkfat; }
-            set { _tm_tiporkfat = value; }
-        }
         private Nullable<int> _tm_commeca;
-        public Nullable<int> tm_commeca
-        {
-            get { return _tm_commeca; }
-            set { _tm_commeca = value; }
-        }
         private string _tm_subcommeca;
-        public string tm_subcommeca
-        {
-            get { return _tm_subcommeca; }
-            set { _tm_subcommeca = value; }
-        }
         /// <summary>
         /// The due-date slots are declared in two blocks. tm_datsca_1 to 5 are here, and
         /// tm_datsca_6 to 8 come much later. Code that walks all eight slots has to cover both
         /// blocks.
         /// </summary>
         private Nullable<DateTime> _tm_datsca_1;
-        public Nullable<DateTime> tm_datsca_1
-        {
-            get { return _tm_datsca_1; }
-            set { _tm_datsca_1 = value; }
-        }
-        public string tm_datsca_1_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_1); }
-            set { _tm_datsca_1 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_2;
-        public Nullable<DateTime> tm_datsca_2
-        {
-            get { return _tm_datsca_2; }
-            set { _tm_datsca_2 = value; }
-        }
-        public string tm_datsca_2_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_2); }
-            set { _tm_datsca_2 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_3;
-        public Nullable<DateTime> tm_datsca_3
-        {
-            get { return _tm_datsca_3; }
-            set { _tm_datsca_3 = value; }
-        }
-        public string tm_datsca_3_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_3); }
-            set { _tm_datsca_3 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_4;
-        public Nullable<DateTime> tm_datsca_4
-        {
-            get { return _tm_datsca_4; }
-            set { _tm_datsca_4 = value; }
-        }
-        public string tm_datsca_4_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_4); }
-            set { _tm_datsca_4 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_5;
-        public Nullable<DateTime> tm_datsca_5
-        {
-            get { return _tm_datsca_5; }
-            set { _tm_datsca_5 = value; }
-        }
-        public string tm_datsca_5_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_5); }
-            set { _tm_datsca_5 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         /// <summary>
         /// Slots 1 to 5 of tm_impsca_N are here, and slots 6 to 8 are declared further down. The
         /// suffix matches tm_datsca_N.
         /// </summary>
         private Nullable<decimal> _tm_impsca_1;
-        public Nullable<decimal> tm_impsca_1
-        {
-            get { return _tm_impsca_1; }
-            set { _tm_impsca_1 = value; }
-        }
         private Nullable<decimal> _tm_impsca_2;
-        public Nullable<decimal> tm_impsca_2
-        {
-            get { return _tm_impsca_2; }
-            set { _tm_impsca_2 = value; }
-        }
         private Nullable<decimal> _tm_impsca_3;
-        public Nullable<decimal> tm_impsca_3
-        {
-            get { return _tm_impsca_3; }
-            set { _tm_impsca_3 = value; }
-        }
         private Nullable<decimal> _tm_impsca_4;
-        public Nullable<decimal> tm_impsca_4
-        {
-            get { return _tm_impsca_4; }
-            set { _tm_impsca_4 = value; }
-        }
         private Nullable<decimal> _tm_impsca_5;
-        public Nullable<decimal> tm_impsca_5
-        {
-            get { return _tm_impsca_5; }
-            set { _tm_impsca_5 = value; }
-        }
         private string _tm_vistato;
-        public string tm_vistato
-        {
-            get { return _tm_vistato; }
-            set { _tm_vistato = value; }
-        }
         private Nullable<DateTime> _tm_datregom;
-        public Nullable<DateTime> tm_datregom
-        {
-            get { return _tm_datregom; }
-            set { _tm_datregom = value; }
-        }
-        public string tm_datregom_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datregom); }
-            set { _tm_datregom = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<int> _tm_numregom;
-        public Nullable<int> tm_numregom
-        {
-            get { return _tm_numregom; }
-            set { _tm_numregom = value; }
-        }
         private Nullable<short> _tm_magimp;
-        public Nullable<short> tm_magimp
-        {
-            get { return _tm_magimp; }
-            set { _tm_magimp = value; }
-        }
         private string _tm_banc1;
-        public string tm_banc1
-        {
-            get { return _tm_banc1; }
-            set { _tm_banc1 = value; }
-        }
         private string _tm_banc2;
-        public string tm_banc2
-        {
-            get { return _tm_banc2; }
-            set { _tm_banc2 = value; }
-        }
         private string _tm_flevas;
-        public string tm_flevas
-        {
-            get { return _tm_flevas; }
-            set { _tm_flevas = value; }
-        }
         private Nullable<short> _tm_causcap;
-        public Nullable<short> tm_causcap
-        {
-            get { return _tm_causcap; }
-            set { _tm_causcap = value; }
-        }
         /// <summary>
         /// Unlike the other dates, this one has no _Str companion, so any text conversion for it
         /// has to happen outside this class.
         /// </summary>
         private Nullable<DateTime> _tm_ultagg;
-        public Nullable<DateTime> tm_ultagg
-        {
-            get { return _tm_ultagg; }
-            set { _tm_ultagg = value; }
-        }
         private Nullable<short> _tm_vettor2;
-        public Nullable<short> tm_vettor2
-        {
-            get { return _tm_vettor2; }
-            set { _tm_vettor2 = value; }
-        }
         private Nullable<decimal> _tm_bolliv;
-        public Nullable<decimal> tm_bolliv
-        {
-            get { return _tm_bolliv; }
-            set { _tm_bolliv = value; }
-        }
         private Nullable<decimal> _tm_speincv;
-        public Nullable<decimal> tm_speincv
-        {
-            get { return _tm_speincv; }
-            set { _tm_speincv = value; }
-        }
         private Nullable<decimal> _tm_pagatov;
-        public Nullable<decimal> tm_pagatov
-        {
-            get { return _tm_pagatov; }
-            set { _tm_pagatov = value; }
-        }
         private Nullable<decimal> _tm_abbuonov;
-        public Nullable<decimal> tm_abbuonov
-        {
-            get { return _tm_abbuonov; }
-            set { _tm_abbuonov = value; }
-        }
         private Nullable<decimal> _tm_totomagv;
-        public Nullable<decimal> tm_totomagv
-        {
-            get { return _tm_totomagv; }
-            set { _tm_totomagv = value; }
-        }
         /// <summary>
         /// Slots 1 to 5 of tm_impscav_N are here, and slots 6 to 8 follow after tm_tippaga_8. This
         /// set is indexed like tm_impsca_N.
         /// </summary>
         private Nullable<decimal> _tm_impscav_1;
-        public Nullable<decimal> tm_impscav_1
-        {
-            get { return _tm_impscav_1; }
-            set { _tm_impscav_1 = value; }
-        }
         private Nullable<decimal> _tm_impscav_2;
-        public Nullable<decimal> tm_impscav_2
-        {
-            get { return _tm_impscav_2; }
-            set { _tm_impscav_2 = value; }
-        }
         private Nullable<decimal> _tm_impscav_3;
-        public Nullable<decimal> tm_impscav_3
-        {
-            get { return _tm_impscav_3; }
-            set { _tm_impscav_3 = value; }
-        }
         private Nullable<decimal> _tm_impscav_4;
-        public Nullable<decimal> tm_impscav_4
-        {
-            get { return _tm_impscav_4; }
-            set { _tm_impscav_4 = value; }
-        }
         private Nullable<decimal> _tm_impscav_5;
-        public Nullable<decimal> tm_impscav_5
-        {
-            get { return _tm_impscav_5; }
-            set { _tm_impscav_5 = value; }
-        }
         private string _tm_andescr1;
-        public string tm_andescr1
-        {
-            get { return _tm_andescr1; }
-            set { _tm_andescr1 = value; }
-        }
         private string _tm_andescr2;
-        public string tm_andescr2
-        {
-            get { return _tm_andescr2; }
-            set { _tm_andescr2 = value; }
-        }
         private string _tm_anindir;
-        public string tm_anindir
-        {
-            get { return _tm_anindir; }
-            set { _tm_anindir = value; }
-        }
         private string _tm_ancap;
-        public string tm_ancap
-        {
-            get { return _tm_ancap; }
-            set { _tm_ancap = value; }
-        }
         private string _tm_ancitta;
-        public string tm_ancitta
-        {
-            get { return _tm_ancitta; }
-            set { _tm_ancitta = value; }
-        }
         private string _tm_anprov;
-        public string tm_anprov
-        {
-            get { return _tm_anprov; }
-            set { _tm_anprov = value; }
-        }
         private string _tm_ancodfis;
-        public string tm_ancodfis
-        {
-            get { return _tm_ancodfis; }
-            set { _tm_ancodfis = value; }
-        }
         private string _tm_fattsep;
-        public string tm_fattsep
-        {
-            get { return _tm_fattsep; }
-            set { _tm_fattsep = value; }
-        }
         private Nullable<decimal> _tm_totriemrf;
-        public Nullable<decimal> tm_totriemrf
-        {
-            get { return _tm_totriemrf; }
-            set { _tm_totriemrf = value; }
-        }
         private Nullable<decimal> _tm_totriemrfv;
-        public Nullable<decimal> tm_totriemrfv
-        {
-            get { return _tm_totriemrfv; }
-            set { _tm_totriemrfv = value; }
-        }
         private string _tm_salriemrf;
-        public string tm_salriemrf
-        {
-            get { return _tm_salriemrf; }
-            set { _tm_salriemrf = value; }
-        }
         private Nullable<decimal> _tm_totacceva;
-        public Nullable<decimal> tm_totacceva
-        {
-            get { return _tm_totacceva; }
-            set { _tm_totacceva = value; }
-        }
         private Nullable<decimal> _tm_totaccevav;
-        public Nullable<decimal> tm_totaccevav
-        {
-            get { return _tm_totaccevav; }
-            set { _tm_totaccevav = value; }
-        }
         private string _tm_salacceva;
-        public string tm_salacceva
-        {
-            get { return _tm_salacceva; }
-            set { _tm_salacceva = value; }
-        }
         private Nullable<DateTime> _tm_dtcomiva;
-        public Nullable<DateTime> tm_dtcomiva
-        {
-            get { return _tm_dtcomiva; }
-            set { _tm_dtcomiva = value; }
-        }
-        public string tm_dtcomiva_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_dtcomiva); }
-            set { _tm_dtcomiva = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<int> _tm_ccambiati;
-        public Nullable<int> tm_ccambiati
-        {
-            get { return _tm_ccambiati; }
-            set { _tm_ccambiati = value; }
-        }
         private Nullable<decimal> _tm_speimb;
-        public Nullable<decimal> tm_speimb
-        {
-            get { return _tm_speimb; }
-            set { _tm_speimb = value; }
-        }
         private Nullable<decimal> _tm_speimbv;
-        public Nullable<decimal> tm_speimbv
-        {
-            get { return _tm_speimbv; }
-            set { _tm_speimbv = value; }
-        }
         private Nullable<decimal> _tm_diffda;
-        public Nullable<decimal> tm_diffda
-        {
-            get { return _tm_diffda; }
-            set { _tm_diffda = value; }
-        }
         private Nullable<decimal> _tm_diffiva;
-        public Nullable<decimal> tm_diffiva
-        {
-            get { return _tm_diffiva; }
-            set { _tm_diffiva = value; }
-        }
         private Nullable<decimal> _tm_cosdog;
-        public Nullable<decimal> tm_cosdog
-        {
-            get { return _tm_cosdog; }
-            set { _tm_cosdog = value; }
-        }
         private Nullable<decimal> _tm_costrasp;
-        public Nullable<decimal> tm_costrasp
-        {
-            get { return _tm_costrasp; }
-            set { _tm_costrasp = value; }
-        }
         private Nullable<decimal> _tm_cosvar1;
-        public Nullable<decimal> tm_cosvar1
-        {
-            get { return _tm_cosvar1; }
-            set { _tm_cosvar1 = value; }
-        }
         private Nullable<decimal> _tm_cosvar2;
-        public Nullable<decimal> tm_cosvar2
-        {
-            get { return _tm_cosvar2; }
-            set { _tm_cosvar2 = value; }
-        }
         private Nullable<decimal> _tm_cosvar3;
-        public Nullable<decimal> tm_cosvar3
-        {
-            get { return _tm_cosvar3; }
-            set { _tm_cosvar3 = value; }
-        }
         /// <summary>
         /// Slots 1 to 5 of tm_tippaga_N are here. tm_codbanc and tm_opnome sit between them and
         /// slots 6 to 8, so the field order does not follow the slot order.
         /// </summary>
         private Nullable<short> _tm_tippaga_1;
-        public Nullable<short> tm_tippaga_1
-        {
-            get { return _tm_tippaga_1; }
-            set { _tm_tippaga_1 = value; }
-        }
         private Nullable<short> _tm_tippaga_2;
-        public Nullable<short> tm_tippaga_2
-        {
-            get { return _tm_tippaga_2; }
-            set { _tm_tippaga_2 = value; }
-        }
         private Nullable<short> _tm_tippaga_3;
-        public Nullable<short> tm_tippaga_3
-        {
-            get { return _tm_tippaga_3; }
-            set { _tm_tippaga_3 = value; }
-        }
         private Nullable<short> _tm_tippaga_4;
-        public Nullable<short> tm_tippaga_4
-        {
-            get { return _tm_tippaga_4; }
-            set { _tm_tippaga_4 = value; }
-        }
         private Nullable<short> _tm_tippaga_5;
-        public Nullable<short> tm_tippaga_5
-        {
-            get { return _tm_tippaga_5; }
-            set { _tm_tippaga_5 = value; }
-        }
         private Nullable<short> _tm_codbanc;
-        public Nullable<short> tm_codbanc
-        {
-            get { return _tm_codbanc; }
-            set { _tm_codbanc = value; }
-        }
         private string _tm_opnome;
-        public string tm_opnome
-        {
-            get { return _tm_opnome; }
-            set { _tm_opnome = value; }
-        }
         /// <summary>
         /// This continues tm_tippaga_N from slot 6, after the unrelated fields just above.
         /// </summary>
         private Nullable<short> _tm_tippaga_6;
-        public Nullable<short> tm_tippaga_6
-        {
-            get { return _tm_tippaga_6; }
-            set { _tm_tippaga_6 = value; }
-        }
         private Nullable<short> _tm_tippaga_7;
-        public Nullable<short> tm_tippaga_7
-        {
-            get { return _tm_tippaga_7; }
-            set { _tm_tippaga_7 = value; }
-        }
         private Nullable<short> _tm_tippaga_8;
-        public Nullable<short> tm_tippaga_8
-        {
-            get { return _tm_tippaga_8; }
-            set { _tm_tippaga_8 = value; }
-        }
         /// <summary>
         /// This continues tm_impscav_N from slot 6, and the first five are declared earlier. Any
         /// mapping that lists columns in declaration order will see this gap.
         /// </summary>
         private Nullable<decimal> _tm_impscav_6;
-        public Nullable<decimal> tm_impscav_6
-        {
-            get { return _tm_impscav_6; }
-            set { _tm_impscav_6 = value; }
-        }
 
         private Nullable<decimal> _tm_impscav_7;
-        public Nullable<decimal> tm_impscav_7
-        {
-            get { return _tm_impscav_7; }
-            set { _tm_impscav_7 = value; }
-        }
         private Nullable<decimal> _tm_impscav_8;
-        public Nullable<decimal> tm_impscav_8
-        {
-            get { return _tm_impscav_8; }
-            set { _tm_impscav_8 = value; }
-        }
         /// <summary>
         /// This continues tm_datsca_N from slot 6, and each slot again has a _Str view over the
         /// same field.
         /// </summary>
         private Nullable<DateTime> _tm_datsca_6;
-        public Nullable<DateTime> tm_datsca_6
-        {
-            get { return _tm_datsca_6; }
-            set { _tm_datsca_6 = value; }
-        }
-        public string tm_datsca_6_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_6); }
-            set { _tm_datsca_6 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_7;
-        public Nullable<DateTime> tm_datsca_7
-        {
-            get { return _tm_datsca_7; }
-            set { _tm_datsca_7 = value; }
-        }
-        public string tm_datsca_7_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_7); }
-            set { _tm_datsca_7 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         private Nullable<DateTime> _tm_datsca_8;
-        public Nullable<DateTime> tm_datsca_8
-        {
-            get { return _tm_datsca_8; }
-            set { _tm_datsca_8 = value; }
-        }
-        public string tm_datsca_8_Str
-        {
-            get { return TnetConvert.ToDataString(_tm_datsca_8); }
-            set { _tm_datsca_8 = TnetConvert.ToDatetimeOrNull(value); }
-        }
         /// <summary>
         /// This continues tm_impsca_N from slot 6, which completes the eight slots that match
         /// tm_datsca_N.
         /// </summary>
         private Nullable<decimal> _tm_impsca_6;
-        public Nullable<decimal> tm_impsca_6
-        {
-            get { return _tm_impsca_6; }
-            set { _tm_impsca_6 = value; }
-        }
         private Nullable<decimal> _tm_impsca_7;
-        public Nullable<decimal> tm_impsca_7
-        {
-            get { return _tm_impsca_7; }
-            set { _tm_impsca_7 = value; }
-        }
         private Nullable<decimal> _tm_impsca_8;
-        public Nullable<decimal> tm_impsca_8
-        {
-            get { return _tm_impsca_8; }
-            set { _tm_impsca_8 = value; }
-        }
         private string _tm_autpag;
-        public string tm_autpag
-        {
-            get { return _tm_autpag; }
-            set { _tm_autpag = value; }
-        }
         private Nullable<short> _tm_annotco;
-        public Nullable<short> tm_annotco
-        {
-            get { return _tm_annotco; }
-            set { _tm_annotco = value; }
-        }
         private Nullable<short> _tm_codstag;
-        public Nullable<short> tm_codstag
-        {
-            get { return _tm_codstag; }
-            set { _tm_codstag = value; }
-        }
         private string _tm_codcfam;
-        public string tm_codcfam
-        {
-            get { return _tm_codcfam; }
-            set { _tm_codcfam = value; }
-        }
         private Nullable<int> _tm_idpick;
-        public Nullable<int> tm_idpick
-        {
-            get { return _tm_idpick; }
-            set { _tm_idpick = value; }
-        }
         private Nullable<int> _tm_codchia;
-        public Nullable<int> tm_codchia
-        {
-            get { return _tm_codchia; }
-            set { _tm_codchia = value; }
-        }
         private Nullable<int> _tm_numcontr;
-        public Nullable<int> tm_numcontr
-        {
-            get { return _tm_numcontr; }
-            set { _tm_numcontr = value; }
-        }
         private Nullable<int> _tm_rinnid;
-        public Nullable<int> tm_rinnid
-        {
-            get { return _tm_rinnid; }
-            set { _tm_rinnid = value; }
-        }
         private Nullable<int> _tm_codattc;
-        public Nullable<int> tm_codattc
-        {
-            get { return _tm_codattc; }
-            set { _tm_codattc = value; }
-        }
         private Nullable<int> _tm_contfatt;
-        public Nullable<int> tm_contfatt
-        {
-            get { return _tm_contfatt; }
-            set { _tm_contfatt = value; }
-        }
         #endregion Properties
         
         /// <summary>

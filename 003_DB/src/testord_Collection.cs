@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlTypes;
-using System.Collections.Generic;
 
 #pragma warning disable 1591
 

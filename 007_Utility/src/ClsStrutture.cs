@@ -13,7 +13,21 @@ namespace Utility
             LETTURA,
             LETTURA_COPIA_FILE,
             SCRITTURA_LETTURA,
-            LETTURA_DOC
+            LETTURA_DOC,
+            Completo,
+            ELIMINAZIONE,
+            MODIFICA,
+            Amministrazione,
+            ACCESSO_ESCLUSO,
+            ACCESSO_NEGATO,
+            VISIBILITA,
+            VISUALIZZAZIONE,
+            visualizza,
+            LETTURA_MODIFICA_INSERIMENTO,
+            LETTURA_MODIFICA_INSERIMENTO_LOCAL,
+            C,
+            V,
+            nd
         };
 
         public enum enumOggettiPerDiritti
@@ -27,7 +41,8 @@ namespace Utility
         {
             Insert,
             Update,
-            Delete
+            Delete,
+            LIBERO
         }
 
         public enum enumTipoDiOggetto
@@ -35,6 +50,7 @@ namespace Utility
             ANAGRAFE,
             CATEGORIA,
             FASCICOLO,
+            CATEGORIA_PROSPETTIVA,
         }
 
         public enum enumProvenienzaAlimentaTabelleBase
@@ -64,7 +80,17 @@ namespace Utility
             BF94_BUNDLE_BF01_BF06_BF10_BFK = 94,
             BF96_BUNDLE_BF01_BF06_BF10 = 98,
             BF_K_SDK = 99,
-            NONE = 999
+            NONE = 999,
+            Core = 100,
+            Fascicoli = 101,
+            IntDbFileBusinessLite = 102,
+            BusinessFile = 103,
+            utentiWEB = 104,
+            _conservazioneNTSSINC = 105,
+            DOCUMENTALE = 106,
+            ModuloRadix = 107,
+            PICCOLA_PUBBLICAZIONE = 108,
+            UtilityAggiornamentoDatabase = 109
         }
         /// <summary>
         /// Numbered 0 upward in order; blank lines do not skip numbers, so PARAMETRI_ARCHSOST is 26
@@ -159,7 +185,14 @@ namespace Utility
             RECORD_CATEGORIA,
             TESTATA_FASCICOLI,
             RECORD_BUS_SALVATAGGIODOC,
-            CODICE_LOTTO
+            CODICE_LOTTO,
+            Template,
+            RegistroGiornalieroTemplate,
+            Categoria,
+            RegistroInformatico,
+            Fascicolo,
+            Backup,
+            Lotti_FheA
         }
 
         public enum enumTipoGestioneStrutturaProspettiva
@@ -227,6 +260,7 @@ namespace Utility
         {
             SU,
             GIU,
+            INDIETRO,
         }
         public enum enumDirezioneFunzione
         {
@@ -289,12 +323,55 @@ namespace Utility
             ATTENZIONE,
             ERRORE,
             INFORMAZIONE,
+            NessunErrore,
+            BLOCCANTE,
+            Critico,
+            EccezioneGestita,
+            SEGNALAZIONE,
+            Parametrico,
+            Eccezione,
+            TECNICO,
+            CiclicoInterrompi,
+            FATALE,
+            ERRORE_PUBBLICO,
+            BUSINESSEXCEPTION,
+            Globale,
+            ERRORE_GRAVE,
+            err_Fatale,
+            GravissimoErrore,
+            Sistema,
+            SQL,
+            WriteToLogAndUI,
+            AltroErrore,
+            Aggiornamento,
+            BUSINESSLOGIC,
+            err_bloccante,
+            ErroreTecnico,
+            LOG,
+            Blocco,
+            Normale,
+            KO,
+            Alto,
+            ApplicationError,
+            EccezioneStrutturata,
+            Ok,
+            SINGOLO,
+            LOGICO,
+            ERRORE_CODICE,
+            Grave,
+            tipoErroreBlocking,
+            Bassa,
+            Generico,
+            Medio,
+            Messaggio,
         }
         public enum enumTipoCancellazione
         {
             CancellaTutteRevisioni,
             CancellaRevisioneCorrente,
             ChiediUtente,
+            MANUALE,
+            BATCH,
         }
         public enum enumTipoAperturaFormFascicoli
         {
@@ -321,6 +398,7 @@ namespace Utility
         {
             CANCELLAZIONE,
             MODIFICA,
+            StdViewer,
         }
         /// <summary>
         /// LT_NON_VALIDO is 0, so a default value of this enum means not valid.
@@ -380,6 +458,7 @@ namespace Utility
             MESSAGGEBOX,
         ARRAY_DI_MESSAGGI,
             LOG_DI_MESSAGGI,
+            NoMessage,
 
         }
 
@@ -428,7 +507,8 @@ namespace Utility
             Indicizzazione,
             Lotti,
             RicercaEstesa,
-            ConsolleWorkFlow
+            ConsolleWorkFlow,
+            Frm_Visualizzatore
         }
         /// <summary>
         /// The names themselves are the table prefixes; ToString() gives "P_", "T_" or "BUS_".
@@ -542,6 +622,7 @@ namespace Utility
             PER_WHERE_DI_SELECT,
             PER_SET_UPDATE,
             PER_SET_UPDATE_NULL,
+            InsertNULL,
         }
     }
 

@@ -45,7 +45,7 @@ namespace Utility
         {
             //Recupero il percorso dell'applicazione in esecuzione
             string sPath = Assembly.GetExecutingAssembly().Location;
-            string[] filenameroot = sPath.Split('\\');
+            string[] filenameroot = sPath.Split('\\', '/');
             string filename = filenameroot[filenameroot.Count() - 1];
 
 

@@ -3028,6 +3028,948 @@ namespace Utility
                 case enumTipoErrore.ClsFramework_LetturaParamConnessione:
                     ret = "Errore nella lettura dei parametri di connessione";
                     break;
+                case enumTipoErrore.win1171:
+                    ret = "Errore nella chiusura dell'attività del workflow. Err: @1";
+                    break;
+                case enumTipoErrore.win1163:
+                    ret = "Attività del flusso di workflow non trovata";
+                    break;
+                case enumTipoErrore.ModuloAggiuntivoNonAbilitato:
+                    ret = "Modulo aggiuntivo '@1' non abilitato su questo computer";
+                    break;
+                case enumTipoErrore.codErr47_L:
+                    ret = "Impossibile trovare il progressivo per l'oggetto '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_723:
+                    ret = "Il file XML della fattura elettronica supera la dimensione massima consentita";
+                    break;
+                case enumTipoErrore.ERRRE_GetTabellaBase:
+                    ret = "Nessuna tabella di base selezionata";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_001:
+                    ret = "Attenzione: indicare almeno una categoria di appartenenza del workflow";
+                    break;
+                case enumTipoErrore.win1162:
+                    ret = "Workflow dell'attività non trovato";
+                    break;
+                case enumTipoErrore.ATTIVAZIONE_CAMPI_OBBLIGATORI_NON_TROVATA:
+                    ret = "Attivazione dei campi obbligatori non trovata";
+                    break;
+                case enumTipoErrore.CAMPO_ACCESSORIO_NON_PRESENTE:
+                    ret = "Il campo accessorio '@1' non è presente nella categoria @2";
+                    break;
+                case enumTipoErrore.CODICI_GRUPPO_NON_CORRISPONDONO:
+                    ret = "I codici gruppo non corrispondono";
+                    break;
+                case enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_GESTIONALE:
+                    ret = "Il campo '@1' della tabella del gestionale '@2' non contiene dati univoci";
+                    break;
+                case enumTipoErrore.ERRORE_717:
+                    ret = "L'azienda '@1' con ditta '@2' del gestionale non è associata a nessuna ditta";
+                    break;
+                case enumTipoErrore.ERRORE_719:
+                    ret = "L'operatore '@1' del gestionale non è associato a nessun utente";
+                    break;
+                case enumTipoErrore.ERRORE_728:
+                    ret = "Mappatura non trovata per la chiave '@1'";
+                    break;
+                case enumTipoErrore.ERRRE_GetAllCollection_Ord:
+                    ret = "Errore nella lettura delle tabelle di base ordinate";
+                    break;
+                case enumTipoErrore.ERRRE_GetTabelleBaseAssociateADitta:
+                    ret = "Errore nella lettura delle tabelle di base associate alla ditta";
+                    break;
+                case enumTipoErrore.ERRRE_GetTabelleBaseAssociateAUtente:
+                    ret = "Errore nella lettura delle tabelle di base associate all'utente";
+                    break;
+                case enumTipoErrore.FE_COD_041:
+                    ret = "Dati anagrafici del cedente/prestatore non validi: @1";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_SEDE_SETDENOM:
+                    ret = "Indicare la denominazione oppure nome e cognome del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FILE_ASSOCIATO_A_LOTTO_NON_APERTO:
+                    ret = "Il file è associato a un lotto non aperto";
+                    break;
+                case enumTipoErrore.frameworknothasinfodocument:
+                    ret = "Il framework non contiene le informazioni del documento";
+                    break;
+                case enumTipoErrore.frameworknotlogintobusiness:
+                    ret = "Login al framework non effettuato";
+                    break;
+                case enumTipoErrore.GENER_44:
+                    ret = "Solo i lotti aperti possono essere cancellati";
+                    break;
+                case enumTipoErrore.GENER_62:
+                    ret = "Utente non abilitato alla gestione dei lotti. @1";
+                    break;
+                case enumTipoErrore.GruppoNonTrovato:
+                    ret = "Gruppo non trovato";
+                    break;
+                case enumTipoErrore.IMPOSSIBILE_SALVARE_STREAM:
+                    ret = "Impossibile salvare il file";
+                    break;
+                case enumTipoErrore.LISTA_INDICIZZATI_DA_CONVERTIRE_VUOTA:
+                    ret = "La lista dei documenti indicizzati da convertire è vuota";
+                    break;
+                case enumTipoErrore.MANCATO_SETTAGGIO_PARAMETRO_BASE_AL_METODO:
+                    ret = "Parametro di base non impostato nella chiamata al metodo";
+                    break;
+                case enumTipoErrore.MAPPATURA_BARCODE_CORPO_INCOMPLETO:
+                    ret = "Mappatura del barcode incompleta: valore '@1' note '@2'";
+                    break;
+                case enumTipoErrore.NON_E_POSSIBILE_CANCELLARE_FILE_FE:
+                    ret = "Non è possibile cancellare il file di una fattura elettronica";
+                    break;
+                case enumTipoErrore.NonEsisteUneDocConQuestoBarcode:
+                    ret = "Non esiste un documento con il barcode '@1'";
+                    break;
+                case enumTipoErrore.PROSPETTIVA_RECORD_NON_TROVATO:
+                    ret = "Record della categoria non trovato";
+                    break;
+                case enumTipoErrore.TipoDirittiGruppoErrato:
+                    ret = "Tipo di diritto del gruppo errato: @1";
+                    break;
+                case enumTipoErrore.WF_E_PROSP_CORPO_PARTENZA_004:
+                    ret = "Attenzione: il workflow deve avere un'attività di partenza";
+                    break;
+                case enumTipoErrore.win1165:
+                    ret = "Errore nell'inserimento della nuova attività del workflow";
+                    break;
+                case enumTipoErrore.win1350:
+                    ret = "La categoria '@1' dell'attività non è associata al fascicolo";
+                    break;
+                case enumTipoErrore.win1360:
+                    ret = "Attività precedente non specificata";
+                    break;
+                case enumTipoErrore.aziendanotinntsbusinessf:
+                    ret = "L'azienda '@1' del gestionale non è associata";
+                    break;
+                case enumTipoErrore.BDError:
+                    ret = "Errore di accesso al database. Err: @1";
+                    break;
+                case enumTipoErrore.CAMPI_ASSOC_NON_TROV:
+                    ret = "Campi di associazione non trovati: @1";
+                    break;
+                case enumTipoErrore.CAMPO_NON_CONFORME:
+                    ret = "Il campo '@1' non è conforme";
+                    break;
+                case enumTipoErrore.CartellaAggiornamentiInesistente:
+                    ret = "La cartella aggiornamenti '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CartellaAggiornamentiNonVuota:
+                    ret = "La cartella aggiornamenti '@1' non è vuota";
+                    break;
+                case enumTipoErrore.CartellaBaseFileIndicizzatiInesistente:
+                    ret = "La cartella base dei file indicizzati '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CartellaModificatiInesistente:
+                    ret = "La cartella dei file modificati '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CartellaReindicizzatiInesistente:
+                    ret = "La cartella dei file reindicizzati '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CartellaScollegatiInesistente:
+                    ret = "La cartella dei file scollegati '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CartellaSorgentiInesistente:
+                    ret = "La cartella sorgenti '@1' è inesistente";
+                    break;
+                case enumTipoErrore.CATEGORIA_CARICATA_NON_CORRISPONDE_SCELTA:
+                    ret = "La categoria caricata non corrisponde alla categoria scelta '@1'";
+                    break;
+                case enumTipoErrore.CategoriaDestinazione:
+                    ret = "Impossibile determinare un'unica categoria di destinazione";
+                    break;
+                case enumTipoErrore.CategoriaGenericaDaImpostare:
+                    ret = "Categoria generica per il barcode da impostare";
+                    break;
+                case enumTipoErrore.categoriaNonEsistente:
+                    ret = "La categoria '@1' non esiste";
+                    break;
+                case enumTipoErrore.CausalePagamentoType:
+                    ret = "Causale pagamento '@1' non gestita";
+                    break;
+                case enumTipoErrore.CausalePagamentoTypeNonConform:
+                    ret = "Causale pagamento '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.codErr38_L:
+                    ret = "Impossibile duplicare l'associazione dell'oggetto '@1'";
+                    break;
+                case enumTipoErrore.codErr39_L:
+                    ret = "L'azienda di origine e quella di destinazione coincidono";
+                    break;
+                case enumTipoErrore.codErr40_L:
+                    ret = "Esiste già un'associazione per il tipo oggetto '@1'";
+                    break;
+                case enumTipoErrore.codErr41_L:
+                    ret = "Impossibile calcolare il progressivo";
+                    break;
+                case enumTipoErrore.codErr42_L:
+                    ret = "Oggetto '@1' non trovato";
+                    break;
+                case enumTipoErrore.codErr43_L:
+                    ret = "Impossibile calcolare il progressivo per l'oggetto '@1'";
+                    break;
+                case enumTipoErrore.codErr44_L:
+                    ret = "Errore nell'inserimento dell'associazione. Err: @1";
+                    break;
+                case enumTipoErrore.codErr45_L:
+                    ret = "Associazione non trovata per l'oggetto '@1' azienda '@2' categoria '@3' serie '@4' registro '@5'";
+                    break;
+                case enumTipoErrore.codErr46_L:
+                    ret = "La tabella '@1' non esiste nel database del gestionale (oggetto '@2' azienda '@3' categoria '@4' serie '@5' registro '@6')";
+                    break;
+                case enumTipoErrore.CODICI_DITTA_NON_CORRISPONDONO:
+                    ret = "I codici ditta non corrispondono";
+                    break;
+                case enumTipoErrore.CondizioniPagamentiType:
+                    ret = "Condizioni di pagamento '@1' non gestite";
+                    break;
+                case enumTipoErrore.CondizioniPagamentiTypeNonConform:
+                    ret = "Condizioni di pagamento '@1' non conformi: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_BUSINESS:
+                    ret = "I campi univoci della tabella del gestionale non contengono dati univoci";
+                    break;
+                case enumTipoErrore.ConVariabili:
+                    ret = "Errore nella duplicazione delle associazioni: @1";
+                    break;
+                case enumTipoErrore.couldnotfindindpath:
+                    ret = "Impossibile trovare la cartella dei file indicizzati";
+                    break;
+                case enumTipoErrore.couldnotfindreindpath:
+                    ret = "Impossibile trovare la cartella dei file reindicizzati";
+                    break;
+                case enumTipoErrore.DATI_NON_PRESENTI_ERRATI_IN_CRITERIO_FILTRO_CATEGORIA_ERRATO:
+                    ret = "Dati non presenti o errati nel criterio di filtro della categoria";
+                    break;
+                case enumTipoErrore.DirittoGruppoNonTrovato:
+                    ret = "Diritto del gruppo non trovato";
+                    break;
+                case enumTipoErrore.DITTA_DIFF_ERR:
+                    ret = "Ditta non valida";
+                    break;
+                case enumTipoErrore.DOCUMENTI_ERRORE_NELL_AGGIORNAMENTO_FASCICOLI:
+                    ret = "Errore nell'aggiornamento dei fascicoli del documento";
+                    break;
+                case enumTipoErrore.DOCUMENTI_PROBLEMA_LETTURA_COPIA_PATHORIGINE_PATHDEST:
+                    ret = "Problema nella copia del file da '@1' a '@2'. Err: @3";
+                    break;
+                case enumTipoErrore.DOCUMENTI_PROGRESSIVO_TIPOLOGIA_OGGETTO:
+                    ret = "Nessuna associazione per la tipologia oggetto @1 serie '@2' registro '@3'";
+                    break;
+                case enumTipoErrore.DOCUMENTO_NON_ASSOCIATO_DITTA_CORRENTE:
+                    ret = "Il documento della categoria '@1' non è associato alla ditta corrente";
+                    break;
+                case enumTipoErrore.DOCUMENTO_TROVATO_NON_ULTIMA_REVISIONE:
+                    ret = "Il documento trovato non è l'ultima revisione";
+                    break;
+                case enumTipoErrore.DOCUMENTO_UTENTE_NON_AUTORIZZATO_MODIFICARE_FASCICOLO:
+                    ret = "Utente non autorizzato a modificare il fascicolo";
+                    break;
+                case enumTipoErrore.DupplicateBarcodeForCategories:
+                    ret = "Lo stesso barcode è mappato su più categorie";
+                    break;
+                case enumTipoErrore.err_598:
+                    ret = "Mappatura del barcode non trovata";
+                    break;
+                case enumTipoErrore.err_599:
+                    ret = "Categoria non trovata";
+                    break;
+                case enumTipoErrore.ERR_CATEGORIA_PER_ALBERO_NON_TROV:
+                    ret = "Categoria non trovata per l'oggetto '@1'";
+                    break;
+                case enumTipoErrore.ERR_INDICIZZ_FORZATO_VERIF_CAT_IN_ALBERO:
+                    ret = "Indicizzazione forzata: verificare la categoria nell'albero";
+                    break;
+                case enumTipoErrore.ErrCodiceFattElettrNonPresente:
+                    ret = "Fattura elettronica con codice @1 non presente";
+                    break;
+                case enumTipoErrore.ErrComputerNonAbilitatoFE:
+                    ret = "Computer non abilitato alla fatturazione elettronica";
+                    break;
+                case enumTipoErrore.ErrFascicoliMultipliPerKBus:
+                    ret = "Più fascicoli associati alla stessa chiave del gestionale";
+                    break;
+                case enumTipoErrore.Error478:
+                    ret = "L'azienda di origine e quella di destinazione coincidono";
+                    break;
+                case enumTipoErrore.Error479:
+                    ret = "Oggetto '@1' non trovato";
+                    break;
+                case enumTipoErrore.Error480:
+                    ret = "Errore nell'inserimento del collegamento. Err: @1";
+                    break;
+                case enumTipoErrore.Error481:
+                    ret = "Esiste già un collegamento per il tipo oggetto '@1'";
+                    break;
+                case enumTipoErrore.errorCreazioneFascicolo:
+                    ret = "Errore nella creazione del fascicolo";
+                    break;
+                case enumTipoErrore.Errore473_ERR_Funzioni_Gruppo_Mancanti:
+                    ret = "Funzioni mancanti per il gruppo '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_715:
+                    ret = "Login non effettuato per l'utente '@1' nella ditta '@2'";
+                    break;
+                case enumTipoErrore.ERRORE_716:
+                    ret = "Modulo fatturazione elettronica non abilitato su questo computer";
+                    break;
+                case enumTipoErrore.ERRORE_718:
+                    ret = "La ditta '@1' (ditta del gestionale '@2') non ha un'anagrafica di impronta informatica preferita";
+                    break;
+                case enumTipoErrore.ERRORE_720:
+                    ret = "È necessario aggiornare il database del gestionale dell'azienda '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_721:
+                    ret = "Errore nella verifica degli aggiornamenti del gestionale. Err: @1";
+                    break;
+                case enumTipoErrore.ERRORE_722:
+                    ret = "Il file XML deve contenere una sola fattura elettronica";
+                    break;
+                case enumTipoErrore.ERRORE_724:
+                    ret = "File XML di ingresso: @1";
+                    break;
+                case enumTipoErrore.ERRORE_725:
+                    ret = "File XML base: @1";
+                    break;
+                case enumTipoErrore.ERRORE_726:
+                    ret = "Il file da archiviare '@1' non esiste";
+                    break;
+                case enumTipoErrore.ERRORE_727:
+                    ret = "Tipo documento '@1' non configurato per la fatturazione elettronica";
+                    break;
+                case enumTipoErrore.ERRORE_729:
+                    ret = "Nessuna categoria di archiviazione per la chiave '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_730:
+                    ret = "La categoria @1 del tipo documento non è tra le categorie di archiviazione della chiave '@2'";
+                    break;
+                case enumTipoErrore.ERRORE_731:
+                    ret = "Errore nell'archiviazione del file '@1'. Err: @2";
+                    break;
+                case enumTipoErrore.ERRORE_732:
+                    ret = "Impossibile scrivere il file '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_733:
+                    ret = "Parametri della fatturazione elettronica non trovati per la ditta '@1'";
+                    break;
+                case enumTipoErrore.ERRORE_CONTROLLI_PRELIMINARI_AVVERTIMENTI_CANCELLAZIONE_DOCUMENTO:
+                    ret = "Errore nei controlli preliminari degli avvertimenti di cancellazione del documento. Err: @1";
+                    break;
+                case enumTipoErrore.ERRORE_CONTROLLI_PRELIMINARI_CANCELLAZIONE_DOCUMENTO:
+                    ret = "Errore nei controlli preliminari di cancellazione del documento. Err: @1";
+                    break;
+                case enumTipoErrore.ERRORE_CONTROLLO_MAPPATURA_BUSINESS:
+                    ret = "Errore nel controllo della mappatura del gestionale";
+                    break;
+                case enumTipoErrore.ERRORE_CONVERSIONE_LISTA_INDICIZZATI_IN_DATATABLE:
+                    ret = "Errore nella conversione della lista dei documenti indicizzati. Err: @1";
+                    break;
+                case enumTipoErrore.ERRORE_ESEGUI_CANCELLAZIONE_DOCINDICIZZATO:
+                    ret = "Errore nella cancellazione del documento indicizzato. Err: @1";
+                    break;
+                case enumTipoErrore.ERRORE_INASPETTATO_FUNZIONE:
+                    ret = "Errore inaspettato nella funzione";
+                    break;
+                case enumTipoErrore.ERRORE_NESSUN_DOCUMENTO_ARCHIVIABILE:
+                    ret = "Nessun documento archiviabile";
+                    break;
+                case enumTipoErrore.ERRORE_NESSUN_DOCUMENTO_RICERCATO:
+                    ret = "Nessun documento trovato";
+                    break;
+                case enumTipoErrore.ERRORE_PROCESSO_ARCHIVIAZIONE_SOSTITUTIVA:
+                    ret = "Errore nel processo di archiviazione sostitutiva";
+                    break;
+                case enumTipoErrore.ErroreAggiornamentoAttributiDocumento:
+                    ret = "Errore nell'aggiornamento degli attributi del documento. Err: @1";
+                    break;
+                case enumTipoErrore.ErroreArchiviazioneFEUnknown:
+                    ret = "Errore imprevisto nell'archiviazione della fattura elettronica. Err: @1";
+                    break;
+                case enumTipoErrore.erroreAssociazioneFascicoloAutomatico:
+                    ret = "Errore nell'associazione del fascicolo automatico per l'oggetto '@1' serie '@2' registro '@3'";
+                    break;
+                case enumTipoErrore.erroreConessioneDocumentale:
+                    ret = "Errore di connessione al documentale";
+                    break;
+                case enumTipoErrore.erroreConessioneDocumentaleRecord:
+                    ret = "Errore di connessione al documentale: record non trovato";
+                    break;
+                case enumTipoErrore.ErroreDirittiOggettoGruppo:
+                    ret = "Diritto del gruppo non coerente: codice @1 invece di @2, tipo '@3' invece di '@4'";
+                    break;
+                case enumTipoErrore.ErroreEstrazioneFileFirmato:
+                    ret = "Errore nell'estrazione del file firmato";
+                    break;
+                case enumTipoErrore.ErroreInizFirmaDigitale:
+                    ret = "Errore nell'inizializzazione della firma digitale";
+                    break;
+                case enumTipoErrore.erroreMancanzaCamposInformazioni:
+                    ret = "Mancano i campi delle informazioni di salvataggio";
+                    break;
+                case enumTipoErrore.ErroreSalvataggioDocumento:
+                    ret = "Errore nel salvataggio del documento. Err: @1";
+                    break;
+                case enumTipoErrore.ErroreTaskDbBed:
+                    ret = "Errore nella lettura delle ditte gestite";
+                    break;
+                case enumTipoErrore.ERRRE_Allinea_Autoincrement:
+                    ret = "Impossibile allineare il campo auto-incrementale della tabella di base '@1'";
+                    break;
+                case enumTipoErrore.ERRRE_Allinea_DittaNonTrovata:
+                    ret = "Ditta '@1' non trovata";
+                    break;
+                case enumTipoErrore.ERRRE_GetTestateTabellaBaseVisibilityOrderBy:
+                    ret = "Errore nella lettura delle tabelle di base visibili";
+                    break;
+                case enumTipoErrore.ERRRE_IsLunghezzaCorretta:
+                    ret = "Lunghezza non corretta: @1";
+                    break;
+                case enumTipoErrore.ErrUtenteDittaNonValidiFE:
+                    ret = "Utente '@1' o ditta '@2' non validi per la fatturazione elettronica";
+                    break;
+                case enumTipoErrore.EsistonoPiuDocConQuestoBarcode:
+                    ret = "Esistono più documenti con il barcode '@1'";
+                    break;
+                case enumTipoErrore.exceptionlogintnsintbusinessf:
+                    ret = "Errore nel login. Err: @1";
+                    break;
+                case enumTipoErrore.FALLITA_CANCELLAZIONE_FILE_FIRMATO:
+                    ret = "Cancellazione del file firmato non riuscita";
+                    break;
+                case enumTipoErrore.FascicoloNonTrovato:
+                    ret = "Fascicolo non trovato";
+                    break;
+                case enumTipoErrore.FE_COD_034:
+                    ret = "Indicare l'identificativo codice del trasmittente";
+                    break;
+                case enumTipoErrore.FE_COD_035:
+                    ret = "Indicare l'identificativo paese del trasmittente";
+                    break;
+                case enumTipoErrore.FE_COD_036:
+                    ret = "Indicare il formato di trasmissione";
+                    break;
+                case enumTipoErrore.FE_COD_037:
+                    ret = "Formato di trasmissione '@1' non valido";
+                    break;
+                case enumTipoErrore.FE_COD_038:
+                    ret = "Indicare il codice destinatario";
+                    break;
+                case enumTipoErrore.FE_COD_039:
+                    ret = "Indicare l'identificativo codice del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_040:
+                    ret = "Indicare l'identificativo paese del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_042:
+                    ret = "Indicare il regime fiscale del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_043:
+                    ret = "Regime fiscale '@1' non valido";
+                    break;
+                case enumTipoErrore.FE_COD_044:
+                    ret = "Indicare l'indirizzo del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_045:
+                    ret = "Indicare il CAP del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_046:
+                    ret = "Indicare il comune del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_047:
+                    ret = "Indicare la nazione del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_COD_048:
+                    ret = "Valore socio unico '@1' non valido";
+                    break;
+                case enumTipoErrore.FE_COD_049:
+                    ret = "Indicare lo stato di liquidazione";
+                    break;
+                case enumTipoErrore.FE_COD_050:
+                    ret = "Stato di liquidazione '@1' non valido";
+                    break;
+                case enumTipoErrore.FE_COD_051:
+                    ret = "Indicare la partita IVA o il codice fiscale del cessionario/committente";
+                    break;
+                case enumTipoErrore.FE_COD_052:
+                    ret = "Indicare l'identificativo paese del terzo intermediario";
+                    break;
+                case enumTipoErrore.FE_COD_053:
+                    ret = "Indicare l'identificativo codice del terzo intermediario";
+                    break;
+                case enumTipoErrore.FE_COD_054:
+                    ret = "Dati anagrafici del terzo intermediario non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_055:
+                    ret = "Tipo documento non valido: @1";
+                    break;
+                case enumTipoErrore.FE_COD_056:
+                    ret = "Tipo ritenuta non valido: @1";
+                    break;
+                case enumTipoErrore.FE_COD_057:
+                    ret = "Causale pagamento non valida: @1";
+                    break;
+                case enumTipoErrore.FE_COD_058:
+                    ret = "Tipo cassa previdenziale non valido: @1";
+                    break;
+                case enumTipoErrore.FE_COD_059:
+                    ret = "Natura della cassa previdenziale non valida: @1";
+                    break;
+                case enumTipoErrore.FE_COD_060:
+                    ret = "Dati dell'ordine di acquisto non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_061:
+                    ret = "Dati del contratto non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_062:
+                    ret = "Dati della convenzione non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_063:
+                    ret = "Dati della ricezione non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_064:
+                    ret = "Dati delle fatture collegate non validi: @1";
+                    break;
+                case enumTipoErrore.FE_COD_065:
+                    ret = "Natura della linea di dettaglio non valida: @1";
+                    break;
+                case enumTipoErrore.FE_COD_066:
+                    ret = "Natura del riepilogo non valida: @1";
+                    break;
+                case enumTipoErrore.FE_COD_067:
+                    ret = "Condizioni di pagamento non valide: @1";
+                    break;
+                case enumTipoErrore.FE_COD_068:
+                    ret = "Modalità di pagamento non valida: @1";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_IDCODICE:
+                    ret = "Indicare l'identificativo codice del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_IDPAESE:
+                    ret = "Indicare l'identificativo paese del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP:
+                    ret = "Indicare il CAP della stabile organizzazione";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP_NUM:
+                    ret = "Il CAP della stabile organizzazione deve essere numerico";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_COMUNE:
+                    ret = "Indicare il comune della stabile organizzazione";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_INDIR:
+                    ret = "Indicare l'indirizzo della stabile organizzazione";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_NAZIONE:
+                    ret = "Indicare la nazione della stabile organizzazione";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_REA_NUMERO:
+                    ret = "Indicare il numero REA";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_REA_PRESENTE:
+                    ret = "Indicare i dati di iscrizione al REA";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_REA_STATSOCLIQ:
+                    ret = "Indicare lo stato di liquidazione della società";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_REA_UFFICIO:
+                    ret = "Indicare l'ufficio del REA";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_REGIFISCALE:
+                    ret = "Indicare il regime fiscale del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_SEDE_CAP:
+                    ret = "Indicare il CAP della sede del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_SEDE_COMUNE:
+                    ret = "Indicare il comune della sede del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_SEDE_INDIRIZZO:
+                    ret = "Indicare l'indirizzo della sede del cedente/prestatore";
+                    break;
+                case enumTipoErrore.FE_ERR_CEDENTE_SEDE_ORGANIZPRES:
+                    ret = "Indicare i dati della stabile organizzazione";
+                    break;
+                case enumTipoErrore.FE_ERR_DITTAIMPRONTAINF:
+                    ret = "Indicare la ditta dell'impronta informatica";
+                    break;
+                case enumTipoErrore.FE_ERR_INVIO_PROGRESSIVO:
+                    ret = "Indicare il progressivo di invio";
+                    break;
+                case enumTipoErrore.FE_ERR_INVIO_TRASMISSIONE:
+                    ret = "Indicare il formato di trasmissione";
+                    break;
+                case enumTipoErrore.FE_ERR_RAPPR_PRESENTE:
+                    ret = "Indicare i dati del rappresentante fiscale";
+                    break;
+                case enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDCODICE:
+                    ret = "Indicare l'identificativo codice del rappresentante fiscale";
+                    break;
+                case enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDPAESE:
+                    ret = "Indicare l'identificativo paese del rappresentante fiscale";
+                    break;
+                case enumTipoErrore.FE_ERR_TERZO_IDCODICE:
+                    ret = "Indicare l'identificativo codice del terzo intermediario";
+                    break;
+                case enumTipoErrore.FE_ERR_TERZO_IDPAESE:
+                    ret = "Indicare l'identificativo paese del terzo intermediario";
+                    break;
+                case enumTipoErrore.FE_ERR_TERZO_PRESENTE:
+                    ret = "Indicare i dati del terzo intermediario";
+                    break;
+                case enumTipoErrore.FE_ERR_TRAMISTTENTE_IDCODICE:
+                    ret = "Indicare l'identificativo codice del trasmittente";
+                    break;
+                case enumTipoErrore.FE_ERR_TRAMISTTENTE_IDPAESE:
+                    ret = "Indicare l'identificativo paese del trasmittente";
+                    break;
+                case enumTipoErrore.FILE_RISULTA_FIRMATO:
+                    ret = "Il file risulta firmato";
+                    break;
+                case enumTipoErrore.FileParametriNoidCategoriaFE:
+                    ret = "Categoria della fattura elettronica non indicata nel file dei parametri";
+                    break;
+                case enumTipoErrore.FILTRI_E_CAMPI_PERSONALIZZATI_NON_CORRISPONDENTI_CATEGORIE:
+                    ret = "I filtri e i campi personalizzati non corrispondono alla categoria '@1'";
+                    break;
+                case enumTipoErrore.frameworknotdownloaded:
+                    ret = "Impossibile caricare il framework. Err: @1";
+                    break;
+                case enumTipoErrore.GENER_36:
+                    ret = "Indicare il codice descrittivo del lotto";
+                    break;
+                case enumTipoErrore.GENER_37:
+                    ret = "Il codice descrittivo del lotto supera la lunghezza massima";
+                    break;
+                case enumTipoErrore.GENER_38:
+                    ret = "Il codice descrittivo del lotto è già utilizzato";
+                    break;
+                case enumTipoErrore.GENER_39:
+                    ret = "Indicare l'anno d'imposta del lotto";
+                    break;
+                case enumTipoErrore.GENER_40:
+                    ret = "Indicare il tipo documento del lotto";
+                    break;
+                case enumTipoErrore.GENER_41:
+                    ret = "Indicare la classe di raggruppamento del lotto";
+                    break;
+                case enumTipoErrore.GENER_42:
+                    ret = "Esiste già un lotto aperto per lo stesso tipo documento, classe di raggruppamento e ditta";
+                    break;
+                case enumTipoErrore.GENER_43:
+                    ret = "Le note del lotto superano la lunghezza massima";
+                    break;
+                case enumTipoErrore.GF_TESTFASC_DATAAPE:
+                    ret = "Indicare la data di apertura del fascicolo";
+                    break;
+                case enumTipoErrore.GF_TESTFASC_DATACHIUSURA:
+                    ret = "La data di chiusura del fascicolo non è valida";
+                    break;
+                case enumTipoErrore.GF_TESTFASC_DESCR:
+                    ret = "Indicare la descrizione del fascicolo";
+                    break;
+                case enumTipoErrore.GF_TESTFASC_DESCRLENGTH:
+                    ret = "La descrizione del fascicolo supera la lunghezza massima";
+                    break;
+                case enumTipoErrore.ICF_OPER_ERRATI:
+                    ret = "Operatori errati";
+                    break;
+                case enumTipoErrore.IMPOSSIBILE_CREARE_PERCORSO_FILE:
+                    ret = "Impossibile creare il percorso del file";
+                    break;
+                case enumTipoErrore.IMPOSSIBILE_CREARE_RIPOSIZIONAMENTO_FILE:
+                    ret = "Impossibile riposizionare il file";
+                    break;
+                case enumTipoErrore.IMPOSSIBILE_ESTRARRE_INDICIZZABILE_DA_BARCODE:
+                    ret = "Impossibile estrarre il campo '@1' dal barcode '@2' (lunghezza @3, inizio @4)";
+                    break;
+                case enumTipoErrore.IMPOSSIBILE_ESTRARRE_INFO_DA_BARCODE:
+                    ret = "Impossibile estrarre le informazioni dal barcode '@1' (lunghezza @2, inizio @3)";
+                    break;
+                case enumTipoErrore.IndiceCampoNonTrovato:
+                    ret = "Nella categoria @1 non è stato trovato il campo '@2'";
+                    break;
+                case enumTipoErrore.INDICIZZABILE_CON_FORMATO_NON_COMPATIBILE_CON_IL_BARCODE:
+                    ret = "Il valore '@2' del barcode non è compatibile con il tipo @1";
+                    break;
+                case enumTipoErrore.INDICIZZABILE_LUNGHEZZA_INCONGRUENTE:
+                    ret = "Il campo '@1' ha lunghezza @2, incongruente con la lunghezza @3 della mappatura del barcode";
+                    break;
+                case enumTipoErrore.LicenzaDaAggiornareBarcodeNTSP:
+                    ret = "Licenza da aggiornare per la gestione dei barcode";
+                    break;
+                case enumTipoErrore.LISTA_INDICIZZATI_CATEGORIE_MISTE:
+                    ret = "La lista dei documenti indicizzati contiene categorie diverse";
+                    break;
+                case enumTipoErrore.LOGIN_DIFF_ERR:
+                    ret = "Login non valido";
+                    break;
+                case enumTipoErrore.LoginNotDone:
+                    ret = "Login non effettuato";
+                    break;
+                case enumTipoErrore.logintnsintbusinessfterr:
+                    ret = "Login non riuscito per l'utente '@1' nella ditta '@2'";
+                    break;
+                case enumTipoErrore.MANCANZA_ASSOCIAZIONE_CAMPI_APPLICAZIONE:
+                    ret = "Associazione dei campi mancante: @1";
+                    break;
+                case enumTipoErrore.MANCATA_MARCATURA_OGGETTO_PRINC:
+                    ret = "Indicare l'oggetto principale";
+                    break;
+                case enumTipoErrore.MANCATO_SETTAGGIO_PARAMETRO_CLASSE_ATTUALE:
+                    ret = "Parametro della classe non impostato";
+                    break;
+                case enumTipoErrore.MAPPATURA_BARCODE_RECORD_NON_TROVATO:
+                    ret = "Record della mappatura del barcode non trovato";
+                    break;
+                case enumTipoErrore.MAPPATURA_CATEGORIA_NON_TROVATA:
+                    ret = "Categoria della mappatura del barcode non trovata";
+                    break;
+                case enumTipoErrore.MAPPATURA_DEL_BARCODE_CORPO_INCONGRUENTE:
+                    ret = "Il valore '@1' del barcode non corrisponde al valore '@2' della mappatura";
+                    break;
+                case enumTipoErrore.ModalitaPagamentiType:
+                    ret = "Modalità di pagamento '@1' non gestita";
+                    break;
+                case enumTipoErrore.ModalitaPagamentiTypeNonConform:
+                    ret = "Modalità di pagamento '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.modulo_codiceModuloVuoto:
+                    ret = "Codice del modulo vuoto: '@1'";
+                    break;
+                case enumTipoErrore.modulo_numeroUtentiSuperati:
+                    ret = "Numero massimo di utenti superato per il modulo '@1'";
+                    break;
+                case enumTipoErrore.NaturaType:
+                    ret = "Natura '@1' non gestita";
+                    break;
+                case enumTipoErrore.NaturaTypeNonConform:
+                    ret = "Natura '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.NESSUN_CAMPO_CHIAVE_PRIMARIA:
+                    ret = "Nessun campo chiave primaria";
+                    break;
+                case enumTipoErrore.NESSUNA_CATEGORIA_ASSOCIATA_A_DITTA:
+                    ret = "Nessuna categoria associata alla ditta";
+                    break;
+                case enumTipoErrore.NESSUNA_CATEGORIA_ASSOCIATA_A_UTENTE:
+                    ret = "Nessuna categoria associata all'utente";
+                    break;
+                case enumTipoErrore.NESSUNA_CONFIGURAZIONE_TAB_DINAMICA:
+                    ret = "Nessuna configurazione della tabella dinamica";
+                    break;
+                case enumTipoErrore.nohasfield:
+                    ret = "La categoria @1 non ha il campo '@2'";
+                    break;
+                case enumTipoErrore.NoLettura_ParamConn:
+                    ret = "Impossibile leggere i parametri di connessione";
+                    break;
+                case enumTipoErrore.NOME_BASE_COMPRESSIONE_NON_VALIDO:
+                    ret = "Nome base della compressione non valido";
+                    break;
+                case enumTipoErrore.NOME_FILE_NON_TROVATO:
+                    ret = "Nome del file non trovato";
+                    break;
+                case enumTipoErrore.NON_E_POSSIBILE_CANCELLARE_FIRMA_FILE_FE:
+                    ret = "Non è possibile cancellare la firma del file di una fattura elettronica";
+                    break;
+                case enumTipoErrore.NonAbilitatoVersioningAggiornamentoMassivo:
+                    ret = "Aggiornamento massivo non abilitato per le categorie con versioning";
+                    break;
+                case enumTipoErrore.NonCorrettaInizializzazione:
+                    ret = "Inizializzazione non corretta";
+                    break;
+                case enumTipoErrore.NonEsisteFascicoloConVariabiliCategorieIndicate:
+                    ret = "Non esiste un fascicolo con le variabili indicate (@1 @2)";
+                    break;
+                case enumTipoErrore.NonEsistonoCategorieAssociateAFascicolo:
+                    ret = "Non esistono categorie associate al fascicolo per l'oggetto '@1' serie '@2' registro '@3'";
+                    break;
+                case enumTipoErrore.NumeroMassimoUtentiRaggiunto:
+                    ret = "Numero massimo di utenti raggiunto";
+                    break;
+                case enumTipoErrore.OGGETTO_DIFF_ERR:
+                    ret = "Oggetto non valido";
+                    break;
+                case enumTipoErrore.oggettoInesistente:
+                    ret = "Oggetto inesistente";
+                    break;
+                case enumTipoErrore.Operazione_Completata:
+                    ret = "Operazione completata";
+                    break;
+                case enumTipoErrore.ParMancatiSMTP:
+                    ret = "Parametri SMTP mancanti";
+                    break;
+                case enumTipoErrore.ParMancatiSMTPWithParams:
+                    ret = "Parametri SMTP mancanti: @1";
+                    break;
+                case enumTipoErrore.PATH_BASE_COMPRESSIONE_NON_TROVATO:
+                    ret = "Percorso base della compressione '@1' non trovato";
+                    break;
+                case enumTipoErrore.PATH_BASE_COMPRESSIONE_NON_VALIDO:
+                    ret = "Percorso base della compressione non valido";
+                    break;
+                case enumTipoErrore.PathFileEstrattoIsNull:
+                    ret = "Percorso del file estratto non valorizzato";
+                    break;
+                case enumTipoErrore.ProgressivoInvioChangeDittaEroDate:
+                    ret = "Impossibile cambiare la ditta: esistono già invii con progressivo";
+                    break;
+                case enumTipoErrore.ProspettivaNonTrovata:
+                    ret = "Categoria non trovata";
+                    break;
+                case enumTipoErrore.RECORD_NON_ASSOCIATO_DITTA_CORRENTE:
+                    ret = "Il record della categoria '@1' non è associato alla ditta corrente";
+                    break;
+                case enumTipoErrore.RECORD_TROVATO_PIU_VOLTE:
+                    ret = "Record trovato più volte";
+                    break;
+                case enumTipoErrore.RECUPERO_CAMPI_ASSOC_CAMPI_MAPPPATURA_PERSONALIZZATI:
+                    ret = "Campi della mappatura personalizzati non trovati";
+                    break;
+                case enumTipoErrore.RECUPERO_CAMPI_ASSOC_CHECK:
+                    ret = "Verificare i campi di associazione della tabella '@1'";
+                    break;
+                case enumTipoErrore.RECUPERO_CAMPI_ASSOC_NESSUN_OGG_PRINC:
+                    ret = "Nessun oggetto principale tra i campi di associazione";
+                    break;
+                case enumTipoErrore.RECUPERO_CAMPI_ASSOC_NOME_TABELLA_NON_DEFINITO:
+                    ret = "Nome della tabella dei campi di associazione non definito";
+                    break;
+                case enumTipoErrore.TABELLA_NON_TROVATA:
+                    ret = "Tabella non trovata @1";
+                    break;
+                case enumTipoErrore.tabellaNonEsistente:
+                    ret = "La tabella '@1' non esiste";
+                    break;
+                case enumTipoErrore.TipoCassaType:
+                    ret = "Tipo cassa '@1' non gestito";
+                    break;
+                case enumTipoErrore.TipoCassaTypeNonConform:
+                    ret = "Tipo cassa '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.TipoDocumentoType:
+                    ret = "Tipo documento '@1' non gestito";
+                    break;
+                case enumTipoErrore.TipoDocumentoTypeNonConform:
+                    ret = "Tipo documento '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.TIPOLOGIA_OGGETTO_NESSUN_CAMPO_VALORE_DISPONIBILE:
+                    ret = "Nessun campo valore disponibile per la tipologia oggetto";
+                    break;
+                case enumTipoErrore.TipoRitenutaType:
+                    ret = "Tipo ritenuta '@1' non gestito";
+                    break;
+                case enumTipoErrore.TipoRitenutaTypeNonConform:
+                    ret = "Tipo ritenuta '@1' non conforme: codice fattura elettronica '@2'";
+                    break;
+                case enumTipoErrore.UNEXPECTED_EXCEPTION:
+                    ret = "Errore imprevisto. Err: @1";
+                    break;
+                case enumTipoErrore.UTENTE_NON_ABILITATO_CANCELLAZIONE_DOCUMENTO:
+                    ret = "Utente non abilitato alla cancellazione del documento";
+                    break;
+                case enumTipoErrore.UTENTE_NON_ABILITATO_MODIFICA_DOCUMENTO:
+                    ret = "L'utente '@1' non è abilitato alla modifica dei documenti della categoria '@2'";
+                    break;
+                case enumTipoErrore.UTENTE_NON_AUTORIZZATO_PROSPETTIVA:
+                    ret = "Utente non autorizzato alla categoria";
+                    break;
+                case enumTipoErrore.UTENTE_NON_HA_DIRITTI_A_PROPRIETA_SU_CATEGORIA_DOCUMENTO:
+                    ret = "L'utente non ha diritti sulla categoria '@1' del documento";
+                    break;
+                case enumTipoErrore.utentenotinntsbusinessf:
+                    ret = "L'utente '@1' del gestionale non è associato";
+                    break;
+                case enumTipoErrore.Utenti_DatiErrati_Admin:
+                    ret = "Dati dell'utente amministratore errati";
+                    break;
+                case enumTipoErrore.ValoreIngressoOutOfIndex:
+                    ret = "Valore '@1' fuori dall'intervallo consentito";
+                    break;
+                case enumTipoErrore.ValoreNumericoOutOfIndex:
+                    ret = "Valore numerico fuori dall'intervallo consentito";
+                    break;
+                case enumTipoErrore.ValoreOltreLunhezzaMax:
+                    ret = "Il valore supera la lunghezza massima di @1 caratteri";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_002:
+                    ret = "Attenzione: indicare la categoria dell'attività";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_003:
+                    ret = "Attenzione: la categoria '@1' dell'attività '@2' non è tra le categorie del workflow";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_004:
+                    ret = "Attenzione: una categoria è indicata più volte";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_005:
+                    ret = "Attenzione: esiste già un'attività di chiusura";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_006:
+                    ret = "Attenzione: indicare almeno una categoria del workflow";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_007:
+                    ret = "Attenzione: indicare almeno un'attività";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_008:
+                    ret = "Attenzione: l'attività precedente non esiste";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_009:
+                    ret = "Attenzione: un'attività non può precedere se stessa";
+                    break;
+                case enumTipoErrore.WF_E_PROS_MISS_SAVE_010:
+                    ret = "Attenzione: l'attività di chiusura non può avere attività successive";
+                    break;
+                case enumTipoErrore.WF_E_PROSP_CORPO_CHIUSURA_004:
+                    ret = "Attenzione: il workflow deve avere un'attività di chiusura";
+                    break;
+                case enumTipoErrore.WF_ERRORE_SELEZ_CATEGO_PROSP_001:
+                    ret = "Attenzione: selezionare una categoria del workflow";
+                    break;
+                case enumTipoErrore.win1160:
+                    ret = "Computer non abilitato al modulo workflow";
+                    break;
+                case enumTipoErrore.win1161:
+                    ret = "Prima attività del flusso di workflow non trovata";
+                    break;
+                case enumTipoErrore.win1170:
+                    ret = "Errore nell'avvio del workflow @1 sul fascicolo @2. Err: @3";
+                    break;
+                case enumTipoErrore.win1172:
+                    ret = "L'attività di chiusura non corrisponde all'attività aperta sul fascicolo";
+                    break;
+                case enumTipoErrore.win1173:
+                    ret = "L'attività di chiusura non corrisponde all'attività aperta sul fascicolo";
+                    break;
+                case enumTipoErrore.win1185:
+                    ret = "Errore nel cambio del gruppo in carico dell'attività. Err: @1";
+                    break;
+                case enumTipoErrore.win1200:
+                    ret = "Esistono altre attività aperte sullo stesso fascicolo e flusso";
+                    break;
+                case enumTipoErrore.win1348:
+                    ret = "Workflow '@1': valori obbligatori mancanti";
+                    break;
+                case enumTipoErrore.win1349:
+                    ret = "Workflow '@1': valori obbligatori mancanti nella categoria '@2' del fascicolo @3";
+                    break;
+                case enumTipoErrore.win1361:
+                    ret = "Errore nel salvataggio delle attività del workflow. Err: @1";
+                    break;
+                case enumTipoErrore.win1364:
+                    ret = "Nessuna attività successiva";
+                    break;
+                case enumTipoErrore.win1367:
+                    ret = "Indicare host e nome utente del server SMTP";
+                    break;
+                case enumTipoErrore.win1368:
+                    ret = "Indicare l'indirizzo del mittente delle email";
+                    break;
+                case enumTipoErrore.win1369:
+                    ret = "Errore nell'invio dell'email. Err: @1";
+                    break;
             }
 
             // The placeholder index is 1-based, so args[0] fills "@1".

@@ -1,5 +1,4 @@
 using System;
-using Business;
 using System.Management;
 using System.Runtime.InteropServices;
 
@@ -10,6 +9,23 @@ namespace Utility
     {
         [DllImport("kernel32.dll", EntryPoint = "GetVersionEx")]
         private static extern bool GetVersionEx(ref OSVERSIONINFOEX osVersionInfo);
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        private struct OSVERSIONINFOEX
+        {
+            public int dwOSVersionInfoSize;
+            public int dwMajorVersion;
+            public int dwMinorVersion;
+            public int dwBuildNumber;
+            public int dwPlatformId;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
+            public string szCSDVersion;
+            public short wServicePackMajor;
+            public short wServicePackMinor;
+            public short wSuiteMask;
+            public byte wProductType;
+            public byte wReserved;
+        }
 
         public static String getIDMacchina() 
         {

@@ -1,5 +1,4 @@
 using System;
-using Vintasoft.Imaging.Pdf;
 using Vintasoft.Imaging;
 
 namespace Utility

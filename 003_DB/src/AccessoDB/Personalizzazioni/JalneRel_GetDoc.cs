@@ -3,11 +3,7 @@
 using System;
 using System.Data;
 using System.Globalization;
-using DateControl;
-using InternalSigepa;
 
-using TorleRo.Gartelix.AccessoDatiGenerico;
-using TorleRo.Gartelix.AccessoDatiGenerico.Data;
 
 #endregion
 
