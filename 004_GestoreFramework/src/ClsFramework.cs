@@ -1,19 +1,11 @@
 using System;
 using GestoreMessaggi;
 using Utility;
-using System.Data.SqlClient;
-using System.Data;
 using Microsoft.Win32;
 using System.IO;
 using System.Diagnostics;
-using DataTable = System.Data.DataTable;
-using System.Management;
-using System.Reflection;
-using System.Runtime.InteropServices;
 
 #region using alias
-using System.Security.Cryptography.X509Certificates;
-using System.Diagnostics.Eventing.Reader;
 #endregion using alias
 
 namespace GestoreFramework
@@ -783,7 +775,7 @@ namespace GestoreFramework
             {
                 string riga4 = string.Empty;
                 riga = riga.Trim();
-                ClsCrypt.Decrypt(riga, ref riga4, false);
+                ClsCrypt.Decrypt(riga, out riga4, false);
                 // Same key:value format as the public overload: keys before the first colon,
                 // upper-cased. Unknown keys are ignored.
                 int posChiaveValore = riga4.IndexOf(':'); 
@@ -886,7 +878,7 @@ namespace GestoreFramework
                         riga2 = riga;
 
                         //Decodifica della stringa di connessione
-                        if (!ClsCrypt.Decrypt(riga2, ref rigaDecodificata, bVisualizzaMsgFileInesistente))
+                        if (!ClsCrypt.Decrypt(riga2, out rigaDecodificata, bVisualizzaMsgFileInesistente))
                         {
                             bRitorno = false;
                             objFileSalutoAsStreamReader.Close();
@@ -983,7 +975,7 @@ namespace GestoreFramework
 
         public static bool TestConnessione()
         {
-            return TnetSql.TestStringaConnessione(TnetSql.ConnectionString);
+            return BranotorSql.TestStringaConnessione(BranotorSql.ConnectionString);
         }
 
         public static bool CreaConnessioneAlDb(bool bCreaFileConnessioneSeNonEsistente)

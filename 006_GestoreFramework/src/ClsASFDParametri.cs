@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using Utility;
 using DB;
 using GestoreMessaggi;
-using System.Data.SqlClient;
 using GestoreFiles;
 
 namespace GestoreFramework

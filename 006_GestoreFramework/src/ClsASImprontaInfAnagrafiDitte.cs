@@ -782,7 +782,7 @@ namespace GestoreFramework
                     if (String.IsNullOrEmpty(Codice))
                     {                        
                         GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Inserire il codice ditta.",
-                            Utility.ClsStrutture.enumTipoErrore.Errore);
+                            Utility.ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
                     // The existence check uses the trimmed code, but the code is stored as
@@ -791,7 +791,7 @@ namespace GestoreFramework
                     if (dtt != null)
                     {                        
                         GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "La ditta è già esistente.",
-                            Utility.ClsStrutture.enumTipoErrore.Errore);
+                            Utility.ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
                 }
@@ -801,13 +801,13 @@ namespace GestoreFramework
                 if (String.IsNullOrEmpty(Descrizione))
                 {                    
                     GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "La descrizione  non è valorizzata.",
-                        Utility.ClsStrutture.enumTipoErrore.Errore);
+                        Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 if (!ClsASImprontaInfAnagrafiDitte.chekUnicitaDescrizione(Codice,Descrizione))
                 {
                     GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "La descrizione  è già stata utilizzata.",
-                        Utility.ClsStrutture.enumTipoErrore.Errore);
+                        Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
 
                 }
@@ -1017,7 +1017,7 @@ namespace GestoreFramework
                         if (!Utility.ClsFunzioni.IsNumeric(IntermediarioTrasm_ImpegnoTrasm))
                         {
                             GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Il campo impegno trasmissione deve avere un valore numerico compreso tra 1 e 2.",
-                                Utility.ClsStrutture.enumTipoErrore.Errore);
+                                Utility.ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;                          
                         }
                                 
@@ -1028,7 +1028,7 @@ namespace GestoreFramework
                         if (Convert.ToInt32(IntermediarioTrasm_ImpegnoTrasm) <1 | Convert.ToInt32(IntermediarioTrasm_ImpegnoTrasm) >2 )
                         {
                             GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Il campo impegno trasmissione deve avere un valore compreso tra 1 e 2.", 
-                                Utility.ClsStrutture.enumTipoErrore.Errore);
+                                Utility.ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
                     }
@@ -1046,7 +1046,7 @@ namespace GestoreFramework
                         if (IntermediarioTrasm_NumIscrCaf.Length != 5)
                         {
                             GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Il campo num. iscrizione albo Caf deve avere 5 caratteri.", 
-                                Utility.ClsStrutture.enumTipoErrore.Errore);
+                                Utility.ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
                     }
@@ -1116,7 +1116,7 @@ namespace GestoreFramework
                    if ( col.Count  >0)
                     {
                         GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Attenzione non è possibile cancellare l'anagrafica ditta impronta informatica in quanto è associata ad almeno un lotto. Cancellazione non possibile.",
-                            Utility.ClsStrutture.enumTipoErrore.Errore);
+                            Utility.ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
 
@@ -1127,7 +1127,7 @@ namespace GestoreFramework
                     {
 
                         GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, strChiamante, "Attenzione non è possibile cancellare l'anagrafica ditta impronta informatica in quanto è associata ad una fattura elettronica. Cancellazione non possibile.",
-                            Utility.ClsStrutture.enumTipoErrore.Errore);
+                            Utility.ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
                     

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GestoreMessaggi;
-using Utility;
 
 namespace GestoreFramework
 {

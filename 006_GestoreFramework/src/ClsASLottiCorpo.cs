@@ -92,7 +92,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.TECNICO);
                 // An exception also yields false. The caller therefore cannot tell "no documents
                 // in the category" from a failed query.
                 return false;
@@ -121,7 +121,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
         }
@@ -148,7 +148,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
         }
@@ -174,7 +174,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
         }
@@ -203,7 +203,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return -1;
             }
         }
@@ -232,7 +232,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return -1;
             }
         }
@@ -260,7 +260,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return -1;
             }
         }
@@ -283,7 +283,7 @@ namespace GestoreFramework
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore,
                                                     _chiamante,
                                                     msgErrore,
-                                                    Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                                                    Utility.ClsStrutture.enumTipoErrore.TECNICO);
                     return false;
                 }
 
@@ -292,7 +292,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return false;
             }
         }
@@ -324,7 +324,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
 
@@ -364,7 +364,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
 
@@ -400,7 +400,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Tecnico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, _chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.TECNICO);
                 return null;
             }
         }

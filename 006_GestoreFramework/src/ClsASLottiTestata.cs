@@ -455,7 +455,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -1599,7 +1599,7 @@ namespace GestoreFramework
             // A workstation enabled only for viewing is refused before any group check, whoever
             // the user is.
             ClsSecurity sec = new ClsSecurity(null);
-            if (sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.SOLA_VISUALIZZAZIONE))
+            if (sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.BF00_VISUALIZZAZIONE))
             {
                 Errore = "Funzione non abilitata in visualizzazione.";
                 return false;
@@ -1672,7 +1672,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -1716,7 +1716,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -1745,7 +1745,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -1780,7 +1780,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -1802,7 +1802,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -1832,7 +1832,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -1848,19 +1848,19 @@ namespace GestoreFramework
                 string Errore = "";
                 if (!IsUtenteAbilitatoLotti(out Errore))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(this, "", Utility.clsErrori.enumTipoErrore.GENER_62, Utility.ClsStrutture.enumTipoErrore.INF, Errore);
+                    ClsGestioneMessaggi.GeneraErrore(this, "", Utility.clsErrori.enumTipoErrore.GENER_62, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE, Errore);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(CodDescrittivo))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_36, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_36, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
                 if (CodDescrittivo.Length > 100)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_37, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_37, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
@@ -1868,19 +1868,19 @@ namespace GestoreFramework
                 // Codice. It names the signed folder and the index file.
                 if (!AS_Lotti_Testata.ChekcodDescrittivoUnivoco(CodDescrittivo, Codice))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_38, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_38, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
                 if (!AnnoImpostaImprontaInf.HasValue)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_39, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_39, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
                 if (!TipoDocumento.HasValue)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_40, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_40, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
@@ -1890,7 +1890,7 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(ClasseRaggruppamento))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_41, Utility.ClsStrutture.enumTipoErrore.INF);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_41, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -1901,14 +1901,14 @@ namespace GestoreFramework
                 {
                     if (!AS_Lotti_Testata.CheckLottoApertoValido(Codice, TipoDocumento, ClasseRaggruppamento, CodiceDitta))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_42, Utility.ClsStrutture.enumTipoErrore.INF);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_42, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
 
                 if (Note.Length > 1000)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_43, Utility.ClsStrutture.enumTipoErrore.INF);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_43, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
@@ -1916,7 +1916,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -1934,20 +1934,20 @@ namespace GestoreFramework
                 // old copy.
                 if (Stato != "A")
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_44, Utility.ClsStrutture.enumTipoErrore.ERR);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_44, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
                 if (AS_Lotti_Testata.GetStatoLotto(Codice) != "A")
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_44, Utility.ClsStrutture.enumTipoErrore.ERR);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, Utility.clsErrori.enumTipoErrore.GENER_44, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
                 string Errore = "";
                 if (!IsUtenteAbilitatoLotti(out Errore))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(this, "", Utility.clsErrori.enumTipoErrore.GENER_62, Utility.ClsStrutture.enumTipoErrore.INF, Errore);
+                    ClsGestioneMessaggi.GeneraErrore(this, "", Utility.clsErrori.enumTipoErrore.GENER_62, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE, Errore);
                     return false;
                 }
 
@@ -1955,7 +1955,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -1990,7 +1990,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2018,7 +2018,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2048,7 +2048,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -2134,7 +2134,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2169,7 +2169,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2196,7 +2196,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2224,7 +2224,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2247,7 +2247,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -2312,7 +2312,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERR);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzioneChiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }    

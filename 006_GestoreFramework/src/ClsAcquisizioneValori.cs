@@ -1,7 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using Utility;
-using GestoreMessaggi;
 
 namespace GestoreFramework
 {

@@ -1,10 +1,8 @@
 #region riferimenti
 using DB;
 using System;
-using GestoreFramework;
 using GestoreMessaggi;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using Utility;
 #endregion
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GestoreFramework;
-using GestoreMessaggi;
-using Utility;
 
 namespace GestoreFramework
 {

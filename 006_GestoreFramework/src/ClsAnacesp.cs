@@ -1,6 +1,5 @@
 using System;
 using GestoreMessaggi;
-using Utility;
 using enumTipoErrore = Utility.ClsStrutture.enumTipoErrore;
 
 namespace GestoreFramework
@@ -356,8 +355,8 @@ namespace GestoreFramework
         /// </summary>
         public string ae_dataacq_Str
         {
-            get { return TnetConvert.ToDataString(_ae_dataacq); }
-            set { _ae_dataacq = TnetConvert.ToDatetimeOrNull(value); }
+            get { return BranotorConvert.ToDataString(_ae_dataacq); }
+            set { _ae_dataacq = BranotorConvert.ToDatetimeOrNull(value); }
         }
         public DateTime? ae_datainiz
         {
@@ -369,8 +368,8 @@ namespace GestoreFramework
         /// </summary>
         public string ae_datainiz_Str
         {
-            get { return TnetConvert.ToDataString(_ae_datainiz); }
-            set { _ae_datainiz = TnetConvert.ToDatetimeOrNull(value); }
+            get { return BranotorConvert.ToDataString(_ae_datainiz); }
+            set { _ae_datainiz = BranotorConvert.ToDatetimeOrNull(value); }
         }
         public short ae_mincalcut
         {

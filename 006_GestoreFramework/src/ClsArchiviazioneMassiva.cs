@@ -6,7 +6,6 @@ using GestoreMessaggi;
 using GestoreFiles;
 using System.IO;
 using System.Xml.Serialization;
-using System.Windows;
 
 namespace GestoreFramework
 {
@@ -34,7 +33,7 @@ namespace GestoreFramework
 			{
 				// Batch message mode is set before any check, so errors from the settings file and
 				// login go through the batch channel.
-				ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.MessaggiPerBatch;
+				ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
 				if (!ClsGestoreFiles.EsistenzaFile(pathXmlImpostazioni))
 				{
 					ClsGestioneMessaggi.GeneraErrore("", "", "Attenzione file impostazioni non trovato. File:" +pathXmlImpostazioni , ClsStrutture.enumTipoErrore.BLOCCANTE);
@@ -141,7 +140,7 @@ namespace GestoreFramework
 				if (!ClsGestioneMessaggi.CreateFileLog(FileLog)) { return false; }
 			}
 			ClsStrutture.enumMessaggeType Tm = ClsGestioneMessaggi.TipoMessaggio;
-			ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ProcSost;
+			ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.LOG_DI_MESSAGGI;
 			try
 			{
 				int FileElaborati = 0;
@@ -190,10 +189,10 @@ namespace GestoreFramework
 						FiltriDU.Add(FiltroDU2);
 						// The lookup runs in batch message mode and the archiving mode is restored
 						// right after, so the list query reports its own errors as batch messages.
-						ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.MessaggiPerBatch;
+						ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
 						ListCodDoc = ClsDocumento.GetListaDocumenti(idCategoria,
 							FiltriDU);
-						ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ProcSost;
+						ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.LOG_DI_MESSAGGI;
 						if (ListCodDoc != null)
 						{
 							if (ListCodDoc.Count > 0)

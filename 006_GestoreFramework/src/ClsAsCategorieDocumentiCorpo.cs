@@ -1,9 +1,7 @@
-using DB;
 using System;
 using System.Collections.Generic;
 using Utility;
 using GestoreMessaggi;
-using System.Linq.Expressions;
 namespace GestoreFramework
 {
     /// <summary>
@@ -427,7 +425,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -457,7 +455,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -521,7 +519,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 
@@ -550,7 +548,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -585,7 +583,7 @@ namespace GestoreFramework
             string err = "";
 
             if (Valida(categoriaAssociata, collCampiAss, out err, true))
-                return collDB.Save(codiceCategoria, codTipoDocumento, codClasseRaggruppamento, ref Err);
+                return collDB.Save(codiceCategoria, codTipoDocumento, codClasseRaggruppamento, out Err);
 
             return false;
         }
@@ -628,7 +626,7 @@ namespace GestoreFramework
                 {
                     erroreRet = "Attenzione non sono stati collegati tutti i campi previsti per il tipo documento associato alla categoria";
                     if (bstampaErrore)
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 //Prima di controllare i campi verifico il tipo documento
@@ -639,7 +637,7 @@ namespace GestoreFramework
                 {
                     erroreRet = "Codice tipo Documento obbligatorio.";
                     if (bstampaErrore)
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
@@ -648,7 +646,7 @@ namespace GestoreFramework
                 {
                     erroreRet = "Codice tipo Documento obbligatorio.";
                     if (bstampaErrore)
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 // A grouping class is required only when the document type allows progressive
@@ -658,7 +656,7 @@ namespace GestoreFramework
                     {
                         erroreRet = "Codice Classe Raggruppamento obbligatorio.";
                         if (bstampaErrore)
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
                 //Passato il controllo del tipo documento, passo a quello dei campi
@@ -674,7 +672,7 @@ namespace GestoreFramework
                         erroreRetCampo = string.Empty;
                         // Lengths are widened from short to int for the comparison. A null length
                         // is passed as null.
-                        retValCampo = Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(singleGest.CategoriaDescrizione, singleGest.CategoriaTipo, (int?)singleGest.CategoriaLunghezza, singleGest.Tipo, (int?)singleGest.Lunghezza, ref erroreRetCampo);
+                        retValCampo = Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(singleGest.CategoriaDescrizione, singleGest.CategoriaTipo, (int?)singleGest.CategoriaLunghezza, singleGest.Tipo, (int?)singleGest.Lunghezza, out erroreRetCampo);
                         if (!retValCampo)
                         {
                             erroreRetCategoria += erroreRetCampo + Environment.NewLine;
@@ -685,7 +683,7 @@ namespace GestoreFramework
                 {
                     erroreRet = "Attenzione associazioni non coerenti:" + Environment.NewLine + erroreRetCategoria;
                     if (bstampaErrore)
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 erroreRetCategoria = string.Empty;
@@ -696,7 +694,7 @@ namespace GestoreFramework
                 {
                     erroreRet = "Attenzione associazioni non coerenti:" + Environment.NewLine + erroreRetCategoria;
                     if (bstampaErrore)
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
@@ -707,7 +705,7 @@ namespace GestoreFramework
                 // method.
                 erroreRet = ex.ToString();
                 if (bstampaErrore)
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, null, erroreRet, ClsStrutture.enumTipoErrore.errore);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, null, erroreRet, ClsStrutture.enumTipoErrore.ERRORE);
 
                 return false;
             }
@@ -724,14 +722,14 @@ namespace GestoreFramework
         public static bool ValidaEsistenzaMappatura( ClsCategorieAs categoriaAssociata, ClsAsCategorieDocumentiCorpo_Collection collCampiAss, out String errore)
         {
             bool ret = true;
-            DB.CorpoTipoDocumento_Collection collDBTipoDoc = new CorpoTipoDocumento_Collection();
+            CorpoTipoDocumento_Collection collDBTipoDoc = new CorpoTipoDocumento_Collection();
             errore = string.Empty;
-            collDBTipoDoc = DB.CorpoTipoDocumento.GetByCodTipoDocumento(categoriaAssociata.CodTipoDocumento.Value);
+            collDBTipoDoc = CorpoTipoDocumento.GetByCodTipoDocumento(categoriaAssociata.CodTipoDocumento.Value);
             List<ClsAsCategorieDocumentiCorpo> result;
             if (collDBTipoDoc != null)
             {
                 // If the type has no fields, nothing is checked and the result is true.
-                foreach (DB.CorpoTipoDocumento item in collDBTipoDoc)
+                foreach (CorpoTipoDocumento item in collDBTipoDoc)
                 {
                     // Validazione della sola presenza del campo
                     result = collCampiAss.FindAll(x => x.TipiDocumento_CodCampo == item.CodCampo);

@@ -1,13 +1,5 @@
 using System;
-using Utility;
 using GestoreMessaggi;
-using GestoreMessaggi.Errori;
-using GestoreMessaggi.Lingue;
-using GestoreMessaggi.Messaggi;
-using TipOper = Utility.ClsTracciaOperazioni.TipoOperazione;
-using GestoreFile;
-using GestoreFile.FileSystems;
-using GestoreArchSost;
 
 namespace GestoreFramework
 {
@@ -203,7 +195,7 @@ namespace GestoreFramework
 				// Static methods report errors through senderStatico, while instance methods use
 				// senderPerGestore. senderStatico is a shared static field, so whatever was last
 				// assigned to it receives these errors.
-				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}
@@ -234,7 +226,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return -1;
 			}
 		}
@@ -257,7 +249,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return -1;
 			}
 		}
@@ -280,7 +272,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				// Unlike Insert and Update, this path returns 0 rather than -1 after an error is
 				// reported.
 				return 0;
@@ -299,13 +291,13 @@ namespace GestoreFramework
 			{
 				if (string.IsNullOrEmpty(DescrSintetica))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la descrizione.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la descrizione.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
 				if (string.IsNullOrEmpty(CodFiscale))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il codice fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il codice fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
@@ -316,25 +308,25 @@ namespace GestoreFramework
 				{
 					if (string.IsNullOrEmpty(Cognome))
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il cognome per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il cognome per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 
 					if (string.IsNullOrEmpty(Nome))
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il nome per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il nome per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 
 					if (string.IsNullOrEmpty(ComuneStatoNascita))
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il comune/stato nascita per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il comune/stato nascita per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 
 					if (string.IsNullOrEmpty(Provincia))
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la provincia per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la provincia per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 
@@ -343,7 +335,7 @@ namespace GestoreFramework
 					// DataNascita_Str.
 					if (!DataNascita.HasValue)
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la data di nascita per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la data di nascita per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 				}
@@ -351,38 +343,38 @@ namespace GestoreFramework
 				{
 					if (string.IsNullOrEmpty(Denominazione))
 					{
-						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la denominazione per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+						ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la denominazione per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 						return false;
 					}
 				}
 
 				if (string.IsNullOrEmpty(DomFisc_ComuneStato))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il comune/stato domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il comune/stato domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
 				if (string.IsNullOrEmpty(DomFisc_Provincia))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la provincia domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la provincia domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
 				if (string.IsNullOrEmpty(DomFisc_FrazVia))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la frazione/via domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la frazione/via domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
 				if (string.IsNullOrEmpty(DomFisc_NumCivico))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il numero civico domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il numero civico domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
 				if (string.IsNullOrEmpty(DomFisc_Cap))
 				{
-					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il cap domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.Errore);
+					ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire il cap domicilio fiscale per il delegato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 
@@ -392,85 +384,85 @@ namespace GestoreFramework
 		if (!string.IsNullOrEmpty(_DescrSintetica))
 		     if ( _DescrSintetica.Length > 100)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DescrSintetica: la lunghezza eccede i 100 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DescrSintetica: la lunghezza eccede i 100 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_CodFiscale))
 		     if ( _CodFiscale.Length > 16)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo CodFiscale: la lunghezza eccede i 16 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo CodFiscale: la lunghezza eccede i 16 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_TipoSoggetto))
 		     if ( _TipoSoggetto.Length > 1)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo TipoSoggetto: la lunghezza eccede i 1 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo TipoSoggetto: la lunghezza eccede i 1 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_Cognome))
 		     if ( _Cognome.Length > 60)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Cognome: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Cognome: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_Nome))
 		     if ( _Nome.Length > 60)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Nome: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Nome: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_Sesso))
 		     if ( _Sesso.Length > 1)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Sesso: la lunghezza eccede i 1 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Sesso: la lunghezza eccede i 1 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_ComuneStatoNascita))
 		     if ( _ComuneStatoNascita.Length > 40)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Comune  Stato Nascita: la lunghezza eccede i 40 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Comune  Stato Nascita: la lunghezza eccede i 40 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_Provincia))
 		     if ( _Provincia.Length > 2)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Provincia: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Provincia: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_Denominazione))
 		     if ( _Denominazione.Length > 60)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Denominazione: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Denominazione: la lunghezza eccede i 60 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_DomFisc_ComuneStato))
 		     if ( _DomFisc_ComuneStato.Length > 40)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc Comune/Stato: la lunghezza eccede i 40 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc Comune/Stato: la lunghezza eccede i 40 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_DomFisc_Provincia))
 		     if ( _DomFisc_Provincia.Length > 2)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Dom Fisc Provincia: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo Dom Fisc Provincia: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_DomFisc_FrazVia))
 		     if ( _DomFisc_FrazVia.Length > 35)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_FrazVia: la lunghezza eccede i 35 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_FrazVia: la lunghezza eccede i 35 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_DomFisc_NumCivico))
 		     if ( _DomFisc_NumCivico.Length > 6)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_NumCivico: la lunghezza eccede i 6 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_NumCivico: la lunghezza eccede i 6 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		if (!string.IsNullOrEmpty(_DomFisc_Cap))
 		     if ( _DomFisc_Cap.Length > 5)
 		     {
-		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_Cap: la lunghezza eccede i 5 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Errore);
+		       ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Campo DomFisc_Cap: la lunghezza eccede i 5 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
 		       return false;
 		     }
 		
@@ -479,7 +471,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return false;
 			}
 		}
@@ -548,7 +540,7 @@ namespace GestoreFramework
 			{
 				// Returning null here would make the calling dt.Insert, Update or Delete throw.
 				// That exception is then caught and reported again by the caller.
-				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}
@@ -583,7 +575,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}
@@ -622,7 +614,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}
@@ -654,7 +646,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}

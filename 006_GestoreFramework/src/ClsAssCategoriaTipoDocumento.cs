@@ -104,7 +104,7 @@ namespace GestoreFramework
             {
                 if (iCodiceCategoria == 0)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzioneChiamante, "Codice categoria nullo.", ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzioneChiamante, "Codice categoria nullo.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 

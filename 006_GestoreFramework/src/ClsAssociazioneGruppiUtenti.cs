@@ -98,7 +98,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 retValue = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             return retValue;
         }
@@ -147,7 +147,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 retValue = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             return retValue;
         }
@@ -215,7 +215,7 @@ namespace GestoreFramework
             {
                 retValue = false;
                 lista = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             lst = lista;
             return retValue;
@@ -278,7 +278,7 @@ namespace GestoreFramework
             {
                 retValue = false;
                 lista = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             lst = lista;
             return retValue;
@@ -320,7 +320,7 @@ namespace GestoreFramework
             {
                 retValue = false;
                 lista = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             lst = lista;
             return retValue;
@@ -398,7 +398,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 retValue = false;
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
             }
             return retValue;
         }

@@ -1,9 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.Data.SqlClient;
 using Utility;
-using GestoreFramework;
-using GestoreMessaggi;
 
 
 namespace GestoreFramework
@@ -92,7 +88,7 @@ namespace GestoreFramework
                 Int32 lunghezzaGestionale = 0;
                 // A length that is not a number is left at 0 and compared as such.
                 Int32.TryParse(campo.tipo, out lunghezzaGestionale);
-                if (!ClsUtilityCompareCampi.ConfrontaCampi(campoTabBase.Tipo, campoTabBase.Lunghezza, campo.descrizione, lunghezzaGestionale, ref messaggioConfronto))
+                if (!ClsUtilityCompareCampi.ConfrontaCampi(campoTabBase.Tipo, campoTabBase.Lunghezza, campo.descrizione, lunghezzaGestionale, out messaggioConfronto))
                 {
                     DB.Tabelle tabellaBase = DB.Tabelle.GetByPk(campoTabBase.CodTabella);
                     // The comparison text from ConfrontaCampi is added after a prefix that names

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 
 namespace GestoreFramework
 {
@@ -174,7 +173,7 @@ namespace GestoreFramework
                 DB.BUS_LinkOggettiCategorie_Collection lst = new DB.BUS_LinkOggettiCategorie_Collection();
                 //cerco per codiceoggetto-serie-registro
                 string sErrore = "";
-                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, par_serie, par_registro, ref lst))
+                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, par_serie, par_registro, out lst))
                 {
                     foreach (DB.BUS_LinkOggettiCategorie item in lst)
                     {
@@ -193,7 +192,7 @@ namespace GestoreFramework
                 // Each lookup gets a fresh collection because it is filled by reference, and
                 // leftovers from the previous search must not be rescanned.
                 lst = new DB.BUS_LinkOggettiCategorie_Collection();
-                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", "*", ref lst))
+                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", "*", out lst))
                 {
                     foreach (DB.BUS_LinkOggettiCategorie item in lst)
                     {
@@ -209,7 +208,7 @@ namespace GestoreFramework
 
                 lst = new DB.BUS_LinkOggettiCategorie_Collection();
                 //cerco per codiceoggetto-serie
-                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, par_serie, "*", ref lst))
+                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, par_serie, "*", out lst))
                 {
                     foreach (DB.BUS_LinkOggettiCategorie item in lst)
                     {
@@ -225,7 +224,7 @@ namespace GestoreFramework
 
                 lst = new DB.BUS_LinkOggettiCategorie_Collection();
                 //cerco per codiceoggetto-registro
-                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", par_registro, ref lst))
+                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", par_registro, out lst))
                 {
                     foreach (DB.BUS_LinkOggettiCategorie item in lst)
                     {
@@ -243,7 +242,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -268,7 +267,7 @@ namespace GestoreFramework
                 ClsSecurity c_sec = new ClsSecurity(null);
                 // wmt_Codice is taken only when this computer is enabled for the FlowManager
                 // module; otherwise the out value stays at its previous value, initially 0.
-                if (c_sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.Work_FlowManager))//idmodule==9 is FlowManager
+                if (c_sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.BF09_WORKFLOW_DOCUMENTALE))//idmodule==9 is FlowManager
                 {
                     //per fascicolazione manuale ricerco il wmt_Codice
                     //wmt_Codice è sottoposto al controlo del computer type

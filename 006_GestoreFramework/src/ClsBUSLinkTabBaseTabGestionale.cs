@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using Utility;
-using GestoreMessaggi;
 using GestioneMessaggi = GestoreMessaggi.ClsGestioneMessaggi;
 
 namespace GestoreFramework

@@ -325,7 +325,7 @@ namespace GestoreFramework
             Boolean retVal = true;
             try
             {
-                TnetSqlCommandCollection commands = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection commands = new BranotorSqlCommandCollection();
 
                 // This storage lookup takes the header code first and the category second, the
                 // reverse of this method's parameters.
@@ -353,7 +353,7 @@ namespace GestoreFramework
                 }
 
                 //Effettua l'eliminazione in una transazione
-                TnetSql.ExecuteTransaction(commands);
+                BranotorSql.ExecuteTransaction(commands);
 
             }
             catch (Exception e)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Utility;
 using GestoreMessaggi;
 
@@ -116,7 +115,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return false;
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 
 namespace GestoreFramework
 {
@@ -76,8 +75,8 @@ namespace GestoreFramework
             }
             string strCodice = "";
 
-            DB.Barcode_CodificaOggetti BarcodeOggetti = new GestoreFramework.DB.Barcode_CodificaOggetti();
-            BarcodeOggetti = GestoreFramework.DB.Barcode_CodificaOggetti.GetByPk(StrOggettiGestionale);
+            DB.Barcode_CodificaOggetti BarcodeOggetti = new DB.Barcode_CodificaOggetti();
+            BarcodeOggetti = DB.Barcode_CodificaOggetti.GetByPk(StrOggettiGestionale);
 
             if (BarcodeOggetti != null) strCodice = BarcodeOggetti.CodicePerBarcode;
 
@@ -353,7 +352,7 @@ namespace GestoreFramework
             const string nomeMetodo = "GetPercentualeTolleranza";
             string chiamante = GetChiamante(NomeClasse, nomeMetodo);
             
-            DB.Barcode_Parametri Barcode_Parametri = GestoreFramework.DB.Barcode_Parametri.GetByPk(1);
+            DB.Barcode_Parametri Barcode_Parametri = DB.Barcode_Parametri.GetByPk(1);
 
             if (Barcode_Parametri != null) percTolleranza = (double)Barcode_Parametri.PercentualeTolleranza.Value;
             return true;

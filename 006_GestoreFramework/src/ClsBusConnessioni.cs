@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DB;
-using GestoreMessaggi;
 using Utility;
 
 namespace GestoreFramework
@@ -568,7 +567,7 @@ namespace GestoreFramework
                 // path, for non-ArcProc databases only.
                 string strPath = ClsFramework.PATH_APPLICAZIONE + "AggBusiness";
 
-                return DB.BUS_Connessioni.GetIndexFileAggiornamentoBusiness(strPath, ref strErrore);
+                return DB.BUS_Connessioni.GetIndexFileAggiornamentoBusiness(strPath, out strErrore);
 
             }
             catch (Exception ex)
@@ -695,7 +694,7 @@ namespace GestoreFramework
 
                 // Errors from the update call are returned in strErrore and not sent to the
                 // message manager; only exceptions are reported there.
-                if (DB.BUS_Connessioni.AggiornamentoBusiness(idDbBusiness, bSimulazione ,strPath, ref strErrore))                                   
+                if (DB.BUS_Connessioni.AggiornamentoBusiness(idDbBusiness, bSimulazione ,strPath, out strErrore))                                   
                     return true;                               
                 return false;
             }

@@ -187,7 +187,7 @@ namespace GestoreFramework
             catch
             {
                 // This catch keeps no exception text; it raises a fixed warning and returns null.
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, clsErrori.enumTipoErrore.ErroreTaskDbBed, ClsStrutture.enumTipoErrore.Avviso, new string[0]);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, clsErrori.enumTipoErrore.ErroreTaskDbBed, ClsStrutture.enumTipoErrore.ATTENZIONE, new string[0]);
                 return null;
             }
         }

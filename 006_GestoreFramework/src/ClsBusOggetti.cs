@@ -3,9 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using Utility;
 using GestoreMessaggi;
-using AccessoDB;
 using System.Linq;
-using System.Security.Cryptography;
 
 namespace GestoreFramework
 {

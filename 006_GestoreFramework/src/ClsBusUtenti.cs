@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
-using EvteRio;
 using GestoreMessaggi;
 using Utility;
-using DB;
-using GestoreFramework.GestSql;
 
 namespace GestoreFramework
 {
@@ -65,7 +61,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -87,7 +83,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -105,19 +101,19 @@ namespace GestoreFramework
                 // Null and empty are both rejected; a string of only spaces passes this check.
                 if ((utenteBed == null) | (utenteBed == string.Empty))
                 {
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "Il nome utente non può essere nullo." ,ClsStrutture.enumTipoErrore.CRITICO);
+                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "Il nome utente non può essere nullo." ,ClsStrutture.enumTipoErrore.Critico);
                     return false;
                 }
                 if ((utenteBusiness == null) | (utenteBusiness == string.Empty))
                 {
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "il nome utente  business può essere nullo.", ClsStrutture.enumTipoErrore.CRITICO);
+                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "il nome utente  business può essere nullo.", ClsStrutture.enumTipoErrore.Critico);
                     return false;
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return false;
             }
         }
@@ -137,7 +133,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -165,7 +161,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -188,7 +184,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -207,7 +203,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -228,7 +224,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -249,7 +245,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 
 namespace GestoreFramework
 {
@@ -149,7 +148,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -178,7 +177,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -208,7 +207,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -230,7 +229,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -250,7 +249,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -267,29 +266,29 @@ namespace GestoreFramework
             {
                 if(this.TestoEmail != null)
 		            if(TestoEmail.Length > 500){
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo Testo e.mail ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo Testo e.mail ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
 			            return false;
 		            }
 if(this.TestoOggetto != null)
 		            if(TestoOggetto.Length > 250){
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo Testo oggetto  ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo Testo oggetto  ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
 			            return false;
 		            }
 if(this.ValoreCampo != null)
 		            if(ValoreCampo.Length > 250){
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo valore ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo valore ha superato la lunghezza massima consentita.", Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
 			            return false;
 		            }
 
                 if (String.IsNullOrEmpty(ValoreCampo ))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo valore deve essere valorizzato.", Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo valore deve essere valorizzato.", Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                     return false;
                 }
                 
                 if(String.IsNullOrEmpty(indirizziEmail))
 		        {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo indirizzi Email deve essere valorizzato.", Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, "Il campo indirizzi Email deve essere valorizzato.", Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
 			        return false;
 		        }
 
@@ -297,7 +296,7 @@ if(this.ValoreCampo != null)
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return false;
             }
         }
@@ -326,7 +325,7 @@ if(this.ValoreCampo != null)
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -356,7 +355,7 @@ if(this.ValoreCampo != null)
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -383,7 +382,7 @@ if(this.ValoreCampo != null)
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }

@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using DB;
 using Utility;
 using GestoreMessaggi;
 

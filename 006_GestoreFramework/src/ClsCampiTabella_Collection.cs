@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using DB;
-using Utility;
 
 namespace GestoreFramework
 {
@@ -116,7 +113,7 @@ namespace GestoreFramework
                         int intLunghezzaCampo = 0;
                         int.TryParse(objFiltroTipiBus.tipo, out intLunghezzaCampo);
                         string strErroreTemp = string.Empty;
-                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampi(tabDatiCampoTabella.Tipo, tabDatiCampoTabella.Lunghezza, objFiltroTipiBus.descrizione, intLunghezzaCampo, ref strErroreTemp))
+                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampi(tabDatiCampoTabella.Tipo, tabDatiCampoTabella.Lunghezza, objFiltroTipiBus.descrizione, intLunghezzaCampo, out strErroreTemp))
                             strCampiDiversiBusTabella += tempDatiCampo.CampoOggettoBus + Environment.NewLine;
                     }
                 }

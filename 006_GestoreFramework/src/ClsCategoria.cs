@@ -1,12 +1,9 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 
 using Utility;
-using Framework;
 
 using GestoreMessaggi ;
 using GestoreFiles;
@@ -285,7 +282,7 @@ namespace GestoreFramework
 					List<DB.AS_CampiCategorie> lstAssociazioneCampiCategoria = new List<DB.AS_CampiCategorie>();
                     List<DB.ClsBarcodeMappatura> lstBarcodeMappatura = new List<DB.ClsBarcodeMappatura>();
 
-                    if (ValorizzaDB_ByClsCategoria(ClsStrutture.enumOperazione.Cancella,
+                    if (ValorizzaDB_ByClsCategoria(ClsStrutture.enumOperazione.Delete,
                                                     out testataProspettiva,
                                                     out lstStrutturaProspettive,
                                                     out lstDirittiGruppi,
@@ -307,7 +304,7 @@ namespace GestoreFramework
                                                                 associazioneCategoria,
                                                                 lstAssociazioneCampiCategoria,
                                                                 lstBarcodeMappatura,
-                                                                ref Err))
+                                                                out Err))
                         {
                             ClsGestioneMessaggi.GeneraErrore(senderPerGestore,
                                                                 NomeFunzioneConErrore,
@@ -400,7 +397,7 @@ namespace GestoreFramework
             try
             {
                 DataTable dt = new DataTable();
-                dt = DB.EntityDinamica.GetCategoriaByCodiceLotto(codCategoria, codLotto, ref err);
+                dt = DB.EntityDinamica.GetCategoriaByCodiceLotto(codCategoria, codLotto, out err);
                 return dt;
             }
             catch(Exception Ex)
@@ -420,7 +417,7 @@ namespace GestoreFramework
         /// <param name="ordinamento">Lista dei campi da ordinare separati dalle virgole</param>,
         /// <param name="filtroAndOr">Utilizzato per indicare se il filtro va eseguito con un and tra i campi o un or tra i campi</param>
         /// <returns></returns>
-        public DataTable GetRecordCategoria(Boolean bIsPaginato, int iTop, List<ClsFiltroGenerico> lstFiltro, string filtroAndOr, string[] ordinamento, string campiVisibili)
+        public DataTable GetRecordCategoria(Boolean bIsPaginato, int iTop, List<ClsFiltroGenerico> lstFiltro, string filtroAndOr, string[] ordinamento = null, string campiVisibili = null)
         {
             string NomeMetodo = "GetRecordCategoria";
 
@@ -443,14 +440,14 @@ namespace GestoreFramework
                 string err = string.Empty;
                 // Administration permission on this category turns off per-user visibility
                 // filtering. Every other permission level gets the filtered record set.
-                ClsStrutture.enumPermessi permesso = ClsSecurity.GetPermesso(ClsFramework.Login, ClsFramework.CodiceDitta, ClsStrutture.enumTipoDiOggetto.Categoria, Convert.ToInt32(TestataCAT.Codice));
+                ClsStrutture.enumPermessi permesso = ClsSecurity.GetPermesso(ClsFramework.Login, ClsFramework.CodiceDitta, ClsStrutture.enumTipoDiOggetto.CATEGORIA, Convert.ToInt32(TestataCAT.Codice));
                 Boolean ApplicaVisbilita = true;
                 if(permesso == ClsStrutture.enumPermessi.Amministrazione)
                     ApplicaVisbilita = false;
 
                 // The category code is passed twice: once as the table to read and once as the key
                 // for the visibility filter.
-                dt = DB.EntityDinamica.GetCategoria(bIsPaginato, iTop, Convert.ToInt32(TestataCAT.Codice), lstFiltro, ordinamento, campiVisibili, filtroAndOr, ApplicaVisbilita, ClsFramework.Login, Convert.ToInt32(TestataCAT.Codice), ref err);
+                dt = DB.EntityDinamica.GetCategoria(bIsPaginato, iTop, Convert.ToInt32(TestataCAT.Codice), lstFiltro, ordinamento, campiVisibili, filtroAndOr, ApplicaVisbilita, ClsFramework.Login, Convert.ToInt32(TestataCAT.Codice), out err);
 
                 if (err.Equals(string.Empty))
                 {
@@ -1007,7 +1004,7 @@ namespace GestoreFramework
             {   
                 if(OrdinaCorpoByPosizione())
                 {
-                    if (direzione == ClsStrutture.enumDirezioni.Su)
+                    if (direzione == ClsStrutture.enumDirezioni.SU)
                     {
                         int iPosScambio = GetMaxPosizioneMinoreDiCorrente(iPosizioneCorrente);
 
@@ -2061,7 +2058,7 @@ namespace GestoreFramework
                 List<DB.StrutturaProspettive> lstCorpoCategoria = new List<DB.StrutturaProspettive>();
                 int iMaxNumeroCampo;
 
-                if (operazione == ClsStrutture.enumOperazione.Inserisci)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
                     iMaxNumeroCampo = GetMaxNumCampo(CorpoCAT);
                     foreach (CorpoCategoria c in CorpoCAT)
@@ -2145,7 +2142,7 @@ namespace GestoreFramework
                 ClsBarcodeMappatura.senderStatico = senderPerGestore;
                 lstBarcodeMappatura = ClsBarcodeMappatura.GetBarcodeMappaturaDB(Convert.ToInt32(testata.Codice), _barcodeMappatura);
 
-                if (operazione == ClsStrutture.enumOperazione.Aggiorna)
+                if (operazione == ClsStrutture.enumOperazione.Update)
 					ClsAssCategoriaTipoDocumento.GetOggettiDB(Convert.ToInt32(testata.Codice), 
                                                                 _associazioneTipoDocumento, 
                                                                 out associazioneCategoria, 
@@ -2486,7 +2483,7 @@ namespace GestoreFramework
                 { 
                     foreach (CorpoMappaturaBarcode corpoBarcode in mappatura.CorpoMappaBarcode)
                     {
-                        if (!corpoBarcode.Valida())
+                        if (!corpoBarcode.Valida(mappatura.CorpoMappaBarcode))
                             return false;
                     }
                 }
@@ -2549,7 +2546,7 @@ namespace GestoreFramework
                 if(_associazioneTipoDocumento.TestaAssociazione.Codice==0 && _associazioneTipoDocumento.CorpoAssociazione==null)
                     return true;
                 
-                if (operazione == ClsStrutture.enumOperazione.Aggiorna)
+                if (operazione == ClsStrutture.enumOperazione.Update)
                 {
                     if (!this.AggiornaCorpoAssociazioneDaCorpoCategoria())
                         return false;
@@ -2691,7 +2688,7 @@ namespace GestoreFramework
                     {
                         // ConfrontaCampiTipo fails on a type mismatch, or when the category field
                         // is longer than the document-type field.
-                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(a.CatDescrizione, a.CatTipo, a.CatLunghezza, a.TPTipo, a.TPLunghezza, ref tipoDiConflitto))
+                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(a.CatDescrizione, a.CatTipo, a.CatLunghezza, a.TPTipo, a.TPLunghezza, out tipoDiConflitto))
                         {
                             campiDifformi += a.CatDescrizione;
                         }
@@ -2733,7 +2730,7 @@ namespace GestoreFramework
                     }
                     return true;
                 }
-                else if (operazione == ClsStrutture.enumOperazione.Inserisci)
+                else if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
                     return true;
                 }
@@ -2833,7 +2830,7 @@ namespace GestoreFramework
                 // the call itself.
                 ClsFramework.ValiditaCaratteriCampoAmmessiPerNomeFile(_testaCategoria.Descrizione, "Nome Categoria");
 
-                if (operazione == ClsStrutture.enumOperazione.Inserisci)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
 				{
 					if (IsNomeCategoriaDuplicato(_testaCategoria.Descrizione))
 					{
@@ -3048,7 +3045,7 @@ namespace GestoreFramework
 					return false;
 				}
 
-                if (operazione == ClsStrutture.enumOperazione.Inserisci)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
 				{
                     if (corpo.Nome.Equals("PathFile"))
 					{
@@ -3558,7 +3555,7 @@ namespace GestoreFramework
 
             try
             {
-                if (operazione == ClsStrutture.enumOperazione.Inserisci)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
                     if (EsisteCategoria(_testaCategoria.Descrizione))
                     {
@@ -3580,12 +3577,12 @@ namespace GestoreFramework
                     };
                     return testa;
                 }
-                else if (operazione == ClsStrutture.enumOperazione.Cancella)
+                else if (operazione == ClsStrutture.enumOperazione.Delete)
                 {
                     DB.TestataProspettiva testa = DB.TestataProspettiva.GetByPk(_testaCategoria.Codice);
                     return testa;
                 }
-                else if (operazione == ClsStrutture.enumOperazione.Aggiorna)
+                else if (operazione == ClsStrutture.enumOperazione.Update)
                 {
                     DB.TestataProspettiva testa = DB.TestataProspettiva.GetByPk(_testaCategoria.Codice);
                     testa.CartellaCorrente = _testaCategoria.CartellaCorrente;
@@ -3675,8 +3672,8 @@ namespace GestoreFramework
                     return false;
                 }
 
-                if (CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.Chiuso, ClsFramework.CodiceDitta) ||
-                    CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.Firmamento, ClsFramework.CodiceDitta))
+                if (CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.LT_CHIUSO, ClsFramework.CodiceDitta) ||
+                    CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.LT_FIRMATO, ClsFramework.CodiceDitta))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore,
                                                                 NomeFunzioneConErrore,
@@ -3685,7 +3682,7 @@ namespace GestoreFramework
                     return false;
                 }
 
-                if (CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.Aperto, ClsFramework.CodiceDitta))
+                if (CategoriaPossiedeRecordInLottiConStato(Convert.ToInt32(TestataCAT.Codice), ClsStrutture.enumStatoLotto.LT_APERTO, ClsFramework.CodiceDitta))
                 {
                     if (!bCancellareLottiAperti)
                     {
@@ -3766,7 +3763,7 @@ namespace GestoreFramework
             {
                 // The parameter is not used. The count is always taken for this instance's header
                 // description.
-                return DB.EntityDinamica.GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.Categoria, _testaCategoria.Descrizione);
+                return DB.EntityDinamica.GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.P_, _testaCategoria.Descrizione);
             }
             catch (Exception ex)
             {
@@ -3819,15 +3816,15 @@ namespace GestoreFramework
             {
                 string statoLotto = string.Empty;
 
-                if (enumStatoLotto == ClsStrutture.enumStatoLotto.Aperto)
+                if (enumStatoLotto == ClsStrutture.enumStatoLotto.LT_APERTO)
                 {
                     statoLotto = "A";
                 }
-                else if (enumStatoLotto == ClsStrutture.enumStatoLotto.Chiuso)
+                else if (enumStatoLotto == ClsStrutture.enumStatoLotto.LT_CHIUSO)
                 {
                     statoLotto = "C";
                 }
-                else if (enumStatoLotto == ClsStrutture.enumStatoLotto.Firmamento)
+                else if (enumStatoLotto == ClsStrutture.enumStatoLotto.LT_FIRMATO)
                 {
                     statoLotto = "F";
                 }

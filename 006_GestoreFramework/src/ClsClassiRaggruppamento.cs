@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AccessoDB;
 
 
 namespace GestoreFramework
@@ -95,7 +94,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return false;
             }
@@ -124,7 +123,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return null;
             }
@@ -147,7 +146,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return 0;
             }
@@ -165,7 +164,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return 0;
             }
@@ -183,7 +182,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return 0;
             }
@@ -208,7 +207,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return null;
             }
@@ -237,7 +236,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return null;
             }
@@ -261,7 +260,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
                 return null;
             }

@@ -27,7 +27,7 @@ namespace GestoreFramework
             string NomeMetodo = "CopiaImpostazioniGruppo";
             string NomeFunzioneChiamante = GetChiamante(NomeClasse, NomeMetodo);
 
-            TnetSqlCommandCollection Sqlcmd = new TnetSqlCommandCollection();
+            BranotorSqlCommandCollection Sqlcmd = new BranotorSqlCommandCollection();
             // An instance is needed because SqlCommandTipiFileGestitiDaGruppo is an instance
             // method, unlike the other two builders.
             ClsTipiFileGestiti classeStatiche = new ClsTipiFileGestiti();
@@ -45,7 +45,7 @@ namespace GestoreFramework
                 {
                     // Any error in the transaction lands in the catch and the method returns
                     // false.
-                    TnetSql.ExecuteTransaction(Sqlcmd);
+                    BranotorSql.ExecuteTransaction(Sqlcmd);
                 }
 
                 return true;

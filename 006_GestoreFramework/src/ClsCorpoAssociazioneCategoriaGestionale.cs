@@ -4,7 +4,6 @@ using GestoreMessaggi;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Utility;
 using static Utility.ClsStrutture;
 
 namespace GestoreFramework
@@ -287,7 +286,7 @@ namespace GestoreFramework
                     int.TryParse(tipoCampoGestionale.tipo, out int numericTipoGestionale);
                     // ConfrontaCampi writes its explanation into messaggioTemp through ref. When
                     // the types match, the text it leaves is still appended to the result below.
-                    var uguale = Utility.ClsUtilityCompareCampi.ConfrontaCampi(tipoCampo.Tipo, tipoCampo.Lunghezza, tipoCampoGestionale.descrizione, numericTipoGestionale, ref messaggioTemp);
+                    var uguale = Utility.ClsUtilityCompareCampi.ConfrontaCampi(tipoCampo.Tipo, tipoCampo.Lunghezza, tipoCampoGestionale.descrizione, numericTipoGestionale, out messaggioTemp);
                     // On a mismatch, the explanation is prefixed with the field and table names so
                     // the log shows which two columns were compared.
                     if (!uguale)

@@ -130,7 +130,7 @@ namespace GestoreFramework
                 if (cat != null) return GetDitteGestitiByDB(cat);
                 return null;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         public int Insert()
@@ -146,7 +146,7 @@ namespace GestoreFramework
                 // Callers should treat 0 as a failure.
                 return rec.Insert();
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return 0; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return 0; }
         }
 
         public int Update()
@@ -160,7 +160,7 @@ namespace GestoreFramework
                 DIFF_LinkOggettiCategorie rec = ValorizzaRecordByDB();
                 return rec.Update();
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return 0; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return 0; }
         }
 
         public bool Delete()
@@ -174,7 +174,7 @@ namespace GestoreFramework
                 DIFF_LinkOggettiCategorie rec = ValorizzaRecordByDB();
                 return rec.Delete();
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return false; }
         }
 
         private ClsDIFF_LinkOggettiCategorie GetDitteGestitiByDB(DIFF_LinkOggettiCategorie ditteDB)
@@ -196,7 +196,7 @@ namespace GestoreFramework
                 ditBus._TipologiaOggetto = ditteDB.TipologiaOggetto;
                 return ditBus;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
 
         }
 
@@ -219,7 +219,7 @@ namespace GestoreFramework
                 DitteDB.Registro = _Registro;
                 return DitteDB;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
         #endregion
 
@@ -290,7 +290,7 @@ namespace GestoreFramework
                 }
                 return ditBus;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         public static ClsDIFF_LinkOggettiCategorie.ClsDIFF_LinkOggettiCategorie_Collection GetByAzCodOggTipOgg(object aziendaBusiness, object codOggetto, object tipologiaOggetto)
@@ -323,7 +323,7 @@ namespace GestoreFramework
                 }
                 return ditBus;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         public ClsDIFF_LinkOggettiCategorie.ClsDIFF_LinkOggettiCategorie_Collection GetAllCollection()
@@ -345,7 +345,7 @@ namespace GestoreFramework
                 }
                 return linkCategoriaBus;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace GestoreFramework
 
 
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di inserimento duplicato Associazione Categorie-Oggetti x Ditte:" + ex.ToString(), ClsStrutture.enumTipoErrore.Error); return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di inserimento duplicato Associazione Categorie-Oggetti x Ditte:" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return false; }
         }
 
         /// <summary>
@@ -388,18 +388,18 @@ namespace GestoreFramework
                 string errori = string.Empty;
                 // The data layer can report success and still fill errori. That case is logged
                 // with the collected text and counts as a failure.
-                if (DIFF_Link_CampiOggetto_CampiCategoria.DuplicaAssociazioneTraAziende(dbBusinessOrigine, dbBusinessDestinazione, ref errori))
+                if (DIFF_Link_CampiOggetto_CampiCategoria.DuplicaAssociazioneTraAziende(dbBusinessOrigine, dbBusinessDestinazione, out errori))
                 {
                     if (!errori.Equals(string.Empty))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.ConVariabili, ClsStrutture.enumTipoErrore.Error, errori);
+                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.ConVariabili, ClsStrutture.enumTipoErrore.ERRORE, errori);
                         return false;
                     }
                     return true;
                 }
                 else return false;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di elaborazione duplicazione impostazioni associazione con gestionale tra aziende:" + ex.ToString(), ClsStrutture.enumTipoErrore.Error); return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di elaborazione duplicazione impostazioni associazione con gestionale tra aziende:" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return false; }
         }
 
         /// <summary>
@@ -416,13 +416,13 @@ namespace GestoreFramework
                 //azienda origine e destinazione diverse
                 if (dbBusinessOrigine.Equals(dbBusinessDestinazione))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error478, ClsStrutture.enumTipoErrore.Warning, new string[0]);
+                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error478, ClsStrutture.enumTipoErrore.ATTENZIONE, new string[0]);
                     return false;
                 }
                 else return true;
 
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di validazione duplicazione associazione categorie-oggetti tra aziende:" + ex.ToString(), ClsStrutture.enumTipoErrore.Error); return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di validazione duplicazione associazione categorie-oggetti tra aziende:" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return false; }
         }
 
         public bool ValidaDati(bool bTipoOggettoObbligatorio)
@@ -443,7 +443,7 @@ namespace GestoreFramework
             }
             else
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, messaggi, ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, messaggi, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -501,7 +501,7 @@ namespace GestoreFramework
                 DIFF_Link_CampiOggetto_CampiCategoria_Collection feudaliFNZEL = new DIFF_Link_CampiOggetto_CampiCategoria_Collection();
                 return feudaliFNZEL;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         public static bool CreazioneAssociazioneCategorie_OggettiGestionale(string codAzienda, string codOggetto, int codCategoria, string tipologiaOggetto, string serie,
@@ -524,7 +524,7 @@ namespace GestoreFramework
                     if (oggCorr != null) tabellaGestionale = oggCorr.TabellaGestionale;
                     else
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error479, ClsStrutture.enumTipoErrore.Warning, codOggetto);
+                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error479, ClsStrutture.enumTipoErrore.ATTENZIONE, codOggetto);
                         // The out parameter must be set on every return path. It is -1 whenever
                         // nothing usable was produced.
                         progressivoReturned = progressivoRec;
@@ -549,7 +549,7 @@ namespace GestoreFramework
                 }
                 catch (Exception ex)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error480, ClsStrutture.enumTipoErrore.Error, ex.ToString());
+                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error480, ClsStrutture.enumTipoErrore.ERRORE, ex.ToString());
                     progressivoReturned = progressivoRec;
                     return false;
                 }
@@ -557,7 +557,7 @@ namespace GestoreFramework
                 progressivoReturned = progressivoRec;
                 return true;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di creazione associazione oggetti del gestionale - categorie " + ClsFramework.TitoloProgramma + ":" + ex.ToString(), ClsStrutture.enumTipoErrore.Error); progressivoReturned = -1; return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di creazione associazione oggetti del gestionale - categorie " + ClsFramework.TitoloProgramma + ":" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); progressivoReturned = -1; return false; }
 
             
         }
@@ -584,7 +584,7 @@ namespace GestoreFramework
 
                 return linkOggettoCateoriaBusCol;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         private static ClsDIFF_LinkOggettiCategorie GetLinkCategoriaTabGestionaleGestitiByDB(DIFF_LinkOggettiCategorie tipoDB)
@@ -606,7 +606,7 @@ namespace GestoreFramework
 
                 return linkCategoriaGestionaleBus;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error); return null; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }
 
         public static bool ValidateAssociazioneCategorie_OggettiGestionale(int codCategoria, string codAziendaBusiness, string codOggetto, string tipologiaOggetto,
@@ -624,7 +624,7 @@ namespace GestoreFramework
                     DIFF_LinkOggettiCategorie_Collection oggettoSalvato = DIFF_LinkOggettiCategorie.GetBy(codAziendaBusiness, codOggetto, tipologiaOggetto, codCategoria, serie, registro);
                     if (oggettoSalvato != null && oggettoSalvato.Count > 0)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error481, ClsStrutture.enumTipoErrore.Warning, tipologiaOggetto);
+                        ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.Error481, ClsStrutture.enumTipoErrore.ATTENZIONE, tipologiaOggetto);
                         return false;
                     }
                 }
@@ -632,7 +632,7 @@ namespace GestoreFramework
 
                 return true;
             }
-            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di validazione salvataggio associazione categorie " + ex.ToString(), ClsStrutture.enumTipoErrore.Error); return false; }
+            catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di validazione salvataggio associazione categorie " + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return false; }
         }
 
         public static bool CreazioneAssociazioneCampiCategorie_CampiGestionale(string codAzienda, string codOggetto, int progressivo, int codCategoria, string serie,
@@ -661,7 +661,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, "Si è verificata la seguente eccezione nella routine di creazione associazione campi del gestionale - campi "
-                        + ClsFramework.TipoProgramma + ":" + ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                        + ClsFramework.TipoProgramma + ":" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
             

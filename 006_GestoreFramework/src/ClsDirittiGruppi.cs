@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DB=BusinessLogicProvider.DBManager.DB_Amministrazione;
-using GestoreMessaggi;
+using DB;
 using Utility;
-using BusinessLogicProvider.DBManager.DB_Amministrazione;
 
 namespace GestoreFramework
 {
@@ -325,7 +323,7 @@ namespace GestoreFramework
                 // is passed to the error message so the user can see which object was rejected.
                 if (tipo != "C" && tipo != "F" && tipo != "T")
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TipoDirittiGruppoErrato, ClsStrutture.enumTipoErrore.Errore, codice.ToString());
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TipoDirittiGruppoErrato, ClsStrutture.enumTipoErrore.ERRORE, codice.ToString());
                     ret = false;
                 }
 
@@ -340,7 +338,7 @@ namespace GestoreFramework
                             DB.Tabelle tabella = DB.Tabelle.GetByPk(codice);
                             if (tabella == null)
                             {
-                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TabellaNonTrovata, ClsStrutture.enumTipoErrore.Errore);
+                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TABELLA_NON_TROVATA, ClsStrutture.enumTipoErrore.ERRORE);
                                 // A missing table returns at once. The other branches set ret to
                                 // false and fall through, and every later block is guarded by ret,
                                 // so the result is the same.
@@ -357,7 +355,7 @@ namespace GestoreFramework
                             if (prospettiva == null)
                             {
                                 ret = false;
-                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.ProspettivaNonTrovata, ClsStrutture.enumTipoErrore.Errore);
+                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.ProspettivaNonTrovata, ClsStrutture.enumTipoErrore.ERRORE);
                             }
                         }
                     }
@@ -368,7 +366,7 @@ namespace GestoreFramework
                         if (fascicolo == null)
                         {
                             ret = false;
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.FascicoloNonTrovato, ClsStrutture.enumTipoErrore.Errore);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.FascicoloNonTrovato, ClsStrutture.enumTipoErrore.ERRORE);
                         }
                     }
                 }
@@ -408,7 +406,7 @@ namespace GestoreFramework
                             }
                             else
                             {
-                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.ErroreDirittiOggettoGruppo, ClsStrutture.enumTipoErrore.Errore, Convert.ToString(dirittoGruppo.codice), codice.ToString(), dirittoGruppo.Tipo, tipo);
+                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.ErroreDirittiOggettoGruppo, ClsStrutture.enumTipoErrore.ERRORE, Convert.ToString(dirittoGruppo.codice), codice.ToString(), dirittoGruppo.Tipo, tipo);
                                 return false;
                             }
 
@@ -430,7 +428,7 @@ namespace GestoreFramework
                         // the object.
                         DB.DirittiGruppi_Collection diritti = DB.DirittiGruppi.GetByTipoCodice(tipo, codice);
 
-                        TnetSqlCommandCollection cmd = new TnetSqlCommandCollection();
+                        BranotorSqlCommandCollection cmd = new BranotorSqlCommandCollection();
 
                         if (diritti != null)
                         {
@@ -454,7 +452,7 @@ namespace GestoreFramework
 
                         // A failure here throws. The catch turns it into false and reports the
                         // exception text.
-                        TnetSql.ExecuteTransaction(cmd);
+                        BranotorSql.ExecuteTransaction(cmd);
                     }
                 }
             }
@@ -481,7 +479,7 @@ namespace GestoreFramework
                 if (tipo != "C" && tipo != "F" && tipo != "T")
                 {
                     ret = false;
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TipoDirittiGruppoErrato, ClsStrutture.enumTipoErrore.Errore, codGruppo);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.TipoDirittiGruppoErrato, ClsStrutture.enumTipoErrore.ERRORE, codGruppo);
                 }
 
                 if (ret)
@@ -490,7 +488,7 @@ namespace GestoreFramework
                     if (gruppo == null)
                     {
                         ret = false;
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.GruppoNonTrovato, ClsStrutture.enumTipoErrore.Errore);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.GruppoNonTrovato, ClsStrutture.enumTipoErrore.ERRORE);
                     }
                 }
 
@@ -500,7 +498,7 @@ namespace GestoreFramework
                     // two kinds of object stay as they are.
                     DB.DirittiGruppi_Collection diritti = DB.DirittiGruppi.GetByTipoCodiceGruppo(tipo, codGruppo);
 
-                    TnetSqlCommandCollection cmd = new TnetSqlCommandCollection();
+                    BranotorSqlCommandCollection cmd = new BranotorSqlCommandCollection();
 
                     if (diritti != null)
                     {
@@ -522,7 +520,7 @@ namespace GestoreFramework
                         cmd.AddCommand(diritto.GetInsertCommand());
                     }
 
-                    TnetSql.ExecuteTransaction(cmd);
+                    BranotorSql.ExecuteTransaction(cmd);
                 }
             }
             catch (Exception ex)
@@ -539,11 +537,11 @@ namespace GestoreFramework
         /// can add them to a larger transaction. Returns null when the group is missing or an
         /// exception is raised. Without this, a caller could run part of a command list.
         /// </summary>
-        public static TnetSqlCommandCollection SqlCommandSetDirittiGruppoDaGruppo(List<ClsDirittiGruppi> lst, string codGruppo)
+        public static BranotorSqlCommandCollection SqlCommandSetDirittiGruppoDaGruppo(List<ClsDirittiGruppi> lst, string codGruppo)
         {
             string nomeMetodo = "SqlCommandSetDirittiGruppoDaGruppo";
             string nomeMetodoChiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
-            TnetSqlCommandCollection cmd = new TnetSqlCommandCollection();
+            BranotorSqlCommandCollection cmd = new BranotorSqlCommandCollection();
             bool ret = true;
             try
             {
@@ -553,7 +551,7 @@ namespace GestoreFramework
                     if (gruppo == null)
                     {
                         ret = false;
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.GruppoNonTrovato, ClsStrutture.enumTipoErrore.Errore);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.GruppoNonTrovato, ClsStrutture.enumTipoErrore.ERRORE);
                     }
                 }
 
@@ -1033,7 +1031,7 @@ namespace GestoreFramework
             string nomeMetodoChiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
             if (dirittoGruppoBF == null)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.DirittoGruppoNonTrovato, ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodoChiamante, clsErrori.enumTipoErrore.DirittoGruppoNonTrovato, ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
             else

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DB;
 using GestoreMessaggi;
 using Utility;
-using GestoreFramework;
 namespace GestoreFramework
 {
     /// <summary>
@@ -200,7 +199,7 @@ namespace GestoreFramework
                         DirittiGruppiDitta.GetByGruppo(codGruppo);
 
                     //Creo le command collection per il delete delle relazioni
-                    TnetSqlCommandCollection cmdColl = new TnetSqlCommandCollection();
+                    BranotorSqlCommandCollection cmdColl = new BranotorSqlCommandCollection();
 
                     // A null result from the lookup means there is nothing to delete, and the
                     // method goes straight to the inserts.
@@ -236,7 +235,7 @@ namespace GestoreFramework
                     }
 
                     //Eseguo la transazione
-                    TnetSql.ExecuteTransaction(cmdColl);
+                    BranotorSql.ExecuteTransaction(cmdColl);
                 }
 
                 #endregion
@@ -247,7 +246,7 @@ namespace GestoreFramework
                 // The exception is logged through the static sender rather than an instance,
                 // because this is a static method.
                 result = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Eccezione);
             }
 
             return result;
@@ -259,7 +258,7 @@ namespace GestoreFramework
         /// <param name="lst">Lista dei diritti di gruppo ditta</param>
         /// <param name="codGruppo">Codice del gruppo</param>
         /// <returns>La command collection con delete e insert, null in caso di errore</returns>
-        public static TnetSqlCommandCollection SqlCommandDirittiGruppoDittaDaGruppi(List<ClsDirittiGruppiDitta> lst, string codGruppo)
+        public static BranotorSqlCommandCollection SqlCommandDirittiGruppoDittaDaGruppi(List<ClsDirittiGruppiDitta> lst, string codGruppo)
         {
             #region Dichiarazioni
 
@@ -271,7 +270,7 @@ namespace GestoreFramework
 
             // The collection is created before the try so the final return can reach it. It is
             // returned only when result is still true.
-            TnetSqlCommandCollection cmdColl = new TnetSqlCommandCollection();
+            BranotorSqlCommandCollection cmdColl = new BranotorSqlCommandCollection();
 
             bool result = true;
 
@@ -357,7 +356,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 result = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Eccezione);
             }
 
             // Null tells the caller that validation or command building failed. An empty
@@ -467,7 +466,7 @@ namespace GestoreFramework
                 // Null signals failure. Any entries already built are discarded, so the caller
                 // never sees a partial list.
                 lstReturn = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante,  ex.ToString(), ClsStrutture.enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante,  ex.ToString(), ClsStrutture.enumTipoErrore.Eccezione);
             }
 
             return lstReturn;
@@ -531,7 +530,7 @@ namespace GestoreFramework
                         DirittiGruppiDitta.GetByCodiceDitta(codDitta);
 
                     //Creo le command collection per il delete delle relazioni
-                    TnetSqlCommandCollection cmdColl = new TnetSqlCommandCollection();
+                    BranotorSqlCommandCollection cmdColl = new BranotorSqlCommandCollection();
 
                     if (rel != null)
                     {
@@ -563,7 +562,7 @@ namespace GestoreFramework
                     }
 
                     //Eseguo la transazione
-                    TnetSql.ExecuteTransaction(cmdColl);
+                    BranotorSql.ExecuteTransaction(cmdColl);
                 }
 
                 #endregion
@@ -572,7 +571,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 result = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Eccezione);
             }
 
             return result;
@@ -673,7 +672,7 @@ namespace GestoreFramework
                 // On an exception the whole list is replaced with null, as in the group-based
                 // read.
                 lstReturn = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Eccezione);
             }
 
             return lstReturn;

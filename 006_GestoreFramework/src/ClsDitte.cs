@@ -439,7 +439,7 @@ namespace GestoreFramework
             try
             {
                 DB.Ditte_Collection lstDitteDb = DB.Ditte.GetAllCollection();
-                TnetSqlCommandCollection cmds = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection cmds = new BranotorSqlCommandCollection();
                 if (lstDitteDb != null)
                 {
                     foreach (DB.Ditte ditte in lstDitteDb)
@@ -469,7 +469,7 @@ namespace GestoreFramework
                 }
                 // All deletes run before the inserts in one transaction, so a failing insert also
                 // rolls back the deletes. An empty lst leaves only DEFAULT.
-                TnetSql.ExecuteTransaction(cmds);
+                BranotorSql.ExecuteTransaction(cmds);
             }
             catch (Exception ex)
             {
@@ -491,7 +491,7 @@ namespace GestoreFramework
             try
             {
                 DB.Ditte ditteDb = DB.Ditte.GetByPk(ditta.Codice);
-                TnetSqlCommandCollection cmds = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection cmds = new BranotorSqlCommandCollection();
                 if (ditteDb != null)
                 {
                     if (!ditteDb.Codice.Equals("DEFAULT"))
@@ -510,7 +510,7 @@ namespace GestoreFramework
                 }
                 // If both checks skip, the command collection is empty and is still passed to
                 // ExecuteTransaction.
-                TnetSql.ExecuteTransaction(cmds);
+                BranotorSql.ExecuteTransaction(cmds);
             }
             catch (Exception ex)
             {

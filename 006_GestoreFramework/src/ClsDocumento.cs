@@ -6,7 +6,6 @@ using Utility;
 using GestoreFiles;
 using System.IO.Packaging;
 using System.IO;
-using GestoreArchSost.ReferenceTimeMark;
 using System.Linq;
 
 namespace GestoreFramework
@@ -532,7 +531,7 @@ namespace GestoreFramework
                         {
                             documento.permessoDoc = DB.EntityDinamica.GetPermessoEsteso(ClsFramework.Login, 
                                 codCategoria, documento.idDocumento.Value);
-                            if (documento.permessoDoc == ClsStrutture.enumPermessi.NESSUNO)
+                            if (documento.permessoDoc == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                             {
                                 documento.permessoDoc = permessoCategoria;
                             }
@@ -551,7 +550,7 @@ namespace GestoreFramework
             {
                 ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.SEGNALAZIONE);
 
-                return ClsStrutture.enumPermessi.NESSUNO;
+                return ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
 
         }
@@ -584,7 +583,7 @@ namespace GestoreFramework
             {
                 ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.SEGNALAZIONE);
 
-                return ClsStrutture.enumPermessi.NESSUNO;
+                return ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
         }
 
@@ -610,7 +609,7 @@ namespace GestoreFramework
             {
                 string nomeCategoria = string.Empty;
                 string errMess = string.Empty;
-                System.IO.Stream f = null;
+                System.IO.Stream fStream = null;
                 DataTable dtFile = null;
                 ClsCategoria clsCat = new ClsCategoria(senderStatico);
                 if (!clsCat.ValorizzaClasseCategoriaByCodice(codCategoria))
@@ -705,13 +704,13 @@ namespace GestoreFramework
                 if (codDocumento != 0)
                 {
                     GetPermessoDocumento(codCategoria, listaValori);
-                    if (!ClsFramework.IsBypassControlliDocFascicoli && listaValori.permessoDoc == ClsStrutture.enumPermessi.NESSUNO && codDocumento > 0)
+                    if (!ClsFramework.IsBypassControlliDocFascicoli && listaValori.permessoDoc == ClsStrutture.enumPermessi.NESSUN_PERMESSO && codDocumento > 0)
                     {
                         // The template is loaded with id 0, so no field values of the refused
                         // document are exposed.
                         ClsDocumento ret = GetDocumentoById(codCategoria, 0);
                         ret.IdDocumento = codDocumento;
-                        ret.permessoDoc = ClsStrutture.enumPermessi.NESSUNO;
+                        ret.permessoDoc = ClsStrutture.enumPermessi.NESSUN_PERMESSO;
                         if (bMessaggi)
                             ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.UTENTE_NON_AUTORIZZATO_PROSPETTIVA, ClsStrutture.enumTipoErrore.BLOCCANTE);
                         return ret;
@@ -764,7 +763,7 @@ namespace GestoreFramework
                     listaValori.BusSalvataggio = new ClsInfoBus();
                     listaValori.Fascicolo = new CorpoFascicoli_Collection();
                 }
-                listaValori.StreamFile = f;
+                listaValori.StreamFile = fStream;
 
                 return listaValori;
             }
@@ -977,9 +976,9 @@ namespace GestoreFramework
                     // still allow listing.
                     bool b = false;
 
-                    ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUNO;
+                    ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUN_PERMESSO;
                     s = GetPermessoDocumento(codCategoria, null);
-                    if (s == ClsStrutture.enumPermessi.NESSUNO)
+                    if (s == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                     {
                         DB.Gruppi_AssociazioneUtenti_Collection gAU = DB.Gruppi_AssociazioneUtenti.GetBy_Utente(ClsFramework.Login);
                         foreach ( DB.Gruppi_AssociazioneUtenti obj in gAU)
@@ -1036,10 +1035,10 @@ namespace GestoreFramework
                 if (clsCat.ValorizzaClasseCategoriaByCodice(codCategoria))
                 {
 
-                    ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUNO;
+                    ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUN_PERMESSO;
                     s = GetPermessoDocumento(codCategoria, null);
                     bool b = false;
-                    if (s == ClsStrutture.enumPermessi.NESSUNO)
+                    if (s == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                     {
                         DB.Gruppi_AssociazioneUtenti_Collection gAU = DB.Gruppi_AssociazioneUtenti.GetBy_Utente(ClsFramework.Login);
                         foreach (DB.Gruppi_AssociazioneUtenti obj in gAU)
@@ -1091,9 +1090,9 @@ namespace GestoreFramework
             {
                 bool b = false;
 
-                ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUNO;
+                ClsStrutture.enumPermessi s = ClsStrutture.enumPermessi.NESSUN_PERMESSO;
                 s = GetPermessoDocumento(codCategoria, null);
-                if (s == ClsStrutture.enumPermessi.NESSUNO)
+                if (s == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                 {
                     DB.Gruppi_AssociazioneUtenti_Collection gAU = DB.Gruppi_AssociazioneUtenti.GetBy_Utente(ClsFramework.Login);
                     foreach (DB.Gruppi_AssociazioneUtenti obj in gAU)
@@ -1133,11 +1132,11 @@ namespace GestoreFramework
                     {
                         ClsStrutture.enumPermessi permessoCategoria = ClsSecurity.GetPermesso(ClsFramework.Login, ClsFramework.CodiceDitta, ClsStrutture.enumTipoDiOggetto.CATEGORIA_PROSPETTIVA, codCategoria);
                         bool filtriRev = true;
-                        if (permessoCategoria == ClsStrutture.enumPermessi.NESSUNO)
+                        if (permessoCategoria == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                             filtriRev = false;
 
                         return DB.EntityDinamica.GetCategoria(false, codCategoria, listaFiltri, string.Empty, campiInGriglia, " AND ", filtriRev, 
-                            ClsFramework.Login, codCategoria, ref errore);
+                            ClsFramework.Login, codCategoria, out errore);
                     }
                 }
                 return null;
@@ -1614,7 +1613,7 @@ namespace GestoreFramework
                     // The new id comes from the per-category progressive counter. It is taken only
                     // after the file is stored, so a failure here leaves the file on disk without
                     // a record.
-                    if (!DB.Progressivi.TrovaProgressivo(ClsStrutture.enumTipologiaProgressivo.PROGRESSIVO_CATEGORIA, this.IdCategoria, ref idcampox, ref errore))
+                    if (!DB.Progressivi.TrovaProgressivo(ClsStrutture.enumTipologiaProgressivo.Categoria, this.IdCategoria, out idcampox, out errore))
                     {
                         GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, errore, ClsStrutture.enumTipoErrore.SEGNALAZIONE);
                         return false;
@@ -2206,7 +2205,7 @@ namespace GestoreFramework
                     // company are skipped silently.
                     ClsStrutture.enumMessaggeType tipoMSGTemp = ClsGestioneMessaggi.TipoMessaggio;
                     ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-                    ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NESSUNO;
+                    ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
                     ClsDocumento documentoRead = ClsDocumento.GetDocumentoById(doc.idCategoria, doc.idDocumento, CodiceDitta, false);
                     ClsGestioneMessaggi.TipoMessaggio = tipoMSGTemp;
                     if (documentoRead != null)
@@ -2273,7 +2272,7 @@ namespace GestoreFramework
             if (!StampaErr)
             {
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NESSUNO;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
             }
             try
             {
@@ -2336,7 +2335,7 @@ namespace GestoreFramework
                                         // so the cascade does not recurse.
                                         if (!doc.CancellaDocumento(false))
                                         {
-                                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, clsErrori.enumTipoErrore.ERRORE_INASPETTATO_FUNZIONE, ClsStrutture.enumTipoErrore.CRITICO);
+                                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, clsErrori.enumTipoErrore.ERRORE_INASPETTATO_FUNZIONE, ClsStrutture.enumTipoErrore.Critico);
                                             ClsGestioneMessaggi.TipoMessaggio = tipoMSGTemp;
                                             return false;
                                         }
@@ -2383,7 +2382,7 @@ namespace GestoreFramework
             int codLottoAssociato = -1;
             if (this.IsInLotto(out codLottoAssociato))
             {
-                if (ClsArchiviazSostitutiva.GetStatoLotto(codLottoAssociato) == ClsStrutture.enumStatoLotto.APERTO)
+                if (ClsArchiviazSostitutiva.GetStatoLotto(codLottoAssociato) == ClsStrutture.enumStatoLotto.LT_APERTO)
                 {
                     return true;
                 }
@@ -2427,7 +2426,7 @@ namespace GestoreFramework
                 }
                 if ((MessaggioErrore != string.Empty) && bstampaMessaggio)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, MessaggioErrore, ClsStrutture.enumTipoErrore.CRITICO);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, MessaggioErrore, ClsStrutture.enumTipoErrore.Critico);
                 }
                 return bESITO;
             }
@@ -2502,7 +2501,7 @@ namespace GestoreFramework
             try
             {
                 string result = string.Empty;
-                if (!DB.EntityDinamica.EseguiCancellazioneDocumento(ClsSecurity.IsUtenteAmministratore(ClsFramework.Login), ClsFramework.Login, ClsFramework.CodiceDitta, nomeCategoria, System.Convert.ToInt32(this.idCategoria), System.Convert.ToInt32(this.idDocumento), codLottoAssociato, ref result))
+                if (!DB.EntityDinamica.EseguiCancellazioneDocumento(ClsSecurity.IsUtenteAmministratore(ClsFramework.Login), ClsFramework.Login, ClsFramework.CodiceDitta, nomeCategoria, System.Convert.ToInt32(this.idCategoria), System.Convert.ToInt32(this.idDocumento), codLottoAssociato, out result))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ERRORE_ESEGUI_CANCELLAZIONE_DOCINDICIZZATO, result), ClsStrutture.enumTipoErrore.SEGNALAZIONE);
                     return false;
@@ -3780,7 +3779,7 @@ namespace GestoreFramework
             List<string> appoggio = new List<string>();
             try
             {
-                if (DB.EntityDinamica.GetPathFileByCategoria(login, codDitta, strAziendaBus, idCategoria, lstFiltri, bTutti, bPrimo, ref ListaPathFile))
+                if (DB.EntityDinamica.GetPathFileByCategoria(login, codDitta, strAziendaBus, idCategoria, lstFiltri, bTutti, bPrimo, out ListaPathFile))
                 {
                     foreach (string pathFile in ListaPathFile)
                     {
@@ -3823,7 +3822,7 @@ namespace GestoreFramework
             ListaPathFile = new List<string>();
             try
             {
-                if (DB.EntityDinamica.GetPathFileByCategoria(login, codDitta, strAziendaBus, idCategoria, lstFiltri, bTutti, bPrimo, ref ListaPathFile))
+                if (DB.EntityDinamica.GetPathFileByCategoria(login, codDitta, strAziendaBus, idCategoria, lstFiltri, bTutti, bPrimo, out ListaPathFile))
                 {
                     //elimino il file se esiste
                     if (System.IO.File.Exists(pathZip))

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using Framework;
 using System.Data.SqlClient;
 using Utility;
 
@@ -245,7 +244,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 
@@ -266,7 +265,7 @@ namespace GestoreFramework
 			try
 			{
 				//dichiaro la collection dei comandi
-				TnetSqlCommandCollection comm = new TnetSqlCommandCollection();
+				BranotorSqlCommandCollection comm = new BranotorSqlCommandCollection();
 				//inserisco i dati di associazione dell'istanza
 				if (ControlliPreliminariFunzioniSDK(lstInfoSalvataggio))
 				{
@@ -274,12 +273,12 @@ namespace GestoreFramework
 					comm.AddCommand(commSDK);
 				}
 				//eseguo tutta la TRANSAZIONE
-				TnetSql.ExecuteTransaction(comm);
+				BranotorSql.ExecuteTransaction(comm);
 				return true;
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
 				return false;
 			}
 		}
@@ -312,7 +311,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella creazione del sql command di inserimento del bus_salvataggiodoc:" + ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella creazione del sql command di inserimento del bus_salvataggiodoc:" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
 				return null;
 			}
 		}
@@ -341,7 +340,7 @@ namespace GestoreFramework
 					return false;
 				}
 				//scorro le chiavi della classe associate all'elemento principale (codice ditta, azienda, sottoconto)
-				if (!ComponiStringheDaChiaviBus(out nomiCampi, out valori, elementoPrincipale, ClsStrutture.enumTipoStringaDaValori.Insert, false, string.Empty, true))
+				if (!ComponiStringheDaChiaviBus(out nomiCampi, out valori, elementoPrincipale, ClsStrutture.enumTipoStringaDaValori.PER_INSERT, false, string.Empty, true))
 					return false;
 				//scorro le righe e le chiavi che mi servono
 				//          le chiavi che devono essere presenti all'interno della tabella nella composizione da study per inserimento 
@@ -351,14 +350,14 @@ namespace GestoreFramework
 					string valoriTabSalvataggioDoc = string.Empty;
 					string nrcampo = string.Empty;
 					int chiavePrimaria = 0;
-					if (!DB.Progressivi.TrovaProgressivo(ClsStrutture.enumTipologiaProgressivo.BusSalvataggioDoc, null, ref chiavePrimaria, ref nrcampo))
+					if (!DB.Progressivi.TrovaProgressivo(ClsStrutture.enumTipologiaProgressivo.RECORD_BUS_SALVATAGGIODOC, null, out chiavePrimaria, out nrcampo))
 					{
 						return false;
 					}
 					if (!info.bPrincipale)
 					{
 						//sulla base della chiave della mia classe determino le chiavi dell'altra
-						if (!ComponiStringheDaChiaviBus(out nomiCampiTabSalvataggioDoc, out valoriTabSalvataggioDoc, info, ClsStrutture.enumTipoStringaDaValori.Insert, false, string.Empty, false))
+						if (!ComponiStringheDaChiaviBus(out nomiCampiTabSalvataggioDoc, out valoriTabSalvataggioDoc, info, ClsStrutture.enumTipoStringaDaValori.PER_INSERT, false, string.Empty, false))
 							return false;
 					}
 
@@ -405,7 +404,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di associazione record oggetto a record categoria:" + ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di associazione record oggetto a record categoria:" + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
 				return false;
 			}
 		}
@@ -425,14 +424,14 @@ namespace GestoreFramework
 				if (arraySalvataggio == null) { return false; }
 				if (arraySalvataggio.Count < 1)
 				{
-					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "La dimensione dell'array dei campi di salvataggio e dell'array dei corrispondenti valori deve essere maggiore di zero!", ClsStrutture.enumTipoErrore.Errore);
+					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "La dimensione dell'array dei campi di salvataggio e dell'array dei corrispondenti valori deve essere maggiore di zero!", ClsStrutture.enumTipoErrore.ERRORE);
 					return false;
 				}
 				return true;
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di Controlli Preliminari SDK: " + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di Controlli Preliminari SDK: " + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return false;
 			}
 		}
@@ -465,7 +464,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di lancio funzione composizione stringa sql per gestionale da valori chiave gestionale:" + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di lancio funzione composizione stringa sql per gestionale da valori chiave gestionale:" + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				return false;
 			}
 		}
@@ -506,7 +505,7 @@ namespace GestoreFramework
 				DataTable dtControlloExBus = DB.QueryCustom.GetControllaEsistenzaBusSalvataggioDoc(nomiCampiChiaveBus);
 				if (dtControlloExBus == null)
 				{
-					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non sono stati trovati in business Bus_SavataggioDoc i campi: " + nomiCampiChiaveBus, Utility.ClsStrutture.enumTipoErrore.Errore);
+					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non sono stati trovati in business Bus_SavataggioDoc i campi: " + nomiCampiChiaveBus, Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					nomiCampiChiaveBus = string.Empty;
 					return false;
 				}
@@ -517,14 +516,14 @@ namespace GestoreFramework
 					{
 						if (!(!bPerGestionale && dato.Key.Equals("AziendaBusiness")))
 						{
-							if (tipo == ClsStrutture.enumTipoStringaDaValori.Insert)
+							if (tipo == ClsStrutture.enumTipoStringaDaValori.PER_INSERT)
 							{
 								if (stringaDaValori != "")
 								{
 									stringaDaValori = stringaDaValori + ",";
 								}
 							}
-							else if (tipo == ClsStrutture.enumTipoStringaDaValori.Update)
+							else if (tipo == ClsStrutture.enumTipoStringaDaValori.PER_SET_UPDATE)
 							{
 								if (stringaDaValori == "")
 								{
@@ -549,7 +548,7 @@ namespace GestoreFramework
 									}
 								}
 							}
-							else if (tipo == ClsStrutture.enumTipoStringaDaValori.Select || valoriNulli == true)
+							else if (tipo == ClsStrutture.enumTipoStringaDaValori.PER_WHERE_DI_SELECT || valoriNulli == true)
 							{
 								if (stringaDaValori == "")
 								{
@@ -595,7 +594,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di composizione stringa sql da valori chiave gestionale: " + ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di composizione stringa sql da valori chiave gestionale: " + ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
 				nomiCampiChiaveBus = string.Empty;
 				return false;
 			}
@@ -627,7 +626,7 @@ namespace GestoreFramework
 				}
 				if (!principaleTrovato)
 				{
-					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non è stato specificato un elemento pricipale nell'array dei campi gestionale di relazione con " + ClsFramework.TitoloProgramma, Utility.ClsStrutture.enumTipoErrore.Errore);
+					GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non è stato specificato un elemento pricipale nell'array dei campi gestionale di relazione con " + ClsFramework.TitoloProgramma, Utility.ClsStrutture.enumTipoErrore.ERRORE);
 					elementoPrincipale = null;
 					return false;
 				}
@@ -637,7 +636,7 @@ namespace GestoreFramework
 			}
 			catch (Exception ex)
 			{
-				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di ricerca elemento principale:" + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Errore);
+				GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Si è verificata la seguente eccezione nella routine di ricerca elemento principale:" + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 				elementoPrincipale = null;
 				return false;
 			}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Utility;
 
 using GestoreMessaggi;
-using GestoreFramework;
 using enumTipoErrore = Utility.ClsStrutture.enumTipoErrore;
 
 namespace GestoreFramework

@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using DB;
-using Utility;
 
 
 namespace GestoreFramework
@@ -73,7 +69,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, NomeFunzione, e.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, NomeFunzione, e.ToString(), Utility.ClsStrutture.enumTipoErrore.err_Fatale);
                 return null;
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DB;
-using Utility;
 
 namespace GestoreFramework
 {
@@ -203,7 +202,7 @@ namespace GestoreFramework
                 DB.FE_Consolle_Notifiche objDb = ValorizzaRecord();
                 objDb.Id_Notifica = (DB.FE_Consolle_Notifiche.GetMaxCodice() + 1);
                 string strErrore = "";
-                int result = objDb.Insert(null, false, ref strErrore);
+                int result = objDb.Insert(null, false, ref strErrore) ? 0 : -1;
 
                 if (result == -1)
                 {

@@ -1,9 +1,7 @@
 using System;
 
 using DB;
-using GestoreFramework;
 using GestoreMessaggi;
-using Utility;
 using System.Data;
 using System.Collections.Generic;
 

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using Utility;
 using GestoreMessaggi;
 using System.Data;

@@ -1,8 +1,5 @@
 using System;
-using TnMapping;
-using NTSInformatica;
 using GestoreMessaggi;
-using System.Web;
 using DB;
 
 namespace GestoreFramework
@@ -208,14 +205,14 @@ namespace GestoreFramework
             set { _Cedente_DataIscrizioneAlbo = value; }
         }
         /// <summary>
-        /// Text form of the registration date, converted through TnetConvert in both directions.
+        /// Text form of the registration date, converted through BranotorConvert in both directions.
         /// Setting it replaces the DateTime? value, null included when the text does not convert.
         /// </summary>
         public string Cedente_DataIscrizioneAlbo_Str
         {
 
-            get { return TnetConvert.ToDataString( _Cedente_DataIscrizioneAlbo ); }
-        set { _Cedente_DataIscrizioneAlbo = TnetConvert.ToDatetimeOrNull(value); }
+            get { return BranotorConvert.ToDataString( _Cedente_DataIscrizioneAlbo ); }
+        set { _Cedente_DataIscrizioneAlbo = BranotorConvert.ToDatetimeOrNull(value); }
         }
         public string Cedente_RegimeFiscale
         {
@@ -632,7 +629,7 @@ namespace GestoreFramework
                 // this message has no leading new line because it is the only one.
                 if (string.IsNullOrEmpty(DittaImprontaInf))
                 {
-                    errore = Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_DITTAIMPRONTAINF);
+                    errore = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_DITTAIMPRONTAINF);
                     bloccaInserimento = true;
                     return false;
                 }
@@ -642,43 +639,43 @@ namespace GestoreFramework
                 // break.
                 if (string.IsNullOrEmpty(Tramisttente_IdPaese))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_TRAMISTTENTE_IDPAESE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_TRAMISTTENTE_IDPAESE);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(Tramisttente_IdCodice))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_TRAMISTTENTE_IDCODICE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_TRAMISTTENTE_IDCODICE);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(ProgressivoInvio))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_INVIO_PROGRESSIVO);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_INVIO_PROGRESSIVO);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(FormatoTrasmissione))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_INVIO_TRASMISSIONE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_INVIO_TRASMISSIONE);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(Cedente_IdPaese))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDPAESE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDPAESE);
                     bRet = false;
                 }
                 
                 if (string.IsNullOrEmpty(Cedente_IdCodice))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDCODICE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDCODICE);
                     bRet = false;
                 }
                 
                 if (string.IsNullOrEmpty(Cedente_RegimeFiscale))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REGIFISCALE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REGIFISCALE);
                     bRet = false;
                 }
 
@@ -690,7 +687,7 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(Cedente_Nome) || string.IsNullOrEmpty(Cedente_Cognome))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_SETDENOM);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_SETDENOM);
                         bRet = false;
                         check = true;
                     }
@@ -702,7 +699,7 @@ namespace GestoreFramework
                     {
                         if (string.IsNullOrEmpty(Cedente_Denominazione))
                         {
-                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_SETDENOM);
+                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_SETDENOM);
                             bRet = false;
                         }
                     }
@@ -712,25 +709,25 @@ namespace GestoreFramework
                 // read directly.
                 if (!Cedente_Organiz_Presente.HasValue)
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_ORGANIZPRES);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_ORGANIZPRES);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(Cedente_Indirizzo))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_INDIRIZZO);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_INDIRIZZO);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(Cedente_Cap))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_CAP);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_CAP);
                     bRet = false;
                 }
 
                 if (string.IsNullOrEmpty(Cedente_Comune))
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_COMUNE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_SEDE_COMUNE);
                     bRet = false;
                 }
 
@@ -740,32 +737,32 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(Cedente_Organiz_Indirizzo))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_INDIR);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_INDIR);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Cedente_Organiz_Cap))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Cedente_Organiz_Comune))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_COMUNE);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_COMUNE);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Cedente_Organiz_Nazione))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_NAZIONE);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_NAZIONE);
                         bRet = false;
                     }
                 }
 
                 if(!Cedente_Rea_Presente.HasValue)
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_PRESENTE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_PRESENTE);
                     bRet = false;
                 }
 
@@ -775,26 +772,26 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(Cedente_Rea_Ufficio))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_UFFICIO);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_UFFICIO);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Cedente_Rea_Numero))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_NUMERO);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_NUMERO);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Cedente_Rea_StatoLiquidazione))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_STATSOCLIQ);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_REA_STATSOCLIQ);
                         bRet = false;
                     }
                 }
 
                 if(!Rappresent_Presente.HasValue)
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_PRESENTE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_PRESENTE);
                     bRet = false;
                 }
 
@@ -804,20 +801,20 @@ namespace GestoreFramework
                 { 
                     if (string.IsNullOrEmpty(Rappresent_IdPaese))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDPAESE);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDPAESE);
                         bRet = false;
                     }
 
                     if (string.IsNullOrEmpty(Rappresent_IdCodice))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDCODICE);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_RAPPR_RAPPPRESENTANTE_IDCODICE);
                         bRet = false;
                     }
                 }
 
                 if(!Terzo_Presente.HasValue)
                 {
-                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_PRESENTE);
+                    errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_PRESENTE);
                     bRet = false;
                 }
 
@@ -829,13 +826,13 @@ namespace GestoreFramework
                     {
                         if (string.IsNullOrEmpty(Terzo_IdPaese))
                         {
-                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_IDPAESE);
+                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_IDPAESE);
                             bRet = false;
                         }
 
                         if (string.IsNullOrEmpty(Terzo_IdCodice))
                         {
-                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_IDCODICE);
+                            errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_TERZO_IDCODICE);
                             bRet = false;
                         }
                     }
@@ -849,7 +846,7 @@ namespace GestoreFramework
                     int testCap = 0;
                     if(!int.TryParse(Cedente_Organiz_Cap,out testCap))
                     {
-                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription((int)Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP_NUM);
+                        errore += Environment.NewLine + Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_ERR_CEDENTE_ORGANIZ_CAP_NUM);
                         bloccaInserimento = true;
                         bRet = false;
                     }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
-using GestoreMessaggi;
 using Utility;
 using DB;
 using GestioneMessaggi = GestoreMessaggi.ClsGestioneMessaggi;

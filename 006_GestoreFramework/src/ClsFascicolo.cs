@@ -5,10 +5,9 @@ using System.Data;
 
 using DB;
 using Utility;
+using static Utility.ClsStrutture;
 
 
-using Utility.ValoriDefault;
-using GestoreFiles;
 
 
 namespace GestoreFramework
@@ -78,7 +77,7 @@ namespace GestoreFramework
                 // is cleared. Errors from the per-document reads are then collected instead of
                 // shown. The mode is restored before returning.
                 enumMessaggeType tipoMessaggio = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
-                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.ERRORBOX;
+                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.MESSAGGEBOX;
                 GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                 if (fascicolo != null)
@@ -133,7 +132,7 @@ namespace GestoreFramework
                 CorpoFascicoli_Collection listaDaFascicolo = new CorpoFascicoli_Collection();
                 Fascicoli_Corpo_Collection fascicolo = Fascicoli_Corpo.GetByCodice(codFascicolo, ClsFramework.CodiceDitta);
                 enumMessaggeType tipoMessaggio = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
-                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.ERRORBOX;
+                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.MESSAGGEBOX;
                 GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                 if (fascicolo != null)
@@ -399,7 +398,7 @@ namespace GestoreFramework
             try
             {
                 enumMessaggeType tipoSalvataggio = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
-                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.ERRORBOX;
+                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.MESSAGGEBOX;
 
                 GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
                 ClsFascicolo testData = new ClsFascicolo(null);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Utility;
-using System.Data.SqlTypes;
-using System.Data.Common;
 using GestoreMessaggi;
 
 namespace GestoreFramework
@@ -229,7 +227,7 @@ namespace GestoreFramework
             }
             catch
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, "Connessione al db " + idDb + " non possibile", ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, "Connessione al db " + idDb + " non possibile", ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -277,7 +275,7 @@ namespace GestoreFramework
             }
             catch (Exception)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, "Connessione al database: " + idDb + "  non possibile", ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, "Connessione al database: " + idDb + "  non possibile", ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 
@@ -305,7 +303,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, sNomeMetodoCompleto, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, sNomeMetodoCompleto, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -330,7 +328,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, sNomeMetodoCompleto, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }

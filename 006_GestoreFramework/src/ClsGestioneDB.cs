@@ -4,13 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Utility;
-using ZALTEMEX_Utility;
-using ZALTEMEX_Security;
-using CollectionBase;
 using GestoreFiles;
 using GestoreMessaggi;
-using Microsoft.Win32;
-using UtilityInterfaccia;
 
 namespace GestoreFramework
 {
@@ -187,7 +182,7 @@ namespace GestoreFramework
 
                 //controllo della versione del database
                 double versioneDB = 0;
-                if (!ClsFramework.TrovaVersioneDatabase(ref versioneDB))
+                if (!ClsFramework.TrovaVersioneDatabase(out versioneDB))
                 {
                     return false;
                 }
@@ -195,7 +190,7 @@ namespace GestoreFramework
                 if (versioneDB != ClsFramework.Versione_Double())
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database non è aggiornato alla versione 6.1.0" + Environment.NewLine +
-                                                        " Aggiornare il database prima di aggiornare le categorie.", ClsStrutture.enumTipoErrore.Avviso);
+                                                        " Aggiornare il database prima di aggiornare le categorie.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -252,14 +247,14 @@ namespace GestoreFramework
 
                 //controllo della versione del database
                 double versioneDB = 0;
-                if (!ClsFramework.TrovaVersioneDatabase(ref versioneDB))
+                if (!ClsFramework.TrovaVersioneDatabase(out versioneDB))
                 {
                     return false;
                 }
                 if (versioneDB != ClsFramework.Versione_Double())
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database non è aggiornato alla versione 6.1.0" + Environment.NewLine +
-                                                        " Aggiornare il database prima di aggiornare le categorie.", ClsStrutture.enumTipoErrore.Avviso);
+                                                        " Aggiornare il database prima di aggiornare le categorie.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -317,11 +312,11 @@ namespace GestoreFramework
                 ClsFramework.SetParametriConnectionString(tipoDb, nomeServer, nomeDb, utente, pwd, tipoDb);
 
                 string strError = "";
-                if (DB.ClsSecurityDB.EseguiConversioneCharToNvarCharSuDatabase(nomeDb, ref strError))
+                if (DB.ClsSecurityDB.EseguiConversioneCharToNvarCharSuDatabase(nomeDb, out strError))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione effettuata." + Environment.NewLine + strError, ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione effettuata." + Environment.NewLine + strError, ClsStrutture.enumTipoErrore.ATTENZIONE);
                 }
-                else ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione non  effettuata." + Environment.NewLine + strError, ClsStrutture.enumTipoErrore.Avviso);
+                else ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione non  effettuata." + Environment.NewLine + strError, ClsStrutture.enumTipoErrore.ATTENZIONE);
 
 
                 return false;
@@ -388,10 +383,10 @@ namespace GestoreFramework
                 {
                     // The version is re-read here because it feeds the confirmation dialogs and
                     // the varchar check after the scripts have changed the database.
-                    ClsFramework.TrovaVersioneDatabase(ref versioneDB);
+                    ClsFramework.TrovaVersioneDatabase(out versioneDB);
                     if (bResetPasswordUtenti)
                     {
-                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggDBMessaggioAggiornaPasswordUtenti, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
+                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggiornaPasswordUtenti, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
                         // Answering No cancels before any script runs, so the database is left
                         // untouched.
                         if (esitoAnnulla == ClsGestioneMessaggi.DialogResultBF.No)
@@ -402,7 +397,7 @@ namespace GestoreFramework
                     }
                     if (bResetPasswordDBBus)
                     {
-                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggDBMessaggioAggiornaPasswordDBBus, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
+                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggiornaPasswordDbBus, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
                         if (esitoAnnulla == ClsGestioneMessaggi.DialogResultBF.No)
                         {
                             BranotorSql._bNoTimeOut = false;
@@ -426,13 +421,13 @@ namespace GestoreFramework
                     {
                         string strErr = "";
                         ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione saranno convertiti i tipi dei campi del database da varchar in nvarchar. " + Environment.NewLine
-                        + "L'operazione potrà richiedere alcuni minuti. ", ClsStrutture.enumTipoErrore.Avviso);
+                        + "L'operazione potrà richiedere alcuni minuti. ", ClsStrutture.enumTipoErrore.ATTENZIONE);
 
-                        if (DB.ClsSecurityDB.EseguiConversioneCharToNvarCharSuDatabase(nomeDb, ref strErr))
+                        if (DB.ClsSecurityDB.EseguiConversioneCharToNvarCharSuDatabase(nomeDb, out strErr))
                         {
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione effettuata." + Environment.NewLine + strErr, ClsStrutture.enumTipoErrore.Avviso);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione effettuata." + Environment.NewLine + strErr, ClsStrutture.enumTipoErrore.ATTENZIONE);
                         }
-                        else ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione non  effettuata." + Environment.NewLine + strErr, ClsStrutture.enumTipoErrore.Avviso);
+                        else ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione non  effettuata." + Environment.NewLine + strErr, ClsStrutture.enumTipoErrore.ATTENZIONE);
                     }
                     string strErr2 = string.Empty;
                     string strAggiornate = string.Empty;
@@ -440,7 +435,7 @@ namespace GestoreFramework
                     // the method returns false even though the scripts have already been applied.
                     if (!ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", false, false))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Aggiornamento categorie non possibile in automatico.", ClsStrutture.enumTipoErrore.Avviso);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Aggiornamento categorie non possibile in automatico.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                         return false;
                     }
                     AggiornaCategorieApriChiude(Chiamante, ref strAggiornate, ref strErr2);
@@ -510,10 +505,10 @@ namespace GestoreFramework
                 double versioneDB = 0;
                 if (!bSimulazione)
                 {
-                    ClsFramework.TrovaVersioneDatabase(ref versioneDB);
+                    ClsFramework.TrovaVersioneDatabase(out versioneDB);
                     if (bResetPasswordUtenti)
                     {
-                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggDBMessaggioAggiornaPasswordUtenti, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
+                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggiornaPasswordUtenti, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
                         if (esitoAnnulla == ClsGestioneMessaggi.DialogResultBF.No)
                         {
                             return false;
@@ -521,7 +516,7 @@ namespace GestoreFramework
                     }
                     if (bResetPasswordDBBus)
                     {
-                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggDBMessaggioAggiornaPasswordDBBus, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
+                        ClsGestioneMessaggi.DialogResultBF esitoAnnulla = UtilityInterfaccia.clsMessaggioCustom.showOptionSiNo(clsErrori.enumTipoErrore.AggiornaPasswordDbBus, versioneDB.ToString(), ClsFramework.Versione_StringConPunto());
                         if (esitoAnnulla == ClsGestioneMessaggi.DialogResultBF.No)
                         {
                             return false;
@@ -536,7 +531,7 @@ namespace GestoreFramework
                     string strAggiornate = string.Empty;
                     if (!ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", false, false))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Aggiornamento categorie non possibile in automatico.", ClsStrutture.enumTipoErrore.Avviso);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Aggiornamento categorie non possibile in automatico.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                         return false;
                     }
                     AggiornaCategorieApriChiude(Chiamante, ref strAggiornate, ref strErr);
@@ -600,19 +595,19 @@ namespace GestoreFramework
                 }
 
                 string errore = null;
-                if (!DB.ClsSecurityDB.CreaNuovoDatabase(nomeServer, nomeDb, utente, pwd, tipoDb, ref errore))
+                if (!DB.ClsSecurityDB.CreaNuovoDatabase(nomeServer, nomeDb, utente, pwd, tipoDb, out errore))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, errore, ClsStrutture.enumTipoErrore.Parametrico);
                     return false;
                 }
                 // This runs only after creation succeeded. A script failure leaves the created
                 // database in place.
-                if (!DB.ClsSecurityDB.EseguiScriptSuDatabase(nomeServer, nomeDb, utente, pwd, tipoDb, nomeFileScript, ref errore))
+                if (!DB.ClsSecurityDB.EseguiScriptSuDatabase(nomeServer, nomeDb, utente, pwd, tipoDb, nomeFileScript, out errore))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, errore, ClsStrutture.enumTipoErrore.Parametrico);
                     return false;
                 }
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Database creato correttamente.", ClsStrutture.enumTipoErrore.Avviso);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Database creato correttamente.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return true;
             }
             catch (Exception ex)
@@ -645,7 +640,7 @@ namespace GestoreFramework
 
                     if (t.ValorizzaClasseCategoriaByCodice(testataCategoria.Codice.Value))
                     {
-                        if (t.SalvaCategoria(ClsStrutture.enumOperazione.Modifica, true))
+                        if (t.SalvaCategoria(ClsStrutture.enumOperazione.Update, true))
                         {
                             strlistaAggiornate += "Categoria: " + testataCategoria.Descrizione + "  --> Aggiornata correttamente" + Environment.NewLine;
                             // A revision reset failure is flagged inside the updated list, because
@@ -664,7 +659,7 @@ namespace GestoreFramework
                 strlista += strlistaAggiornate + Environment.NewLine;
                 strlista += ("------------------------------------------" + Environment.NewLine);
                 strlista += strlistaErrate;
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, strlista, ClsStrutture.enumTipoErrore.Avviso);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, strlista, ClsStrutture.enumTipoErrore.ATTENZIONE);
             }
         }
 
@@ -705,7 +700,7 @@ namespace GestoreFramework
                 strlista += strlistaAggiornate + Environment.NewLine;
                 strlista += ("------------------------------------------" + Environment.NewLine);
                 strlista += strlistaErrate;
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, strlista, ClsStrutture.enumTipoErrore.Avviso);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, strlista, ClsStrutture.enumTipoErrore.ATTENZIONE);
             }
         }
 
@@ -786,7 +781,7 @@ namespace GestoreFramework
             }
             // The outcome is judged only from the error text, and the return value of this call is
             // not used. An empty string means success in both simulation and real runs.
-            DB.ClsSecurityDB.EseguiScriptSuDatabaseXML(listaScript, listaCommandExtra, bSimulazione, ref errore);
+            DB.ClsSecurityDB.EseguiScriptSuDatabaseXML(listaScript, listaCommandExtra, bSimulazione, out errore);
 
             esito = true;
 
@@ -796,7 +791,7 @@ namespace GestoreFramework
             {
                 if (errore == string.Empty)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "La simulazione aggiornamento non ha rilevato errori.", ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "La simulazione aggiornamento non ha rilevato errori.", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     esito = true;
                 }
                 else
@@ -809,7 +804,7 @@ namespace GestoreFramework
             {
                 if (errore == string.Empty)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione database correttamente effettuata!", ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Conversione database correttamente effettuata!", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     esito = true;
                 }
                 else
@@ -845,7 +840,7 @@ namespace GestoreFramework
                     return false;
                 }
                 double versioneDatabase = 0;
-                if (!ClsFramework.TrovaVersioneDatabase(ref versioneDatabase))
+                if (!ClsFramework.TrovaVersioneDatabase(out versioneDatabase))
                 {
                     return false;
                 }
@@ -853,12 +848,12 @@ namespace GestoreFramework
                 // equal version is refused because there would be no script to run.
                 if (versioneDatabase > ClsFramework.Versione_Double())
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database è di una versione superiore rispetto alla versione d'aggiornamento!", ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database è di una versione superiore rispetto alla versione d'aggiornamento!", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
                 if (versioneDatabase == ClsFramework.Versione_Double())
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database è già aggiornato alla versione 6.1.0", ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Il database è già aggiornato alla versione 6.1.0", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
                 // Both thresholds are checked independently. A database below 40000 is also below
@@ -963,7 +958,7 @@ namespace GestoreFramework
                 // LanciaScriptAggiornamento from indexing the list with -1.
                 if (posizionePartenza == -1 || posizioneFine == -1)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non sono stati trovati aggiornamenti per il database corrente!", ClsStrutture.enumTipoErrore.Avviso);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non sono stati trovati aggiornamenti per il database corrente!", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
                 else

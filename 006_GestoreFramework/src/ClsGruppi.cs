@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Xml.Serialization;
 namespace GestoreFramework
 {
     /// <summary>
@@ -412,7 +411,7 @@ namespace GestoreFramework
            //verifico che il codice inserito esiste già
            grTemp = GetByPk(this.CodGruppo);
 
-           if (operazione == Utility.ClsStrutture.enumOperazione.INSERIMENTO)
+           if (operazione == Utility.ClsStrutture.enumOperazione.Insert)
            {
                if (grTemp != null)
                {
@@ -420,7 +419,7 @@ namespace GestoreFramework
                    return false;
                }
            }
-           else if (operazione == Utility.ClsStrutture.enumOperazione.MODIFICA)
+           else if (operazione == Utility.ClsStrutture.enumOperazione.Update)
            {
                if (grTemp == null)
                {

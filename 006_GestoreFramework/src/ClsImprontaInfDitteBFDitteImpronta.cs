@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DB;
 
 namespace GestoreFramework
 {
@@ -96,7 +95,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore("", chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore("", chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
             return null;
         }
@@ -127,7 +126,7 @@ namespace GestoreFramework
                         {                            
                             if (lst[i].codiceAnagrafeDittaImprInf == lst[j].codiceAnagrafeDittaImprInf)
                             {
-                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Codice ditta duplicato.", Utility.ClsStrutture.enumTipoErrore.Error);
+                                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Codice ditta duplicato.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
                                 // Returns before any delete is queued, so a rejected list leaves
                                 // the stored associations untouched.
                                 return false;
@@ -141,7 +140,7 @@ namespace GestoreFramework
                 // deletes and inserts are then queued into one command set.
                 DB.AS_ImprontaInf_DitteBFDitteImpronta_Collection col = DB.AS_ImprontaInf_DitteBFDitteImpronta.GetAllCollection();
 
-                TnetSqlCommandCollection cc = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection cc = new BranotorSqlCommandCollection();
 
                 if (col != null)
                 {
@@ -168,7 +167,7 @@ namespace GestoreFramework
                     if (j.codiceAnagrafeDittaImprInf == null)
                     {
                         riuscito = false;
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Codice ditta obbligatorio", Utility.ClsStrutture.enumTipoErrore.Error);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Codice ditta obbligatorio", Utility.ClsStrutture.enumTipoErrore.ERRORE);
                         // Leaves without executing the queued deletes, so nothing is changed when
                         // any entry lacks a code.
                         return false;
@@ -184,14 +183,14 @@ namespace GestoreFramework
 
                 // Deletes and inserts run together in one transaction, so the old set is removed
                 // only if the new set can be written.
-                TnetSql.ExecuteTransaction(cc);
+                BranotorSql.ExecuteTransaction(cc);
 
 
             }
             catch (Exception err)
             {
                 riuscito = false;
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
 
             }
             return riuscito;
@@ -238,7 +237,7 @@ namespace GestoreFramework
                 // On failure the out list is null, not empty; callers must check the return value
                 // before using it.
                 lstdatoOut = null;
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
             lst = lstdatoOut;
             return riuscito;
@@ -285,7 +284,7 @@ namespace GestoreFramework
             {
                 riuscito = false;
                 lstdatoOut = null;
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
             lst = lstdatoOut;
             return riuscito;
@@ -319,7 +318,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
 
             return riuscito;
@@ -347,7 +346,7 @@ namespace GestoreFramework
             catch (Exception err)
             {
                 riuscito = false;
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
 
             return riuscito;
@@ -389,7 +388,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore("", chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore("", chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
             return null;
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using DB;
 using Utility;
 
@@ -114,7 +113,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
 
                 return null;
             }
@@ -164,7 +163,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
 
                 return null;
             }

@@ -207,7 +207,7 @@ namespace GestoreFramework
             // ClsFramework.
             if (String.IsNullOrEmpty(dbBus.codditt))
                 dbBus.codditt = ClsFramework.DittaBusiness;
-            return dbBus.Salva(ref errore);
+            return dbBus.Salva(out errore);
         }
 
         public bool delete(int idDocumento, int idcategoria, out string errore)
@@ -246,7 +246,7 @@ namespace GestoreFramework
                 DB.DB_InfoBus dbBus = MergeGestoreToDB(this);
                 List<int> lst = new List<int>();
 
-                if (!dbBus.CheckFascicoloAutomaticoAssociato(ValoriWhere, ListaValoriPrincipaleControllati, bDeletePrimaNota, ref lst))
+                if (!dbBus.CheckFascicoloAutomaticoAssociato(ValoriWhere, ListaValoriPrincipaleControllati, bDeletePrimaNota, out lst))
                     return false;
                 codiceFascicolo = lst;
             }
@@ -275,7 +275,7 @@ namespace GestoreFramework
                 DB.DB_InfoBus dbBus = MergeGestoreToDB(this);
                 List<int> lst = new List<int>();
 
-                if (!dbBus.CheckFascicoloAutomaticoAssociato(ValoriWhere, ListaValoriPrincipaleControllati, false, ref lst))
+                if (!dbBus.CheckFascicoloAutomaticoAssociato(ValoriWhere, ListaValoriPrincipaleControllati, false, out lst))
                     return false;
                 if (lst.Count > 1)
                 {
@@ -316,7 +316,7 @@ namespace GestoreFramework
                 {
                     DB.DB_InfoBus dbBus = MergeGestoreToDB(this);
                     dbBus.CodFascicolo = codiceFascicolo;
-                    return dbBus.AddKeyBusToFascicolo(ref sError);
+                    return dbBus.AddKeyBusToFascicolo(out sError);
                 }
             }
             catch (Exception ex)
@@ -340,7 +340,7 @@ namespace GestoreFramework
                 {
                     DB.DB_InfoBus dbBus = MergeGestoreToDB(this);
                     dbBus.CodFascicolo = codiceFascicolo;
-                    return dbBus.SalvaFascicolo(bDelete, ref sError);
+                    return dbBus.SalvaFascicolo(bDelete, out sError);
                 }
                 
             }

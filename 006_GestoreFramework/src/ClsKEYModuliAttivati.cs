@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Data;
 using GestoreMessaggi;
-using Utility;
 
 namespace GestoreFramework
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 using System.Data;
-using GestoreMessaggi;
 
 namespace GestoreFramework
 {

@@ -1,8 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Utility;
-using GestoreMessaggi;
-using DB;
 using System.Data;
 
 namespace GestoreFramework

@@ -120,7 +120,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return null;
             }
         }
@@ -150,7 +150,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return null;
             }
         }
@@ -230,7 +230,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return -1;
             }
         }
@@ -302,7 +302,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return null;
             }
         }
@@ -328,7 +328,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return null;
             }
         }
@@ -359,7 +359,7 @@ namespace GestoreFramework
             }
             catch (System.Exception e)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.ERRFATALE);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeFunzione, e.ToString(), ClsStrutture.enumTipoErrore.err_Fatale);
                 return Lista;
             }
         }

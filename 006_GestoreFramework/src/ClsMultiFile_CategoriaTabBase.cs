@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 using System.Data;
 namespace GestoreFramework
 {
@@ -76,7 +75,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -96,7 +95,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -126,7 +125,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -145,7 +144,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -164,7 +163,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return -1;
             }
         }
@@ -188,7 +187,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -217,7 +216,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return ret;
             }
         }
@@ -255,7 +254,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return ret;
             }
         }
@@ -274,7 +273,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }
@@ -295,7 +294,7 @@ namespace GestoreFramework
             }
             catch (Exception Err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.Bloccante);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeMetodo, Err.ToString(), Utility.ClsStrutture.enumTipoErrore.BLOCCANTE);
                 return null;
             }
         }

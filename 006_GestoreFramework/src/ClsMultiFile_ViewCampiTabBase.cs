@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using GestoreMessaggi;
 using Utility;
 using GestioneMessaggi = GestoreMessaggi.ClsGestioneMessaggi;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Utility;
 using System.Net.Mail;
 using System.Net;
-using GestoreFramework.TbPersonalizzate;
 
 namespace GestoreFramework
 {
@@ -167,7 +166,7 @@ namespace GestoreFramework
             {
                 // On error the method still returns what was collected so far. Notifiche may
                 // already hold entries, and verificata tells whether it does.
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, e.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, e.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return verificata;
             }
 
@@ -194,13 +193,13 @@ namespace GestoreFramework
                 if (String.IsNullOrEmpty(p.SmtpHost)| String.IsNullOrEmpty(p.SmtpUsername))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante,
-                    clsErrori.enumTipoErrore.NonCorrettaInizializzazione, ClsStrutture.enumTipoErrore.Errore);
+                    clsErrori.enumTipoErrore.NonCorrettaInizializzazione, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 if (String.IsNullOrEmpty(p.SmtpEmailFrom))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante,
-                    clsErrori.enumTipoErrore.ParMancatiSMTP, ClsStrutture.enumTipoErrore.Errore);
+                    clsErrori.enumTipoErrore.ParMancatiSMTP, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
@@ -247,7 +246,7 @@ namespace GestoreFramework
                 if (!String.IsNullOrEmpty(messaggiErrore))
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante,
-                    clsErrori.enumTipoErrore.ParMancatiSMTPWithParams, ClsStrutture.enumTipoErrore.Errore,messaggiErrore);
+                    clsErrori.enumTipoErrore.ParMancatiSMTPWithParams, ClsStrutture.enumTipoErrore.ERRORE,messaggiErrore);
                     // A single failed message makes the whole call return false, even when the
                     // other messages were sent.
                     sendEmail = false;
@@ -263,7 +262,7 @@ namespace GestoreFramework
             }
             catch (Exception e)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, e.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, e.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
           

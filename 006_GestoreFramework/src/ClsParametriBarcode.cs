@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DB;
 using Utility;
 
 namespace GestoreFramework
@@ -143,7 +142,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -167,7 +166,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 // Zero is returned both on exception and, as passed back by dbo.Update, when no
                 // row is affected.
                 return 0;
@@ -198,7 +197,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -227,7 +226,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 focus = "errore";
                 return false;
             }
@@ -248,14 +247,14 @@ namespace GestoreFramework
                 // string.
                 if (!ClsFunzioni.IsNumeric(progressivo.ToString()))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo progressivo.", Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo progressivo.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 return true;
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione campo progressivo:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione campo progressivo:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -273,14 +272,14 @@ namespace GestoreFramework
             {
                 if (!ClsFunzioni.IsNumeric(categoria.ToString()))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo categoria.", Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo categoria.", Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 return true;
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione campo categoria:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione campo categoria:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -298,7 +297,7 @@ namespace GestoreFramework
             {
                 if(!ClsFunzioni.IsNumeric(percentualeTolleranza.ToString()))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo percentuale tolleranza", Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore numerico nel campo percentuale tolleranza", Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;                    
                 }
 
@@ -307,13 +306,13 @@ namespace GestoreFramework
                 // method still returns true.
                 if (Convert.ToInt32(percentualeTolleranza) < 0 || Convert.ToInt32(percentualeTolleranza) > 100)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore compreso tra 0 e 100 nel campo percentuale tolleranza", Utility.ClsStrutture.enumTipoErrore.Error);                              
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore compreso tra 0 e 100 nel campo percentuale tolleranza", Utility.ClsStrutture.enumTipoErrore.ERRORE);                              
                 }
                 return true;
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione soglia compressione file:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.Error);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Si è verificata la seguente eccezione nella routine di validazione soglia compressione file:" + err.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }

@@ -1,9 +1,6 @@
 using System;
-using EvteRio;
 using GestoreMessaggi;
 using Utility;
-using DB;
-using GestoreFramework.GestSql;
 
 namespace GestoreFramework
 {
@@ -79,7 +76,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -105,7 +102,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -127,7 +124,7 @@ namespace GestoreFramework
                 if (utente == null)
                 {
                     esito = false;
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, "Utente non trovato" , ClsStrutture.enumTipoErrore.CRITICO);
+                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, "Utente non trovato" , ClsStrutture.enumTipoErrore.Critico);
                 }
                 else
                 {
@@ -153,7 +150,7 @@ namespace GestoreFramework
             catch (System.Exception ex)
             {
                 esito = false;
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
 
             return esito;
@@ -183,7 +180,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -205,7 +202,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -222,7 +219,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -239,7 +236,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -256,7 +253,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -278,7 +275,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -304,7 +301,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -330,7 +327,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
 
             return esito;
@@ -375,7 +372,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 esito = false;
             }
 
@@ -430,7 +427,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 esito = false;
             }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using GestoreMessaggi;
-using Utility;
-using GestoreDocumenti;
+using static Utility.ClsStrutture;
 
 namespace GestoreFramework
 {
@@ -90,7 +88,7 @@ namespace GestoreFramework
                     if (categoria == null)
                     {
                         OK = false;
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeMetodo, "Record in testata prospettiva non trovato.", enumTipoErrore.Error);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeMetodo, "Record in testata prospettiva non trovato.", enumTipoErrore.ERRORE);
                     }
                 }
                 if (OK)
@@ -99,7 +97,7 @@ namespace GestoreFramework
                     // in a single transaction, so a failure during execution leaves the saved
                     // rules as they were. An empty lst removes every rule of the category.
                     DB.RegolaNomeFile_Collection lstOld = DB.RegolaNomeFile.GetByCategoria(codCategoria);
-                    TnetSqlCommandCollection lstCmd = new TnetSqlCommandCollection();
+                    BranotorSqlCommandCollection lstCmd = new BranotorSqlCommandCollection();
                     if (lstOld != null)
                         foreach (DB.RegolaNomeFile regoleOld in lstOld)
                         {
@@ -120,14 +118,14 @@ namespace GestoreFramework
                         regoleNew.Valore = regole.Valore;
                         lstCmd.AddCommand(regoleNew.GetInsertCommand());
                     }
-                    TnetSql.ExecuteTransaction(lstCmd);
+                    BranotorSql.ExecuteTransaction(lstCmd);
                 }
 
             }
             catch (Exception ex)
             {
                 OK = false;
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeMetodo, ex.ToString(), enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, NomeMetodo, ex.ToString(), enumTipoErrore.ERRORE);
             }
             return OK;
         }
@@ -261,7 +259,7 @@ namespace GestoreFramework
             {         
                 // This method is static and has no instance sender, so errors are reported against
                 // the shared senderStatico, which the caller has to set beforehand.
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeMetodo, ex.ToString(), enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeMetodo, ex.ToString(), enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -286,13 +284,13 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// Restituisce una TnetSqlCommandCollection vuota
+        /// Restituisce una BranotorSqlCommandCollection vuota
         /// </summary>
-        public TnetSqlCommandCollection SqlCommandRegolaNomeFileDaGruppo(List<ClsRegolaNomeFile> lst, string codCategoria)
+        public BranotorSqlCommandCollection SqlCommandRegolaNomeFileDaGruppo(List<ClsRegolaNomeFile> lst, string codCategoria)
         {
             String Metodo = "SqlCommandRegolaNomeFileDaGruppo";
             String NomeMetodo = GetChiamante(NomeClasse, Metodo);
-            TnetSqlCommandCollection lstCmd = new TnetSqlCommandCollection();
+            BranotorSqlCommandCollection lstCmd = new BranotorSqlCommandCollection();
             bool OK = true;
 
             if (OK)
@@ -346,7 +344,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeMetodo, ex.ToString(), enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, NomeMetodo, ex.ToString(), enumTipoErrore.ERRORE);
                 return null;
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using GestoreMessaggi;
 using Utility;
 
@@ -161,7 +160,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -197,7 +196,7 @@ namespace GestoreFramework
             }
             catch (Exception e)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, e.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, e.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -219,7 +218,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -243,7 +242,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -265,7 +264,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -289,14 +288,14 @@ namespace GestoreFramework
                     {
                         if (string.IsNullOrEmpty(ElencoCategorie))
                         {
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo categoria ma non si sono valorizzate le categorie.", ClsStrutture.enumTipoErrore.Error);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo categoria ma non si sono valorizzate le categorie.", ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
 
                         // Catches lists made only of spaces, which IsNullOrEmpty lets through.
                         if (ElencoCategorie.Trim() == string.Empty)
                         {
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo categoria ma non si sono valorizzate le categorie.", ClsStrutture.enumTipoErrore.Error);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo categoria ma non si sono valorizzate le categorie.", ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
                     }
@@ -306,7 +305,7 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(NomeMetadato))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è selezionato il metadato.", ClsStrutture.enumTipoErrore.Error);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è selezionato il metadato.", ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
 
@@ -316,7 +315,7 @@ namespace GestoreFramework
                 {
                     if (string.IsNullOrEmpty(NomeCampoSistema))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo campo sistema  ma non si è selezionato il campo di sistema.", ClsStrutture.enumTipoErrore.Error);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo campo sistema  ma non si è selezionato il campo di sistema.", ClsStrutture.enumTipoErrore.ERRORE);
                         return false;
                     }
 
@@ -328,7 +327,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
 
@@ -353,10 +352,10 @@ namespace GestoreFramework
 
                         if (Tipo == ClsRicercaDettaglio.TIPO_FILTRO_METADATO)
                         {
-                            ClsMetadato Metadato = ClsMetadato.GetByPK(NomeMetadato);
+                            DB.Metadato Metadato = DB.Metadato.GetByPk(NomeMetadato);
                             if (Metadato == null)
                             {
-                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma il metadato non è esistene.", ClsStrutture.enumTipoErrore.Error);
+                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma il metadato non è esistene.", ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;
                             }
                             TipoDato = Metadato.Tipo;
@@ -372,13 +371,13 @@ namespace GestoreFramework
 
                         if (string.IsNullOrEmpty(Operatore.Trim()))
                         {
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è selezionato l'operatore del filtro.", ClsStrutture.enumTipoErrore.Error);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è selezionato l'operatore del filtro.", ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
 
                         if (string.IsNullOrEmpty(ValoreRicerca1))
                         {
-                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è valorizzato il valore del filtro.", ClsStrutture.enumTipoErrore.Error);
+                            ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è valorizzato il valore del filtro.", ClsStrutture.enumTipoErrore.ERRORE);
                             return false;
                         }
 
@@ -390,7 +389,7 @@ namespace GestoreFramework
                         {
                             if (string.IsNullOrEmpty(ValoreRicerca2))
                             {
-                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è valorizzato il secondo valore  del filtro.", ClsStrutture.enumTipoErrore.Error);
+                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo metadato  ma non si è valorizzato il secondo valore  del filtro.", ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;
                             }
                             if (!CoerenzaValoriTipo(TipoDato, ValoreRicerca2)) return false;
@@ -403,7 +402,7 @@ namespace GestoreFramework
 
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -431,7 +430,7 @@ namespace GestoreFramework
                             DateTime Data;
                             if (!DateTime.TryParse(valore, out Data))
                             {
-                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo data ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.Error);
+                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo data ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;
                             }
                         }
@@ -440,7 +439,7 @@ namespace GestoreFramework
                             int n;
                             if (!int.TryParse(valore, out n))
                             {
-                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo intero ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.Error);
+                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo intero ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;
                             }
                         }
@@ -449,7 +448,7 @@ namespace GestoreFramework
                             decimal num;
                             if (!decimal.TryParse(valore, out num))
                             {
-                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo decimal ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.Error);
+                                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione si è scelto un filtro di tipo decimal ma non si è valorizzato il  valore  del filtro in modo non corretto.", ClsStrutture.enumTipoErrore.ERRORE);
                                 return false;
                             }
                         }
@@ -461,7 +460,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -493,7 +492,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Error);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 

@@ -486,7 +486,7 @@ namespace GestoreFramework
 
                         r.numElementiTrovati = 0;
 
-                        if (r.permesso == ClsStrutture.enumPermessi.NO)
+                        if (r.permesso == ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                         {
                             r.Dettaglio = "Non si hanno permessi per la categoria";
                         }
@@ -513,7 +513,7 @@ namespace GestoreFramework
                                     r.Dettaglio = "Attenione non si ha la completa visilità sulla categoria.";
                                 }
 
-                                if (r.permesso != ClsStrutture.enumPermessi.NO)
+                                if (r.permesso != ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                                 {
                                     if (Count)
                                         r.numElementiTrovati = EntityDinamica.GetValoriCount(r.codCategoria, filtroCategoria, "AND", VisibilitaTotale, ClsFramework.Login);
@@ -601,7 +601,7 @@ namespace GestoreFramework
                             }
                             else
                             {
-                                ClsMetadato metadato = ClsMetadato.GetByPK(filtroRicerca.NomeMetadato);
+                                DB.Metadato metadato = DB.Metadato.GetByPk(filtroRicerca.NomeMetadato);
                                 if (metadato != null)
                                     Descrizione = Descrizione + "Il metadato: " + metadato.Descrizione + " non è associato alla categoria.";
                                 else

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Framework;
 using Utility;
 
 namespace GestoreFramework
@@ -71,7 +70,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -102,7 +101,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non è stato possibile effettuare la connessione al db: " + idDb, ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Non è stato possibile effettuare la connessione al db: " + idDb, ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 
@@ -131,7 +130,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 
@@ -155,7 +154,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 

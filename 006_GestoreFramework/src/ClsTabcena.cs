@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 using GestoreMessaggi;
-using Utility.ClsStrutture;
+using static Utility.ClsStrutture;
 #endregion using
 
 namespace GestoreFramework

@@ -465,7 +465,7 @@ namespace GestoreFramework
                         Schedulazione = _testaTabellaBase.Schedulazione
                     };
 
-                    esito = t.AggiornaDaGestionale(sCampoIDacAzienda, ClsFramework.CodiceDitta, ValoreFiltroChiave, lFiltri, ref sErrore);
+                    esito = t.AggiornaDaGestionale(sCampoIDacAzienda, ClsFramework.CodiceDitta, ValoreFiltroChiave, lFiltri, out sErrore);
                 }
                 return esito;
             }
@@ -868,7 +868,7 @@ namespace GestoreFramework
                 DB.Tabelle tT;
                 // Insert builds a new header with a fresh code from GetProgressivo. Delete and
                 // modify reload the stored row by Codice. Any other operation yields null.
-                if (operazione == ClsStrutture.enumOperazione.INSERIMENTO)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
                     if (EsisteTabellaBase(_testaTabellaBase.Descrizione))
                     {
@@ -885,12 +885,12 @@ namespace GestoreFramework
 
                     return tT;
                 }
-                else if(operazione == ClsStrutture.enumOperazione.CANCELLAZIONE)
+                else if(operazione == ClsStrutture.enumOperazione.Delete)
                 {
                     tT = DB.Tabelle.GetByPk(_testaTabellaBase.Codice);
                     return tT;
                 }
-                else if(operazione == ClsStrutture.enumOperazione.MODIFICA)
+                else if(operazione == ClsStrutture.enumOperazione.Update)
                 {
                     tT = DB.Tabelle.GetByPk(_testaTabellaBase.Codice);
                     // Only the editable header fields are copied over the reloaded row; Codice
@@ -1064,7 +1064,7 @@ namespace GestoreFramework
             string nomeMetodo = "CreaTabellaBase";
             string chiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
 
-            if (!ValidaDati(ClsStrutture.enumOperazione.INSERIMENTO)) return false;
+            if (!ValidaDati(ClsStrutture.enumOperazione.Insert)) return false;
             // System fields are added after validation. That way the reserved names CodiceDitta
             // and Importato, which validation forbids on insert, reach the database only through
             // AggiungiCampiDiSistema.
@@ -1075,10 +1075,10 @@ namespace GestoreFramework
             List<DB.DirittiDitta> lstDirittiDitta = new List<DB.DirittiDitta>();
             List<DB.DirittiGruppi> lstDirittiGruppi = new List<DB.DirittiGruppi>();
 
-            if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.INSERIMENTO, out Tabella, out lCampiTabella, out lstDirittiGruppi, out lstDirittiDitta))
+            if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.Insert, out Tabella, out lCampiTabella, out lstDirittiGruppi, out lstDirittiDitta))
             {
                 string sErrore = string.Empty;
-                if (!DB.EntityDinamica.CreaNuovaTabellaBase(Tabella, lCampiTabella, lstDirittiGruppi, lstDirittiDitta, ref sErrore))
+                if (!DB.EntityDinamica.CreaNuovaTabellaBase(Tabella, lCampiTabella, lstDirittiGruppi, lstDirittiDitta, out sErrore))
                 {
                     if (!sErrore.Equals(string.Empty))
                     {
@@ -1119,7 +1119,7 @@ namespace GestoreFramework
                     int iCount = CorpoCategoria.GetCountByCodiceTabellaBase(TestataTB.Codice);
                     if (iCount > 0)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Impossibile cancellare la Tabella. Essa ha dei campi che sono referenziati in alcune Categorie", ClsStrutture.enumTipoErrore.AVVISO);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Impossibile cancellare la Tabella. Essa ha dei campi che sono referenziati in alcune Categorie", ClsStrutture.enumTipoErrore.ATTENZIONE);
                         numeroRecordInteressati = 0;
                         return false;
                     }
@@ -1170,12 +1170,12 @@ namespace GestoreFramework
                 List<DB.DirittiGruppi> lstDirittiGruppi = null;
                 List<DB.DirittiDitta> lstDirittiDitta = null;
 
-                if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.CANCELLAZIONE, out tabella, out campiTabella, out lstDirittiGruppi, out lstDirittiDitta))
+                if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.Delete, out tabella, out campiTabella, out lstDirittiGruppi, out lstDirittiDitta))
                 {
                     string sErrore = string.Empty;
                     // The rights lists come in the opposite order from CreaNuovaTabellaBase:
                     // company rights, then group rights.
-                    if (!DB.EntityDinamica.EliminaTabellaBase(bForzaEliminazione, tabella, campiTabella, lstDirittiDitta, lstDirittiGruppi, ref sErrore))
+                    if (!DB.EntityDinamica.EliminaTabellaBase(bForzaEliminazione, tabella, campiTabella, lstDirittiDitta, lstDirittiGruppi, out sErrore))
                     {
                         if (!sErrore.Equals(string.Empty))
                         {
@@ -1203,7 +1203,7 @@ namespace GestoreFramework
         {
             string nomeMetodo = "ModificaTabellaBase";
             string chiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
-            if (!ValidaDati(ClsStrutture.enumOperazione.MODIFICA)) return false;
+            if (!ValidaDati(ClsStrutture.enumOperazione.Update)) return false;
             // Same order as in CreaTabellaBase. Validation runs on CorpoTB only, and the system
             // fields go into CorpoTBNonVisibili. EsiteCampoSistema keeps them from being added
             // twice when they were loaded from the database.
@@ -1214,10 +1214,10 @@ namespace GestoreFramework
             List<DB.DirittiDitta> lstDirittiDitta = new List<DB.DirittiDitta>();
             List<DB.DirittiGruppi> lstDirittiGruppi = new List<DB.DirittiGruppi>();
 
-            if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.MODIFICA, out tabella, out campiTabella, out lstDirittiGruppi, out lstDirittiDitta))
+            if (ValorizzaDB_ByClsTabellaBase(ClsStrutture.enumOperazione.Update, out tabella, out campiTabella, out lstDirittiGruppi, out lstDirittiDitta))
             {
                 string sErrore = string.Empty;
-                if (!DB.EntityDinamica.ModificaTabellaBase(tabella, campiTabella, lstDirittiGruppi, lstDirittiDitta,ref sErrore))
+                if (!DB.EntityDinamica.ModificaTabellaBase(tabella, campiTabella, lstDirittiGruppi, lstDirittiDitta,out sErrore))
                 {
                     if (!sErrore.Equals(string.Empty))
                     {
@@ -1343,7 +1343,7 @@ namespace GestoreFramework
 
                 DataTable dtDati = new DataTable();
                 string sErrore = string.Empty;
-                dtDati = DB.EntityDinamica.GetTabellaBaseMultifileAssociazione(iTop, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, ClsFramework.CodiceDitta, idCategoria, idDocumento, ref sErrore);
+                dtDati = DB.EntityDinamica.GetTabellaBaseMultifileAssociazione(iTop, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, ClsFramework.CodiceDitta, idCategoria, idDocumento, out sErrore);
                 // The data layer reports failures through sErrore, not by throwing. Any non-empty
                 // text means the table is discarded and null is returned.
                 if (sErrore.Equals(string.Empty))
@@ -1381,7 +1381,7 @@ namespace GestoreFramework
 
                 DataTable dtDati = new DataTable();
                 string sErrore = string.Empty;
-                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, ClsFramework.CodiceDitta, ref sErrore);
+                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, ClsFramework.CodiceDitta, out sErrore);
                 if (sErrore.Equals(string.Empty))
                 {
                     return dtDati;
@@ -1419,7 +1419,7 @@ namespace GestoreFramework
                 string sErrore = string.Empty;
                 // Unlike the overload without sorting fields, no company code is passed to the
                 // data layer here.
-                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, campiOrdinamento, ref sErrore);
+                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, Convert.ToInt32(TestataTB.Codice), lstFiltro, strFiltroAndOr, campiOrdinamento, out sErrore);
                 if (sErrore.Equals(string.Empty))
                 {
                     return dtDati;
@@ -1456,7 +1456,7 @@ namespace GestoreFramework
                 string sErrore = string.Empty;
                 // This overload always joins filters with " AND " and does not pass the company
                 // code.
-                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, iTop, Convert.ToInt32(TestataTB.Codice), lstFiltro, " AND ", campiOrdinamento, ref sErrore);
+                dtDati = DB.EntityDinamica.GetTabellaBase(bIsPaginato, iTop, Convert.ToInt32(TestataTB.Codice), lstFiltro, " AND ", campiOrdinamento, out sErrore);
                 if (sErrore.Equals(string.Empty))
                 {
                     return dtDati;
@@ -1520,7 +1520,7 @@ namespace GestoreFramework
 
                 // The reserved names are checked only on insert, in any letter case. On modify
                 // they may legitimately be present.
-                if (operazione == ClsStrutture.enumOperazione.INSERIMENTO)
+                if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
                     if (record.Nome.ToLower().Equals(((string)"CodiceDitta".ToLower())))
                     {
@@ -1722,7 +1722,7 @@ namespace GestoreFramework
                 return false;
             }
 
-            if (ClsStrutture.enumOperazione.INSERIMENTO == operazione)
+            if (ClsStrutture.enumOperazione.Insert == operazione)
             {
                 if (IsNomeTabellaBaseDuplicato(_testaTabellaBase.Descrizione))
                 {

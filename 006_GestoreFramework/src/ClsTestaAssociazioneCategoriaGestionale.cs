@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DB;
-using Utility;
-using System.Data.SqlClient;
 using enumTipoErrore = Utility.ClsStrutture.enumTipoErrore;
 using enumErrori = Utility.clsErrori.enumTipoErrore;
 
@@ -898,7 +896,7 @@ namespace GestoreFramework
                         short.TryParse(colTypeBf.tipo, out iTipodbBfCodiceCampo);
                         // On a mismatch msg comes back filled with the reason. The lines below
                         // wrap it with the two column descriptions before returning it in err.
-                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampiConTipoDB(colTypeBf.descrizione, iTipodbBfCodiceCampo, colType.descrizione, iTipodbBfDimensioneCampo, ref msg))
+                        if (!Utility.ClsUtilityCompareCampi.ConfrontaCampiConTipoDB(colTypeBf.descrizione, iTipodbBfCodiceCampo, colType.descrizione, iTipodbBfDimensioneCampo, out msg))
                         {
                             string nomeCategoria = ClsCategoria.TrovaNomeCategoria(CodCategoria);
                             msg = " Il confronto tra  il campo " + colTypeBf.codice + " (" + colTypeBf.descrizione + ") della tabella Bus_SalvataggioDoc di Business File  e il campo  " + colType.codice + " (" + colType.descrizione + ") della tabella " + tabellaBus + " del gestionale : " + msg;
@@ -1360,7 +1358,7 @@ namespace GestoreFramework
                 // The database method can return true and still fill codOggettoDaDuplicare with
                 // the code of an object it could not copy. A non-empty code turns the result into
                 // error 38 and false.
-                if (DB.BUS_LinkOggettiCategorie.DuplicaAssociazioneTraAziende(dbBusinessOrigine, dbBusinessDestinazione, ref codOggettoDaDuplicare))
+                if (DB.BUS_LinkOggettiCategorie.DuplicaAssociazioneTraAziende(dbBusinessOrigine, dbBusinessDestinazione, out codOggettoDaDuplicare))
                 {
                     if (!codOggettoDaDuplicare.Equals(String.Empty))
                     {

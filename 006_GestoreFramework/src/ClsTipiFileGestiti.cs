@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 
 using GestoreMessaggi;
-using GestoreFramework;
 using enumTipoErrore = Utility.ClsStrutture.enumTipoErrore;
 using enumErrori = Utility.clsErrori.enumTipoErrore;
 
@@ -156,7 +154,7 @@ namespace GestoreFramework
                 // group's list is replaced in one step instead of row by row.
                 DB.TipiFileGestiti_Collection collDB = DB.TipiFileGestiti.GetByGruppo(codGruppo);
 
-                TnetSqlCommandCollection comColl = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection comColl = new BranotorSqlCommandCollection();
 
                 // cancello tutti i tipiFileGestiti gia' esistenti
                 if (collDB != null)
@@ -187,7 +185,7 @@ namespace GestoreFramework
                     tipiFileDB.Estensione = tipiFile.Estensione;
                     comColl.AddCommand(tipiFileDB.GetInsertCommand());
                 }
-                TnetSql.ExecuteTransaction(comColl);
+                BranotorSql.ExecuteTransaction(comColl);
             }
             catch (Exception e)
             {
@@ -220,7 +218,7 @@ namespace GestoreFramework
                 // The group codes are filled through the ref string. If the lookup returns false,
                 // the empty collection created above is kept, and the method returns true with an
                 // empty list.
-                if (DB.Gruppi_AssociazioneUtenti.GetGruppiAppartenenzaUtente(ClsFramework.Login, ref gruppi))
+                if (DB.Gruppi_AssociazioneUtenti.GetGruppiAppartenenzaUtente(ClsFramework.Login, out gruppi))
                     collTipiFileDB = DB.TipiFileGestiti.GetByGruppi(gruppi);
 
                 if (collTipiFileDB != null)
@@ -385,7 +383,7 @@ namespace GestoreFramework
         /// <param name="lst"></param>
         /// <param name="codGruppo"></param>
         /// <returns></returns>
-        public TnetSqlCommandCollection SqlCommandTipiFileGestitiDaGruppo(
+        public BranotorSqlCommandCollection SqlCommandTipiFileGestitiDaGruppo(
             List<ClsTipiFileGestiti> lst,
             string codGruppo)
         {
@@ -394,7 +392,7 @@ namespace GestoreFramework
 
             // The commands are only built here, never executed, so the caller can add them to its
             // own transaction when it inserts the group.
-            TnetSqlCommandCollection comColl = new TnetSqlCommandCollection();
+            BranotorSqlCommandCollection comColl = new BranotorSqlCommandCollection();
             bool ok = true;
 
             try

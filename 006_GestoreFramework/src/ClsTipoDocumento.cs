@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GestoreMessaggi;
-using AccessoDB;
 using Utility;
+using static Utility.ClsStrutture;
 using DB;
 
 namespace GestoreFramework
@@ -71,7 +71,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -103,7 +103,7 @@ namespace GestoreFramework
             {
                 testaTipoDocumento = null;
                 lstCorpoTipoDocumento = null;
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -119,14 +119,14 @@ namespace GestoreFramework
             string chiamante = GetChiamante(NomeClasse, nomeMetodo);
             try
             {
-                if (operazione == enumOperazione.Inserisci)
+                if (operazione == enumOperazione.Insert)
                 {
 
                     // A header whose description already exists is rejected on insert, so
                     // descriptions stay unique.
                     if (EsisteTipoDocumento(_testaTipoDocumento.Descrizione))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La tabella " + _testaTipoDocumento.Descrizione + "esiste già nel db.", enumTipoErrore.ECCEZIONE);
+                        ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La tabella " + _testaTipoDocumento.Descrizione + "esiste già nel db.", enumTipoErrore.Eccezione);
                         return null;
                     }
 
@@ -151,7 +151,7 @@ namespace GestoreFramework
                     AS_TipiDocumento_Testata testa = AS_TipiDocumento_Testata.GetByPk(_testaTipoDocumento.Codice);
                     return testa;
                 }
-                else if (operazione == enumOperazione.Modifica)
+                else if (operazione == enumOperazione.Update)
                 {
                     // If no record matches the code, the assignments below throw and the catch
                     // returns null.
@@ -173,7 +173,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return null;
             }
         }
@@ -202,7 +202,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -227,7 +227,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return null;
             }
         }
@@ -258,7 +258,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return null;
             }
         }
@@ -303,7 +303,7 @@ namespace GestoreFramework
             {
                 // Being static, this reports through senderStatico rather than the instance
                 // sender.
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return null;
             }
         }
@@ -351,13 +351,13 @@ namespace GestoreFramework
             String isOK = string.Empty;
             if (this._corpoTipoDocumento == null)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Il corpo tabella base non può essere nullo.", enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Il corpo tabella base non può essere nullo.", enumTipoErrore.Eccezione);
                 return false;
             }
 
             if (_corpoTipoDocumento.Count() < 1)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Nel corpo tabella base deve esistere almeno un record.", enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Nel corpo tabella base deve esistere almeno un record.", enumTipoErrore.Eccezione);
                 return false;
             }
 
@@ -400,7 +400,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -411,14 +411,14 @@ namespace GestoreFramework
             string chiamante = GetChiamante(NomeClasse, nomeMetodo);
             if (_testaTipoDocumento == null)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La testata non può essere nulla.", enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La testata non può essere nulla.", enumTipoErrore.Eccezione);
                 return false;
             }
 
             // A blank description of spaces only passes this check, unlike in EsisteTipoDocumento.
             if (_testaTipoDocumento.Descrizione == null || _testaTipoDocumento.Descrizione.Equals(string.Empty))
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Il nome della tabella è un dato obbligatorio.", enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Il nome della tabella è un dato obbligatorio.", enumTipoErrore.Eccezione);
                 return false;
             }
 
@@ -457,7 +457,7 @@ namespace GestoreFramework
                         // fails against a maximum of 4.
                         if (colonnaCorrente.ValorePerAlimenta.ToString().Length > this.GetLunghezza(colonnaCorrente, codiceTabellaBase))
                         {
-                            ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La lunghezza massima consentita è errata.", enumTipoErrore.ECCEZIONE);
+                            ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La lunghezza massima consentita è errata.", enumTipoErrore.Eccezione);
                             return false;
                         }
                     }
@@ -472,7 +472,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -500,7 +500,7 @@ namespace GestoreFramework
                 {
                     if (colonnaCorrente.ValorePerAlimenta != null && colonnaCorrente.ValorePerAlimenta.ToString().Length > this.GetLunghezza(colonnaCorrente, codiceTabellaBase))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La lunghezza massima consentita è errata.", enumTipoErrore.ECCEZIONE);
+                        ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La lunghezza massima consentita è errata.", enumTipoErrore.Eccezione);
                         return false;
                     }
 
@@ -515,7 +515,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -549,7 +549,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -571,7 +571,7 @@ namespace GestoreFramework
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return -1;
             }
         }
@@ -591,7 +591,7 @@ namespace GestoreFramework
 
                 if (colonnaCorrente.ValorePerAlimenta == null || colonnaCorrente.ValorePerAlimenta.ToString().Equals(string.Empty))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, colonnaCorrente.Nome + " - E' obbligatorio inserire un valore.", enumTipoErrore.ECCEZIONE);
+                    ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, colonnaCorrente.Nome + " - E' obbligatorio inserire un valore.", enumTipoErrore.Eccezione);
                     return false;
                 }
             }
@@ -612,19 +612,19 @@ namespace GestoreFramework
                 {
                     if (!Tipo.ValidaDefaultTipo(colonnaCorrente.Tipo, colonnaCorrente.ValorePerAlimenta.ToString()))
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderStatico , chiamante, colonnaCorrente.Nome + " - " + "Tipo non valido. - " + Utility.Tipo.GetTipoGenericByLettera(colonnaCorrente.Tipo).Descrizione, enumTipoErrore.ECCEZIONE);
+                        ClsGestioneMessaggi.GeneraErrore(senderStatico , chiamante, colonnaCorrente.Nome + " - " + "Tipo non valido. - " + Utility.Tipo.GetTipoGenericByLettera(colonnaCorrente.Tipo).Descrizione, enumTipoErrore.Eccezione);
                         return false;
                     }
                     return true;
                 }
 
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, colonnaCorrente.Nome + " - " + "DEFAULT: " + "'" + Utility.Tipo.GetValDefaultByTipo(colonnaCorrente.Tipo) + "'", enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, colonnaCorrente.Nome + " - " + "DEFAULT: " + "'" + Utility.Tipo.GetValDefaultByTipo(colonnaCorrente.Tipo) + "'", enumTipoErrore.Eccezione);
                 return false;
                
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }
@@ -641,14 +641,14 @@ namespace GestoreFramework
             {
                 if (strValore.Length > iLunghezza.Value)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.ValoreOltreLunhezzaMax, enumTipoErrore.ECCEZIONE, iLunghezza.ToString());
+                    ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.ValoreOltreLunhezzaMax, enumTipoErrore.Eccezione, iLunghezza.ToString());
                     return false;
                 }
                 return true;
             }
             catch (Exception exc)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.ECCEZIONE);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, exc.ToString(), enumTipoErrore.Eccezione);
                 return false;
             }
         }

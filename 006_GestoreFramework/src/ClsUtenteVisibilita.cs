@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GestoreFramework;
-using GestoreArchSost;
 
 namespace GestoreFramework
 {
@@ -166,34 +164,34 @@ namespace GestoreFramework
             string nomeClasseMetodo = Cls_Base.GetChiamante(NomeClasse, metodo);
             try
             {
-                if (ClsFramework.IsAmministratore) return Utility.ClsStrutture.enumPermessi.Scrittura;
+                if (ClsFramework.IsAmministratore) return Utility.ClsStrutture.enumPermessi.SCRITTURA_LETTURA;
 
                 //GESTIONE DEI SUPERUTENTI
                 List<int> lstCodCategoria = DB.TestataProspettiva.GetCategorieAssociateAUtente(ClsFramework.Login, ClsFramework.CodiceDitta, idCategoria, true);
                 if (lstCodCategoria != null && lstCodCategoria.Count > 0)
                 {
-                    return Utility.ClsStrutture.enumPermessi.Scrittura;
+                    return Utility.ClsStrutture.enumPermessi.SCRITTURA_LETTURA;
                 }
                 // The same lookup with false covers ordinary association with the category. A null
                 // or empty list falls through to the field/value rules below.
                 lstCodCategoria = DB.TestataProspettiva.GetCategorieAssociateAUtente(ClsFramework.Login, ClsFramework.CodiceDitta, idCategoria, false);
                 if (lstCodCategoria != null && lstCodCategoria.Count > 0)
                 {
-                    return Utility.ClsStrutture.enumPermessi.Lettura;
+                    return Utility.ClsStrutture.enumPermessi.LETTURA;
                 }
                 // Reached only when the user has no association with the category. Having at least
                 // one visibility row for this category and login gives LetturaFile, which is
                 // weaker than Lettura.
                 if (DB.UtenteVisibilita.GetByCategoriaUtenteDitta((int)idCategoria, ClsFramework.Login))
                 {
-                    return Utility.ClsStrutture.enumPermessi.LetturaFile;
+                    return Utility.ClsStrutture.enumPermessi.LETTURA_COPIA_FILE;
                 }
-                return Utility.ClsStrutture.enumPermessi.Nessuno;
+                return Utility.ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
             catch (Exception Err)
             {
                 GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, nomeClasseMetodo, Err.ToString());
-                return Utility.ClsStrutture.enumPermessi.Nessuno;
+                return Utility.ClsStrutture.enumPermessi.NESSUN_PERMESSO;
             }
         }
 
@@ -283,13 +281,13 @@ namespace GestoreFramework
                     }
                 }
 
-                GestoreFramework.DB.StrutturaProspettive Record = null;
+                DB.StrutturaProspettive Record = null;
                 // The field is looked up by category and field together, so the same field code
                 // can belong to different categories. The value checks run only when the field
                 // exists, because they need its type letter.
                 if (this.CodCampo != null)
                 {
-                    GestoreFramework.DB.StrutturaProspettive rec = DB.StrutturaProspettive.GetByPk(this.CodCategoria, this.CodCampo);
+                    DB.StrutturaProspettive rec = DB.StrutturaProspettive.GetByPk(this.CodCategoria, this.CodCampo);
                     if (rec == null)
                     {
                         errore = errore + "Il campo selezionato non esiste nel DB" + Environment.NewLine;
@@ -357,7 +355,7 @@ namespace GestoreFramework
                 }
                 // The category is required only on insert. On update the rule keeps the category
                 // it already has.
-                if (operazione == Utility.ClsStrutture.enumOperazione.Inserimento)
+                if (operazione == Utility.ClsStrutture.enumOperazione.Insert)
                 {
                     if (this.CodCategoria == null || this.CodCategoria == 0)
                     {
@@ -411,7 +409,7 @@ namespace GestoreFramework
                         return false;
                     }
                 }
-                if (operazione == Utility.ClsStrutture.enumOperazione.Inserimento)
+                if (operazione == Utility.ClsStrutture.enumOperazione.Insert)
                 {
                     if (this.CodCategoria != null)
                     {
@@ -427,7 +425,7 @@ namespace GestoreFramework
                 // On insert the field type comes from the stored structure. On update it comes
                 // from the CorpoCategoria passed in, so c must be non-null when operazione is
                 // Modifica.
-                if (operazione == Utility.ClsStrutture.enumOperazione.Inserimento)
+                if (operazione == Utility.ClsStrutture.enumOperazione.Insert)
                 {
                     DB.StrutturaProspettive Record = null;
                     if (this.CodCampo != null)
@@ -448,7 +446,7 @@ namespace GestoreFramework
                         return false;
                     }
                 }
-                else if (operazione == Utility.ClsStrutture.enumOperazione.Modifica)
+                else if (operazione == Utility.ClsStrutture.enumOperazione.Update)
                 {
                     if (!Utility.Tipo.ValidaDefaultTipo(c.Tipo, this.ValoreAttributo))
                     {

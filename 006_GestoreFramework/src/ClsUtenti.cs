@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using System.Text;
-using System.Windows.Forms;
 using Utility;
 
 namespace GestoreFramework
@@ -323,7 +321,7 @@ namespace GestoreFramework
                 int numUtentiAttivi = 0;
 
                 DB.Utenti_Collection collUtenti = DB.Utenti.GetAllCollection();
-                TnetSqlCommandCollection commandsUpd = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection commandsUpd = new BranotorSqlCommandCollection();
 
                 if (collUtenti != null)
                 {
@@ -384,11 +382,11 @@ namespace GestoreFramework
                     GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico,
                                                                      Chiamante,
                                                                      clsErrori.enumTipoErrore.NumeroMassimoUtentiRaggiunto,
-                                                                     ClsStrutture.enumTipoErrore.Errore);
+                                                                     ClsStrutture.enumTipoErrore.ERRORE);
                     ok = false;
                 }
                 else
-                    TnetSql.ExecuteTransaction(commandsUpd);
+                    BranotorSql.ExecuteTransaction(commandsUpd);
             }
             catch (Exception ex)
             {
@@ -408,7 +406,7 @@ namespace GestoreFramework
             try
             {
                 DB.Utenti ute = DB.Utenti.GetByPk(Login);
-                TnetSqlCommandCollection commands = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection commands = new BranotorSqlCommandCollection();
 
                 if (ute == null)
                 {
@@ -466,13 +464,13 @@ namespace GestoreFramework
                 {
                     ClsElencoParametriValori objParametro = null;
                     DB.Utenti ute = DB.Utenti.GetByPk(utenteInteressato);
-                    objParametro = ClsElencoParametriValori.GetByUtenteDittaParametro(ditta, utenteInteressato, Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PercorsoCartellaLavoroBarcode));
+                    objParametro = ClsElencoParametriValori.GetByUtenteDittaParametro(ditta, utenteInteressato, Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PATH_BARCODE_LAVORO));
                     if (objParametro == null)
                     {
                         objParametro = new ClsElencoParametriValori();
                         objParametro.Utente = ute.Login;
                         objParametro.Ditta = ditta;
-                        objParametro.IdParametro = Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PercorsoCartellaLavoroBarcode);
+                        objParametro.IdParametro = Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PATH_BARCODE_LAVORO);
                         objParametro.ValoreParametro = cartellaBase;
                         objParametro.Insert();
                     }
@@ -482,13 +480,13 @@ namespace GestoreFramework
                         objParametro.Update();
                     }
 
-                    objParametro = ClsElencoParametriValori.GetByUtenteDittaParametro(ditta, utenteInteressato, Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PercorsoCartellaLavoroBarcodeSpezzamento));
+                    objParametro = ClsElencoParametriValori.GetByUtenteDittaParametro(ditta, utenteInteressato, Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PATH_BARCODE_SPEZZAFILE));
                     if (objParametro == null)
                     {
                         objParametro = new ClsElencoParametriValori();
                         objParametro.Utente = ute.Login;
                         objParametro.Ditta = ditta;
-                        objParametro.IdParametro = Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PercorsoCartellaLavoroBarcodeSpezzamento);
+                        objParametro.IdParametro = Convert.ToInt32(ClsParametriPersonalizzazioni.Paramtri.PATH_BARCODE_SPEZZAFILE);
                         objParametro.ValoreParametro = cartellaSpezzamento;
                         objParametro.Insert();
                     }

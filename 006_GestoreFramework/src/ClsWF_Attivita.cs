@@ -1,7 +1,6 @@
 using System;
 using GestoreMessaggi;
 using Utility;
-using GestoreFramework.WS_BackFramework;
 
 namespace GestoreFramework  
 {

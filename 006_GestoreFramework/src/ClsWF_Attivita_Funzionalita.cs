@@ -27,7 +27,7 @@ namespace GestoreFramework
                 ClsSecurity oSecurity = new ClsSecurity(null);
                 // Workflow functions are allowed only on computers enabled for the workflow
                 // module, and the check runs before anything is read.
-                if (!oSecurity.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.WorkFlow))
+                if (!oSecurity.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.BF09_WORKFLOW_DOCUMENTALE))
                 {
                     Errore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.win1160);
                     return false;

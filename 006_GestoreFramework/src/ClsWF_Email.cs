@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Utility;
 using GestoreMessaggi;
-using GestoreFile;
-using AccessoDB;
 
 namespace GestoreFramework
 {

@@ -1,6 +1,4 @@
 using System;
-using GestoreMessaggi;
-using Utility;
 using DB;
 
 namespace GestoreFramework

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GestoreMessaggi;
 using Utility;
-using Chilkat;
-using GestoreFramework;
 using System.IO;
 using System.IO.Packaging;
 

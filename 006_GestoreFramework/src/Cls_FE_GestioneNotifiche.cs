@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
-using System.Net.Mail;
-using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using System.Xml.XPath;
 using System.Xml.Xsl;
@@ -12,7 +9,6 @@ using GestoreFiles;
 using GestoreMessaggi;
 using Utility;
 using NTSFattElPec;
-using Chilkat;
 
 namespace GestoreFramework
 {
@@ -767,7 +763,7 @@ namespace GestoreFramework
                 // not shown. The previous mode is restored on both the success and the failure
                 // path.
                 ClsStrutture.enumMessaggeType TypeError = ClsGestioneMessaggi.TipoMessaggio;
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.Ignora;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
                 // The error list is emptied first, so only errors from this save are reported.
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
                 if (!objDocumento.SalvaDocumento())

@@ -2,9 +2,7 @@ using System;
 
 using DB;
 // riferimento al framework
-using GestoreFramework;
 // riferimento al gestore dei messaggi
-using GestoreMessaggi;
 // riferimento al namespace di acccesso stringa di connessione
 
 namespace GestoreFramework

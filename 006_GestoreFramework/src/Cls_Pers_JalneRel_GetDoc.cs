@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GestoreMessaggi;
 using Utility;
 using System.IO;
-using DBUtility;
-using System.Data.SqlClient;
 using System.Data;
-using DB;
-using GestoreFramework.TbPersonalizzate;
 
 namespace GestoreFramework
 {

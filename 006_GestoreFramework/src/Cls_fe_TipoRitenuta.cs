@@ -1,9 +1,6 @@
 using System;
-using System.Data.SqlClient;
 using GestoreMessaggi;
 using Utility;
-using ChilkatHelper;
-using System.Collections.Generic;
 
 namespace GestoreFramework
 {

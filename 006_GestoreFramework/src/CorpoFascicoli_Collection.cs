@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using DB;
-using TorraLorApplication.Base;
 using Utility;
 using GestoreMessaggi;
-using GestoreFiles;
-using ExceptionSOLNONEX;
-using TorraLorApplication.ComponentiFascicoli.Base;
 
 
 namespace GestoreFramework
@@ -31,7 +27,7 @@ namespace GestoreFramework
         {
             ClsSecurity sec = new ClsSecurity(null);
 
-            if (sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.modFascicoli))
+            if (sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.Fascicoli))
             {
                 return false;
             }

@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
-using Business;
 
 using DB;
-using LINQ;
-using Utility;
 using GestoreMessaggi;
 
 
@@ -170,7 +167,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -198,7 +195,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -215,7 +212,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -239,7 +236,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -275,7 +272,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -297,7 +294,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -383,14 +380,14 @@ namespace GestoreFramework
             {
                 strErrore = "Campo Autoincrementante " + strObbligatorio;
                 nomeColonna = "Autoincrementante";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo Autoincrementante " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo Autoincrementante " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (Nome == null || Nome == string.Empty)
             {
                 strErrore = "Nome " + strObbligatorio;
                 nomeColonna = "Nome";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Nome " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Nome " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -398,7 +395,7 @@ namespace GestoreFramework
             {
                 strErrore = "ChiavePrimaria " + strObbligatorio;
                 nomeColonna = "ChiavePrimaria";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "ChiavePrimaria " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "ChiavePrimaria " + strObbligatorio, Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -406,7 +403,7 @@ namespace GestoreFramework
             {
                 nomeColonna = "Lunghezza";
                 strErrore = "La lunghezza non può essere nulla.";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "La lunghezza non può essere nulla.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "La lunghezza non può essere nulla.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (Obbligatorio == null || Obbligatorio == string.Empty)
@@ -420,28 +417,28 @@ namespace GestoreFramework
             {
                 nomeColonna = "Posizione";
                 strErrore = "Il campo Posizione non può essere nullo.";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Posizione non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Posizione non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (Tipo == null || Tipo == string.Empty)
             {
                 nomeColonna = "Tipo";
                 strErrore = "Il campo Tipo non può essere nullo.";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Tipo non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Tipo non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (Univoco == null || Univoco == string.Empty)
             {
                 nomeColonna = "Univoco";
                 strErrore = "Il campo Univoco non può essere nullo.";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Univoco non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Univoco non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (Visibile == null || Visibile == string.Empty)
             {
                 nomeColonna = "Visibile";
                 strErrore = "Il campo Visibile non può essere nullo.";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Visibile non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Visibile non può essere nullo.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -450,7 +447,7 @@ namespace GestoreFramework
             {
                 nomeColonna = "Autoincrementante";
                 strErrore = "Il campo Autoincrementante ammette i valori S/N";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Autoincrementante ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Autoincrementante ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -458,7 +455,7 @@ namespace GestoreFramework
             {
                 nomeColonna = "ChiavePrimaria";
                 strErrore = "Il campo ChiavePrimaria ammette i valori S/N";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo ChiavePrimaria ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo ChiavePrimaria ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -473,7 +470,7 @@ namespace GestoreFramework
             {
                 nomeColonna = "Lunghezza";
                 strErrore = "Il campo Lunghezza deve essere un valore intero";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Lunghezza deve essere un valore intero", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Lunghezza deve essere un valore intero", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             // Only when a metadata code is given: it must exist, and its Tipo and Lunghezza must
@@ -485,7 +482,7 @@ namespace GestoreFramework
                 {
                     nomeColonna = "Metadato";
                     strErrore = "Il valore del Metadato non esiste nella tabella.";
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il valore del Metadato non esiste nella tabella.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il valore del Metadato non esiste nella tabella.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -493,14 +490,14 @@ namespace GestoreFramework
                 {
                     nomeColonna = "Tipo";
                     strErrore = "Il Tipo del metadato non corrisponde al Tipo della riga.";
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il Tipo del metadato non corrisponde al Tipo della riga.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il Tipo del metadato non corrisponde al Tipo della riga.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
                 if (Lunghezza != metadatoTabella.Lunghezza)
                 {
                     nomeColonna = "Lunghezza";
                     strErrore = "La lunghezza del metadato non corrisponde alla Lunghezza della riga.";
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "La lunghezza del metadato non corrisponde alla Lunghezza della riga.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "La lunghezza del metadato non corrisponde alla Lunghezza della riga.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -509,7 +506,7 @@ namespace GestoreFramework
             {
                 nomeColonna = "Obbligatorio";
                 strErrore = "Il campo Obbligatorio ammette i valori S/N";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Obbligatorio ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Obbligatorio ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             try
@@ -521,28 +518,28 @@ namespace GestoreFramework
             {
                 nomeColonna = "Posizione";
                 strErrore = "Il campo Posizione deve essere un valore intero";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Posizione deve essere un valore intero", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Posizione deve essere un valore intero", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (!Utility.Tipo.IsTipoValido(Tipo))
             {
                 nomeColonna = "Tipo";
                 strErrore = "Il campo Tipo ammette i valori: " + Utility.Tipo.ValoriAmmessi();
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Tipo ammette i valori: " + Utility.Tipo.ValoriAmmessi(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Tipo ammette i valori: " + Utility.Tipo.ValoriAmmessi(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (!Univoco.Equals("S") && (!Univoco.Equals("N")))
             {
                 nomeColonna = "Univoco";
                 strErrore = "Il campo Univoco ammette i valori S/N";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Univoco ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Univoco ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             if (!Visibile.Equals("S") && (!Visibile.Equals("N")))
             {
                 nomeColonna = "Visibile";
                 strErrore = "Il campo Visibile ammette i valori S/N";
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Visibile ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Il campo Visibile ammette i valori S/N", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             // An auto-increment field must be primary key "S" with Tipo "N". On failure
@@ -557,7 +554,7 @@ namespace GestoreFramework
                 {
                     nomeColonna = "Visibile";
                     strErrore = "un campo può essere autoincrementante solo se è chiave primaria ed è intero.";
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "un campo può essere autoincrementante solo se è chiave primaria ed è intero.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "un campo può essere autoincrementante solo se è chiave primaria ed è intero.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -590,7 +587,7 @@ namespace GestoreFramework
             {
                 if (Lunghezza != 9)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo numerico deve essere 9.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo numerico deve essere 9.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -598,7 +595,7 @@ namespace GestoreFramework
             {
                 if (Lunghezza != 10)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo data deve essere 10.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo data deve essere 10.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -606,7 +603,7 @@ namespace GestoreFramework
             {
                 if (Lunghezza != 0)
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo decimale deve essere 0.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Campo: " + this.nome + " - La lunghezza per il tipo decimale deve essere 0.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -648,7 +645,7 @@ namespace GestoreFramework
                 }
                 catch
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo numerico.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo numerico.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -660,7 +657,7 @@ namespace GestoreFramework
                 }
                 catch
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo decimale.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo decimale.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -676,7 +673,7 @@ namespace GestoreFramework
                 }
                 catch
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo data.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo data.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }
@@ -686,13 +683,13 @@ namespace GestoreFramework
                 {
                     if (ValDefault == null)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default obbligatorio per tipo alfanumerico.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                        ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default obbligatorio per tipo alfanumerico.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                         return false;
                     }
                 }
                 catch
                 {
-                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo data.", Utility.ClsStrutture.enumTipoErrore.Warning);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, stackTrace, "Valore di default non corretto per un tipo data.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
             }

@@ -1,4 +1,3 @@
-using System.Xml.Serialization;
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 using DB;
 using GestoreMessaggi;
-using System.Data.SqlClient;
 
 namespace GestoreFramework
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using AccessoDB;
 
 using GestoreMessaggi;
 using Utility;
@@ -158,7 +157,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
 
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Errore in creazione diritti ditta: " + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Errore in creazione diritti ditta: " + ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
 
             }
@@ -189,7 +188,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -219,7 +218,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -241,7 +240,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return 0;
             }
 
@@ -264,7 +263,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return 0;
             }
         }
@@ -286,7 +285,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return 0;
             }
         }
@@ -314,7 +313,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -342,7 +341,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -480,7 +479,7 @@ namespace GestoreFramework
                         // Only rows matching both Tipo and Codice are collected for deletion, so
                         // permissions of other types or objects are left as they are.
                         DB.DirittiDitta_Collection ddc = DB.DirittiDitta.GetByTipoCodice(tipo, codice);
-                        TnetSqlCommandCollection cmdc = new TnetSqlCommandCollection();
+                        BranotorSqlCommandCollection cmdc = new BranotorSqlCommandCollection();
                         if (ddc != null)
                         {
                            
@@ -507,7 +506,7 @@ namespace GestoreFramework
                         // and Codice is replaced as a whole or not at all. Deletes are queued
                         // before inserts, so a new row with the same key as an old one goes in
                         // after the old one is gone.
-                        TnetSql.ExecuteTransaction(cmdc);
+                        BranotorSql.ExecuteTransaction(cmdc);
 
                     }
                     else
@@ -524,7 +523,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 result = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
 
             return result;
@@ -618,7 +617,7 @@ namespace GestoreFramework
                     if (!codDitta.Equals(String.Empty))
                     {
                         DB.DirittiDitta_Collection ddc = DB.DirittiDitta.GetByTipoDitta(tipo,codDitta);
-                        TnetSqlCommandCollection cmdc = new TnetSqlCommandCollection();
+                        BranotorSqlCommandCollection cmdc = new BranotorSqlCommandCollection();
                         if (ddc != null)
                         {
                            
@@ -643,7 +642,7 @@ namespace GestoreFramework
 
                         // The old permissions of this company for this Tipo are deleted and the
                         // new list is inserted in a single transaction.
-                        TnetSql.ExecuteTransaction(cmdc);
+                        BranotorSql.ExecuteTransaction(cmdc);
 
                     }
                     else
@@ -661,7 +660,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 result = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
             }
 
             return result;
@@ -790,7 +789,7 @@ namespace GestoreFramework
                             else
                             {
                                 //messaggio di errore
-                                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.tabellaNonEsistente, ClsStrutture.enumTipoErrore.avviso, Convert.ToString(dd.Codice));
+                                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.tabellaNonEsistente, ClsStrutture.enumTipoErrore.ATTENZIONE, Convert.ToString(dd.Codice));
                                 // A stored permission that points to a missing table aborts the
                                 // whole list with null, rather than skipping that row.
                                 return null;
@@ -807,7 +806,7 @@ namespace GestoreFramework
                             else
                             {
                                 //messaggio di errore
-                                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.categoriaNonEsistente, ClsStrutture.enumTipoErrore.avviso, Convert.ToString(dd.Codice));
+                                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.categoriaNonEsistente, ClsStrutture.enumTipoErrore.ATTENZIONE, Convert.ToString(dd.Codice));
                                 return null;
                             }
                         }
@@ -901,7 +900,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
 
@@ -935,7 +934,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.errore);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -949,7 +948,7 @@ namespace GestoreFramework
             string Chiamante = GetChiamante(NomeClasse, nomeMetodo);
             if (d == null)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.oggettoInesistente, ClsStrutture.enumTipoErrore.avviso);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, clsErrori.enumTipoErrore.oggettoInesistente, ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
             else

@@ -1,7 +1,3 @@
-using Utility;
-using AccessoDB;
-using GestoreMessaggi;
-using GestoreFramework;
 
 namespace GestoreFramework
 {

@@ -1,4 +1,3 @@
-using System.Data.SqlClient; 
 
 namespace GestoreFramework
 {

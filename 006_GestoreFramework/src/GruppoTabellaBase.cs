@@ -1,8 +1,4 @@
-using Business;
 
-using DB;
-using LINQ;
-using Utility;
 
 
 namespace GestoreFramework

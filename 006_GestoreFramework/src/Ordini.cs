@@ -1,9 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data.SqlClient;
-using DB;
-using GestoreMessaggi;
-using Utility;
 
 namespace GestoreFramework
 {

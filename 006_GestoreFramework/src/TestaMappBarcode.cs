@@ -1,4 +1,3 @@
-using TorraLorApplication.Base;
 using System;
 using System.Collections.Generic;
 using DB;

@@ -1,12 +1,6 @@
 using System;
-using NTSInformatica;
-using Utility;
 
-using Chiavi;
-using ACCE;
-using Business;
 using DB;
-using LINQ;
 using GestoreMessaggi;
 
 namespace GestoreFramework
@@ -105,7 +99,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -132,7 +126,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -163,7 +157,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.Warning);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, stackTrace, ex.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }

@@ -169,7 +169,7 @@ namespace GestoreFramework
             Error = "";
             try
             {
-                return DB.BUS_Oggetti.GetNomeFascicolo(ClsFramework.AziendaBusiness, codOggettoGestionale, ElencoCampi, ref Error, ref NomeFascicolo);
+                return DB.BUS_Oggetti.GetNomeFascicolo(ClsFramework.AziendaBusiness, codOggettoGestionale, ElencoCampi, out Error, out NomeFascicolo);
             }
             catch (Exception ex)
             {

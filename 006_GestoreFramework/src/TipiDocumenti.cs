@@ -190,7 +190,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return -1;
             }
         }
@@ -259,7 +259,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -302,7 +302,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -326,7 +326,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -343,7 +343,7 @@ namespace GestoreFramework
             nomeColonna = string.Empty;
             if (string.IsNullOrEmpty(this.Descrizione))
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la descrizione del campo", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Inserire la descrizione del campo", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
 
@@ -352,7 +352,7 @@ namespace GestoreFramework
             // 300 on an alphanumeric break field is rejected, and length 255 is accepted.
             if (CampoRottura && this.Tipo == Utility.Tipo.GetAlfanumerico() && this.Lunghezza > 255)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Un campo di rottura alfanumerico può avere una lunghezza massima di 255 caratteri.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Un campo di rottura alfanumerico può avere una lunghezza massima di 255 caratteri.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
             return true;
@@ -379,7 +379,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return 0;
             }
         }
@@ -400,7 +400,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return 0;
             }
         }
@@ -438,7 +438,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return -1;
             }
         }
@@ -480,7 +480,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -634,7 +634,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
         }
@@ -658,7 +658,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -691,7 +691,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
 
@@ -718,7 +718,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -744,7 +744,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return 0;
             }
         }
@@ -766,7 +766,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return 0;
             }
         }
@@ -795,7 +795,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return null;
             }
         }
@@ -816,7 +816,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return -1;
             }
         }
@@ -834,20 +834,20 @@ namespace GestoreFramework
                 // which message the user sees.
                 if (this.Codice == null)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Codice obbligatorio.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Codice obbligatorio.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
                 if (this.Codice == 0)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Codice obbligatorio maggiore di 0.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Codice obbligatorio maggiore di 0.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
                 // Verifico la descrizione
                 if (String.IsNullOrEmpty(Descrizione))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo documento: " + this.Codice + " - Descrizione obbligatoria.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo documento: " + this.Codice + " - Descrizione obbligatoria.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -855,7 +855,7 @@ namespace GestoreFramework
                 // rejected.
                 if (this.Descrizione.Length > 50)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo documento: " + this.Codice + " - La lunghezza eccede i 50 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo documento: " + this.Codice + " - La lunghezza eccede i 50 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -869,7 +869,7 @@ namespace GestoreFramework
                     {
                         if (listaCampi.Count == 0)
                         {
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione il tipo documento " + this.Codice + " non ha campi impostati.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione il tipo documento " + this.Codice + " non ha campi impostati.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                             return false;
                         }
                     }
@@ -907,7 +907,7 @@ namespace GestoreFramework
                         }
                         else
                         {
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione il tipo documento " + this.Codice + " ammette controllo progressivi, ma non sono stati impostati correttamente i campi che fungeranno da controllo progressivi.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione il tipo documento " + this.Codice + " ammette controllo progressivi, ma non sono stati impostati correttamente i campi che fungeranno da controllo progressivi.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                             return false;
                         }
                     }
@@ -923,7 +923,7 @@ namespace GestoreFramework
                     // progressive branch only ever sets it to false.
                     if (erroreCampi)
                     {
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione la tipologia documento " + this.Codice + " non ha impostato nessun campo per il controllo data inizio validità documenti.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione la tipologia documento " + this.Codice + " non ha impostato nessun campo per il controllo data inizio validità documenti.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                         return false;
                     }
 
@@ -936,7 +936,7 @@ namespace GestoreFramework
 
                     if (erroreCampi)
                     {
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione la tipologia documento " + this.Codice + " non ha impostato nessun campo per il controllo data fine validità documenti.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Attenzione la tipologia documento " + this.Codice + " non ha impostato nessun campo per il controllo data fine validità documenti.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                         return false;
                     }
                 }
@@ -944,14 +944,14 @@ namespace GestoreFramework
                 // The empty string passes this check, so only an explicit null is rejected.
                 if (this.TipoProceduraPostel == null)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "TipoProceduraPostel obbligatoria.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "TipoProceduraPostel obbligatoria.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
                 // At most 2 characters. For example, "AB" is accepted and "ABC" is rejected.
                 if (this.TipoProceduraPostel.Length > 2)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "TipoProceduraPostel: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "TipoProceduraPostel: la lunghezza eccede i 2 caratteri consentiti.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -960,7 +960,7 @@ namespace GestoreFramework
                 // it before it can pass validation.
                 if (this.TipoDocImprontaInf == null)
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo Documento obbligatorio.", Utility.ClsStrutture.enumTipoErrore.Avviso);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Tipo Documento obbligatorio.", Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                     return false;
                 }
 
@@ -969,7 +969,7 @@ namespace GestoreFramework
             }
             catch (Exception err)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.Avviso);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, err.ToString(), Utility.ClsStrutture.enumTipoErrore.ATTENZIONE);
                 return false;
             }
         }

@@ -1,9 +1,4 @@
 using System;
-using System.Linq;
-using System.Text;
-using DB;
-using System.Xml.Serialization;
-using System.Xml;
 using System.Data;
 using System.Globalization;
 

@@ -1,7 +1,4 @@
 using System;
-using Utility;
-using GestoreMessaggi;
-using DB;
 
 namespace GestoreFramework
 {

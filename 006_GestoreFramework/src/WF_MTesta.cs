@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using GestoreMessaggi;
 using Utility;
-using GestoreFramework;
 namespace GestoreFramework
 {
     /// <summary>

@@ -1,6 +1,6 @@
 using DB;
 using GestoreMessaggi;
-using Utility.ClsStrutture;
+using static Utility.ClsStrutture;
 
 namespace GestoreFramework
 {

@@ -1,9 +1,3 @@
-using System.Security.Principal;
-using Utility;
-using GestoreMessaggi;
-using GestoreFramework;
-using GestoreFile;
-using System.Data.Common;
 
 namespace GestoreFramework
 {

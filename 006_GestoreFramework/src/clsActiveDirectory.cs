@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.DirectoryServices;
 using System.Security.Principal;
 using Utility;
-using GestoreMessaggi;
 
 namespace GestoreFramework
 {

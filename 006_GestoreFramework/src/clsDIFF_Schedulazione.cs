@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using GestoreMessaggi;
 using Utility;
-using GestoreFramework.GestSql;
-using System.Runtime.Remoting;
 
 using System.ComponentModel;
 
@@ -262,8 +259,8 @@ namespace GestoreFramework
             {
                 // isNew is cleared on this instance, which may differ from the object being saved.
                 this.isNew = false;
-                TnetSqlCommandCollection TnetCommand;
-                TnetCommand = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection TnetCommand;
+                TnetCommand = new BranotorSqlCommandCollection();
 
                 DIFF_Schedulazione DIFF_Schedulazione = new DIFF_Schedulazione();
 
@@ -300,7 +297,7 @@ namespace GestoreFramework
 
                     // The single insert or update runs inside one transaction; an exception here
                     // leaves isChange set and returns false.
-                    TnetSql.ExecuteTransaction(TnetCommand);
+                    BranotorSql.ExecuteTransaction(TnetCommand);
 
 
                     this.isChange = false;
@@ -314,7 +311,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return false;
             }
 
@@ -333,19 +330,19 @@ namespace GestoreFramework
 
             if (obj.DittaBF == string.Empty)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.DITTA_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMATIVO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.DITTA_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
             if (obj.Login == string.Empty)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.LOGIN_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMATIVO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.LOGIN_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
             if (obj.OggettoBusiness == null)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.OGGETTO_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMATIVO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico ,Chiamante, clsErrori.enumTipoErrore.OGGETTO_DIFF_ERR, ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
@@ -389,7 +386,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore((object)senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
 
@@ -442,7 +439,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -493,7 +490,7 @@ namespace GestoreFramework
                 // On failure the cached list becomes null, so a later GetDIFF_SchedulazioneIndex
                 // call throws on Count.
                 m_coll = null;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
             return m_coll;
         }
@@ -516,7 +513,7 @@ namespace GestoreFramework
             catch (System.Exception ex)
             {
                 esito = false;
-                ClsGestioneMessaggi.GeneraErrore(senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.CRITICO);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
             return esito;
 

@@ -1,8 +1,6 @@
 using DB;
 
 using System.Data;
-using Utility;
-using GestoreMessaggi;
 
 using System.Collections.Generic;
 namespace GestoreFramework

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Xml.Serialization;
-using Utility;
 using GestoreMessaggi;
 
 namespace GestoreFramework

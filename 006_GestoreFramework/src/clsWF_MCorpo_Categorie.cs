@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Framework;
 using Utility;
 
 
@@ -111,7 +110,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -134,7 +133,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -160,7 +159,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -186,7 +185,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -207,7 +206,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -225,7 +224,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -246,7 +245,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return -1;
             }
         }
@@ -273,7 +272,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE);
                 return null;
             }
         }
@@ -284,7 +283,7 @@ namespace GestoreFramework
         {
             if (this.codiceTp == 0)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, "clsWF_MCorpo_Categorie.TestPresalva", "Codice categoria non impostato!", ClsStrutture.enumTipoErrore.Errore);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, "clsWF_MCorpo_Categorie.TestPresalva", "Codice categoria non impostato!", ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
             return true;

@@ -1,4 +1,3 @@
-using GestoreFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -221,7 +220,7 @@ namespace GestoreFramework
                 if (this.ocol_T_Cat.Count == 0)
                 {
                     // controllo che abbia delle categorie di Prospettiva di appartenenza
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.Info);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                     return false;
                 }
 
@@ -232,7 +231,7 @@ namespace GestoreFramework
                     if (this.ocol_T_Cat[0].CodiceTp == 0)
                     {
                         // controllo che abbia delle categorie di Prospettiva di appartenenza
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_ERRORE_SELEZ_CATEGO_PROSP_001, Utility.ClsStrutture.enumTipoErrore.Info);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_ERRORE_SELEZ_CATEGO_PROSP_001, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -247,14 +246,14 @@ namespace GestoreFramework
                         if (item.codiceTp <= 0)
                         {
                             // controllo che la categoria del corpo sia valorizzata
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_002, Utility.ClsStrutture.enumTipoErrore.Info);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_002, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                             return false;
                         }
                         else if (ocol_T_Cat.Exists(x => x.CodiceTp == item.codiceTp) == false)
                         {
                             // controllo che la categoria del corpo sia presente nella testata
                             string value = DB.TestataProspettiva.GetByPk(item.codiceTp).Descrizione;
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_003, Utility.ClsStrutture.enumTipoErrore.Info, value, oNewCorpo.descrAtt);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_003, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE, value, oNewCorpo.descrAtt);
                             return false;
                         }
                     }
@@ -309,7 +308,7 @@ namespace GestoreFramework
                         && !oNewCorpo.deleted
                         && !oCorpo.deleted)
                     {
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_005, Utility.ClsStrutture.enumTipoErrore.Info);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_005, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -329,7 +328,7 @@ namespace GestoreFramework
             }
             if (!bPresenzaChiusura)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_PARTENZA_004, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_PARTENZA_004, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
@@ -361,13 +360,13 @@ namespace GestoreFramework
             // se non ho selezionato alcuna prospettiva
             if (ocol_Corpo.Count == 0)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_007, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_007, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
             // controllo che abbia delle categorie di Prospettiva di appartenenza
             else if (!oTesta.flgBloccoFascCat && (ocol_T_Cat == null || ocol_T_Cat.Count == 0))
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_006, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_006, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
@@ -378,7 +377,7 @@ namespace GestoreFramework
                     if (item.CodiceTp == 0)
                     {
                         // controllo che abbia delle categorie di Prospettiva di appartenenza
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.Info);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -395,7 +394,7 @@ namespace GestoreFramework
                     lstDoppioni = ocol_T_Cat.FindAll(x => x.CodiceTp == item.CodiceTp);
                     if (lstDoppioni != null && lstDoppioni.Count > 1)
                     {
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_004, Utility.ClsStrutture.enumTipoErrore.Info);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalva", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_004, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -410,7 +409,7 @@ namespace GestoreFramework
                 {
                     if (ocol_Corpo.Exists(x => x.padreId == oCorpo.codice && !x.deleted))
                     {
-                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_010, Utility.ClsStrutture.enumTipoErrore.Info);
+                        GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_010, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                         return false;
                     }
                 }
@@ -428,7 +427,7 @@ namespace GestoreFramework
 
             if (!bPresenzaChiusura)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_CHIUSURA_004, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_CHIUSURA_004, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
@@ -445,7 +444,7 @@ namespace GestoreFramework
 
             if (i != 1)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_PARTENZA_004, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "ClsWf_manager.testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROSP_CORPO_PARTENZA_004, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
@@ -465,14 +464,14 @@ namespace GestoreFramework
             // null list is allowed through.
             if (this.ocol_T_Cat != null && this.ocol_T_Cat.Count == 0)//seleziona elemento
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.Info);
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
             }
 
             try
             {
 
-                TnetSqlCommandCollection cmdCol = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection cmdCol = new BranotorSqlCommandCollection();
 
                 //controllo se gli oggetti sono valorizzati correttamente
                 foreach (clsWF_MTesta item in ocol_Testa)
@@ -620,7 +619,7 @@ namespace GestoreFramework
 
                 // All deletes and inserts commit or fail together. On failure the in-memory codes
                 // already assigned are not rolled back.
-                TnetSql.ExecuteTransaction(cmdCol);
+                BranotorSql.ExecuteTransaction(cmdCol);
                 _isNew = false;
                 _isChange = false;
                 _isChangeAttivita = false;
@@ -819,7 +818,7 @@ namespace GestoreFramework
 
 
 
-                TnetSqlCommandCollection cmdCol = new TnetSqlCommandCollection();
+                BranotorSqlCommandCollection cmdCol = new BranotorSqlCommandCollection();
 
 
                 if (_isNew)
@@ -864,7 +863,7 @@ namespace GestoreFramework
                     }
                 }
 
-                TnetSql.ExecuteTransaction(cmdCol);
+                BranotorSql.ExecuteTransaction(cmdCol);
                 _isNew = false;
                 _isChange = false;
                 _isChangeAttivita = false;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DB;
-using GestoreFramework;
 using GestoreMessaggi;
-using Utility;
 using System.ComponentModel;
 
 namespace GestoreFramework

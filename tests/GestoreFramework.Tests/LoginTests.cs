@@ -1,0 +1,60 @@
+using System.Linq;
+using GestoreFramework;
+using GestoreMessaggi;
+using Utility;
+using Xunit;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// F1 login through ClsSecurity on a database made by the code itself (ClsGestioneDB.CreaNuovoDatabase)
+    /// on the SQL Server stand-in: user "Admin" with an empty password, company "DEFAULT".
+    /// </summary>
+    [Collection("Messaggi")]
+    public class LoginTests : IClassFixture<SqlServerStandIn>
+    {
+        private readonly SqlServerStandIn _server;
+        private static bool _creato;
+
+        public LoginTests(SqlServerStandIn server)
+        {
+            _server = server;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (!_creato)
+            {
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, "BF_Login", "sa", "test", "SQLSERVER"),
+                    string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione)));
+                _creato = true;
+                ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            }
+        }
+
+        [Fact]
+        public void Login_CredenzialiCorrette_ImpostaSessione()
+        {
+            bool cambioPassword = false;
+            Assert.True(ClsSecurity.ValidaLoginBusinessFile("Admin", "", "DEFAULT", ref cambioPassword, false, true));
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true));
+            Assert.Equal("Admin", ClsFramework.Login);
+            Assert.Equal("DEFAULT", ClsFramework.CodiceDitta);
+        }
+
+        [Fact]
+        public void Login_PasswordErrata_Rifiutato()
+        {
+            bool cambioPassword = false;
+            Assert.False(ClsSecurity.ValidaLoginBusinessFile("Admin", "sbagliata", "DEFAULT", ref cambioPassword, false, true));
+            Assert.False(ClsSecurity.ImpostaDatiLogin("Admin", "sbagliata", "DEFAULT", true));
+            Assert.Contains("Password errata", ClsGestioneMessaggi.GetListaMessaggiErrore().Last().Descrizione);
+        }
+
+        [Fact]
+        public void Login_UtenteSconosciuto_Rifiutato()
+        {
+            bool cambioPassword = false;
+            Assert.False(ClsSecurity.ValidaLoginBusinessFile("NonEsiste", "", "DEFAULT", ref cambioPassword, false, false));
+            Assert.Contains("inesistente", ClsGestioneMessaggi.GetListaMessaggiErrore().Last().Descrizione);
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using GestoreFramework;
+using GestoreMessaggi;
+using Utility;
+using Xunit;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// Pure rules of the framework: no database, messages collected in the list (no message box).
+    /// </summary>
+    [Collection("Messaggi")]
+    public class RegoleFrameworkTests
+    {
+        public RegoleFrameworkTests()
+        {
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+        }
+
+        [Fact]
+        public void NomeFile_RifiutaCaratteriNonAmmessi()
+        {
+            Assert.True(ClsFramework.ValiditaCaratteriCampoAmmessiPerNomeFile("Fattura_2024-01.pdf", "Nome file"));
+            foreach (string c in new[] { ",", "[", "]", "'", "!", "\\", "/", ":", "*", "?", "<", ">", "|", "\"" })
+                Assert.False(ClsFramework.ValiditaCaratteriCampoAmmessiPerNomeFile("a" + c + "b", "Nome file"));
+        }
+
+        [Fact]
+        public void Versione_PadLivelliADueCifre()
+        {
+            Assert.Equal(60100d, ClsFramework.Versione_Double());
+            Assert.Equal("6.1.0", ClsFramework.Versione_StringConPunto());
+        }
+
+        [Fact]
+        public void ValoreCampo_InteroNormalizzatoEAlfanumericoSenzaPipe()
+        {
+            CorpoCategoria intero = new CorpoCategoria(null) { Nome = "Numero", Descrizione = "Numero", Tipo = Tipo.GetIntero(), Lunghezza = 9 };
+            string valRet;
+            Assert.True(intero.ValidaValore("007", out valRet));
+            Assert.Equal("7", valRet);
+            Assert.False(intero.ValidaValore("abc", out valRet));
+
+            CorpoCategoria testo = new CorpoCategoria(null) { Nome = "Note", Descrizione = "Note", Lunghezza = 5 };
+            Assert.False(testo.ValidaValore("a|b", out valRet));
+            Assert.False(testo.ValidaValore("troppo lungo", out valRet));
+
+            CorpoCategoria obbligatorio = new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Obbligatorio = true };
+            Assert.False(obbligatorio.ValidaValore(string.Empty, out valRet));
+        }
+
+        [Fact]
+        public void SegmentoBarcode_RegoleAttributoECostante()
+        {
+            CorpoMappaturaBarcode attributo = new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "A", CodCampo = 3, Inizio = 0, Lunghezza = 4 };
+            Assert.True(attributo.Valida(null));
+
+            // the same field twice in the grid of the category
+            CorpoMappaturaBarcode doppio = new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "A", CodCampo = 3, Inizio = 4, Lunghezza = 2 };
+            Assert.False(attributo.Valida(new List<CorpoMappaturaBarcode> { attributo, doppio }));
+
+            // an attribute takes its value from the barcode; a negative start is refused
+            Assert.False(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "A", CodCampo = 3, Inizio = 0, Lunghezza = 4, Valore = "X" }.Valida(null));
+            Assert.False(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "A", CodCampo = 3, Inizio = -1, Lunghezza = 4 }.Valida(null));
+
+            // a constant needs a value and no field
+            Assert.True(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "C", CodCampo = 0, Valore = "FT" }.Valida(null));
+            Assert.False(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "C", CodCampo = 0 }.Valida(null));
+            Assert.False(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "C", CodCampo = 3, Valore = "FT" }.Valida(null));
+            Assert.False(new CorpoMappaturaBarcode(null) { CodCategoria = 5, TipoDato = "a" }.Valida(null));
+        }
+
+        [Fact]
+        public void ParametriFE_DittaMancanteBloccaAltriErroriSoloSegnalati()
+        {
+            string errore;
+            bool blocca;
+            ClsFE_Parametri senzaDitta = new ClsFE_Parametri();
+            Assert.False(senzaDitta.Valida(out errore, out blocca));
+            Assert.True(blocca);
+            Assert.Equal(clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.FE_ERR_DITTAIMPRONTAINF), errore);
+
+            ClsFE_Parametri incompleti = new ClsFE_Parametri { DittaImprontaInf = "D1" };
+            Assert.False(incompleti.Valida(out errore, out blocca));
+            Assert.False(blocca);
+            Assert.Contains(clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDCODICE), errore);
+        }
+    }
+}

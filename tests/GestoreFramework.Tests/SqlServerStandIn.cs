@@ -1,0 +1,62 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in (stubs/SqlServer, already built) on a free port with an empty
+    /// data folder of its own, and stops that process at the end. The connection settings file the
+    /// code writes beside the program is removed with it.
+    /// </summary>
+    public sealed class SqlServerStandIn : IDisposable
+    {
+        private readonly Process _processo;
+        private readonly string _cartellaDati;
+        private readonly string _fileConnessione;
+        public string Server { get; }
+
+        public SqlServerStandIn()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "stubs", "SqlServer", "SqlServer.csproj")))
+                dir = dir.Parent;
+            if (dir == null) throw new InvalidOperationException("stubs/SqlServer non trovato.");
+            string dll = Path.Combine(dir.FullName, "stubs", "SqlServer", "bin", "Debug", "SqlServer.dll");
+
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+
+            _cartellaDati = Path.Combine(Path.GetTempPath(), "sqlstandin-sec-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_cartellaDati);
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + porta + " --data \"" + _cartellaDati + "\" --browser-port 0")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            _processo = Process.Start(psi);
+            _processo.ErrorDataReceived += (s, e) => { };
+            _processo.BeginErrorReadLine();
+            var riga = Task.Run(() => _processo.StandardOutput.ReadLine());
+            if (!riga.Wait(TimeSpan.FromSeconds(60)) || riga.Result == null || !riga.Result.Contains("listening"))
+                throw new InvalidOperationException("Il sostituto di SQL Server non si è avviato.");
+            // Mono does not allow BeginOutputReadLine after a synchronous read: drain the rest on a task.
+            Task.Run(() => { while (_processo.StandardOutput.ReadLine() != null) { } });
+            Server = "127.0.0.1," + porta;
+            _fileConnessione = DB.ClsSecurityDB.PATH_APPLICAZIONE + DB.ClsSecurityDB.NOME_FILE_CONN;
+        }
+
+        public void Dispose()
+        {
+            try { if (!_processo.HasExited) _processo.Kill(); _processo.WaitForExit(10000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(_cartellaDati, true); } catch (IOException) { }
+            if (File.Exists(_fileConnessione)) File.Delete(_fileConnessione);
+        }
+    }
+}
