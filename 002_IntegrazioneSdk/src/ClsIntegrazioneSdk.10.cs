@@ -108,7 +108,7 @@ namespace IntegrazioneSdk
                 // The mapping check can change Serie and Registro on doc.BusSalvataggio. These two
                 // values are copied back before the object is reassigned, so the corrections are
                 // kept.
-                esito = doc.ControllaMappatura(doc.BusSalvataggio, true, bArchiviazioneaAutomatica, bArchiviazioneMassiva, ref MsgError);
+                esito = doc.ControllaMappatura(doc.BusSalvataggio, true, bArchiviazioneaAutomatica, bArchiviazioneMassiva, out MsgError);
                 if (esito)
                 {
                     busSalvataggio.Serie = doc.BusSalvataggio.Serie;
@@ -360,12 +360,12 @@ namespace IntegrazioneSdk
             {
                 if (ClsSecurity.bChiaveNTSProjectValida)
                 {
-                    if (!chiave.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.IntDbFileBusiness))
+                    if (!chiave.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.BF10_INTEGRAZIONE_BUS))
                     {
                         if (ClsGestioneMessaggi.TipoMessaggio != ClsStrutture.enumMessaggeType.NoMessage)
-                            MessageBox.Show("Modulo: " + chiave.GetNomeModuloFromId(ClsStrutture.enumModuli.IntDbFileBusiness) + " non abilitato su questo computer.");
+                            MessageBox.Show("Modulo: " + chiave.GetNomeModuloFromId(ClsStrutture.enumModuli.BF10_INTEGRAZIONE_BUS) + " non abilitato su questo computer.");
                         else
-                            ClsGestioneMessaggi.AddErrore("", "Modulo: " + chiave.GetNomeModuloFromId(ClsStrutture.enumModuli.IntDbFileBusiness) + " non abilitato su questo computer.");
+                            ClsGestioneMessaggi.AddErrore("", "Modulo: " + chiave.GetNomeModuloFromId(ClsStrutture.enumModuli.BF10_INTEGRAZIONE_BUS) + " non abilitato su questo computer.");
                         return false;
                     }
                 }
@@ -486,7 +486,7 @@ namespace IntegrazioneSdk
                                 return false;
                         }
                         else
-                            if (!doc.BusSalvataggio.delete(doc.IdDocumento.Value, doc.IdCategoria.Value, ref message))
+                            if (!doc.BusSalvataggio.delete(doc.IdDocumento.Value, doc.IdCategoria.Value, out message))
                                 return false;
                     }
                 }
@@ -605,7 +605,7 @@ namespace IntegrazioneSdk
             {
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
                 doc.BusSalvataggio = busSalvataggio;
-                esito = doc.ControllaMappatura(doc.BusSalvataggio, false, ref MsgError);
+                esito = doc.ControllaMappatura(doc.BusSalvataggio, false, out MsgError);
                 if (esito)
                 {
                     busSalvataggio.Serie = doc.BusSalvataggio.Serie;
@@ -700,7 +700,7 @@ namespace IntegrazioneSdk
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
                 doc.BusSalvataggio = busSalvataggio;
 
-                esito = doc.ControllaMappatura(doc.BusSalvataggio, false, ref MsgError);
+                esito = doc.ControllaMappatura(doc.BusSalvataggio, false, out MsgError);
                 if (esito)
                 {
                     busSalvataggio.Serie = doc.BusSalvataggio.Serie;
@@ -769,9 +769,9 @@ namespace IntegrazioneSdk
                     // bFileZip chooses between the zipped output and plain files written to
                     // PathFile. The overload without this flag always uses the zip.
                     if (bFileZip)
-                        return ClsDocumento.GetFileByCategoria(ClsFramework.Login, busSalvataggioSDK.DittaBUS, busSalvataggioSDK.AziendaBus, CodCategoria, FiltroPassato, PathFile, bTutti, bPrimo, ref ElencoFile, ref MsgError);
+                        return ClsDocumento.GetFileByCategoria(ClsFramework.Login, busSalvataggioSDK.DittaBUS, busSalvataggioSDK.AziendaBus, CodCategoria, FiltroPassato, PathFile, bTutti, bPrimo, out ElencoFile, ref MsgError);
                     else
-                        return ClsDocumento.GetFileByCategoriaInPath(ClsFramework.Login, busSalvataggioSDK.DittaBUS, busSalvataggioSDK.AziendaBus, CodCategoria, FiltroPassato, PathFile, bTutti, bPrimo, ref ElencoFile, ref MsgError);
+                        return ClsDocumento.GetFileByCategoriaInPath(ClsFramework.Login, busSalvataggioSDK.DittaBUS, busSalvataggioSDK.AziendaBus, CodCategoria, FiltroPassato, PathFile, bTutti, bPrimo, out ElencoFile, ref MsgError);
                 }
                 else
                 {

@@ -1,16 +1,10 @@
 using System.Windows.Forms;
-using TDLocalhost.SDK;
 using System.Security.Principal;
 using System.Xml.Serialization;
-using ComponentiLibreria.Priritor.SqlServer;
 using System.Data.SqlClient;
-using IntegrazioneSdk.TDNetBridge;
 using Utility;
 using GestoreFramework;
-using GestoreArchSost;
-using GestoreFramework.WS;
 using PRIRITORGestoreXML;
-using Business;
 
 namespace IntegrazioneSdk
 {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
 using GestoreFiles;
-using GestoreArchSost;
+using FattElettrScambio = GestoreBF.Scambio;
 
 namespace IntegrazioneSdk
 {
@@ -55,7 +55,7 @@ namespace IntegrazioneSdk
                 DataTable dt = null;
                 // The rows are filed only if they can be read. A failed or empty row read still
                 // ends in true, because the header was already handled.
-                if (cls1.Ordini_Righe(DittaBUS, tipoOggetto, anno, serie, numeroOrdine, ref dt, ref Errore))
+                if (cls1.Ordini_Righe(DittaBUS, tipoOggetto, anno, serie, numeroOrdine, out dt, out Errore))
                 {
                     if (dt != null)
                     {
@@ -137,7 +137,7 @@ namespace IntegrazioneSdk
                 string strErrore = "";
                 GestoreFramework.ClsTestord cls = new GestoreFramework.ClsTestord();
                 // The lookup uses the order header query with the testmag key values.
-                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, ref contocliFor, ref strErrore))
+                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, out contocliFor, ref strErrore))
                 {
                     inf = new ClsInfoSalvataggio();
                     inf.bPrincipale = false;
@@ -154,7 +154,7 @@ namespace IntegrazioneSdk
                 GestoreFramework.ClsFramework.AziendaBusiness = codAzienda;
                 DataTable dt = null;
                 GestoreFramework.ClsMovord cls1 = new GestoreFramework.ClsMovord();
-                if (cls1.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, ref dt, ref strErrore))
+                if (cls1.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {
@@ -176,7 +176,7 @@ namespace IntegrazioneSdk
                 }
 
                 dt = null;
-                if (cls1.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, ref dt, ref strErrore))
+                if (cls1.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {
@@ -254,7 +254,7 @@ namespace IntegrazioneSdk
                 GestoreFramework.ClsTestord cls = new GestoreFramework.ClsTestord();
                 // If the customer/supplier cannot be read, the order is still filed without that
                 // link.
-                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, ref contocliFor, ref strErrore))
+                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, out contocliFor, ref strErrore))
                 {
                     inf = new ClsInfoSalvataggio();
                     inf.bPrincipale = false;
@@ -272,7 +272,7 @@ namespace IntegrazioneSdk
                 DataTable dt = null;
                 GestoreFramework.ClsMovord cls1 = new GestoreFramework.ClsMovord();
                 // An empty result or a failed query simply adds no article links.
-                if (cls1.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, ref dt, ref strErrore))
+                if (cls1.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {
@@ -292,7 +292,7 @@ namespace IntegrazioneSdk
                 }
 
                 dt = null;
-                if (cls1.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, ref dt, ref strErrore))
+                if (cls1.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {
@@ -356,7 +356,7 @@ namespace IntegrazioneSdk
                 GestoreFramework.ClsTestord cls = new GestoreFramework.ClsTestord();
                 // The customer comes from the order header, so every row of one order links to the
                 // same account.
-                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, ref contocliFor, ref strErrore))
+                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, out contocliFor, ref strErrore))
                 {
                     inf = new ClsInfoSalvataggio();
                     inf.bPrincipale = false;
@@ -544,7 +544,7 @@ namespace IntegrazioneSdk
                 GestoreFramework.ClsMovoff cls1 = new GestoreFramework.ClsMovoff();
                 DataTable dt = null;
                 // Rows are read by version, so only the rows of the requested revision are filed.
-                if (cls1.Offerta_Righe(DittaBUS, tipoOggetto, anno, serie, numeroOrdine, versione, ref dt, ref Errore))
+                if (cls1.Offerta_Righe(DittaBUS, tipoOggetto, anno, serie, numeroOrdine, versione, out dt, out Errore))
                 {
                     if (dt != null)
                     {
@@ -674,7 +674,7 @@ namespace IntegrazioneSdk
                     DataTable dt = null;
                     GestoreFramework.ClsMovoff cls1 = new GestoreFramework.ClsMovoff();
                     // A failed article query adds no links and does not fail the build.
-                    if (cls1.Offerte_DistinctArticoli(codditt, tipork, anno, serie, numero, versione, ref dt, ref strErrore))
+                    if (cls1.Offerte_DistinctArticoli(codditt, tipork, anno, serie, numero, versione, out dt, out strErrore))
                     {
                         if (dt != null)
                         {
@@ -947,7 +947,7 @@ namespace IntegrazioneSdk
 
             //Verifico se il modulo della fatt. elettronica è consentito per questo comp.
             GestoreFramework.ClsSecurity cls = new GestoreFramework.ClsSecurity(null);
-            if (!cls.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.FatturaElettronica))
+            if (!cls.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA))
             {
                 strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ErrComputerNonAbilitatoFE, new string[] { });
                 return false;

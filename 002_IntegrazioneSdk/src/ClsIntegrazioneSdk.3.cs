@@ -8,7 +8,9 @@ using GestoreFiles;
 using GestoreFramework;
 using GestoreMessaggi;
 using Utility;
-using FattElettrScambio;
+using GestoreBF.Scambio;
+using FattElettr = GestoreBF.FatturaElettronica;
+using PRIRITORGestoreXML;
 
 namespace IntegrazioneSdk
 {
@@ -188,7 +190,7 @@ namespace IntegrazioneSdk
                 }
 
                 busSecurity = new ClsSecurity(null);
-                if (!busSecurity.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.FATTURAZIONE_ELETTRONICA))
+                if (!busSecurity.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA))
                 {
                     strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_716);
                     return false;
@@ -374,7 +376,7 @@ namespace IntegrazioneSdk
                 if (bFromXML)
                 {
                    
-                    if (!busDoc.ControllaMappatura(busDoc.BusSalvataggio, false, ref strChiave))
+                    if (!busDoc.ControllaMappatura(busDoc.BusSalvataggio, false, out strChiave))
                     {
                         strErrori += clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_728, strChiave);
                         return false;
@@ -387,7 +389,7 @@ namespace IntegrazioneSdk
                 else 
                 {
                    
-                    if (!busDoc.ControllaMappatura(busDoc.BusSalvataggio,true, ref strChiave))
+                    if (!busDoc.ControllaMappatura(busDoc.BusSalvataggio,true, out strChiave))
                     {
                         strErrori += clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_728, strChiave);
                         return false;
@@ -398,7 +400,7 @@ namespace IntegrazioneSdk
                     string serie = "";
                     string registro = "";
                     //guardo se la mappatura prevede il tag fiegetstionale
-                    List<Int32> elencoArchiviazione = busDoc.BusSalvataggio.GetCategorieArchiviazione(ref serie, ref registro,false,false,false);
+                    List<Int32> elencoArchiviazione = busDoc.BusSalvataggio.GetCategorieArchiviazione(out serie, out registro,false,false,false);
                     if (elencoArchiviazione.Count==0)
                     {
                         strErrori += clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_729, strChiave);
@@ -434,11 +436,11 @@ namespace IntegrazioneSdk
                 string errori = string.Empty;
                 // If mapping attributes fail, the method returns false and leaves strErrori
                 // unchanged; the local errori text is dropped.
-                if (!busCategoria.AggiornaAtributiDaMappatura(ref errori)) return false;
+                if (!busCategoria.AggiornaAtributiDaMappatura(out errori)) return false;
 
                 // set del messaggio di errore
                 Utility.ClsStrutture.enumMessaggeType tipoMessaggio = ClsGestioneMessaggi.TipoMessaggio;
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NONE;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
                 if (!busCategoria.SalvaDocumento())
                 {

@@ -73,7 +73,7 @@ namespace IntegrazioneSdk
                     // This instance is replaced by the out argument of the converter, so the
                     // allocation has no effect on the result.
                     objFormato = new FattElettr.FormatoTrasmissioneType();
-                    if (!ConvertStringToFormatoTrasmissioneType(par.FormatoTrasmissione, out objFormato))
+                    if (!ConvertStringToFormatoTrasmissioneType(par.FormatoTrasmissione, ref objFormato))
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_037, par.FormatoTrasmissione);
                     else
                         objHeader.DatiTrasmissione.FormatoTrasmissione = objFormato;
@@ -136,8 +136,8 @@ namespace IntegrazioneSdk
                                             par.Cedente_Cognome,
                                             par.Cedente_Titolo,
                                             par.Cedente_CodEori,
-                                            out objHeader.CedentePrestatore.DatiAnagrafici.Anagrafica,
-                                            out strErrorChild))
+                                            ref objHeader.CedentePrestatore.DatiAnagrafici.Anagrafica,
+                                            ref strErrorChild))
                 {
                     // The same code FE_COD_041 is used for the tax representative below, so the
                     // message alone does not tell which party failed.
@@ -171,7 +171,7 @@ namespace IntegrazioneSdk
                 {
                     // Discarded and replaced by the out argument of the converter.
                     objRegimeFiscale = new FattElettr.RegimeFiscaleType();
-                    if (!ConvertStringToFormatoRegimeFiscaleType(par.Cedente_RegimeFiscale, out objRegimeFiscale))
+                    if (!ConvertStringToFormatoRegimeFiscaleType(par.Cedente_RegimeFiscale, ref objRegimeFiscale))
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_043, par.Cedente_RegimeFiscale);
                     else
                         objHeader.CedentePrestatore.DatiAnagrafici.RegimeFiscale = objRegimeFiscale;
@@ -253,7 +253,7 @@ namespace IntegrazioneSdk
                         var objSocioUnico = new FattElettr.SocioUnicoType();
                         // SocioUnicoSpecified is set only on success, so a bad value never writes
                         // a default enum value.
-                        if (!ConvertStringToFormatoSocioUnicoType(par.Cedente_Rea_SocioUnico, out objSocioUnico))
+                        if (!ConvertStringToFormatoSocioUnicoType(par.Cedente_Rea_SocioUnico, ref objSocioUnico))
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_048, par.Cedente_Rea_SocioUnico);
                         else
                         {
@@ -274,7 +274,7 @@ namespace IntegrazioneSdk
                         // StatoLiquidazione has no Specified flag, so a failed conversion leaves
                         // the enum at its default value. The collected error then makes the method
                         // return false.
-                        if (!ConvertStringToStatoLiquidazioneUnicoType(par.Cedente_Rea_StatoLiquidazione, out objLiquidivitata))
+                        if (!ConvertStringToStatoLiquidazioneUnicoType(par.Cedente_Rea_StatoLiquidazione, ref objLiquidivitata))
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_050, par.Cedente_Rea_StatoLiquidazione);
                         else
                             objHeader.CedentePrestatore.IscrizioneREA.StatoLiquidazione = objLiquidivitata;
@@ -326,8 +326,8 @@ namespace IntegrazioneSdk
                                             par.Rappresent_Cognome,
                                             par.Rappresent_Titolo,
                                             par.Rappresent_CodEori,
-                                            out objHeader.RappresentanteFiscale.DatiAnagrafici.Anagrafica,
-                                            out strErrorChild))
+                                            ref objHeader.RappresentanteFiscale.DatiAnagrafici.Anagrafica,
+                                            ref strErrorChild))
                     {
                         // Shares its message code with the seller's name error.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_041, strErrorChild);
@@ -440,8 +440,8 @@ namespace IntegrazioneSdk
                                             par.Terzo_Cognome,
                                             par.Terzo_Titolo,
                                             par.Terzo_CodEori,
-                                            out objHeader.TerzoIntermediarioOSoggettoEmittente.DatiAnagrafici.Anagrafica,
-                                            out strErrorChild))
+                                            ref objHeader.TerzoIntermediarioOSoggettoEmittente.DatiAnagrafici.Anagrafica,
+                                            ref strErrorChild))
                     {
                         // The intermediary name error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_054, strErrorChild);
@@ -474,7 +474,7 @@ namespace IntegrazioneSdk
                 // is left at the enum default.
                 FattElettr.TipoDocumentoType objTipoDocument = FattElettr.TipoDocumentoType.TD01;
                 // An unrecognised document type reports FE_COD_055, with the helper's detail.
-                if (!TipoDocumento(objTemp.DatiGeneraliDocumento.TipoDocumento, out objTipoDocument, out strErrorChild))
+                if (!TipoDocumento(objTemp.DatiGeneraliDocumento.TipoDocumento, ref objTipoDocument, ref strErrorChild))
                 {
                     strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_055, strErrorChild);
                 }
@@ -496,7 +496,7 @@ namespace IntegrazioneSdk
                     // Placeholder for the out argument only.
                     FattElettr.TipoRitenutaType objTipoRit = FattElettr.TipoRitenutaType.RT01;
                     // An invalid type reports FE_COD_056.
-                    if (!TipoRitenuta(objTemp.DatiGeneraliDocumento.DatiRitenuta.TipoRitenuta, out objTipoRit, out strErrorChild))
+                    if (!TipoRitenuta(objTemp.DatiGeneraliDocumento.DatiRitenuta.TipoRitenuta, ref objTipoRit, ref strErrorChild))
                     {
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_056, strErrorChild);
                     }
@@ -509,7 +509,7 @@ namespace IntegrazioneSdk
                     // Placeholder for the out argument only.
                     FattElettr.CausalePagamentoType objCausPag = FattElettr.CausalePagamentoType.A;
                     // An invalid payment reason reports FE_COD_057.
-                    if (!CausalePagamento(objTemp.DatiGeneraliDocumento.DatiRitenuta.CausalePagamento, out objCausPag, out strErrorChild))
+                    if (!CausalePagamento(objTemp.DatiGeneraliDocumento.DatiRitenuta.CausalePagamento, ref objCausPag, ref strErrorChild))
                     {
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_057, strErrorChild);
                     }
@@ -547,7 +547,7 @@ namespace IntegrazioneSdk
                         // Placeholder for the out argument only.
                         FattElettr.TipoCassaType objTipoCassa = FattElettr.TipoCassaType.TC01;
                         // An invalid fund type reports FE_COD_058.
-                        if (!TipoCassaPrevidenziale(objTemp.DatiGeneraliDocumento.DatiCassaPrevidenziale[i].TipoCassa, out objTipoCassa, out strErrorChild))
+                        if (!TipoCassaPrevidenziale(objTemp.DatiGeneraliDocumento.DatiCassaPrevidenziale[i].TipoCassa, ref objTipoCassa, ref strErrorChild))
                         {
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_058, strErrorChild);
                         }
@@ -587,7 +587,7 @@ namespace IntegrazioneSdk
                             // Placeholder for the out argument only.
                             FattElettr.NaturaType objNat = FattElettr.NaturaType.N1;
                             // An invalid nature reports FE_COD_059.
-                            if (!Natura(objTemp.DatiGeneraliDocumento.DatiCassaPrevidenziale[i].Natura, out objNat, out strErrorChild))
+                            if (!Natura(objTemp.DatiGeneraliDocumento.DatiCassaPrevidenziale[i].Natura, ref objNat, ref strErrorChild))
                             {
                                 strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_059, strErrorChild);
                             }
@@ -666,7 +666,7 @@ namespace IntegrazioneSdk
                     // here.
                     objDocCor = null;
                     // Purchase-order failures report FE_COD_060.
-                    if (!CreazioneDocumentiCorrelati(objTemp.DatiOrdineAcquisto, out objDocCor, out strErrorChild))
+                    if (!CreazioneDocumentiCorrelati(objTemp.DatiOrdineAcquisto, ref objDocCor, ref strErrorChild))
                     {
                         // The purchase-order error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_060, strErrorChild);
@@ -680,7 +680,7 @@ namespace IntegrazioneSdk
                     // Cleared before reuse.
                     objDocCor = null;
                     // Contract failures report FE_COD_061.
-                    if (!CreazioneDocumentiCorrelati(objTemp.DatiContratto, out objDocCor, out strErrorChild))
+                    if (!CreazioneDocumentiCorrelati(objTemp.DatiContratto, ref objDocCor, ref strErrorChild))
                     {
                         // The contract error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_061, strErrorChild);
@@ -694,7 +694,7 @@ namespace IntegrazioneSdk
                     // Cleared before reuse.
                     objDocCor = null;
                     // Convention failures report FE_COD_062.
-                    if (!CreazioneDocumentiCorrelati(objTemp.DatiConvenzione, out objDocCor, out strErrorChild))
+                    if (!CreazioneDocumentiCorrelati(objTemp.DatiConvenzione, ref objDocCor, ref strErrorChild))
                     {
                         // The convention error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_062, strErrorChild);
@@ -708,7 +708,7 @@ namespace IntegrazioneSdk
                     // Cleared before reuse.
                     objDocCor = null;
                     // Receipt failures report FE_COD_063.
-                    if (!CreazioneDocumentiCorrelati(objTemp.DatiRicezione, out objDocCor, out strErrorChild))
+                    if (!CreazioneDocumentiCorrelati(objTemp.DatiRicezione, ref objDocCor, ref strErrorChild))
                     {
                         // The receipt error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_063, strErrorChild);
@@ -722,7 +722,7 @@ namespace IntegrazioneSdk
                     // Cleared before reuse.
                     objDocCor = null;
                     // Linked-invoice failures report FE_COD_064.
-                    if (!CreazioneDocumentiCorrelati(objTemp.DatiFattureCollegate, out objDocCor, out strErrorChild))
+                    if (!CreazioneDocumentiCorrelati(objTemp.DatiFattureCollegate, ref objDocCor, ref strErrorChild))
                     {
                         // The linked-invoice error code.
                         strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_064, strErrorChild);
@@ -1021,7 +1021,7 @@ namespace IntegrazioneSdk
                         // Placeholder for the out argument only.
                         FattElettr.NaturaType objNat = FattElettr.NaturaType.N1;
                         // An invalid line nature reports FE_COD_065.
-                        if (!Natura(objBeni.DettaglioLinee[i].Natura, out objNat, out strErrorChild))
+                        if (!Natura(objBeni.DettaglioLinee[i].Natura, ref objNat, ref strErrorChild))
                         {
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_065, strErrorChild);
                         }
@@ -1082,7 +1082,7 @@ namespace IntegrazioneSdk
                         // Placeholder for the out argument only.
                         FattElettr.NaturaType objNat = FattElettr.NaturaType.N1;
                         // An invalid summary nature reports FE_COD_066.
-                        if (!Natura(objBeni.DatiRiepilogo[i].Natura, out objNat, out strErrorChild))
+                        if (!Natura(objBeni.DatiRiepilogo[i].Natura, ref objNat, ref strErrorChild))
                         {
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_066, strErrorChild);
                         }
@@ -1143,7 +1143,7 @@ namespace IntegrazioneSdk
                         // Placeholder for the out argument only.
                         FattElettr.CondizioniPagamentoType objCondizione = FattElettr.CondizioniPagamentoType.TP01;
                         // Invalid payment conditions report FE_COD_067.
-                        if (!CondizioniPagamento(objIn.FatturaElettronicaBody[0].DatiPagamento[i].CondizioniPagamento, out objCondizione, out strErrorChild))
+                        if (!CondizioniPagamento(objIn.FatturaElettronicaBody[0].DatiPagamento[i].CondizioniPagamento, ref objCondizione, ref strErrorChild))
                         {
                             // The conditions error code.
                             strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_067, strErrorChild);
@@ -1166,7 +1166,7 @@ namespace IntegrazioneSdk
                                 FattElettr.ModalitaPagamentoType objTipoPagamento = FattElettr.ModalitaPagamentoType.MP01;
                                 // An invalid payment method reports FE_COD_068, and the loop
                                 // continues with the next detail.
-                                if (!ModalitaPagamento(objIn.FatturaElettronicaBody[0].DatiPagamento[i].DettaglioPagamento[j].ModalitaPagamento, out objTipoPagamento, out strErrorChild))
+                                if (!ModalitaPagamento(objIn.FatturaElettronicaBody[0].DatiPagamento[i].DettaglioPagamento[j].ModalitaPagamento, ref objTipoPagamento, ref strErrorChild))
                                 {
                                     // The payment method error code.
                                     strError += Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.FE_COD_068, strErrorChild);

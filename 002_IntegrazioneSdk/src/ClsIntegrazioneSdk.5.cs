@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using GestoreFramework;
-using MsXml;
-using FRM_GestioneMessaggi;
 using Utility;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Compression;
+using FattElettr = GestoreBF.FatturaElettronica;
+using FattElettrScambio = GestoreBF.Scambio;
 
 namespace IntegrazioneSdk
 {
@@ -922,16 +922,16 @@ namespace IntegrazioneSdk
 
                 GestoreFramework.ClsSecurity sec = new GestoreFramework.ClsSecurity(null);
                 string sError;
-                if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.FatturaElettronica))
+                if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA))
                 {
-                    sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.FatturaElettronica));
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.Error);
+                    sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA));
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.Core))
                 {
                     sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.Core));
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
@@ -989,16 +989,16 @@ namespace IntegrazioneSdk
 
                 GestoreFramework.ClsSecurity sec = new GestoreFramework.ClsSecurity(null);
                 string sError;
-                if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.FatturaElettronica))
+                if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA))
                 {
-                    sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.FatturaElettronica));
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.Error);
+                    sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA));
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
                 if (!sec.IsComputerAbilitatoModulo(Utility.ClsStrutture.enumModuli.Core))
                 {
                     sError = Utility.clsErrori.GetErrorDescription(Utility.clsErrori.enumTipoErrore.ModuloAggiuntivoNonAbilitato, sec.GetNomeModuloFromId(Utility.ClsStrutture.enumModuli.Core));
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", sError, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                 }
 
@@ -1010,7 +1010,7 @@ namespace IntegrazioneSdk
                 // opened afterwards in either case, whatever the result.
                 if (!PRIRITORGestoreXML.ClsXml.ArchiviazioneFatturazioneElettronicaTramiteXml(pathCartella, bCancellaFileDaArchiviare, nomeFileAssolutoLog, CodiceDittaImpInf, ref strErrore, ref lstRicTipDoc, bSovrascrivi, PathFileFattureElettroniche))
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", strErrore, Utility.ClsStrutture.enumTipoErrore.Error);
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(null, "", strErrore, Utility.ClsStrutture.enumTipoErrore.ERRORE);
                     bEsitoAllineamenti = false;
                 }
                 else
@@ -1068,7 +1068,7 @@ namespace IntegrazioneSdk
                     doc.BusSalvataggio = BusSalvataggioTMP;
                     // Serie and Registro are taken from the mapping check and copied back into the
                     // bus object before the document search runs.
-                    bOk = doc.ControllaMappatura(doc.BusSalvataggio, false, ref MsgError);
+                    bOk = doc.ControllaMappatura(doc.BusSalvataggio, false, out MsgError);
                     if (bOk)
                     {
                         BusSalvataggioTMP.Serie = doc.BusSalvataggio.Serie;
@@ -1092,7 +1092,7 @@ namespace IntegrazioneSdk
                             {
                                 GestoreFramework.ClsDocumento documento = GestoreFramework.ClsDocumento.GetDocumentoById(keyPairValue.Key, doc1);
                                 String docNomeFile = "";
-                                documento.DowloadFileInPath(PathDoc, ref docNomeFile);
+                                documento.DowloadFileInPath(PathDoc, out docNomeFile);
                                 ListaNomeFile.Add(docNomeFile);
                             }
                         }

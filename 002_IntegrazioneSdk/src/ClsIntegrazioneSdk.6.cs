@@ -1,9 +1,7 @@
-using Framework;
 using GestoreBF;
 using GestoreFiles;
 using GestoreFramework;
 using GestoreMessaggi;
-using NTSPGestoreXML;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -54,7 +52,7 @@ namespace IntegrazioneSdk
         {
             string s = "";
 
-            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_SCRIVI_FILE_UNIVOCI, ditta, utente, ref s)
+            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_SCRIVI_FILE_UNIVOCI, ditta, utente, out s)
                 )
             {
                 // Only "S" or "SI" enable unique files, compared after trimming and upper-casing.
@@ -81,7 +79,7 @@ namespace IntegrazioneSdk
             s = "";
             // Values from the BF register take priority over the user's own folders. The user
             // record below only fills folders that are still null or empty after these reads.
-            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_INPUT_SPEZZAMENTO, ditta, utente, ref s))
+            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_INPUT_SPEZZAMENTO, ditta, utente, out s))
             {
                 cartellaSpezzamento = s;
                 bCartellaSpezzamentoDaRegistroBF = true;
@@ -89,7 +87,7 @@ namespace IntegrazioneSdk
             }
 
             s = "";
-            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_DECODIFICA_BASE, ditta, utente, ref s))
+            if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.BUS_DMS_BARCODE_DECODIFICA_BASE, ditta, utente, out s))
             {
                 cartellaBase = s;
                 bCartellaBaseDaRegistroBF = true;
@@ -101,7 +99,7 @@ namespace IntegrazioneSdk
             // If the user cannot be loaded, the result only reports whether the register supplied
             // at least one folder. The out folders keep what the register set, or the values the
             // caller passed in.
-            if (!(utenteUnico.GetUtente(utente, ref utenteUnico)))
+            if (!(utenteUnico.GetUtente(utente, out utenteUnico)))
             {
                 return find;
             }
@@ -228,7 +226,7 @@ namespace IntegrazioneSdk
         public bool SDK_BAR_DocMag_RiferimentiPN(string codditt, string tipork, int anno, string serie, int numero, ref int numeroReg, ref DateTime dataReg, ref string msgErrore)
         {
             ClsTestmag testaMag = new ClsTestmag();
-            return testaMag.DocMag_RiferimentiPN(codditt, tipork, anno, serie, numero, ref numeroReg, ref dataReg, ref msgErrore);
+            return testaMag.DocMag_RiferimentiPN(codditt, tipork, anno, serie, numero, out numeroReg, out dataReg, out msgErrore);
         }
 
         /// <summary>
@@ -244,12 +242,12 @@ namespace IntegrazioneSdk
             if (IsFatturaDifferita)
             {
                 ClsMovmag movMag = new ClsMovmag();
-                return (movMag.DocMag_DistinctArticoli(codditt, tipork, anno, serie, numero, ref dtArticoli, ref msgErrore));
+                return (movMag.DocMag_DistinctArticoli(codditt, tipork, anno, serie, numero, out dtArticoli, out msgErrore));
             }
             else
             {
                 ClsTestmag testaMag = new ClsTestmag();
-                return (testaMag.DocMag_DistinctArticoli(codditt, tipork, anno, serie, numero, ref dtArticoli, ref msgErrore));
+                return (testaMag.DocMag_DistinctArticoli(codditt, tipork, anno, serie, numero, out dtArticoli, out msgErrore));
             }
         }
 
@@ -267,12 +265,12 @@ namespace IntegrazioneSdk
             if (IsFatturaDifferita)
             {
                 ClsMovmag movMag = new ClsMovmag();
-                return (movMag.DocMag_DistinctCommesse(codditt, tipork, anno, serie, numero, ref dtCommesse, ref msgErrore));
+                return (movMag.DocMag_DistinctCommesse(codditt, tipork, anno, serie, numero, out dtCommesse, out msgErrore));
             }
             else
             {
                 ClsTestmag testaMag = new ClsTestmag();
-                return (testaMag.DocMag_DistinctCommesse(codditt, tipork, anno, serie, numero, ref dtCommesse, ref msgErrore));
+                return (testaMag.DocMag_DistinctCommesse(codditt, tipork, anno, serie, numero, out dtCommesse, out msgErrore));
             }
         }
 
@@ -284,12 +282,12 @@ namespace IntegrazioneSdk
             if (IsFatturaDifferita)
             {
                 ClsMovmag movMag = new ClsMovmag();
-                return (movMag.DocMag_DistinctCentri(codditt, tipork, anno, serie, numero, ref dtCentri, ref msgErrore));
+                return (movMag.DocMag_DistinctCentri(codditt, tipork, anno, serie, numero, out dtCentri, out msgErrore));
             }
             else
             {
                 ClsTestmag testaMag = new ClsTestmag();
-                return (testaMag.DocMag_DistinctCentri(codditt, tipork, anno, serie, numero, ref dtCentri, ref msgErrore));
+                return (testaMag.DocMag_DistinctCentri(codditt, tipork, anno, serie, numero, out dtCentri, out msgErrore));
             }
         }
 
@@ -299,25 +297,25 @@ namespace IntegrazioneSdk
             // by ref.
             conto = 0;
             ClsTestord testaOrd = new ClsTestord();
-            return (testaOrd.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, ref conto, ref msgErrore));
+            return (testaOrd.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, out conto, ref msgErrore));
         }
 
         public bool SDK_BAR_Ordini_DistinctArticoli(string codditt, string tipork, int anno, string serie, int numero, ref DataTable dtArticoli, ref string msgErrore)
         {
             ClsMovord movOrd = new ClsMovord();
-            return (movOrd.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, ref dtArticoli, ref msgErrore));
+            return (movOrd.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, out dtArticoli, out msgErrore));
         }
 
         public bool SDK_BAR_Ordini_DistinctCommesse(string codditt, string tipork, int anno, string serie, int numero, ref DataTable dtCommesse, ref string msgErrore)
         {
             ClsMovord movOrd = new ClsMovord();
-            return (movOrd.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, ref dtCommesse, ref msgErrore));
+            return (movOrd.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, out dtCommesse, out msgErrore));
         }
 
         public bool SDK_BAR_Ordini_DistinctCentri(string codditt, string tipork, int anno, string serie, int numero, ref DataTable dtCentri, ref string msgErrore)
         {
             ClsMovord movOrd = new ClsMovord();
-            return (movOrd.Ordini_DistinctCentri(codditt, tipork, anno, serie, numero, ref dtCentri, ref msgErrore));
+            return (movOrd.Ordini_DistinctCentri(codditt, tipork, anno, serie, numero, out dtCentri, out msgErrore));
         }
 
         public bool SDK_BAR_PrimaNota_GetClientiFornitori(string codditt, DateTime dataReg, int numReg, ref DataTable dtClientiFornitori, ref string msgErrore)
@@ -438,9 +436,8 @@ namespace IntegrazioneSdk
                     if (corpoMappatura.TipoDato == "A")
                     {
                         string Valore = barcode.Substring(Convert.ToInt32(corpoMappatura.Inizio), Convert.ToInt32(corpoMappatura.Lunghezza));
-                        // The category field is matched by position "A" followed by the mapping
-                        // row number, so row 2 maps to the field whose Posizione is "A2".
-                        CorpoCategoria c = lista.Find(f => f.Posizione == ("A" + corpoMappatura.Corpo));
+                        // The category field is the one whose NumCampo is the mapping row's CodCampo.
+                        CorpoCategoria c = lista.Find(f => f.NumCampo == corpoMappatura.CodCampo);
 
                         if (c != null)
                         {
@@ -620,7 +617,7 @@ namespace IntegrazioneSdk
 
 			try
 			{
-				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodCommessa(codDitta, codAzBusiness, codCommessa, ref errore);
+				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodCommessa(codDitta, codAzBusiness, codCommessa, out errore);
 				// Success is decided by an empty error text, not by the returned code. Exceptions
 				// are turned into the error text and give false.
 				if (string.IsNullOrEmpty(errore)) toRet = true;
@@ -639,7 +636,7 @@ namespace IntegrazioneSdk
 
 			try
 			{
-				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodOppo(codDitta, codAzBusiness, codOppo, ref errore);
+				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodOppo(codDitta, codAzBusiness, codOppo, out errore);
 				if (string.IsNullOrEmpty(errore)) toRet = true;
 			}
 			catch (Exception ex)
@@ -656,7 +653,7 @@ namespace IntegrazioneSdk
 
 			try
 			{
-				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodOfferta(codDitta, codAzBusiness, td_anno, td_numord, td_serie, td_tipork, ref errore);
+				codiceFascicolo = ClsFascicolo.GetCodiceFascicoloByCodOfferta(codDitta, codAzBusiness, td_anno, td_numord, td_serie, td_tipork, out errore);
 				if (string.IsNullOrEmpty(errore)) toRet = true;
 			}
 			catch (Exception ex)
@@ -676,7 +673,7 @@ namespace IntegrazioneSdk
 
 			try
 			{
-				toRet = ClsFascicolo.SetBloccoFascicolo(fascicolo_testa_ID, isBloccato, ref errore);
+				toRet = ClsFascicolo.SetBloccoFascicolo(fascicolo_testa_ID, isBloccato, out errore);
 			}
 			catch (Exception ex)
 			{
@@ -691,7 +688,7 @@ namespace IntegrazioneSdk
 
 			try
 			{
-				toRet = ClsFascicolo.DuplicaFascicolo(codFasc, idFascicoloDestinazione, IsDuplica, ref errore);
+				toRet = ClsFascicolo.DuplicaFascicolo(codFasc, idFascicoloDestinazione, IsDuplica, out errore);
 			}
 			catch (Exception ex)
 			{
@@ -723,10 +720,10 @@ namespace IntegrazioneSdk
 			set
 			{
                 ClsGestioneMessaggi.TipoMessaggio = value;
-				// Setting the type to Nessuno turns direct message display on, and any other type
+				// Setting the type to MESSAGGEBOX turns direct message display on, and any other type
 				// turns it off. Callers that pick a message type get messages queued for later
 				// reading rather than shown on screen.
-				if (value == ClsStrutture.enumMessaggeType.Nessuno)
+				if (value == ClsStrutture.enumMessaggeType.MESSAGGEBOX)
 					VisualizzaMessaggi = true;
 				else
 					VisualizzaMessaggi = false;
@@ -799,7 +796,7 @@ namespace IntegrazioneSdk
 		{
             // Creating the viewer form and starting the theme service ahead of time lets later
             // openings avoid that cost. The form instance itself is not kept.
-            var f = new frm_Visualizzatore((ClsStrutture.FormChiamante.FRM_SDK));
+            var f = new frm_Visualizzatore((ClsStrutture.FormChiamante.SDK));
             ClsUtilityTelerik.InizializzaServizioThemi();
 		}
 
@@ -835,6 +832,8 @@ namespace IntegrazioneSdk
             // as the UI thread, and ends the operation. It must be called only once.
             async.PostOperationCompleted((e) => { this.OnMyTaskCompleted((AsyncCompletedEventArgs)e); }, completedArgs);
 		}
+
+		private AsyncCompletedEventHandler w;
 
 		public event AsyncCompletedEventHandler MyTaskCompleted
 		{

@@ -6,11 +6,10 @@ using GestoreBF;
 using GestoreFiles;
 using GestoreFramework;
 using GestoreMessaggi;
-using GestoreArchSost;
 using System.Windows.Forms;
 using TelerikWinFormGriglie;
 using Utility;
-using Utility.ClsStrutture;
+using static Utility.ClsStrutture;
 using Application = System.Windows.Forms.Application;
 using UtilityInterfaccia;
 
@@ -125,7 +124,7 @@ namespace IntegrazioneSdk
                 if (Login(sLoginName, busSalvataggioSDK.AziendaBus, sCodDitta))
                 {
                     ClsInfoBus busSalvataggio = SetBusSalvataggioClone(busSalvataggioSDK);
-                    return busSalvataggio.AggiornamentoVersioneFascicolazioneAutomatica(newVersion, ref MsgError);
+                    return busSalvataggio.AggiornamentoVersioneFascicolazioneAutomatica(newVersion, out MsgError);
 
                 }
                 else
@@ -188,7 +187,7 @@ namespace IntegrazioneSdk
                     // If the mapping points to a dossier that has been marked as deleted, that
                     // record is removed and the code is reset to -1, so a fresh dossier is created
                     // further down.
-                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(ref iNewCodFascicolo, ref d, ref bEsisteFascicoloCanc, ref MsgError))
+                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
                     {
                         if (bEsisteFascicoloCanc)
                         {
@@ -224,7 +223,7 @@ namespace IntegrazioneSdk
 
                     bool bPrendiTemporaneoDoc = false;
                     //Controllo se la mappatura selezionata per l'associazione dà un risultato relativo ad un fascicolo già creato
-                    ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, listcampi, ref idWorkflow, ref TipoDocumento, ref tipo_documento, ref bWorkFlowFascicoAuto);
+                    ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, listcampi, out idWorkflow, out TipoDocumento, out tipo_documento, out bWorkFlowFascicoAuto);
 
                     // The secondary search runs only for PRIMA_NOTA, only when no dossier was
                     // found yet, and only when the workflow asks for automatic dossiers or the
@@ -233,7 +232,7 @@ namespace IntegrazioneSdk
                         busSalvataggioSDK.CodiceOggetto.ToUpper().Trim() == "PRIMA_NOTA" && busSalvataggioSDKRicercaSecondaria != null)
                     {   // PRIMA NOTA
                         ClsInfoBus busSalvataggioSecondario = SetBusSalvataggioClone(busSalvataggioSDKRicercaSecondaria);
-                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(ref iNewCodFascicolo, ref d, ref bEsisteFascicoloCanc, ref MsgError))
+                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
                         {
                             if (bEsisteFascicoloCanc)
                             {
@@ -292,7 +291,7 @@ namespace IntegrazioneSdk
                         string descFascicolo = "";
                         // Without a default description the dossier is not created and the error
                         // from getDescrizioneDefaultSDK is returned.
-                        if (!TestaFascicolo.getDescrizioneDefaultSDK(busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, dictParams, ref MsgError, ref descFascicolo))
+                        if (!TestaFascicolo.getDescrizioneDefaultSDK(busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, dictParams, out MsgError, out descFascicolo))
                         {
                             return false;
                         }
@@ -346,14 +345,14 @@ namespace IntegrazioneSdk
                     if (!bPrendiTemporaneoDoc)
                     {
 
-                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto((int)iNewCodFascicolo, bAssociaSoloMail, ref MsgError))
+                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto((int)iNewCodFascicolo, bAssociaSoloMail, out MsgError))
                         {
                             return false;
                         }
                     }
                     else // PRENDO I DOCUMENTI DEL TEMPORANEO N.B. Sicuramente siamo nel caso Prima Nota
                     {
-                        bool bok = busSalvataggio.AddKeyBusToFascicolo((int)iNewCodFascicolo, ref MsgError);
+                        bool bok = busSalvataggio.AddKeyBusToFascicolo((int)iNewCodFascicolo, out MsgError);
 
                         // Unless the prima nota check is forced, only the key link is made and its
                         // result returned. Previews of documents without a mapping are linked only
@@ -439,7 +438,7 @@ namespace IntegrazioneSdk
 
                     // The mapping check may resolve Serie and Registro. They are copied back
                     // before searching, so the document search uses the resolved values.
-                    isok = docPreviewCategorie.ControllaMappatura(docPreviewCategorie.BusSalvataggio, false, ref MsgError);
+                    isok = docPreviewCategorie.ControllaMappatura(docPreviewCategorie.BusSalvataggio, false, out MsgError);
                     if (isok)
                     {
                         busSalvaPreviewRici.Serie = docPreviewCategorie.BusSalvataggio.Serie;
@@ -626,7 +625,7 @@ namespace IntegrazioneSdk
 
                     // When the check fails, any message from the lookup is replaced by a generic
                     // one that names type, series and register.
-                    if (!busSalvataggio.CheckFascicoloAutomaticoAssociato(ref CodFascicolo, ref DescFascicolo, ref bEsisteFascicoloCanc, ref MsgError))
+                    if (!busSalvataggio.CheckFascicoloAutomaticoAssociato(out CodFascicolo, out DescFascicolo, out bEsisteFascicoloCanc, out MsgError))
                     {
                         MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.erroreAssociazioneFascicoloAutomatico, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro);
                         return false;
@@ -661,7 +660,7 @@ namespace IntegrazioneSdk
 
                 /// set delle query con le relazioni in base alla mappatura del documento.
                 docMappature.BusSalvataggio = busSalvataggio;
-                isok = docMappature.ControllaMappatura(docMappature.BusSalvataggio ,false, ref MsgError);
+                isok = docMappature.ControllaMappatura(docMappature.BusSalvataggio ,false, out MsgError);
                 if (isok)
                 {
                     busSalvataggio.Serie = docMappature.BusSalvataggio.Serie;
@@ -694,7 +693,7 @@ namespace IntegrazioneSdk
                                         salvataggiodoc.ListaInfoSalvataggio.Add(newinfo);
                                 }
 
-                                if(!salvataggiodoc.salva(doc.IdDocumento.Value, doc.IdCategoria.Value, ref MsgError))
+                                if(!salvataggiodoc.salva(doc.IdDocumento.Value, doc.IdCategoria.Value, out MsgError))
                                     return false;
                             }
                         }
@@ -742,7 +741,7 @@ namespace IntegrazioneSdk
 
             if (hasConnessioneDocumentale != null)
             {
-                if (hasConnessioneDocumentale.TestConnessione(ref isok))
+                if (hasConnessioneDocumentale.TestConnessione(out isok))
                 {
                     return true;
                 }
@@ -815,7 +814,7 @@ namespace IntegrazioneSdk
                 docPreviewCategorie.BusSalvataggio = busSalvataggio;
                 // The extra true argument selects a different ControllaMappatura overload than the
                 // one used in the other methods.
-                isok = docPreviewCategorie.ControllaMappatura(docPreviewCategorie.BusSalvataggio, true, false, ref MsgError);
+                isok = docPreviewCategorie.ControllaMappatura(docPreviewCategorie.BusSalvataggio, true, false, out MsgError);
                 if (isok)
                 {
                     busSalvataggio.Serie = docPreviewCategorie.BusSalvataggio.Serie;
@@ -838,7 +837,7 @@ namespace IntegrazioneSdk
                             // is left pointing to the mapping one.
                             if (doc.VersioneAttiva)
                             {
-                                if (!doc.AggiornaAtributiDaMappatura(ref MsgError))
+                                if (!doc.AggiornaAtributiDaMappatura(out MsgError))
                                     return false;
                                 doc.BusSalvataggio = infoBus;
                                 if (!doc.SalvaDocumento())

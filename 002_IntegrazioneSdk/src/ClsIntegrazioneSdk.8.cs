@@ -60,7 +60,7 @@ namespace IntegrazioneSdk
                     }
                     // Fills the category, the link filter, the execution-date ordering and the
                     // classified-documents flag, all by reference.
-                    if (!GestoreFramework.ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, dicDatiPrincipale, ref codiceCategoria, ref WhereCampiLink, ref ORDER_BY_DataEsecutivita, ref bEsistonoDocumentiClassificati))
+                    if (!GestoreFramework.ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, dicDatiPrincipale, out codiceCategoria, out WhereCampiLink, out ORDER_BY_DataEsecutivita, out bEsistonoDocumentiClassificati))
                     {
                         MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NonEsistonoCategorieAssociateAFascicolo, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro);
                         return false;
@@ -89,7 +89,7 @@ namespace IntegrazioneSdk
                         if (lstCampiSalvataggio != null)
                         {
                             string OrderByDataEsecutivita = "";
-                            if (!GestoreFramework.ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibileVerificaWhere(busSalvataggioSDK.AziendaBus, lstCampiSalvataggio, WhereCampiLink, ORDER_BY_DataEsecutivita, ref OrderByDataEsecutivita))
+                            if (!GestoreFramework.ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibileVerificaWhere(busSalvataggioSDK.AziendaBus, lstCampiSalvataggio, WhereCampiLink, ORDER_BY_DataEsecutivita, out OrderByDataEsecutivita))
                             {
                                 MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NonEsisteFascicoloConVariabiliCategorieIndicate, ORDER_BY_DataEsecutivita, OrderByDataEsecutivita);
                                 return false;
@@ -136,7 +136,7 @@ namespace IntegrazioneSdk
                     ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
                     documento.BusSalvataggio = busSalvataggio;
-                    bret = documento.ControllaMappatura(documento.BusSalvataggio, false, ref MsgError);
+                    bret = documento.ControllaMappatura(documento.BusSalvataggio, false, out MsgError);
                     if (bret)
                     {
                         // Versioning is checked only when more than one file is updated at once. A
@@ -167,7 +167,7 @@ namespace IntegrazioneSdk
 
                         // Serie and Registro may be changed by the call and are written back into
                         // the save data before the documents are updated.
-                        List<int> Categorie = documento.BusSalvataggio.GetCategorieArchiviazione(ref Serie, ref Registro, bProtocollaFile, bProtocollaLettereInCarico, false);
+                        List<int> Categorie = documento.BusSalvataggio.GetCategorieArchiviazione(out Serie, out Registro, bProtocollaFile, bProtocollaLettereInCarico, false);
                         busSalvataggio.Serie = Serie;
                         busSalvataggio.Registro = Registro;
                         // The principal fields are copied into the other entries before any
@@ -189,7 +189,7 @@ namespace IntegrazioneSdk
                                 documentoToUpdate.SetNomeFile(NomeFile);
                                 documentoToUpdate.PathCompletoFileDowload = documentoFile.Value.ToString();
 
-                                if (!documentoToUpdate.AggiornaAtributiDaMappatura(ref MsgError))
+                                if (!documentoToUpdate.AggiornaAtributiDaMappatura(out MsgError))
                                 {
                                     MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ErroreAggiornamentoAttributiDocumento, MsgError);
                                     return false;
@@ -242,7 +242,7 @@ namespace IntegrazioneSdk
                     ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
                     documentoSDK.BusSalvataggio = busSalvataggio;
-                    bRet = documentoSDK.ControllaMappatura(documentoSDK.BusSalvataggio, false, ref sError);
+                    bRet = documentoSDK.ControllaMappatura(documentoSDK.BusSalvataggio, false, out sError);
                     if (bRet)
                     {
                         var CartellaBaseFileIndicizzati = string.Empty;
@@ -275,7 +275,7 @@ namespace IntegrazioneSdk
                         // GetCategorieArchiviazione can fill them in.
                         string Serie = String.Empty;
                         string Registro = String.Empty;
-                        List<int> CategorieDestinazione = documentoSDK.BusSalvataggio.GetCategorieArchiviazione(ref Serie, ref Registro, false, true, false);
+                        List<int> CategorieDestinazione = documentoSDK.BusSalvataggio.GetCategorieArchiviazione(out Serie, out Registro, false, true, false);
                         // Re-filing needs exactly one destination category. Zero or several
                         // candidates are rejected, because the document could not be placed
                         // without ambiguity.
@@ -325,7 +325,7 @@ namespace IntegrazioneSdk
                         documentoDest.BusSalvataggio = documentoSDK.BusSalvataggio;
                         // If the mapping update fails, the method returns false with no message in
                         // sError, and the copied file stays in the re-indexing folder.
-                        if (!documentoDest.AggiornaAtributiDaMappatura(ref MsgError))
+                        if (!documentoDest.AggiornaAtributiDaMappatura(out MsgError))
                         {
                             return false;
                         }
@@ -396,7 +396,7 @@ namespace IntegrazioneSdk
                     ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
                     documento.BusSalvataggio = busSalvataggio;
-                    bret = documento.ControllaMappatura(documento.BusSalvataggio, false, ref MsgError);
+                    bret = documento.ControllaMappatura(documento.BusSalvataggio, false, out MsgError);
                     if (bret)
                     {
                         busSalvataggio.Serie = documento.BusSalvataggio.Serie;
@@ -438,7 +438,7 @@ namespace IntegrazioneSdk
                                         else
                                         {
                                             int numeroLotto = 0;
-                                            if (documentoLocale.IsInLotto(ref numeroLotto))
+                                            if (documentoLocale.IsInLotto(out numeroLotto))
                                             {
                                                 bEsistonoFileAssociatiALottiNonAperti = true;
                                             }
@@ -507,7 +507,7 @@ namespace IntegrazioneSdk
 
                     // Here Serie and Registro start empty and are not copied back into the save
                     // data.
-                    categorie = documento.BusSalvataggio.GetCategorieArchiviazione(ref Serie, ref Registro, bProtocollaFile, bProtocollaLettereInCarico, primaNota, bArchiviazioneMassiva);
+                    categorie = documento.BusSalvataggio.GetCategorieArchiviazione(out Serie, out Registro, bProtocollaFile, bProtocollaLettereInCarico, primaNota, bArchiviazioneMassiva);
 
 
                 }
@@ -539,7 +539,7 @@ namespace IntegrazioneSdk
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
                 documento.BusSalvataggio = busSalvataggio;
-                bret = documento.ControllaMappatura(documento.BusSalvataggio, false, ref MsgError);
+                bret = documento.ControllaMappatura(documento.BusSalvataggio, false, out MsgError);
                 if (bret)
                 {
                     // The principal entry's key list drives which fields get blanked in the stored
@@ -625,7 +625,7 @@ namespace IntegrazioneSdk
                             // The document is saved once all of its principal rows are processed,
                             // even when none of them matched. The first failed save ends the
                             // method, and documents saved before it keep their changes.
-                            if (!documentoLocale.BusSalvataggio.salva(documentoLocale.IdDocumento.Value , documentoLocale.IdCategoria.Value, ref messaggio))
+                            if (!documentoLocale.BusSalvataggio.salva(documentoLocale.IdDocumento.Value , documentoLocale.IdCategoria.Value, out messaggio))
                                 return false;
                         }
                     }
@@ -652,7 +652,7 @@ namespace IntegrazioneSdk
 
                 documento.BusSalvataggio = busSalvataggio;
                 // This overload of the mapping check takes one more flag, set to false here.
-                bret = documento.ControllaMappatura(documento.BusSalvataggio, false, false , ref MsgError);
+                bret = documento.ControllaMappatura(documento.BusSalvataggio, false, false , out MsgError);
                 if (bret)
                 {
                     busSalvataggio.Serie = documento.BusSalvataggio.Serie;
@@ -701,7 +701,7 @@ namespace IntegrazioneSdk
                                     // failure is recorded and the loop carries on, so the other
                                     // rows of the same document are still tried before the method
                                     // returns.
-                                    if (!documento.BusSalvataggio.delete(IdDoc, infoDocNonPrincipali.Key, IdRicNoP, ref messaggio))
+                                    if (!documento.BusSalvataggio.delete(IdDoc, infoDocNonPrincipali.Key, IdRicNoP, out messaggio))
                                     {
                                         bEsistonoErrori = true;
                                         // Messages are appended, so one call can report several
@@ -761,7 +761,7 @@ namespace IntegrazioneSdk
             ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
             documento.BusSalvataggio = busSalvataggio;
-            bret = documento.ControllaMappatura(documento.BusSalvataggio, false, ref MsgError);
+            bret = documento.ControllaMappatura(documento.BusSalvataggio, false, out MsgError);
             if (bret)
             {
                 busSalvataggio.Serie = documento.BusSalvataggio.Serie;
@@ -787,7 +787,7 @@ namespace IntegrazioneSdk
                             string messaggio = string.Empty;
                             foreach (int IdNonPrincipale in lstIdNonPrincipali)
                             {
-                                if (!documentoNonPrincipale.BusSalvataggio.delete(idRicNonPrincipali, infoRicNonPrincipali.Key, IdNonPrincipale, ref messaggio))
+                                if (!documentoNonPrincipale.BusSalvataggio.delete(idRicNonPrincipali, infoRicNonPrincipali.Key, IdNonPrincipale, out messaggio))
                                 {
                                     bEsistonoErrori = true;
                                     MsgError += "/n" + messaggio;
@@ -806,7 +806,7 @@ namespace IntegrazioneSdk
                     if (((ClsBusSalvataggio)documento.BusSalvataggio).CodiceOggetto == "PRIMA_NOTA") bFascicoloNTSP = true;
                     // If the lookup returns false, no dossier is deleted and the method still
                     // returns true.
-                    if (documento.BusSalvataggio.GetFascicoli(ref lstIdFascicoli, bFascicoloNTSP))
+                    if (documento.BusSalvataggio.GetFascicoli(out lstIdFascicoli, bFascicoloNTSP))
                     {
                         foreach (int IdFascicolo in lstIdFascicoli)
                         {
@@ -838,7 +838,7 @@ namespace IntegrazioneSdk
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
 
                 documento.BusSalvataggio = busSalvataggio;
-                bret = documento.ControllaMappatura(documento.BusSalvataggio, true, ref MsgError);
+                bret = documento.ControllaMappatura(documento.BusSalvataggio, true, out MsgError);
             }
             else bret = false;
 

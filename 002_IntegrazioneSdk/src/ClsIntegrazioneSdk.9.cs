@@ -45,7 +45,7 @@ namespace IntegrazioneSdk
                     doc.BusSalvataggio = newBusSalvataggio;
                     //GESTIONE MAPPATURA + CALCOLO
 
-                    bRet = doc.ControllaMappatura(doc.BusSalvataggio, false,ref MsgError);
+                    bRet = doc.ControllaMappatura(doc.BusSalvataggio, false,out MsgError);
 
                     // Serie and Registro are copied back from doc.BusSalvataggio so that values
                     // set during the mapping check carry into the search.
@@ -211,7 +211,7 @@ namespace IntegrazioneSdk
             // list, so any new return must do the same.
             ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
 
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.nonvisualizzare;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
             bool bRet = true;
@@ -228,7 +228,7 @@ namespace IntegrazioneSdk
                 ClsInfoBus newBusSalvataggioOrdinato = newBusSalvataggio;
                 doc.BusSalvataggio = newBusSalvataggio;
                 //GESTIONE MAPPATURA + CALCOLO
-                bRet = doc.ControllaMappatura(doc.BusSalvataggio, false, false, ref MsgError);
+                bRet = doc.ControllaMappatura(doc.BusSalvataggio, false, false, out MsgError);
                 if (bRet)
                 {
                     ((ClsBusSalvataggio)newBusSalvataggio).Serie = ((ClsBusSalvataggio)doc.BusSalvataggio).Serie;
@@ -390,7 +390,7 @@ namespace IntegrazioneSdk
 
                 // Attributes are recalculated from the mapping on the chosen bus before saving; a
                 // failure stops before anything is written.
-                if (!docu.AggiornaAtributiDaMappatura(ref sCategoria)) return false;
+                if (!docu.AggiornaAtributiDaMappatura(out sCategoria)) return false;
                 if (!docu.SalvaDocumento()) return false;
                 return true;
                 
@@ -446,7 +446,7 @@ namespace IntegrazioneSdk
                         bIsMailCertificata = true;
 
 
-                    List<int> listaCategorie = doc.BusSalvataggio.GetCategorieArchiviazione(ref sCategoria, ref sFile, bIsMail, bIsMailCertificata, false, bArchiviazioneMassiva);
+                    List<int> listaCategorie = doc.BusSalvataggio.GetCategorieArchiviazione(out sCategoria, out sFile, bIsMail, bIsMailCertificata, false, bArchiviazioneMassiva);
 
                     // An empty category list makes the method return false without setting a
                     // specific message.
@@ -475,7 +475,7 @@ namespace IntegrazioneSdk
 
                         // Attributes are set from the mapping before the file is loaded; on
                         // failure nothing is loaded or saved.
-                        if (!documento.AggiornaAtributiDaMappatura(ref sAtributiDefinitiviRet))
+                        if (!documento.AggiornaAtributiDaMappatura(out sAtributiDefinitiviRet))
                         {
                             return false;
                         }
@@ -492,7 +492,7 @@ namespace IntegrazioneSdk
                         // The message mode is changed only at this point, so the earlier returns
                         // do not need to restore it.
                         ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
-                        ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.nonvisualizzare;
+                        ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
                         ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                         if (!documento.SalvaDocumento())
@@ -525,7 +525,7 @@ namespace IntegrazioneSdk
                             int idWorkflow = -1;
                             string nomeWorkflow = "";
                             string fascAssociatoCustom = "";
-                            if (newBus.CheckFascicoloAutomaticoAssociato(ref idWorkflow, ref nomeWorkflow, ref bFascicoloVisualizzato, ref fascAssociatoCustom))
+                            if (newBus.CheckFascicoloAutomaticoAssociato(out idWorkflow, out nomeWorkflow, out bFascicoloVisualizzato, out fascAssociatoCustom))
                             {
                                 Dictionary<string, string> datiFascicolo = null;
 
@@ -547,7 +547,7 @@ namespace IntegrazioneSdk
                                 string nomeWFAssociato = "";
                                 string pathFascicoloAssociato = "";
                                 bool bFascAutomaticaAssociaFascicoli = false;
-                                if (ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, datiFascicolo, ref idWFAssociato, ref nomeWFAssociato, ref pathFascicoloAssociato, ref bFascAutomaticaAssociaFascicoli))
+                                if (ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile(busSalvataggioSDK.AziendaBus, busSalvataggioSDK.CodiceOggetto, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro, datiFascicolo, out idWFAssociato, out nomeWFAssociato, out pathFascicoloAssociato, out bFascAutomaticaAssociaFascicoli))
                                 {
                                     // The document is inserted into the folder only when the check
                                     // reported the folder as not shown.
@@ -631,7 +631,7 @@ namespace IntegrazioneSdk
                 ClsInfoBus newBusSalvataggioOrdinato = newBusSalvataggio;
                 doc.BusSalvataggio = newBusSalvataggio;
                 //GESTIONE MAPPATURA + CALCOLO
-                bRet = doc.ControllaMappatura(doc.BusSalvataggio, true, ref MsgError);
+                bRet = doc.ControllaMappatura(doc.BusSalvataggio, true, out MsgError);
                 if (bRet)
                 {
                     ((ClsBusSalvataggio)newBusSalvataggio).Serie = ((ClsBusSalvataggio)doc.BusSalvataggio).Serie;
@@ -650,7 +650,7 @@ namespace IntegrazioneSdk
                             docu.BusSalvataggio = busProvenienza;
                             // A mapping failure returns at once with the text written by
                             // AggiornaAtributiDaMappatura; earlier documents stay saved.
-                            if (!docu.AggiornaAtributiDaMappatura(ref MsgError))
+                            if (!docu.AggiornaAtributiDaMappatura(out MsgError))
                                 return false;
 
                             if (!docu.SalvaDocumento())
@@ -741,7 +741,7 @@ namespace IntegrazioneSdk
                 sCategoria = string.Empty;
                 sFileCollegati = string.Empty;
                 // The result of this call is not used in the rest of the method.
-                List<int> listaCategorie = doc.BusSalvataggio.GetCategorieArchiviazione(ref sCategoria, ref sFileCollegati, false, false, false);
+                List<int> listaCategorie = doc.BusSalvataggio.GetCategorieArchiviazione(out sCategoria, out sFileCollegati, false, false, false);
 
                 //verifica che l'utente abbia i diritti sulla categoria selezionata.     
                 List<TestaCategoria> listaTest;
@@ -760,7 +760,7 @@ namespace IntegrazioneSdk
 
 
                 //GESTIONE MAPPATURA + CALCOLO
-                if (!doc.ControllaMappatura(doc.BusSalvataggio, true, ref strErrori))
+                if (!doc.ControllaMappatura(doc.BusSalvataggio, true, out strErrori))
                 {
                     strErrori += "Errore nel controllo della mappatura" + strErrori;
                     return false;
@@ -815,11 +815,11 @@ namespace IntegrazioneSdk
 
                 string sAtributiDefinitiviRet = string.Empty;
 
-                if (!doc2.AggiornaAtributiDaMappatura(ref sAtributiDefinitiviRet)) return false;
+                if (!doc2.AggiornaAtributiDaMappatura(out sAtributiDefinitiviRet)) return false;
 
                 ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
 
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.nonvisualizzare;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                 if (!doc2.SalvaDocumento())
@@ -868,7 +868,7 @@ namespace IntegrazioneSdk
                     sCategoria = string.Empty;
                     sFileCollegati = string.Empty;
 
-                    List<int> categorieammesse = doc.BusSalvataggio.GetCategorieArchiviazione(ref sCategoria, ref sFileCollegati, false, false, false);
+                    List<int> categorieammesse = doc.BusSalvataggio.GetCategorieArchiviazione(out sCategoria, out sFileCollegati, false, false, false);
                     List<TestaCategoria> listaTest;
                     // Passing null as the filter returns all categories visible to the user;
                     // allowed categories the user cannot see are then removed.
@@ -878,7 +878,7 @@ namespace IntegrazioneSdk
                     {
                         // Remove takes out the first equal value; if the list holds duplicates, a
                         // different occurrence than index i may be removed.
-                        if (listaTest.Find(x => x.Mnu_Cod == categorieammesse[i]) == null) categorieammesse.Remove(categorieammesse[i]);
+                        if (listaTest.Find(x => x.Codice == categorieammesse[i]) == null) categorieammesse.Remove(categorieammesse[i]);
                     }
 
                     if (categorieammesse.Count > 0)

@@ -28,7 +28,7 @@ namespace IntegrazioneSdk {
 		public bool InitFunzioniGestione(String utente, string codDitta, out string Errore) {
 			TipoMessaggioCorrente = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
 			GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-			GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = Utility.ClsStrutture.enumMessaggeType.GESTIONE_ERRORE;
+			GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = Utility.ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
 
 			Boolean bLoginOk = false;
 
@@ -73,7 +73,7 @@ namespace IntegrazioneSdk {
 				}
 
 				List<ClsUtenti> lUt = new List<ClsUtenti>();
-				if (!ClsUtenti.GetUtenti(ref lUt)) {
+				if (!ClsUtenti.GetUtenti(out lUt)) {
 					Errore = "Attenzione non è stato possibile restituire l'elenco degli utenti.";
 					return false;
 				}
@@ -177,7 +177,7 @@ namespace IntegrazioneSdk {
 			string sSolleva = string.Empty;
 
 			// recupero l'id del fascicolo
-			if (!bus.CheckFascicoloAutomaticoAssociato(ref CodFascicolo, ref sSolleva, ref bErrore, ref Errore)) {
+			if (!bus.CheckFascicoloAutomaticoAssociato(out CodFascicolo, out sSolleva, out bErrore, out Errore)) {
 				Errore = Errore + Environment.NewLine + " Nessun fascicolo trovato.";
 				return false;
 				
@@ -237,7 +237,7 @@ namespace IntegrazioneSdk {
 					tmp = ClsDocumento.GetDocumentoById(docs.idCategoria, docs.idDocumento, false);
 					if (tmp != null) {
 						Utility.ClsStrutture.enumPermessi per = ClsDocumento.GetPermessoDocumento(docs.idCategoria, tmp);
-						if (per != Utility.ClsStrutture.enumPermessi.None)
+						if (per != Utility.ClsStrutture.enumPermessi.NESSUN_PERMESSO)
 							l.Add(tmp);
 					}
 				}
@@ -273,7 +273,7 @@ namespace IntegrazioneSdk {
 					tmp = ClsDocumento.GetDocumentoById(docs.idCategoria, docs.idDocumento, false);
 					if (tmp != null) {
 						Utility.ClsStrutture.enumPermessi per = ClsDocumento.GetPermessoDocumento(docs.idCategoria, tmp);
-						if (per != Utility.ClsStrutture.enumPermessi.None)
+						if (per != Utility.ClsStrutture.enumPermessi.NESSUN_PERMESSO)
 							l.Add(tmp);
 					}
 
@@ -311,7 +311,7 @@ namespace IntegrazioneSdk {
 				}
 
 				string PathTmpDelete = "";
-				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, AllList, ref  PathTmpDelete, ref  Errore);
+				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, AllList, out  PathTmpDelete, out  Errore);
 				GestoreFiles.ClsGestoreFiles.DeletePath(PathTmpDelete);
 
 
@@ -360,7 +360,7 @@ namespace IntegrazioneSdk {
 				}
 
 				string PathTmpDelete = "";
-				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, lDocumenti, ref  PathTmpDelete, ref  Errore);
+				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, lDocumenti, out  PathTmpDelete, out  Errore);
 				GestoreFiles.ClsGestoreFiles.DeletePath(PathTmpDelete);
 
 
@@ -406,7 +406,7 @@ namespace IntegrazioneSdk {
 			try {
 				string err = "";
 				string PathTmp = "";
-				ClsZip.ComprimiCartella(null, "", false, false, "", false, "", false, ref PathTmp, ref err);
+				ClsZip.ComprimiCartella(null, "", false, false, "", false, "", false, out PathTmp, out err);
 				return err;
 			}
 			catch (Exception e) {
@@ -460,7 +460,7 @@ namespace IntegrazioneSdk {
 				logging += "PathTmp " + PathTmp + " NomeZip:" + NomeZip + " Doc " + documenti.Count;
 
 				string PathTmpDelete = "";
-				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, ref  PathTmpDelete, ref  Errore);
+				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, out  PathTmpDelete, out  Errore);
 				logging += "PathTmpDelete " + PathTmpDelete + " Errore:" + Errore;
 				GestoreFiles.ClsGestoreFiles.DeletePath(PathTmpDelete);
 				logging += "file zip ok ";
@@ -533,7 +533,7 @@ namespace IntegrazioneSdk {
 				logging += "PathTmp " + PathTmp + " NomeZip:" + NomeZip + " Doc " + documenti.Count;
 
 				string PathTmpDelete = "";
-				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, ref  PathTmpDelete, ref  Errore);
+				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, out  PathTmpDelete, out  Errore);
 				logging += "PathTmpDelete " + PathTmpDelete + " Errore:" + Errore;
 				GestoreFiles.ClsGestoreFiles.DeletePath(PathTmpDelete);
 				logging += "file zip ok ";
@@ -590,7 +590,7 @@ namespace IntegrazioneSdk {
 				logging += "PathTmp " + PathTmp + " NomeZip:" + NomeZip + " Doc " + documenti.Count;
 
 				string PathTmpDelete = "";
-				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, ref  PathTmpDelete, ref  Errore);
+				bool bErr = GestoreFramework.ClsDocumento.GetZipFile(PathTmp, ClsFramework.Login, NomeZip, documenti, out  PathTmpDelete, out  Errore);
 				logging += "PathTmpDelete " + PathTmpDelete + " Errore:" + Errore;
 				GestoreFiles.ClsGestoreFiles.DeletePath(PathTmpDelete);
 				logging += "file zip ok ";

@@ -24,7 +24,7 @@ namespace IntegrazioneSdk
             // false.
             if (tipoArchiviazione == "R") //categoria impegni cliente
             {
-                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_EMAIG_IMPEGNI_CLIENTE, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, ref valore_param))
+                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_DEFAULT_IMPEGNI_CLIENTI_OUTLOOK, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, out valore_param))
                 {
                     // A missing or non-numeric parameter leaves codcat at 0, so no lookup is done.
                     int.TryParse(valore_param, out codcat);
@@ -33,7 +33,7 @@ namespace IntegrazioneSdk
 
             if (tipoArchiviazione == "!") //categoria imputata alle offerte 
             {
-                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_EMAIL_OFFERTA, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, ref valore_param))
+                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_DEFAULT_CRM_OFFERTE_OUTLOOK, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, out valore_param))
                 {
                     int.TryParse(valore_param, out codcat);
                 }
@@ -41,7 +41,7 @@ namespace IntegrazioneSdk
 
             if (tipoArchiviazione == "") //srive le email in entrata
             {
-                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.ARCHIVIAZIONE_DOC_MAIL, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, ref valore_param))
+                if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_DEFAULT_ALLEGATI_OUTLOOK, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, out valore_param))
                 {
                     int.TryParse(valore_param, out codcat);
                 }
@@ -139,7 +139,7 @@ namespace IntegrazioneSdk
                     }
 
                     valore_param = "";
-                    if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_EMAIG_IMPEGNI_CLIENTE, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, ref valore_param))
+                    if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_DEFAULT_IMPEGNI_CLIENTI_OUTLOOK, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, out valore_param))
                     {
                         // A non-numeric parameter leaves codCategoria at 0.
                         int.TryParse(valore_param, out codCategoria);
@@ -162,7 +162,7 @@ namespace IntegrazioneSdk
                     }
 
                     valore_param = "";
-                    if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_EMAIL_OFFERTA, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, ref valore_param))
+                    if (ClsElencoParametriValori.GetValore(Utility.ClsParametriPersonalizzazioni.Paramtri.CATEGORIA_DEFAULT_CRM_OFFERTE_OUTLOOK, GestoreFramework.ClsFramework.CodiceDitta, GestoreFramework.ClsFramework.Login, out valore_param))
                     {
                         int.TryParse(valore_param, out codCategoria);
                     }

@@ -28,7 +28,7 @@ namespace IntegrazioneSdk
         {
             if (string.IsNullOrEmpty(ClsFramework.CodiceDitta) || string.IsNullOrEmpty(ClsFramework.Login))
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Attenzione effetture prima il login e impostare la ditta.", ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Attenzione effetture prima il login e impostare la ditta.", ClsStrutture.enumTipoErrore.ERRORE);
 
                 return false;
             }
@@ -74,7 +74,7 @@ namespace IntegrazioneSdk
                 if (utente == null)
                 {
                     if (bVisMsgUtenteNonEsistente)
-                    { ClsGestioneMessaggi.GeneraErrore(null, "", "L'utente " + loginUtente + "non esiste." , ClsStrutture.enumTipoErrore.enumAttenzione); }
+                    { ClsGestioneMessaggi.GeneraErrore(null, "", "L'utente " + loginUtente + "non esiste." , ClsStrutture.enumTipoErrore.ATTENZIONE); }
                     return false;
                 }
                 else
@@ -101,7 +101,7 @@ namespace IntegrazioneSdk
                 if (ditta == null)
                 {
                     if (bVisMsgDittaNonEsistente)
-                    { ClsGestioneMessaggi.GeneraErrore(null, "", "Il codice ditta  " + codiceDitta + " non esiste.", ClsStrutture.enumTipoErrore.enumAttenzione); }
+                    { ClsGestioneMessaggi.GeneraErrore(null, "", "Il codice ditta  " + codiceDitta + " non esiste.", ClsStrutture.enumTipoErrore.ATTENZIONE); }
                     return false;
                 }
                 else
@@ -123,13 +123,13 @@ namespace IntegrazioneSdk
             try
             {
                 ClsStrutture.enumPermessi permessoApplicazione = ClsSecurity.GetPermessoUtenteVersoDitta(utente, codiceDitta);
-                if (permessoApplicazione == ClsStrutture.enumPermessi.enumLETTURA)
+                if (permessoApplicazione == ClsStrutture.enumPermessi.LETTURA)
                     permesso = enumPermessi.LETTURA;
-                if (permessoApplicazione == ClsStrutture.enumPermessi.enumLETTURACOPIAFILE)
+                if (permessoApplicazione == ClsStrutture.enumPermessi.LETTURA_COPIA_FILE)
                     permesso = enumPermessi.LETTURA_COPIA_FILE;
-                if (permessoApplicazione == ClsStrutture.enumPermessi.enumLETTURADOC)
+                if (permessoApplicazione == ClsStrutture.enumPermessi.LETTURA_DOC)
                     permesso = enumPermessi.LETTURA_DOC;
-                if (permessoApplicazione == ClsStrutture.enumPermessi.enumSCRITTURALETTURA)
+                if (permessoApplicazione == ClsStrutture.enumPermessi.SCRITTURA_LETTURA)
                     permesso = enumPermessi.SCRITTURA_LETTURA;
 
 
@@ -177,7 +177,7 @@ namespace IntegrazioneSdk
 
                 //Provo subito la connessione  (se non riesce non aggiorno i parametri di connessione Default)
                 bool bErroreConnessione = false;
-                if (!connessioneCorrente.TestConnessione(ref bErroreConnessione)) {           
+                if (!connessioneCorrente.TestConnessione(out bErroreConnessione)) {           
                     return false;
                 }
 
@@ -226,13 +226,13 @@ namespace IntegrazioneSdk
                     return true;
                 }
                 else {
-                    ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + strErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + strErrore, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                     }
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -264,13 +264,13 @@ namespace IntegrazioneSdk
                     return true;
                 }
                 else {
-                    ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + strErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + strErrore, ClsStrutture.enumTipoErrore.ERRORE);
                     return false;
                     }
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -302,7 +302,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -328,7 +328,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
 
@@ -357,7 +357,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -386,7 +386,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -406,7 +406,7 @@ namespace IntegrazioneSdk
                 if (lotto != null)
                 {
                     lotto.senderPerGestore = null;
-                    lotto.ApriLotto(ref  strMsgErrore);   
+                    lotto.ApriLotto(out  strMsgErrore);   
                     return true;
                 }
                 strMsgErrore = "Lotto non trovato";
@@ -414,7 +414,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
         }
@@ -438,9 +438,9 @@ namespace IntegrazioneSdk
                         MessageBox.Show("Modulo: " + securitySdk.GetNomeModuloFromId(ClsStrutture.enumModuli.BusinessFile) + " non abilitato su questo computer.");
                         return;
                     }
-                    if (!securitySdk.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.Archiviazione))
+                    if (!securitySdk.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.BF01_ARCHIVIAZIONE))
                     {
-                        MessageBox.Show("Modulo: " + securitySdk.GetNomeModuloFromId(ClsStrutture.enumModuli.Archiviazione) + " non abilitato su questo computer.");
+                        MessageBox.Show("Modulo: " + securitySdk.GetNomeModuloFromId(ClsStrutture.enumModuli.BF01_ARCHIVIAZIONE) + " non abilitato su questo computer.");
                         return;
                     }
                 }
@@ -450,7 +450,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
             }
         }
 
@@ -469,14 +469,14 @@ namespace IntegrazioneSdk
                 ClsGestoreFiles.LogFilePath = strPathLog;
                 if (!ClsGestoreFiles.CustomLog("FIRMA LOTTI" + Environment.NewLine, true))
                 {
-                    ClsGestioneMessaggi.GeneraErrore(null, "", "Non è stasto possibile scrivere il file di log. File:  " + strPathLog, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", "Non è stasto possibile scrivere il file di log. File:  " + strPathLog, ClsStrutture.enumTipoErrore.ERRORE);
                     ClsGestoreFiles.LogFilePath = "";
                     return false;
                 }
 
                 //Scrittura messaggi errore in file di log
                 ClsStrutture.enumMessaggeType enTipoMsgSalvataggio = ClsGestioneMessaggi.TipoMessaggio;
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.SenzaChiederConfermaAllUtente;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
 
                 // The collected messages are cleared first, so the log gets only the errors from
                 // this run.
@@ -487,13 +487,13 @@ namespace IntegrazioneSdk
                 if (bOperazioneOk)
                     if (listaLottiDaFirmare == null)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(null, "", "La lista dei lotti da firmare è vuota", ClsStrutture.enumTipoErrore.enumErrore);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", "La lista dei lotti da firmare è vuota", ClsStrutture.enumTipoErrore.ERRORE);
                         bOperazioneOk = false;
                     }
                 if (bOperazioneOk)
                     if (listaLottiDaFirmare.Count == 0)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(null, "", "La lista dei lotti da firmare è vuota", ClsStrutture.enumTipoErrore.enumErrore);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", "La lista dei lotti da firmare è vuota", ClsStrutture.enumTipoErrore.ERRORE);
                         bOperazioneOk = false;
                     }
 
@@ -579,7 +579,7 @@ namespace IntegrazioneSdk
             }
             catch (Exception ecc)
             {
-                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.enumErrore);
+                ClsGestioneMessaggi.GeneraErrore(null, "", "Si è verificata la seguente eccezione nella routine di ottenimento lista lotti chiusi (lato integrazione estesa):" + Environment.NewLine + ecc.Message, ClsStrutture.enumTipoErrore.ERRORE);
                 return false;
             }
 
@@ -617,7 +617,7 @@ namespace IntegrazioneSdk
 
 
                 strMsgErrore = "";
-                bool enEsito = doc.ControllaMappatura(doc.BusSalvataggio, false , ref strMsgErrore );
+                bool enEsito = doc.ControllaMappatura(doc.BusSalvataggio, false , out strMsgErrore );
 
                 if(enEsito){
                     //Visualizzo Ricerche preimpostate Filesystem
@@ -635,7 +635,7 @@ namespace IntegrazioneSdk
                         {
                             // A document is kept only if its permission is anything other than
                             // none, and categories left without documents are dropped entirely.
-                            if (ClsDocumento.GetPermessoDocumento(itemDocPerCategoria.Key, idDoc) != ClsStrutture.enumPermessi.enumNESSUNO)
+                            if (ClsDocumento.GetPermessoDocumento(itemDocPerCategoria.Key, idDoc) != ClsStrutture.enumPermessi.NESSUN_PERMESSO)
                             {
                                 listaTmpIdDocumentiInCategoria.Add(idDoc);
                             }    
@@ -661,13 +661,13 @@ namespace IntegrazioneSdk
                     else { 
                         //Visualizzo messaggio risultato ricerca vuoto
                         enEsito = false;
-                        strMsgErrore =  clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.Generico01);
-                        ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                        strMsgErrore =  clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.Generico);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
                     }
 
                 }
                 else{
-                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
                 }
                 return true;  
                   
@@ -704,7 +704,7 @@ namespace IntegrazioneSdk
                 if (!PRIRITORGestoreXML.ClsXml.ArchiviazioneAutomaticaMassiva(pathCartella, bCancellaFileDaArchiviare, nomeFileAssolutoLog, ref strMsgErrore , ref lstInfoFileArchiviati))
                 {
 
-                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
                     bEsito = false; 
                      
                 }
@@ -727,7 +727,7 @@ namespace IntegrazioneSdk
                     }
 
                     if(bVisMsgArchTerminata){
-                        ClsGestioneMessaggi.GeneraErrore(null, "", "Operazione terminata", ClsStrutture.enumTipoErrore.enumAttenzione);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", "Operazione terminata", ClsStrutture.enumTipoErrore.ATTENZIONE);
                     }
                     bEsito = true;
                 }
@@ -838,10 +838,10 @@ namespace IntegrazioneSdk
 
 
                     strMsgErrore = "";
-                    bool enEsito = doc.ControllaMappatura(doc.BusSalvataggio, false, ref strMsgErrore);
+                    bool enEsito = doc.ControllaMappatura(doc.BusSalvataggio, false, out strMsgErrore);
                     if (!enEsito)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
                         return true;
                     }
 
@@ -850,12 +850,12 @@ namespace IntegrazioneSdk
                     Dictionary<int, string> ret = ClsXMLGestLinkOggettiCategorieTesta.GetCategorieArchiviazione(busSalvataggio.CodiceOggetto, busSalvataggio.TipoOggetto);
                     if (ret == null)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(null, "", "Categorie non trovate", ClsStrutture.enumTipoErrore.enumErrore);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", "Categorie non trovate", ClsStrutture.enumTipoErrore.ERRORE);
                         return true;
                     }
                     if (ret.Count == 0)
                     {
-                        ClsGestioneMessaggi.GeneraErrore(null, "", "Categorie non trovate", ClsStrutture.enumTipoErrore.enumErrore);
+                        ClsGestioneMessaggi.GeneraErrore(null, "", "Categorie non trovate", ClsStrutture.enumTipoErrore.ERRORE);
                         return true;
                     }
 
@@ -904,7 +904,7 @@ namespace IntegrazioneSdk
                 if (!PRIRITORGestoreXML.ClsXml.PreparaziooneArchiviazioneAutomaticaMassivaTramiteSpezzamentoPdf(pathXml, pathPdf, pathCartellaDiLavoro, ref strMsgErrore))
                 {
 
-                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
                     bEsito = false;
                     
                 }
@@ -980,7 +980,7 @@ namespace IntegrazioneSdk
                 if (PRIRITORGestoreXML.ClsXml.AggiungiFileALottiTramiteXml(pathXml, nomeFileAssolutoLog, ref strMsgErrore))
                 {
 
-                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.enumErrore);
+                    ClsGestioneMessaggi.GeneraErrore(null, "", strMsgErrore, ClsStrutture.enumTipoErrore.ERRORE);
   
                     bEsito = true;
 

@@ -1,8 +1,4 @@
 using Utility;
-using TDLocalhost.SDK.Information;
-using TDLocalhost.SDK.Search;
-using TDLocalhost.SDK.Storage;
-using TDLocalhost.SDK;
 using GestoreFramework;
 using PRIRITORGestoreXML;
 

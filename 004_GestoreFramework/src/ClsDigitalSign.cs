@@ -20,9 +20,10 @@ namespace GestoreFramework
         {
         }
 
-        public void InizializzaOggettoFirmaDigitale()
+        public bool InizializzaOggettoFirmaDigitale()
         {
             bInizializzato = true;
+            return bInizializzato;
         }
 
         public bool IstanziaOggettoFirmaDigitale()

@@ -13,7 +13,7 @@ namespace GestoreFramework.Tests
     /// script "Crea database BusinessFile6_1_0.SQL", on the SQL Server stand-in.
     /// </summary>
     [Collection("Messaggi")]
-    public class CreaNuovoDatabaseTests : IClassFixture<SqlServerStandIn>
+    public class CreaNuovoDatabaseTests
     {
         private const string Utente = "sa";
         private const string Password = "test";

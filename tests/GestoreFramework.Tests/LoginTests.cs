@@ -11,7 +11,7 @@ namespace GestoreFramework.Tests
     /// on the SQL Server stand-in: user "Admin" with an empty password, company "DEFAULT".
     /// </summary>
     [Collection("Messaggi")]
-    public class LoginTests : IClassFixture<SqlServerStandIn>
+    public class LoginTests
     {
         private readonly SqlServerStandIn _server;
         private static bool _creato;

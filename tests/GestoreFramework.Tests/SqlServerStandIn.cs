@@ -12,6 +12,9 @@ namespace GestoreFramework.Tests
     /// data folder of its own, and stops that process at the end. The connection settings file the
     /// code writes beside the program is removed with it.
     /// </summary>
+    [Xunit.CollectionDefinition("Messaggi")]
+    public class CollezioneMessaggi : Xunit.ICollectionFixture<SqlServerStandIn> { }
+
     public sealed class SqlServerStandIn : IDisposable
     {
         private readonly Process _processo;

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Data;
+using GestoreMessaggi;
+using IntegrazioneSdk;
+using Utility;
+using Xunit;
+
+namespace IntegrazioneSdk.Tests
+{
+    public class IntegrazioneSdkTests
+    {
+        public IntegrazioneSdkTests()
+        {
+            // Messages are collected, never shown in a box.
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+        }
+
+        // S2: the licence module of the ERP integration is not enabled on this computer, since no
+        // licence verifies here.
+        [Fact]
+        public void ModuloIntegrazioneNonAbilitato()
+        {
+            ClsIntegrazioneSdk sdk = new ClsIntegrazioneSdk();
+            Assert.False(sdk.IsComputerAbilitatoModulo(ClsStrutture.enumModuli.BF10_INTEGRAZIONE_BUS));
+            Assert.False(sdk.IsComputerAbilitatoModuloPerIntegrazioneBusiness(ClsStrutture.enumModuli.BF06_FATTURA_ELETTRONICA));
+        }
+
+        // S30: the rows of the first table whose compared field matches no row of the second.
+        [Fact]
+        public void DifferenzaTraTabelle()
+        {
+            DataTable dt1 = Tabella("A", "B", "C");
+            DataTable dt2 = Tabella("B", "D");
+            List<DataRow> diff = new ClsIntegrazioneSdk().DifferenceBetweenDatatable(dt1, dt2, "codice");
+            Assert.Equal(new[] { "A", "C" }, diff.ConvertAll(r => (string)r["codice"]).ToArray());
+        }
+
+        private static DataTable Tabella(params string[] codici)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("codice", typeof(string));
+            foreach (string c in codici) dt.Rows.Add(c);
+            return dt;
+        }
+    }
+}
