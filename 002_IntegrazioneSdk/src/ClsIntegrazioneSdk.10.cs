@@ -390,9 +390,9 @@ namespace IntegrazioneSdk
                 descrDitta = ditta.Descrizione;
 
             iPermessi = ClsSecurity.GetPermessoUtenteVersoDitta(nomeUtente, nomeDitta);
-            // Only the C and V permission levels can continue. Any other value, nd included, is
-            // treated as having no access to any category.
-            if (iPermessi == ClsStrutture.enumPermessi.C || iPermessi == ClsStrutture.enumPermessi.V)
+            // Only the write (C) and read (V) permission levels can continue. Any other value, nd
+            // included, is treated as having no access to any category.
+            if (iPermessi == ClsStrutture.enumPermessi.SCRITTURA_LETTURA || iPermessi == ClsStrutture.enumPermessi.LETTURA)
             {
                 if (!ClsSecurity.ImpostaDatiLogin(nomeUtente, password, nomeDitta, bControlloPwd))
                 {

@@ -25,8 +25,6 @@ namespace Utility
             visualizza,
             LETTURA_MODIFICA_INSERIMENTO,
             LETTURA_MODIFICA_INSERIMENTO_LOCAL,
-            C,
-            V,
             nd
         };
 
