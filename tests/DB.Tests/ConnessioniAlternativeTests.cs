@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using DB;
+using Xunit;
+
+namespace DB.Tests
+{
+    /// <summary>D2: alternate connections through a BUS_Connessioni row pointing at another database of the stand-in.</summary>
+    [Collection("SqlServer")]
+    public class ConnessioniAlternativeTests
+    {
+        private const string IdErp = "AziendaErp";
+        private const string DbErp = "ErpTest";
+
+        public ConnessioniAlternativeTests(StandInFixture fixture)
+        {
+            if (BUS_Connessioni.GetByPk(IdErp) != null) return;
+            BranotorSql.ExecuteNonQuery("CREATE DATABASE [" + DbErp + "]");
+            new BUS_Connessioni
+            {
+                AziendaBusiness = IdErp, Server = fixture.Server, Db = DbErp,
+                Login = StandInFixture.Utente, Password = StandInFixture.Password, TipoDatabase = "SQLSERVER"
+            }.Insert();
+        }
+
+        // D2: ExecuteNonQuery(cmd, idDb) and ExecuteReader(sql, idDb) reach the database named by the row;
+        // the next call without idDb is back on the default database, which has no such table.
+        [Fact]
+        public void IdDbAlternativo_RaggiungeIlDatabaseDellaConnessione()
+        {
+            BranotorSql.ExecuteNonQuery(new SqlCommand("CREATE TABLE anagra (codditt nvarchar(12), an_conto int, an_descr1 nvarchar(50))"), IdErp);
+            var cmd = new SqlCommand("INSERT INTO anagra (codditt, an_conto, an_descr1) VALUES (@ditta, @conto, @descr)");
+            cmd.Parameters.AddWithValue("@ditta", "PROVA");
+            cmd.Parameters.AddWithValue("@conto", 4010001);
+            cmd.Parameters.AddWithValue("@descr", "Cliente Erp");
+            Assert.Equal(1, BranotorSql.ExecuteNonQuery(cmd, IdErp));
+
+            DataTable dt = BranotorSql.ExecuteReader("SELECT an_conto, an_descr1 FROM anagra WHERE codditt = 'PROVA'", IdErp);
+
+            Assert.Equal("Cliente Erp", ((DataRow)Assert.Single(dt.Rows))["an_descr1"]);
+            Assert.ThrowsAny<Exception>(() => BranotorSql.ExecuteReader("SELECT * FROM anagra"));
+        }
+
+        // D2: an id with no BUS_Connessioni row gives no connection string: the call fails and the selection is cleared.
+        [Fact]
+        public void IdDbSconosciuto_ErroreEDefaultRipristinato()
+        {
+            Assert.ThrowsAny<Exception>(() => BranotorSql.ExecuteReader("SELECT * FROM Utenti", "AziendaInesistente"));
+
+            Assert.Single(BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni WHERE AziendaBusiness = '" + IdErp + "'").Rows);
+        }
+    }
+}
