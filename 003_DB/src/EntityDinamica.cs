@@ -1241,6 +1241,10 @@ namespace DB
                     foreach (StrutturaProspettive campo in lstStrutturaProspettiva)
                         cmdCollection.AddCommand(campo.GetInsertCommand());
                     cmdCollection.AddCommand(CreaScriptNuovaCategoria(recordTestataProspettiva.Descrizione, lstStrutturaProspettiva, false));
+                    //IL CONTATORE DELLE CATEGORIE ('C', LETTO DA TestataProspettiva.GetProgressivo) AVANZA AL CODICE USATO
+                    SqlCommand cmdProgressivo = new SqlCommand("UPDATE Progressivi SET Progressivo = @Codice WHERE Tipologia = 'C' AND Progressivo < @Codice");
+                    cmdProgressivo.Parameters.AddWithValue("@Codice", codice);
+                    cmdCollection.AddCommand(cmdProgressivo);
                 }
                 else if (operazione == ClsStrutture.enumOperazione.Update)
                 {

@@ -417,7 +417,7 @@ namespace GestoreFramework
         /// <param name="ordinamento">Lista dei campi da ordinare separati dalle virgole</param>,
         /// <param name="filtroAndOr">Utilizzato per indicare se il filtro va eseguito con un and tra i campi o un or tra i campi</param>
         /// <returns></returns>
-        public DataTable GetRecordCategoria(Boolean bIsPaginato, int iTop, List<ClsFiltroGenerico> lstFiltro, string filtroAndOr, string[] ordinamento = null, string campiVisibili = null)
+        public DataTable GetRecordCategoria(Boolean bIsPaginato, int iTop, List<ClsFiltroGenerico> lstFiltro, string filtroAndOr, string[] ordinamento = null, string campiVisibili = "")
         {
             string NomeMetodo = "GetRecordCategoria";
 

@@ -43,6 +43,8 @@ namespace SqlServerStandIn
                 (st > b.Length ? 0 : b.IndexOf(a, (int)Math.Max(st - 1, 0), StringComparison.OrdinalIgnoreCase) + 1));
             conn.CreateFunction("ts_left", (string s, long n) => s == null ? null : s.Substring(0, (int)Math.Min(Math.Max(n, 0), s.Length)));
             conn.CreateFunction("ts_right", (string s, long n) => s == null ? null : s.Substring(s.Length - (int)Math.Min(Math.Max(n, 0), s.Length)));
+            conn.CreateFunction("ts_date", (object d) => d == null || d is DBNull ? null : Values.FormatDate(Values.ToDate(d)));
+            conn.CreateFunction("ts_date", (object d, long stile) => d == null || d is DBNull ? null : Values.FormatDate(Values.ToDate(d)));
             conn.CreateFunction("getdate", () => Values.FormatDate(DateTime.Now));
             conn.CreateFunction("getutcdate", () => Values.FormatDate(DateTime.UtcNow));
             conn.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());

@@ -72,7 +72,10 @@ namespace SqlServerStandIn
                 }
                 if (x.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsP("("))
                 {
-                    if (x.Is("ISNULL")) t[i] = new Tok(TokKind.Word, "ifnull");
+                    // CONVERT(DATETIME, e[, style]) → ts_date(e[, style]): dates are kept as text
+                    if (x.Is("CONVERT") && i + 3 < t.Count && (t[i + 2].Is("DATETIME") || t[i + 2].Is("DATE") || t[i + 2].Is("SMALLDATETIME") || t[i + 2].Is("DATETIME2")) && t[i + 3].IsP(","))
+                    { t[i] = new Tok(TokKind.Word, "ts_date"); t.RemoveRange(i + 2, 2); }
+                    else if (x.Is("ISNULL")) t[i] = new Tok(TokKind.Word, "ifnull");
                     else if (x.Is("LEN")) t[i] = new Tok(TokKind.Word, "ts_len");
                     else if (x.Is("CHARINDEX")) t[i] = new Tok(TokKind.Word, "ts_charindex");
                     else if (x.Is("LEFT")) t[i] = new Tok(TokKind.Word, "ts_left");

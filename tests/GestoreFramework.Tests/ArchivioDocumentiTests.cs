@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Text;
+using GestoreFramework;
+using GestoreMessaggi;
+using Utility;
+using Xunit;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// F13 categories, F17 archiving, F18 read-back and F19 delete of documents, on a database made by
+    /// ClsGestioneDB.CreaNuovoDatabase; the archive folder is set in Parametri through ClsParametri.
+    /// </summary>
+    [Collection("Messaggi")]
+    public class ArchivioDocumentiTests
+    {
+        private const string Database = "BF_Archivio";
+        private readonly SqlServerStandIn _server;
+        private static bool _creato;
+        private static string _archivio;
+        private static int _categoria;
+
+        public ArchivioDocumentiTests(SqlServerStandIn server)
+        {
+            _server = server;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (!_creato)
+            {
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                _archivio = Path.Combine(Path.GetTempPath(), "bf-archivio-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(_archivio);
+                _creato = true;
+            }
+            // the classes of the collection run one after another: this database stays the current one
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            ClsParametri parametri = ClsParametri.GetRecordParametri();
+            parametri.PathBaseFileIndicizzati = _archivio;
+            Assert.Equal(1, parametri.Update());
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+        }
+
+        private static string Messaggi()
+        {
+            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
+        }
+
+        private object Scalare(string sql)
+        {
+            using (var conn = new SqlConnection("Data Source=" + _server.Server + ";Initial Catalog=" + Database + ";User ID=sa;Password=test;Pooling=false"))
+            {
+                conn.Open();
+                return new SqlCommand(sql, conn).ExecuteScalar();
+            }
+        }
+
+        private static ClsCategoria NuovaCategoria(string nome)
+        {
+            ClsCategoria cat = new ClsCategoria(null);
+            cat.TestataCAT.Descrizione = nome;
+            // the category screen (not in the repository) fills these lists; a new category has none
+            cat.RegolaNomeFile = new List<ClsRegolaNomeFile>();
+            cat.UtenteVisibilita = new List<ClsUtenteVisibilita>();
+            cat.CorpoCAT = new List<CorpoCategoria>
+            {
+                new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Tipo = "A", Lunghezza = 50, Posizione = 1, Visibile = true, ValDefault = "" }
+            };
+            return cat;
+        }
+
+        // One category for the class, made once.
+        private static int Categoria()
+        {
+            if (_categoria == 0)
+            {
+                Assert.True(NuovaCategoria("Fatture").SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+                TestaCategoria testa = null;
+                Assert.True(TestaCategoria.GetByDescrizione("Fatture", ref testa));
+                _categoria = testa.Codice.Value;
+            }
+            return _categoria;
+        }
+
+        private ClsDocumento Archivia(int codCategoria, string nomeFile, string contenuto)
+        {
+            string sorgente = Path.Combine(_archivio, nomeFile);
+            File.WriteAllText(sorgente, contenuto);
+            ClsDocumento doc = ClsDocumento.GetDocumentoById(codCategoria, 0);
+            doc.LoadStreamFromfile(sorgente);
+            doc.SetNomeFile(nomeFile);
+            doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Rossi";
+            Assert.True(doc.SalvaDocumento(), Messaggi());
+            return doc;
+        }
+
+        // F13: header row, field rows (the field plus the system fields) and the table P_<name>.
+        [Fact]
+        public void SalvaCategoria_CreaTestataStrutturaETabella()
+        {
+            int codice = Categoria();
+
+            Assert.Equal("Fatture", (string)Scalare("SELECT Descrizione FROM TestataProspettiva WHERE Codice = " + codice));
+            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'Cliente'")));
+            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'PathFile' AND CampoDiSistema = 'S'")));
+            Assert.Equal(3, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_NAME = 'P_Fatture' AND COLUMN_NAME IN ('Cliente', 'PathFile', 'IdCampo')")));
+
+            // The next category takes a code of its own.
+            Assert.True(NuovaCategoria("Ordini").SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+        }
+
+        // F13: a second category with the same name is refused on insert.
+        [Fact]
+        public void SalvaCategoria_NomeDuplicato_Rifiutato()
+        {
+            Categoria();
+
+            Assert.False(NuovaCategoria("Fatture").SalvaCategoria(ClsStrutture.enumOperazione.Insert));
+            Assert.Contains("Nome categoria duplicato", Messaggi());
+            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM TestataProspettiva WHERE Descrizione = 'Fatture'")));
+        }
+
+        // F17: the document gets a new id, its row in P_<name>, and its file in the archive folder.
+        [Fact]
+        public void SalvaDocumento_ArchiviaRecordEFile()
+        {
+            int codice = Categoria();
+
+            ClsDocumento doc = Archivia(codice, "fattura1.txt", "contenuto fattura");
+
+            Assert.True(doc.IdDocumento > 0);
+            string pathFile = doc.GetPathNomeFile();
+            Assert.StartsWith("Cartella Indicizzati\\Fatture\\", pathFile);
+            Assert.Equal("contenuto fattura", File.ReadAllText(Path.Combine(_archivio, pathFile.Replace('\\', Path.DirectorySeparatorChar))));
+            Assert.Equal("Rossi", (string)Scalare("SELECT Cliente FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento + " AND CodiceDitta = 'DEFAULT'"));
+        }
+
+        // F17: without the archive folder in Parametri the document is refused and nothing is written.
+        [Fact]
+        public void SalvaDocumento_SenzaCartellaArchivio_Rifiutato()
+        {
+            int codice = Categoria();
+            ClsParametri parametri = ClsParametri.GetRecordParametri();
+            parametri.PathBaseFileIndicizzati = "";
+            Assert.Equal(1, parametri.Update());
+            ClsDocumento doc = ClsDocumento.GetDocumentoById(codice, 0);
+            doc.StreamFile = new MemoryStream(Encoding.UTF8.GetBytes("x"));
+            doc.SetNomeFile("bolla.txt");
+            doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Bianchi";
+
+            Assert.False(doc.SalvaDocumento());
+            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Bianchi'")));
+        }
+
+        // F18: the archived document reads back with its values and its file downloads.
+        [Fact]
+        public void GetDocumentoById_RileggeValoriEFile()
+        {
+            int codice = Categoria();
+            int id = Archivia(codice, "preventivo.txt", "testo preventivo").IdDocumento.Value;
+
+            ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, id);
+
+            Assert.True(letto != null, Messaggi());
+            Assert.Equal("Rossi", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore);
+            Assert.Equal("preventivo.txt", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "NomeFileOriginale").Valore);
+            string destinazione = Path.Combine(_archivio, "scaricato-" + id + ".txt");
+            Assert.True(letto.DowloadFile(destinazione), Messaggi());
+            Assert.Equal("testo preventivo", File.ReadAllText(destinazione));
+        }
+
+        // F19: deleting removes the row and moves the archived file to the user's folder of unlinked files.
+        [Fact]
+        public void CancellaDocumento_RimuoveRecordESpostaFile()
+        {
+            int codice = Categoria();
+            ClsDocumento doc = Archivia(codice, "verbale.txt", "testo verbale");
+            string file = Path.Combine(_archivio, doc.GetPathNomeFile().Replace('\\', Path.DirectorySeparatorChar));
+            string scollegati = Path.Combine(_archivio, "scollegati");
+            Directory.CreateDirectory(scollegati);
+            ClsUtenti utente = new ClsUtenti();
+            utente.GetUtenteCorrente();
+            utente.CartellaScollegati = scollegati;
+            Assert.True(utente.SetUtente(), Messaggi());
+
+            ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, doc.IdDocumento.Value);
+            Assert.True(letto.CancellaDocumento(), Messaggi());
+
+            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento)));
+            Assert.False(File.Exists(file));
+            Assert.Equal("testo verbale", File.ReadAllText(Path.Combine(scollegati, "Fatture", Path.GetFileName(file))));
+        }
+    }
+}
