@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using GestoreFramework;
+using GestoreMessaggi;
+using Utility;
+using Xunit;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// Jobs behind the licence and module checks (ClsSecurity: no licence verifies, no module is
+    /// enabled): F12 module activation (K1), F8 users (K3), F25 dossiers (K11), F27 workflow start (K4),
+    /// on a database made by ClsGestioneDB.CreaNuovoDatabase.
+    /// </summary>
+    [Collection("Messaggi")]
+    public class ModuliLicenzaTests
+    {
+        private const string Database = "BF_Moduli";
+        private readonly SqlServerStandIn _server;
+        private static bool _creato;
+
+        public ModuliLicenzaTests(SqlServerStandIn server)
+        {
+            _server = server;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (!_creato)
+            {
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                _creato = true;
+            }
+            // the classes of the collection run one after another: this database stays the current one
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+        }
+
+        private static string Messaggi()
+        {
+            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
+        }
+
+        private object Scalare(string sql)
+        {
+            using (var conn = new SqlConnection("Data Source=" + _server.Server + ";Initial Catalog=" + Database + ";User ID=sa;Password=test;Pooling=false"))
+            {
+                conn.Open();
+                return new SqlCommand(sql, conn).ExecuteScalar();
+            }
+        }
+
+        // F12 K1: a licence with an expiry date does not verify, so it counts as expired: nothing is activated.
+        [Fact]
+        public void AbilitaComputerModulo_LicenzaNonVerificata_Rifiutato()
+        {
+            if (Convert.ToInt32(Scalare("SELECT COUNT(*) FROM KEY_DatiLicenza")) == 0)
+                Scalare("INSERT INTO KEY_DatiLicenza (Id, DataScadenza, CodiceControllo) VALUES (1, '31/12/2099', 'X')");
+
+            Assert.False(new ClsKEYModuliAttivati().AbilitaComputerModulo(new List<ClsAnagModulo> { new ClsAnagModulo { CodModulo = "WorkFlow" } }));
+
+            Assert.Empty(ClsGestioneMessaggi.GetListaMessaggiErrore());
+            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM KEY_ModuliAttivati")));
+        }
+
+        // F8 K3: no web users are purchased, so a list with a web-enabled user is refused and nothing is written.
+        [Fact]
+        public void SetUtenti_UtenteWeb_Rifiutato()
+        {
+            var lista = new List<ClsUtenti>
+            {
+                new ClsUtenti { Login = "Admin", Password = "" },
+                new ClsUtenti { Login = "Web1", Password = "pw", AttivoWeb = true }
+            };
+
+            Assert.False(ClsUtenti.SetUtenti(lista));
+
+            Assert.Contains("Numero massimo di utenti raggiunto", Messaggi());
+            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM Utenti WHERE Login = 'Web1'")));
+        }
+
+        // F8: a list of users without web access replaces the users; the admin still logs in.
+        [Fact]
+        public void SetUtenti_UtenteNormale_Salvato()
+        {
+            var lista = new List<ClsUtenti>
+            {
+                new ClsUtenti { Login = "Admin", Password = "" },
+                new ClsUtenti { Login = "Rossi", Password = "pw" }
+            };
+
+            Assert.True(ClsUtenti.SetUtenti(lista), Messaggi());
+
+            Assert.Equal("N", (string)Scalare("SELECT AttivoWeb FROM Utenti WHERE Login = 'Rossi'"));
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+        }
+
+        // F25: the dossier is created (K11 denies only when `Fascicoli` is enabled, which it never is).
+        [Fact]
+        public void TestaFascicolo_Insert_CreaFascicolo()
+        {
+            var fascicolo = new TestaFascicolo(null)
+            {
+                Descrizione = "Pratica Rossi",
+                DataApertura = DateTime.Today,
+                DataChiusura = DateTime.Today.AddYears(1)
+            };
+
+            Assert.Equal(1, fascicolo.Insert());
+
+            Assert.True(fascicolo.Codice.HasValue, Messaggi());
+            Assert.Equal("Pratica Rossi", (string)Scalare("SELECT Descrizione FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
+            Assert.Equal("Admin", (string)Scalare("SELECT UtenteCreatore FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
+        }
+
+        // F27 K4: the workflow module is not enabled, so no first activity is opened.
+        [Fact]
+        public void GeneraPrimaAttivita_ModuloWorkFlowNonAbilitato_Rifiutato()
+        {
+            string errore;
+
+            Assert.False(ClsWF_Attivita_Funzionalita.GeneraPrimaAttivita(1, 1, out errore));
+
+            Assert.Equal("Computer non abilitato al modulo workflow", errore);
+            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM WF_Attivita")));
+        }
+    }
+}
