@@ -12,7 +12,8 @@ namespace GestoreMessaggi
     /// MESSAGGEBOX       message box (when VisualizzaMessaggio is on) and the error list;
     /// ARRAY_DI_MESSAGGI the error list only, nothing is shown;
     /// LOG_DI_MESSAGGI   one line in the log file opened by CreateFileLog, and the error list;
-    /// NoMessage         nowhere.
+    /// NoMessage         nothing is shown or logged; the message is only queued in the error list
+    ///                   (the SDK switches to it to queue a call's messages without showing them).
     /// </summary>
     public static class ClsGestioneMessaggi
     {
@@ -129,6 +130,7 @@ namespace GestoreMessaggi
             switch (TipoMessaggio)
             {
                 case ClsStrutture.enumMessaggeType.NoMessage:
+                    AddErrore(chiamante, messaggio);
                     return;
                 case ClsStrutture.enumMessaggeType.MESSAGGEBOX:
                     AddErrore(chiamante, messaggio);

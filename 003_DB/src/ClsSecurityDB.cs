@@ -664,7 +664,6 @@ namespace DB
                 while ((riga = sr.ReadLine()) != null)
                 {
                     string DatoDecriptato = string.Empty;
-                    riga = riga.Trim();
                     ClsCrypt.Decrypt(riga, out DatoDecriptato, true);
 
                     // Only the first colon separates key and value, so a password containing

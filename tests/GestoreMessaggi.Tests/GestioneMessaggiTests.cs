@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using GestoreMessaggi;
 using Utility;
 using Xunit;
@@ -65,13 +66,13 @@ namespace GestoreMessaggi.Tests
         }
 
         [Fact]
-        public void ModoNessunMessaggio_NonRegistraNulla()
+        public void ModoNessunMessaggio_SoloInCoda()
         {
             ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
 
-            ClsGestioneMessaggi.GeneraErrore(null, "Test", "errore ignorato");
+            ClsGestioneMessaggi.GeneraErrore(null, "Test", "errore in coda");
 
-            Assert.Empty(ClsGestioneMessaggi.GetListaMessaggiErrore());
+            Assert.Equal("errore in coda", ClsGestioneMessaggi.GetListaMessaggiErrore().Single().Descrizione);
         }
 
         [Fact]

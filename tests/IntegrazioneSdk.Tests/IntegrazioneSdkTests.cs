@@ -7,12 +7,13 @@ using Xunit;
 
 namespace IntegrazioneSdk.Tests
 {
+    [Collection("Messaggi")]
     public class IntegrazioneSdkTests
     {
-        public IntegrazioneSdkTests()
+        public IntegrazioneSdkTests(GestoreFramework.Tests.SqlServerStandIn server)
         {
-            // Messages are collected, never shown in a box.
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            // Messages are collected, never shown in a box; the licence checks read the database.
+            LoginSdkTests.CreaDatabase(server);
         }
 
         // S2: the licence module of the ERP integration is not enabled on this computer, since no
