@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GestoreFramework;
+using GestoreMessaggi;
+using Utility;
+using Xunit;
+
+namespace GestoreFramework.Tests
+{
+    /// <summary>
+    /// F20 search of archived documents by a field value and F30 lookup by an ERP record key, on a
+    /// database of its own made by ClsGestioneDB.CreaNuovoDatabase (same approach as ArchivioDocumentiTests).
+    /// </summary>
+    [Collection("Messaggi")]
+    public class RicercaDocumentiTests
+    {
+        private const string Database = "BF_Ricerca";
+        private readonly SqlServerStandIn _server;
+        private static bool _creato;
+        private static string _archivio;
+        private static int _categoria;
+        private static int _idDocumento;
+
+        public RicercaDocumentiTests(SqlServerStandIn server)
+        {
+            _server = server;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (!_creato)
+            {
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                _archivio = Path.Combine(Path.GetTempPath(), "bf-ricerca-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(_archivio);
+                _creato = true;
+            }
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            ClsParametri parametri = ClsParametri.GetRecordParametri();
+            parametri.PathBaseFileIndicizzati = _archivio;
+            Assert.Equal(1, parametri.Update());
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (_categoria == 0)
+                ArchiviaFattura();
+        }
+
+        private static string Messaggi()
+        {
+            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
+        }
+
+        // One category "Fatture" with the field Cliente and one document of client "Rossi".
+        private void ArchiviaFattura()
+        {
+            ClsCategoria cat = new ClsCategoria(null);
+            cat.TestataCAT.Descrizione = "Fatture";
+            cat.RegolaNomeFile = new List<ClsRegolaNomeFile>();
+            cat.UtenteVisibilita = new List<ClsUtenteVisibilita>();
+            cat.CorpoCAT = new List<CorpoCategoria>
+            {
+                new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Tipo = "A", Lunghezza = 50, Posizione = 1, Visibile = true, ValDefault = "" }
+            };
+            Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+            TestaCategoria testa = null;
+            Assert.True(TestaCategoria.GetByDescrizione("Fatture", ref testa));
+
+            string sorgente = Path.Combine(_archivio, "fattura.txt");
+            File.WriteAllText(sorgente, "contenuto");
+            ClsDocumento doc = ClsDocumento.GetDocumentoById(testa.Codice.Value, 0);
+            doc.LoadStreamFromfile(sorgente);
+            doc.SetNomeFile("fattura.txt");
+            doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Rossi";
+            Assert.True(doc.SalvaDocumento(), Messaggi());
+            _idDocumento = doc.IdDocumento.Value;
+            _categoria = testa.Codice.Value;
+        }
+
+        private static List<ClsFiltroGenerico> FiltroCliente(string valore)
+        {
+            return new List<ClsFiltroGenerico>
+            {
+                new ClsFiltroGenerico { NomeFiltro = "Cliente", Tipo = Tipo.GetTipoGenericByLettera("A"), Operatore = "=", Valore = valore }
+            };
+        }
+
+        // F20: the filter on a field value finds the archived document; a value nobody has finds nothing.
+        [Fact]
+        public void GetListaDocumenti_FiltroPerValoreCampo()
+        {
+            List<int> trovati = ClsDocumento.GetListaDocumenti(_categoria, FiltroCliente("Rossi"));
+            Assert.True(trovati != null, Messaggi());
+            Assert.Equal(new List<int> { _idDocumento }, trovati);
+
+            List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, FiltroCliente("Verdi"));
+            Assert.True(nessuno != null, Messaggi());
+            Assert.Empty(nessuno);
+        }
+
+        // F20: the category grid read through the same filter gives the document's row, or no rows.
+        [Fact]
+        public void GetRecordCategoria_FiltroPerValoreCampo()
+        {
+            ClsCategoria cat = new ClsCategoria(null);
+            Assert.True(cat.ValorizzaClasseCategoriaByCodice(_categoria), Messaggi());
+
+            var righe = cat.GetRecordCategoria(false, 0, FiltroCliente("Rossi"), " AND ");
+            Assert.True(righe != null, Messaggi());
+            Assert.Equal(1, righe.Rows.Count);
+            Assert.Equal(_idDocumento, Convert.ToInt32(righe.Rows[0]["IdCampo"]));
+
+            Assert.Equal(0, cat.GetRecordCategoria(false, 0, FiltroCliente("Verdi"), " AND ").Rows.Count);
+        }
+        private static ClsInfoBus ChiaveCliente(string conto)
+        {
+            return new ClsInfoBus(null)
+            {
+                AziendaBus = "AZ1",
+                DittaBUS = "D1",
+                ListaInfoSalvataggio = new List<ClsInfoSalvataggio>
+                {
+                    new ClsInfoSalvataggio
+                    {
+                        bPrincipale = true,
+                        ListCampiValore = new Dictionary<string, string> { { "codditt", "D1" }, { "AziendaBusiness", "AZ1" }, { "an_conto", conto } }
+                    }
+                }
+            };
+        }
+
+        // F30: the document linked to an ERP record key is found by that key; another key finds nothing.
+        [Fact]
+        public void InfoBus_DocumentoCollegatoTrovatoPerChiave()
+        {
+            string errore;
+            Assert.True(ChiaveCliente("1001").salva(_idDocumento, _categoria, out errore), errore);
+
+            Dictionary<int, List<int>> trovati = ChiaveCliente("1001").GetRicercaDocumenti(true);
+            Assert.Equal(new List<int> { _idDocumento }, trovati[_categoria]);
+            Assert.Equal("1001", ClsInfoBus.Get(_idDocumento, _categoria).ListaInfoSalvataggio.Single().ListCampiValore["an_conto"]);
+
+            Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
+        }
+    }
+}
