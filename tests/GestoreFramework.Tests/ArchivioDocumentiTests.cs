@@ -31,32 +31,20 @@ namespace GestoreFramework.Tests
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
             if (!_creato)
             {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
                 _archivio = Path.Combine(Path.GetTempPath(), "bf-archivio-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(_archivio);
                 _creato = true;
             }
             // the classes of the collection run one after another: this database stays the current one
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
             ClsParametri parametri = ClsParametri.GetRecordParametri();
             parametri.PathBaseFileIndicizzati = _archivio;
             Assert.Equal(1, parametri.Update());
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
 
-        private static string Messaggi()
-        {
-            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
-        }
 
-        private object Scalare(string sql)
-        {
-            using (var conn = new SqlConnection("Data Source=" + _server.Server + ";Initial Catalog=" + Database + ";User ID=sa;Password=test;Pooling=false"))
-            {
-                conn.Open();
-                return new SqlCommand(sql, conn).ExecuteScalar();
-            }
-        }
 
         private static ClsCategoria NuovaCategoria(string nome)
         {
@@ -77,7 +65,7 @@ namespace GestoreFramework.Tests
         {
             if (_categoria == 0)
             {
-                Assert.True(NuovaCategoria("Fatture").SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+                Assert.True(NuovaCategoria("Fatture").SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
                 TestaCategoria testa = null;
                 Assert.True(TestaCategoria.GetByDescrizione("Fatture", ref testa));
                 _categoria = testa.Codice.Value;
@@ -93,7 +81,7 @@ namespace GestoreFramework.Tests
             doc.LoadStreamFromfile(sorgente);
             doc.SetNomeFile(nomeFile);
             doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Rossi";
-            Assert.True(doc.SalvaDocumento(), Messaggi());
+            Assert.True(doc.SalvaDocumento(), SqlServerStandIn.Messaggi());
             return doc;
         }
 
@@ -103,13 +91,13 @@ namespace GestoreFramework.Tests
         {
             int codice = Categoria();
 
-            Assert.Equal("Fatture", (string)Scalare("SELECT Descrizione FROM TestataProspettiva WHERE Codice = " + codice));
-            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'Cliente'")));
-            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'PathFile' AND CampoDiSistema = 'S'")));
-            Assert.Equal(3, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_NAME = 'P_Fatture' AND COLUMN_NAME IN ('Cliente', 'PathFile', 'IdCampo')")));
+            Assert.Equal("Fatture", (string)_server.Scalare(Database, "SELECT Descrizione FROM TestataProspettiva WHERE Codice = " + codice));
+            Assert.Equal(1, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'Cliente'")));
+            Assert.Equal(1, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM StrutturaProspettive WHERE CodScheda = " + codice + " AND Nome = 'PathFile' AND CampoDiSistema = 'S'")));
+            Assert.Equal(3, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_NAME = 'P_Fatture' AND COLUMN_NAME IN ('Cliente', 'PathFile', 'IdCampo')")));
 
             // The next category takes a code of its own.
-            Assert.True(NuovaCategoria("Ordini").SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+            Assert.True(NuovaCategoria("Ordini").SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
         }
 
         // F13: a second category with the same name is refused on insert.
@@ -119,8 +107,8 @@ namespace GestoreFramework.Tests
             Categoria();
 
             Assert.False(NuovaCategoria("Fatture").SalvaCategoria(ClsStrutture.enumOperazione.Insert));
-            Assert.Contains("Nome categoria duplicato", Messaggi());
-            Assert.Equal(1, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM TestataProspettiva WHERE Descrizione = 'Fatture'")));
+            Assert.Contains("Nome categoria duplicato", SqlServerStandIn.Messaggi());
+            Assert.Equal(1, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM TestataProspettiva WHERE Descrizione = 'Fatture'")));
         }
 
         // F17: the document gets a new id, its row in P_<name>, and its file in the archive folder.
@@ -135,7 +123,7 @@ namespace GestoreFramework.Tests
             string pathFile = doc.GetPathNomeFile();
             Assert.StartsWith("Cartella Indicizzati\\Fatture\\", pathFile);
             Assert.Equal("contenuto fattura", File.ReadAllText(Path.Combine(_archivio, pathFile.Replace('\\', Path.DirectorySeparatorChar))));
-            Assert.Equal("Rossi", (string)Scalare("SELECT Cliente FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento + " AND CodiceDitta = 'DEFAULT'"));
+            Assert.Equal("Rossi", (string)_server.Scalare(Database, "SELECT Cliente FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento + " AND CodiceDitta = 'DEFAULT'"));
         }
 
         // F17: without the archive folder in Parametri the document is refused and nothing is written.
@@ -152,7 +140,7 @@ namespace GestoreFramework.Tests
             doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Bianchi";
 
             Assert.False(doc.SalvaDocumento());
-            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Bianchi'")));
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Bianchi'")));
         }
 
         // F18: the archived document reads back with its values and its file downloads.
@@ -164,11 +152,11 @@ namespace GestoreFramework.Tests
 
             ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, id);
 
-            Assert.True(letto != null, Messaggi());
+            Assert.True(letto != null, SqlServerStandIn.Messaggi());
             Assert.Equal("Rossi", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore);
             Assert.Equal("preventivo.txt", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "NomeFileOriginale").Valore);
             string destinazione = Path.Combine(_archivio, "scaricato-" + id + ".txt");
-            Assert.True(letto.DowloadFile(destinazione), Messaggi());
+            Assert.True(letto.DowloadFile(destinazione), SqlServerStandIn.Messaggi());
             Assert.Equal("testo preventivo", File.ReadAllText(destinazione));
         }
 
@@ -184,12 +172,12 @@ namespace GestoreFramework.Tests
             ClsUtenti utente = new ClsUtenti();
             utente.GetUtenteCorrente();
             utente.CartellaScollegati = scollegati;
-            Assert.True(utente.SetUtente(), Messaggi());
+            Assert.True(utente.SetUtente(), SqlServerStandIn.Messaggi());
 
             ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, doc.IdDocumento.Value);
-            Assert.True(letto.CancellaDocumento(), Messaggi());
+            Assert.True(letto.CancellaDocumento(), SqlServerStandIn.Messaggi());
 
-            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento)));
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento)));
             Assert.False(File.Exists(file));
             Assert.Equal("testo verbale", File.ReadAllText(Path.Combine(scollegati, "Fatture", Path.GetFileName(file))));
         }

@@ -26,10 +26,6 @@ namespace GestoreFramework.Tests
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
 
-        private string Messaggi()
-        {
-            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
-        }
 
         // F3: the new database has the program's version and the administrator logs in with an empty password.
         [Fact]
@@ -37,10 +33,10 @@ namespace GestoreFramework.Tests
         {
             Assert.True(File.Exists(ClsFramework.PathApplicazione + "Crea database BusinessFile6_1_0.SQL"));
 
-            Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, "BF_Nuovo", Utente, Password, "SQLSERVER"), Messaggi());
+            Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, "BF_Nuovo", Utente, Password, "SQLSERVER"), SqlServerStandIn.Messaggi());
 
-            Assert.True(ClsFramework.IsVersionedatabaseCorretta(), Messaggi());
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Assert.True(ClsFramework.IsVersionedatabaseCorretta(), SqlServerStandIn.Messaggi());
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
             Assert.Equal("Admin", ClsFramework.Login);
             Assert.Equal("DEFAULT", ClsFramework.CodiceDitta);
             Assert.True(ClsFramework.IsAmministratore);
@@ -59,7 +55,7 @@ namespace GestoreFramework.Tests
 
             Assert.False(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, "BF_Esistente", Utente, Password, "SQLSERVER"));
 
-            Assert.Contains("già esistente", Messaggi());
+            Assert.Contains("già esistente", SqlServerStandIn.Messaggi());
             using (var conn = new SqlConnection(master.Replace("Initial Catalog=master", "Initial Catalog=BF_Esistente")))
             {
                 conn.Open();

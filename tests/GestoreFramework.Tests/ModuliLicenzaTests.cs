@@ -28,39 +28,27 @@ namespace GestoreFramework.Tests
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
             if (!_creato)
             {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
                 _creato = true;
             }
             // the classes of the collection run one after another: this database stays the current one
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
 
-        private static string Messaggi()
-        {
-            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
-        }
 
-        private object Scalare(string sql)
-        {
-            using (var conn = new SqlConnection("Data Source=" + _server.Server + ";Initial Catalog=" + Database + ";User ID=sa;Password=test;Pooling=false"))
-            {
-                conn.Open();
-                return new SqlCommand(sql, conn).ExecuteScalar();
-            }
-        }
 
         // F12 K1: a licence with an expiry date does not verify, so it counts as expired: nothing is activated.
         [Fact]
         public void AbilitaComputerModulo_LicenzaNonVerificata_Rifiutato()
         {
-            if (Convert.ToInt32(Scalare("SELECT COUNT(*) FROM KEY_DatiLicenza")) == 0)
-                Scalare("INSERT INTO KEY_DatiLicenza (Id, DataScadenza, CodiceControllo) VALUES (1, '31/12/2099', 'X')");
+            if (Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM KEY_DatiLicenza")) == 0)
+                _server.Scalare(Database, "INSERT INTO KEY_DatiLicenza (Id, DataScadenza, CodiceControllo) VALUES (1, '31/12/2099', 'X')");
 
             Assert.False(new ClsKEYModuliAttivati().AbilitaComputerModulo(new List<ClsAnagModulo> { new ClsAnagModulo { CodModulo = "WorkFlow" } }));
 
             Assert.Empty(ClsGestioneMessaggi.GetListaMessaggiErrore());
-            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM KEY_ModuliAttivati")));
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM KEY_ModuliAttivati")));
         }
 
         // F8 K3: no web users are purchased, so a list with a web-enabled user is refused and nothing is written.
@@ -75,8 +63,8 @@ namespace GestoreFramework.Tests
 
             Assert.False(ClsUtenti.SetUtenti(lista));
 
-            Assert.Contains("Numero massimo di utenti raggiunto", Messaggi());
-            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM Utenti WHERE Login = 'Web1'")));
+            Assert.Contains("Numero massimo di utenti raggiunto", SqlServerStandIn.Messaggi());
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM Utenti WHERE Login = 'Web1'")));
         }
 
         // F8: a list of users without web access replaces the users; the admin still logs in.
@@ -89,10 +77,10 @@ namespace GestoreFramework.Tests
                 new ClsUtenti { Login = "Rossi", Password = "pw" }
             };
 
-            Assert.True(ClsUtenti.SetUtenti(lista), Messaggi());
+            Assert.True(ClsUtenti.SetUtenti(lista), SqlServerStandIn.Messaggi());
 
-            Assert.Equal("N", (string)Scalare("SELECT AttivoWeb FROM Utenti WHERE Login = 'Rossi'"));
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Assert.Equal("N", (string)_server.Scalare(Database, "SELECT AttivoWeb FROM Utenti WHERE Login = 'Rossi'"));
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
         }
 
         // F25: the dossier is created (K11 denies only when `Fascicoli` is enabled, which it never is).
@@ -108,9 +96,9 @@ namespace GestoreFramework.Tests
 
             Assert.Equal(1, fascicolo.Insert());
 
-            Assert.True(fascicolo.Codice.HasValue, Messaggi());
-            Assert.Equal("Pratica Rossi", (string)Scalare("SELECT Descrizione FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
-            Assert.Equal("Admin", (string)Scalare("SELECT UtenteCreatore FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
+            Assert.True(fascicolo.Codice.HasValue, SqlServerStandIn.Messaggi());
+            Assert.Equal("Pratica Rossi", (string)_server.Scalare(Database, "SELECT Descrizione FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
+            Assert.Equal("Admin", (string)_server.Scalare(Database, "SELECT UtenteCreatore FROM Fascicoli_Testa WHERE Codice = " + fascicolo.Codice.Value));
         }
 
         // F27 K4: the workflow module is not enabled, so no first activity is opened.
@@ -122,7 +110,7 @@ namespace GestoreFramework.Tests
             Assert.False(ClsWF_Attivita_Funzionalita.GeneraPrimaAttivita(1, 1, out errore));
 
             Assert.Equal("Computer non abilitato al modulo workflow", errore);
-            Assert.Equal(0, Convert.ToInt32(Scalare("SELECT COUNT(*) FROM WF_Attivita")));
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM WF_Attivita")));
         }
     }
 }

@@ -30,12 +30,12 @@ namespace GestoreFramework.Tests
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
             if (!_creato)
             {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), Messaggi());
+                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
                 _archivio = Path.Combine(Path.GetTempPath(), "bf-ricerca-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(_archivio);
                 _creato = true;
             }
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
             ClsParametri parametri = ClsParametri.GetRecordParametri();
             parametri.PathBaseFileIndicizzati = _archivio;
             Assert.Equal(1, parametri.Update());
@@ -44,10 +44,6 @@ namespace GestoreFramework.Tests
                 ArchiviaFattura();
         }
 
-        private static string Messaggi()
-        {
-            return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
-        }
 
         // One category "Fatture" with the field Cliente and one document of client "Rossi".
         private void ArchiviaFattura()
@@ -60,7 +56,7 @@ namespace GestoreFramework.Tests
             {
                 new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Tipo = "A", Lunghezza = 50, Posizione = 1, Visibile = true, ValDefault = "" }
             };
-            Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Insert), Messaggi());
+            Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
             TestaCategoria testa = null;
             Assert.True(TestaCategoria.GetByDescrizione("Fatture", ref testa));
 
@@ -70,7 +66,7 @@ namespace GestoreFramework.Tests
             doc.LoadStreamFromfile(sorgente);
             doc.SetNomeFile("fattura.txt");
             doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Rossi";
-            Assert.True(doc.SalvaDocumento(), Messaggi());
+            Assert.True(doc.SalvaDocumento(), SqlServerStandIn.Messaggi());
             _idDocumento = doc.IdDocumento.Value;
             _categoria = testa.Codice.Value;
         }
@@ -88,11 +84,11 @@ namespace GestoreFramework.Tests
         public void GetListaDocumenti_FiltroPerValoreCampo()
         {
             List<int> trovati = ClsDocumento.GetListaDocumenti(_categoria, FiltroCliente("Rossi"));
-            Assert.True(trovati != null, Messaggi());
+            Assert.True(trovati != null, SqlServerStandIn.Messaggi());
             Assert.Equal(new List<int> { _idDocumento }, trovati);
 
             List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, FiltroCliente("Verdi"));
-            Assert.True(nessuno != null, Messaggi());
+            Assert.True(nessuno != null, SqlServerStandIn.Messaggi());
             Assert.Empty(nessuno);
         }
 
@@ -101,10 +97,10 @@ namespace GestoreFramework.Tests
         public void GetRecordCategoria_FiltroPerValoreCampo()
         {
             ClsCategoria cat = new ClsCategoria(null);
-            Assert.True(cat.ValorizzaClasseCategoriaByCodice(_categoria), Messaggi());
+            Assert.True(cat.ValorizzaClasseCategoriaByCodice(_categoria), SqlServerStandIn.Messaggi());
 
             var righe = cat.GetRecordCategoria(false, 0, FiltroCliente("Rossi"), " AND ");
-            Assert.True(righe != null, Messaggi());
+            Assert.True(righe != null, SqlServerStandIn.Messaggi());
             Assert.Equal(1, righe.Rows.Count);
             Assert.Equal(_idDocumento, Convert.ToInt32(righe.Rows[0]["IdCampo"]));
 

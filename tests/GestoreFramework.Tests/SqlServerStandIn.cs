@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -53,6 +54,22 @@ namespace GestoreFramework.Tests
             Task.Run(() => { while (_processo.StandardOutput.ReadLine() != null) { } });
             Server = "127.0.0.1," + porta;
             _fileConnessione = DB.ClsSecurityDB.PATH_APPLICAZIONE + DB.ClsSecurityDB.NOME_FILE_CONN;
+        }
+
+        /// <summary>The queued messages, joined: what a failed assertion shows.</summary>
+        public static string Messaggi()
+        {
+            return string.Join(" | ", GestoreMessaggi.ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
+        }
+
+        /// <summary>One value read straight from a database of the stand-in.</summary>
+        public object Scalare(string database, string sql)
+        {
+            using (var conn = new System.Data.SqlClient.SqlConnection("Data Source=" + Server + ";Initial Catalog=" + database + ";User ID=sa;Password=test;Pooling=false"))
+            {
+                conn.Open();
+                return new System.Data.SqlClient.SqlCommand(sql, conn).ExecuteScalar();
+            }
         }
 
         public void Dispose()
