@@ -20,31 +20,14 @@ namespace GestoreFramework.Tests
     {
         private const string Database = "BF_Archivio";
         private readonly SqlServerStandIn _server;
-        private static bool _creato;
         private static string _archivio;
         private static int _categoria;
 
         public ArchivioDocumentiTests(SqlServerStandIn server)
         {
             _server = server;
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-            if (!_creato)
-            {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
-                _archivio = Path.Combine(Path.GetTempPath(), "bf-archivio-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(_archivio);
-                _creato = true;
-            }
-            // the classes of the collection run one after another: this database stays the current one
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
-            ClsParametri parametri = ClsParametri.GetRecordParametri();
-            parametri.PathBaseFileIndicizzati = _archivio;
-            Assert.Equal(1, parametri.Update());
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            _archivio = _server.ApriArchivio(Database);
         }
-
-
 
         private static ClsCategoria NuovaCategoria(string nome)
         {

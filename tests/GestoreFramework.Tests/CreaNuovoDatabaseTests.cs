@@ -26,7 +26,6 @@ namespace GestoreFramework.Tests
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
 
-
         // F3: the new database has the program's version and the administrator logs in with an empty password.
         [Fact]
         public void CreaNuovoDatabase_VersioneCorrettaEAccessoAmministratore()

@@ -19,24 +19,12 @@ namespace GestoreFramework.Tests
     {
         private const string Database = "BF_Moduli";
         private readonly SqlServerStandIn _server;
-        private static bool _creato;
 
         public ModuliLicenzaTests(SqlServerStandIn server)
         {
             _server = server;
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-            if (!_creato)
-            {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
-                _creato = true;
-            }
-            // the classes of the collection run one after another: this database stays the current one
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            _server.ApriDatabase(Database);
         }
-
-
 
         // F12 K1: a licence with an expiry date does not verify, so it counts as expired: nothing is activated.
         [Fact]

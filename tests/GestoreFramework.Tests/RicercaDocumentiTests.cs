@@ -18,7 +18,6 @@ namespace GestoreFramework.Tests
     {
         private const string Database = "BF_Ricerca";
         private readonly SqlServerStandIn _server;
-        private static bool _creato;
         private static string _archivio;
         private static int _categoria;
         private static int _idDocumento;
@@ -26,24 +25,10 @@ namespace GestoreFramework.Tests
         public RicercaDocumentiTests(SqlServerStandIn server)
         {
             _server = server;
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-            if (!_creato)
-            {
-                Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, Database, "sa", "test", "SQLSERVER"), SqlServerStandIn.Messaggi());
-                _archivio = Path.Combine(Path.GetTempPath(), "bf-ricerca-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(_archivio);
-                _creato = true;
-            }
-            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), SqlServerStandIn.Messaggi());
-            ClsParametri parametri = ClsParametri.GetRecordParametri();
-            parametri.PathBaseFileIndicizzati = _archivio;
-            Assert.Equal(1, parametri.Update());
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            _archivio = _server.ApriArchivio(Database);
             if (_categoria == 0)
                 ArchiviaFattura();
         }
-
 
         // One category "Fatture" with the field Cliente and one document of client "Rossi".
         private void ArchiviaFattura()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,38 @@ namespace GestoreFramework.Tests
             Task.Run(() => { while (_processo.StandardOutput.ReadLine() != null) { } });
             Server = "127.0.0.1," + porta;
             _fileConnessione = DB.ClsSecurityDB.PATH_APPLICAZIONE + DB.ClsSecurityDB.NOME_FILE_CONN;
+        }
+
+        private readonly Dictionary<string, string> _archivi = new Dictionary<string, string>();
+
+        /// <summary>
+        /// Makes the database once with the code's own ClsGestioneDB.CreaNuovoDatabase and logs Admin in;
+        /// the classes of the collection run one after another, so it stays the current one. Messages go
+        /// to the list only.
+        /// </summary>
+        public void ApriDatabase(string database)
+        {
+            GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = Utility.ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            if (!_archivi.ContainsKey(database))
+            {
+                Xunit.Assert.True(new GestoreFramework.ClsGestioneDB(null).CreaNuovoDatabase(Server, database, "sa", "test", "SQLSERVER"), Messaggi());
+                _archivi[database] = Path.Combine(Path.GetTempPath(), "bf-" + database + "-" + Guid.NewGuid().ToString("N"));
+            }
+            Xunit.Assert.True(GestoreFramework.ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+        }
+
+        /// <summary>ApriDatabase, then a temporary archive folder of its own set in Parametri; returns the folder.</summary>
+        public string ApriArchivio(string database)
+        {
+            ApriDatabase(database);
+            Directory.CreateDirectory(_archivi[database]);
+            GestoreFramework.ClsParametri parametri = GestoreFramework.ClsParametri.GetRecordParametri();
+            parametri.PathBaseFileIndicizzati = _archivi[database];
+            Xunit.Assert.Equal(1, parametri.Update());
+            GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+            return _archivi[database];
         }
 
         /// <summary>The queued messages, joined: what a failed assertion shows.</summary>
