@@ -95,7 +95,7 @@ namespace GestoreFramework
             }
             if (bControlloPwd)
             {
-                string pwdMemorizzata = ClsCrypt.GetPasswordDecrypt(utente.Login, (utente.Password ?? string.Empty).Trim());
+                string pwdMemorizzata = ClsCrypt.GetPasswordDecrypt(utente.Login, utente.Password ?? string.Empty);
                 if (!string.Equals(pwdMemorizzata, (pwd ?? string.Empty).Trim(), StringComparison.Ordinal))
                 {
                     if (bVisMsg)

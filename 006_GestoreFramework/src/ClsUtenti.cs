@@ -530,7 +530,7 @@ namespace GestoreFramework
                     this.CartellaScollegati = ute.CartellaScollegati;
                     this.CartellaSorgente = ute.CartellaSorgente;
                     this.Login = ute.Login;
-                    this.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password.Trim());
+                    this.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password);
                     this.PasswordVista = "**********";
                 }
 
@@ -567,7 +567,7 @@ namespace GestoreFramework
                     this.CartellaScollegati = ute.CartellaScollegati;
                     this.CartellaSorgente = ute.CartellaSorgente;
                     this.Login = ute.Login;
-                    this.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password.Trim());
+                    this.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password);
                     this.PasswordVista = "**********";
                 }
 
@@ -641,7 +641,7 @@ namespace GestoreFramework
                         utente.CartellaScollegati = ute.CartellaScollegati;
                         utente.CartellaSorgente = ute.CartellaSorgente;
                         utente.Login = ute.Login;
-                        utente.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password.Trim());
+                        utente.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password);
                         utente.PasswordVista = "**********";
 
                         lstUtenti.Add(utente);
@@ -687,7 +687,7 @@ namespace GestoreFramework
                         utente.CartellaScollegati = ute.CartellaScollegati;
                         utente.CartellaSorgente = ute.CartellaSorgente;
                         utente.Login = ute.Login;
-                        utente.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password.Trim());
+                        utente.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password);
 
                         lstUtenti.Add(utente);
                     }
@@ -732,7 +732,7 @@ namespace GestoreFramework
                             utent.CartellaScollegati = ute.CartellaScollegati;
                             utent.CartellaSorgente = ute.CartellaSorgente;
                             utent.Login = ute.Login;
-                            utent.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password.Trim());
+                            utent.Password = Utility.ClsCrypt.GetPasswordDecrypt(ute.Login, ute.Password);
 
                             lstUtenti.Add(utent);
                         }

@@ -73,7 +73,7 @@ namespace GestoreFramework.Tests
                 Xunit.Assert.True(new GestoreFramework.ClsGestioneDB(null).CreaNuovoDatabase(Server, database, "sa", "test", "SQLSERVER"), Messaggi());
                 _archivi[database] = Path.Combine(Path.GetTempPath(), "bf-" + database + "-" + Guid.NewGuid().ToString("N"));
             }
-            Xunit.Assert.True(GestoreFramework.ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, false), Messaggi());
+            Xunit.Assert.True(GestoreFramework.ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true, true), Messaggi());
             GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
 
