@@ -168,11 +168,28 @@ namespace SqlServerStandIn
     {
         public static string FormatDate(DateTime d) { return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture); }
 
+        // mm/dd before dd/mm: the code logs in with LANGUAGE=us_english, whose date order is mdy
         static readonly string[] DateFormats =
         {
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF",
-            "yyyy-MM-ddTHH:mm:ss", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss"
+            "yyyy-MM-ddTHH:mm:ss", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss", "dd/MM/yyyy", "dd/MM/yyyy HH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss"
         };
+
+        // how dates are kept in the files (FormatDate, or as the code wrote them)
+        static readonly string[] StoredDateFormats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
+
+        /// <summary>CONVERT(varchar(n), v[, style]): a date with style 101 is written mm/dd/yyyy; cut to n characters.</summary>
+        public static string ToVarchar(object v, long n, long? stile)
+        {
+            if (v == null || v is DBNull) return null;
+            string s = ToText(v);
+            if (stile != null && DateTime.TryParseExact(s, StoredDateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
+            {
+                if (stile != 101) throw new TsqlException(102, 15, "CONVERT style " + stile + " is not supported by the stand-in.");
+                s = d.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            }
+            return n > 0 && s.Length > n ? s.Substring(0, (int)n) : s;
+        }
 
         public static DateTime ToDate(object v)
         {

@@ -221,7 +221,7 @@ namespace SqlServerStandIn
                 else if (x.IsP(")")) depth--;
                 else if (x.Is("CASE")) caseDepth++;
                 else if (x.Is("END") && caseDepth > 0) { caseDepth--; cur.Add(x); p++; continue; }
-                else if (depth == 0 && cur.Count > 0 && x.Kind == TokKind.Word && Starters.Contains(x.Text))
+                else if (depth == 0 && caseDepth == 0 && cur.Count > 0 && x.Kind == TokKind.Word && Starters.Contains(x.Text))
                 {
                     Tok prev = cur[cur.Count - 1];
                     string u = x.Upper;

@@ -45,6 +45,8 @@ namespace SqlServerStandIn
             conn.CreateFunction("ts_right", (string s, long n) => s == null ? null : s.Substring(s.Length - (int)Math.Min(Math.Max(n, 0), s.Length)));
             conn.CreateFunction("ts_date", (object d) => d == null || d is DBNull ? null : Values.FormatDate(Values.ToDate(d)));
             conn.CreateFunction("ts_date", (object d, long stile) => d == null || d is DBNull ? null : Values.FormatDate(Values.ToDate(d)));
+            conn.CreateFunction("ts_varchar", (object v, long n) => Values.ToVarchar(v, n, null));
+            conn.CreateFunction("ts_varchar", (object v, long n, long stile) => Values.ToVarchar(v, n, stile));
             conn.CreateFunction("getdate", () => Values.FormatDate(DateTime.Now));
             conn.CreateFunction("getutcdate", () => Values.FormatDate(DateTime.UtcNow));
             conn.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
@@ -318,6 +320,9 @@ namespace SqlServerStandIn
                     break;
                 case "COMMIT": Commit(); return;
                 case "ROLLBACK": Rollback(); return;
+                case "DBCC":
+                    if (k2 == "SHRINKFILE") { ShrinkFile(t); return; }
+                    break;
                 case "PRINT": return;
                 case "RETURN": throw new ReturnSignal();
             }
@@ -339,6 +344,26 @@ namespace SqlServerStandIn
                 return;
             }
             throw new TsqlException(102, 15, "Incorrect syntax near '" + (i < t.Count ? t[i].Text : db) + "'.");
+        }
+
+        void ShrinkFile(List<Tok> t)
+        {
+            // DBCC SHRINKFILE (file_id | file_name [, target_size] [, TRUNCATEONLY | NOTRUNCATE]): the log (file 2, sys.database_files)
+            // is the WAL file, truncated by a checkpoint; answers the server's result set for the file
+            if (t.Count < 4 || !t[2].IsP("(")) throw new TsqlException(102, 15, "Incorrect syntax near 'SHRINKFILE'.");
+            string file = t[3].Text;
+            if (file == "1" || string.Equals(file, Database, StringComparison.OrdinalIgnoreCase))
+                throw new TsqlException(102, 15, "DBCC SHRINKFILE of the data file is not supported by the stand-in.");
+            if (file != "2" && !string.Equals(file, Database + "_log", StringComparison.OrdinalIgnoreCase))
+                throw new TsqlException(8985, 16, "Could not locate file '" + file + "' for database '" + Database + "' in sys.database_files. The file either does not exist, or was dropped.");
+            using (var cmd = Command("PRAGMA wal_checkpoint(TRUNCATE)")) cmd.ExecuteNonQuery();
+            string wal = Databases.FilePath(Database) + "-wal";
+            long pages = System.IO.File.Exists(wal) ? new System.IO.FileInfo(wal).Length / 8192 : 0;
+            var rs = new ResultSet();
+            foreach (var c in new[] { "DbId", "FileId", "CurrentSize", "MinimumSize", "UsedPages", "EstimatedPages" }) { rs.Names.Add(c); rs.Types.Add(ColType.Parse("int")); }
+            long dbId = Databases.List().FindIndex(n => string.Equals(n, Database, StringComparison.OrdinalIgnoreCase)) + 1;
+            rs.Rows.Add(new object[] { dbId, 2L, pages, 0L, pages, pages });
+            results.Add(new StmtResult { Rows = rs });
         }
 
         // ------------------------------------------------------------------ variables

@@ -1,5 +1,5 @@
 // SQL Server stand-in: rewrites the T-SQL shapes the code sends into SQLite SQL (TOP, DELETE X WHERE,
-// DELETE/UPDATE with FROM … JOIN, ISNULL, @@IDENTITY, dbo., N'…', string +, catalog views).
+// DELETE/UPDATE with FROM … JOIN, ISNULL, CONVERT, @@IDENTITY, dbo., N'…', string +, catalog views).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,6 +72,22 @@ namespace SqlServerStandIn
                 }
                 if (x.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsP("("))
                 {
+                    // CONVERT(VARCHAR[(n)], e[, style]) → ts_varchar(e, n[, style]): style 101 writes a date as mm/dd/yyyy
+                    if (x.Is("CONVERT") && i + 2 < t.Count && (t[i + 2].Is("VARCHAR") || t[i + 2].Is("NVARCHAR")))
+                    {
+                        int close = Sql.Close(t, i + 1);
+                        var args = Sql.SplitCommas(t, i + 2, close);
+                        if (args.Count < 2) throw new TsqlException(102, 15, "Incorrect syntax near ')'.");
+                        var r = new List<Tok> { new Tok(TokKind.Word, "ts_varchar"), new Tok(TokKind.Punct, "(") };
+                        r.AddRange(args[1]);
+                        r.Add(new Tok(TokKind.Punct, ","));
+                        r.Add(args[0].Count > 2 ? (args[0][2].Is("MAX") ? new Tok(TokKind.Num, "-1") : args[0][2]) : new Tok(TokKind.Num, "30"));
+                        if (args.Count > 2) { r.Add(new Tok(TokKind.Punct, ",")); r.AddRange(args[2]); }
+                        r.Add(new Tok(TokKind.Punct, ")"));
+                        t.RemoveRange(i, close - i + 1);
+                        t.InsertRange(i, r);
+                        continue;
+                    }
                     // CONVERT(DATETIME, e[, style]) → ts_date(e[, style]): dates are kept as text
                     if (x.Is("CONVERT") && i + 3 < t.Count && (t[i + 2].Is("DATETIME") || t[i + 2].Is("DATE") || t[i + 2].Is("SMALLDATETIME") || t[i + 2].Is("DATETIME2")) && t[i + 3].IsP(","))
                     { t[i] = new Tok(TokKind.Word, "ts_date"); t.RemoveRange(i + 2, 2); }

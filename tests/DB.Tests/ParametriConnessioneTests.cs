@@ -38,6 +38,20 @@ namespace DB.Tests
             finally { RipristinaParametri(); }
         }
 
+        // D4: after the char→nvarchar conversion (not run by the stand-in) the log is shrunk and the recovery
+        // model set to SIMPLE for it goes back to FULL, with no warning about either.
+        [Fact]
+        public void ConversioneCharToNvarChar_LogRidottoERecoveryRipristinato()
+        {
+            BranotorSql.ExecuteNonQuery("ALTER DATABASE [" + StandInFixture.NomeDb + "] SET RECOVERY FULL");
+
+            string errore;
+            ClsSecurityDB.EseguiConversioneCharToNvarCharSuDatabase(StandInFixture.NomeDb, out errore);
+
+            Assert.DoesNotContain("Attenzione", errore);
+            Assert.Equal("FULL", BranotorSql.ExecuteReader("SELECT recovery_model_desc FROM sys.databases WHERE name = '" + StandInFixture.NomeDb + "'").Rows[0][0]);
+        }
+
         // D4: without the file Get answers false with empty values.
         [Fact]
         public void GetParametri_SenzaFile_RestituisceFalse()

@@ -30,7 +30,7 @@ namespace GestoreFramework.Tests
                 ArchiviaFattura();
         }
 
-        // One category "Fatture" with the field Cliente and one document of client "Rossi".
+        // One category "Fatture" with the fields Cliente and DataDoc and one document of client "Rossi" of 5 March 2024.
         private void ArchiviaFattura()
         {
             ClsCategoria cat = new ClsCategoria(null);
@@ -39,7 +39,8 @@ namespace GestoreFramework.Tests
             cat.UtenteVisibilita = new List<ClsUtenteVisibilita>();
             cat.CorpoCAT = new List<CorpoCategoria>
             {
-                new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Tipo = "A", Lunghezza = 50, Posizione = 1, Visibile = true, ValDefault = "" }
+                new CorpoCategoria(null) { Nome = "Cliente", Descrizione = "Cliente", Tipo = "A", Lunghezza = 50, Posizione = 1, Visibile = true, ValDefault = "" },
+                new CorpoCategoria(null) { Nome = "DataDoc", Descrizione = "Data", Tipo = "D", Lunghezza = 10, Posizione = 2, Visibile = true, ValDefault = "01/01/1900" }
             };
             Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
             TestaCategoria testa = null;
@@ -51,6 +52,7 @@ namespace GestoreFramework.Tests
             doc.LoadStreamFromfile(sorgente);
             doc.SetNomeFile("fattura.txt");
             doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Rossi";
+            doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "DataDoc").Valore = "2024-03-05";
             Assert.True(doc.SalvaDocumento(), SqlServerStandIn.Messaggi());
             _idDocumento = doc.IdDocumento.Value;
             _categoria = testa.Codice.Value;
@@ -77,6 +79,24 @@ namespace GestoreFramework.Tests
             Assert.Empty(nessuno);
         }
 
+        // F20: a date range ("da" … to) finds the document dated inside it; a range that ends the day before finds nothing.
+        [Fact]
+        public void GetListaDocumenti_FiltroPerIntervalloDate()
+        {
+            Func<string, string, List<ClsFiltroGenerico>> periodo = (da, a) => new List<ClsFiltroGenerico>
+            {
+                new ClsFiltroGenerico { NomeFiltro = "DataDoc", Tipo = Tipo.GetTipoGenericByLettera("D"), Operatore = "da", Valore = da, Valore2 = a }
+            };
+
+            List<int> trovati = ClsDocumento.GetListaDocumenti(_categoria, periodo("2024-03-01", "2024-03-31"));
+            Assert.True(trovati != null, SqlServerStandIn.Messaggi());
+            Assert.Equal(new List<int> { _idDocumento }, trovati);
+
+            List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, periodo("2024-02-01", "2024-03-04"));
+            Assert.True(nessuno != null, SqlServerStandIn.Messaggi());
+            Assert.Empty(nessuno);
+        }
+
         // F20: the category grid read through the same filter gives the document's row, or no rows.
         [Fact]
         public void GetRecordCategoria_FiltroPerValoreCampo()
@@ -91,6 +111,24 @@ namespace GestoreFramework.Tests
 
             Assert.Equal(0, cat.GetRecordCategoria(false, 0, FiltroCliente("Verdi"), " AND ").Rows.Count);
         }
+        // F20 ERP schema browsing: the columns of an ERP table, read through a BUS_Connessioni row that points at
+        // another database of the stand-in, with their type and, for character columns only, their length.
+        [Fact]
+        public void GetAllCololumns_ColonneDellaTabellaErp()
+        {
+            if (ClsBusConnessioni.GetByPK("ERP1") == null)
+            {
+                BranotorSql.ExecuteNonQuery("CREATE DATABASE [Erp_Ricerca]");
+                Assert.Equal(1, new ClsBusConnessioni(null) { AziendaBusiness = "ERP1", Descrizione = "ERP", Server = _server.Server, DataBase = "Erp_Ricerca", Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" }.Insert());
+                BranotorSql.ExecuteNonQuery(new System.Data.SqlClient.SqlCommand("CREATE TABLE anagra (an_conto int, an_descr1 varchar(50))"), "ERP1");
+            }
+
+            ClsFiltro.clsFiltro_Collection colonne = new ClsFiltro(null).GetAllCololumns("ERP1", "anagra");
+
+            Assert.True(colonne != null, SqlServerStandIn.Messaggi());
+            Assert.Equal(new[] { "an_conto int ", "an_descr1 varchar 50" }, colonne.Select(c => c.Codice + " " + c.Descrizione + " " + c.tipo).ToArray());
+        }
+
         private static ClsInfoBus ChiaveCliente(string conto)
         {
             return new ClsInfoBus(null)
