@@ -1529,10 +1529,17 @@ CREATE TABLE [XMLGest_TipiDocumento] (
 CONSTRAINT [PK_XMLGest_TipiDocumento] PRIMARY KEY ([CodiceOggetto], [CodTipoDocumento])
 )
 GO
--- Database version compared by ClsFramework.IsVersionedatabaseCorretta with the program's
--- (6.1.0 = 60100, ClsFramework.Versione_Double); other values are the defaults of DB.Parametri.
+-- Settings row id 0 (read by DB.EntityDinamica with Parametri.GetByPk(0), updated by the installer
+-- on id 0). Database version compared by ClsFramework.IsVersionedatabaseCorretta with the program's
+-- (6.1.0 = 60100, ClsFramework.Versione_Double); other values are the defaults of DB.Parametri, with
+-- automatic updates off since no updates folder is set (ClsParametri.ValidaDati).
 INSERT INTO [Parametri] ([id], [Versione], [instid], [IdRicercaEstesa], [CartellaAppoggioBackupDb], [DestinazioneBackup], [MessaggioAvvenutaIndicizzazione], [PathBaseFileIndicizzati], [MessaggioIndicizzazioneNonRiuscita], [Fascicoli_VisibilitaDefault], [MaxFileIndicizzatiSuCartella], [ComprimiFileInArchiviazione], [SogliaCompressione], [MessaggioCompressioneNonRiuscita], [FiltroAutomaticoInRicercaInCategoria], [RicercaAutomaticamenteFascicoli], [ValidazioneUtentiBusiness], [CartellaAggiornamenti], [AggiornamentiAutomatici], [TopGriglia], [CancellaRevisioni], [BloccaModificheRevisioni], [AbilitaActiveDirectory], [AggiornaStatoDocEasyAutomatico])
-VALUES (1, 60100, 0, 0, '', '', 'S', '', 'S', 'S', 1000, 'N', 10240, 'N', 'S', 'S', 'S', '', 'S', 100, 1, 'S', 'N', 'S')
+VALUES (0, 60100, 0, 0, '', '', 'S', '', 'S', 'S', 1000, 'N', 10240, 'N', 'S', 'S', 'S', '', 'N', 100, 1, 'S', 'N', 'S')
+GO
+-- Archive settings row id 0 (updated by the installer on id 0, read by ClsASFDParametri.GetRecordParametri),
+-- as ClsASFDParametri.Insert writes a new one: flags "N", no folders and no lot group.
+INSERT INTO [ASFD_Parametri] ([id], [ControlloValiditaCertificatoFirmaDigitale], [VerificaCRL], [RichiediTimestamp], [ProgrNumericiDaUno], [ServizioArchiviazioneSostitutiva], [CreazioneXmlPostelInChiusuraLotti])
+VALUES (0, 'S', 'N', 'N', 'N', 'N', 'N')
 GO
 -- Counters read before they are written: one row per type with Codice 0
 -- (DB.Progressivi.TrovaProgressivo, TestataProspettiva.GetProgressivo, ClsProgressivo.GetMinValueBN).

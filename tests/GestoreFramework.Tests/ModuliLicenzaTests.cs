@@ -100,5 +100,37 @@ namespace GestoreFramework.Tests
             Assert.Equal("Computer non abilitato al modulo workflow", errore);
             Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM WF_Attivita")));
         }
+
+        // S25 (lots): reopening a closed lot reaches the code's own check: no lot group is set in the archive settings.
+        [Fact]
+        public void ApriLotto_GruppoLottiNonCensito_Rifiutato()
+        {
+            string errore;
+
+            Assert.False(new ClsASLottiTestata(null) { Stato = "C" }.ApriLotto(out errore));
+
+            Assert.Equal("Gruppo abilitato alla gestione dei lotti non censito.", errore);
+        }
+
+        // F28: an ERP database without the release table has the shipped update pending; after
+        // AggiornamentoBusiness runs the shipped AggBusiness scripts on it, none is.
+        [Fact]
+        public void CheckAggiornamentiBusinessFile_PrimaEDopoAggiornamentoBusiness()
+        {
+            if (DB.BUS_Connessioni.GetByPk("AZ_ERP") == null)
+            {
+                BranotorSql.ExecuteNonQuery("CREATE DATABASE [ERP_Moduli]");
+                Assert.Equal(1, new DB.BUS_Connessioni { AziendaBusiness = "AZ_ERP", Server = _server.Server, Db = "ERP_Moduli", Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" }.Insert());
+            }
+            bool disponibili = false;
+            string errore = "";
+
+            Assert.True(ClsBusConnessioni.CheckAggiornamentiBusinessFile("AZ_ERP", ref disponibili, ref errore), errore);
+            Assert.True(disponibili);
+
+            Assert.True(new ClsBusConnessioni(null).AggiornamentoBusiness("AZ_ERP", false, false, ref errore), errore);
+            Assert.True(ClsBusConnessioni.CheckAggiornamentiBusinessFile("AZ_ERP", ref disponibili, ref errore), errore);
+            Assert.False(disponibili);
+        }
     }
 }

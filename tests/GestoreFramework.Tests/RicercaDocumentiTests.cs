@@ -91,6 +91,19 @@ namespace GestoreFramework.Tests
 
             Assert.Equal(0, cat.GetRecordCategoria(false, 0, FiltroCliente("Verdi"), " AND ").Rows.Count);
         }
+        // F20: the paged grid takes its row limit from the settings row (Parametri id 0) and gives the document's row.
+        [Fact]
+        public void GetRecordCategoria_Paginato_RigaDelDocumento()
+        {
+            ClsCategoria cat = new ClsCategoria(null);
+            Assert.True(cat.ValorizzaClasseCategoriaByCodice(_categoria), SqlServerStandIn.Messaggi());
+
+            var righe = cat.GetRecordCategoria(true, 0, FiltroCliente("Rossi"), " AND ");
+
+            Assert.True(righe != null, SqlServerStandIn.Messaggi());
+            Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["IdCampo"]));
+        }
+
         private static ClsInfoBus ChiaveCliente(string conto)
         {
             return new ClsInfoBus(null)
