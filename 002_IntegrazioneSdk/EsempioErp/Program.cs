@@ -43,6 +43,10 @@ namespace EsempioErp
             string msg;
             int idDocumento;
             bool ok = sdk.SDKIndicizzazioneAutomatica(chiave, args[0], false, 0, out idDocumento, out msg);
+            // Il motivo di un rifiuto (login, modulo di licenza) è nella lista dei messaggi dell'SDK.
+            if (!ok)
+                foreach (GestoreMessaggi.ClsErrore errore in ClsIntegrazioneSdk.GetListaMessaggiErrore())
+                    msg += Environment.NewLine + errore.Descrizione;
             Console.WriteLine(ok ? "Archiviato, documento " + idDocumento : "Non archiviato: " + msg);
             return ok ? 0 : 1;
         }

@@ -135,9 +135,8 @@ namespace IntegrazioneSdk
                 // failure the entry is just omitted and strErrore is not reported.
                 int contocliFor = 0;
                 string strErrore = "";
-                GestoreFramework.ClsTestord cls = new GestoreFramework.ClsTestord();
-                // The lookup uses the order header query with the testmag key values.
-                if (cls.Ordini_ClienteFornitore(codditt, tipork, anno, serie, numero, out contocliFor, ref strErrore))
+                GestoreFramework.ClsTestmag cls = new GestoreFramework.ClsTestmag();
+                if (cls.DocMag_ClienteFornitore(codditt, tipork, anno, serie, numero, out contocliFor, out strErrore))
                 {
                     inf = new ClsInfoSalvataggio();
                     inf.bPrincipale = false;
@@ -153,8 +152,8 @@ namespace IntegrazioneSdk
                 //Ricerco gli articoli:
                 GestoreFramework.ClsFramework.AziendaBusiness = codAzienda;
                 DataTable dt = null;
-                GestoreFramework.ClsMovord cls1 = new GestoreFramework.ClsMovord();
-                if (cls1.Ordini_DistinctArticoli(codditt, tipork, anno, serie, numero, out dt, out strErrore))
+                GestoreFramework.ClsMovmag cls1 = new GestoreFramework.ClsMovmag();
+                if (cls1.DocMag_DistinctArticoli_movmag(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {
@@ -167,7 +166,7 @@ namespace IntegrazioneSdk
                             inf.ListCampiValore = new Dictionary<string, string>();
                             inf.ListCampiValore.Add("AziendaBusiness", codAzienda);
                             inf.ListCampiValore.Add("codditt", codditt);
-                            // Each distinct article code becomes its own artico entry, so an order
+                            // Each distinct article code becomes its own artico entry, so a document
                             // with three articles adds three entries.
                             inf.ListCampiValore.Add("ar_codart", dr["ec_codart"].ToString());
                             informazioniSalvataggio.ListaInfoSalvataggio.Add(inf);
@@ -176,7 +175,7 @@ namespace IntegrazioneSdk
                 }
 
                 dt = null;
-                if (cls1.Ordini_DistinctCommesse(codditt, tipork, anno, serie, numero, out dt, out strErrore))
+                if (cls1.DocMag_DistinctCommesse_movmag(codditt, tipork, anno, serie, numero, out dt, out strErrore))
                 {
                     if (dt != null)
                     {

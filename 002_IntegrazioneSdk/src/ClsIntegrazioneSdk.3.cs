@@ -440,7 +440,7 @@ namespace IntegrazioneSdk
 
                 // set del messaggio di errore
                 Utility.ClsStrutture.enumMessaggeType tipoMessaggio = ClsGestioneMessaggi.TipoMessaggio;
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
                 if (!busCategoria.SalvaDocumento())
                 {

@@ -724,8 +724,7 @@ namespace IntegrazioneSdk
         #region funzioni di formattazione-------------------------------------------------------------------------------------
         /// <summary>
         /// value must be a boxed decimal, or the cast throws InvalidCastException. The number is
-        /// first formatted with the current thread culture and then parsed with it-IT, so both
-        /// cultures need to agree on the separators for the round trip to keep its value.
+        /// formatted and parsed back with it-IT, whatever the culture of the thread.
         /// </summary>
         private decimal FormattazioneDecimaliPuntoSepMigliaia(Object value, short numDecimali)
         {
@@ -733,7 +732,7 @@ namespace IntegrazioneSdk
             String strFormatIn = @"#." + new String('0', numDecimali);
 
             //converto in stringa il valore di input
-            string sVal = ((decimal)value).ToString(strFormatIn);
+            string sVal = ((decimal)value).ToString(strFormatIn, new System.Globalization.CultureInfo("it-IT"));
 
             //converto nuovamente con il formato del paese Italia
             return Convert.ToDecimal(sVal, new System.Globalization.CultureInfo("it-IT"));

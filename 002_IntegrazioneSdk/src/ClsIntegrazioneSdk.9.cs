@@ -206,12 +206,12 @@ namespace IntegrazioneSdk
         #region SDKAggiornaDati
         public bool SDKAggiornaDati(ClsBusSalvataggio busSalvataggioSDK, out string MsgError)
         {
-            // The message mode is saved and set to nonvisualizzare so that messages raised while
+            // The message mode is saved and set to NoMessage so that messages raised while
             // saving are collected, not shown. Every exit path below restores it and clears the
             // list, so any new return must do the same.
             ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
 
-            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
             bool bRet = true;
@@ -492,7 +492,7 @@ namespace IntegrazioneSdk
                         // The message mode is changed only at this point, so the earlier returns
                         // do not need to restore it.
                         ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
-                        ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+                        ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
                         ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                         if (!documento.SalvaDocumento())
@@ -819,7 +819,7 @@ namespace IntegrazioneSdk
 
                 ClsStrutture.enumMessaggeType TipoMessaggioAlias = ClsGestioneMessaggi.TipoMessaggio;
 
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
                 ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
                 if (!doc2.SalvaDocumento())

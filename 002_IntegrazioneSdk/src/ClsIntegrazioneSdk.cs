@@ -28,7 +28,7 @@ namespace IntegrazioneSdk {
 		public bool InitFunzioniGestione(String utente, string codDitta, out string Errore) {
 			TipoMessaggioCorrente = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
 			GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-			GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = Utility.ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+			GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = Utility.ClsStrutture.enumMessaggeType.NoMessage;
 
 			Boolean bLoginOk = false;
 

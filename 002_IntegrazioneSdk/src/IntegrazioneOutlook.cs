@@ -112,7 +112,7 @@ namespace IntegrazioneSdk
                 codAzienda = dittabusiness.AziendaBusiness;
                 codDitta = dittabusiness.DittaBusiness;
 
-                ClsBusUtenti utenteBusiness = ClsBusUtenti.GetByUtenteBusiness(GestoreFramework.ClsFramework.Login);
+                ClsBusUtenti utenteBusiness = ClsBusUtenti.GetByUtenteBed(GestoreFramework.ClsFramework.Login);
 
                 if (utenteBusiness == null)
                 {

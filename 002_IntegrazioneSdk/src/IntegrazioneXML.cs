@@ -476,7 +476,7 @@ namespace IntegrazioneSdk
 
                 //Scrittura messaggi errore in file di log
                 ClsStrutture.enumMessaggeType enTipoMsgSalvataggio = ClsGestioneMessaggi.TipoMessaggio;
-                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+                ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
 
                 // The collected messages are cleared first, so the log gets only the errors from
                 // this run.

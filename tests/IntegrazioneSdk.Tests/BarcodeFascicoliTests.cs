@@ -93,11 +93,7 @@ namespace IntegrazioneSdk.Tests
         [Fact]
         public void SDKIndicizzazioneAutomatica_ModuloNonAbilitato_Rifiutato()
         {
-            if (DB.BUS_Ditte.GetByDittaBusiness("D1", "AZ") == null)
-            {
-                Assert.Equal(1, new DB.BUS_Ditte { DittaBed = "DEFAULT", AziendaBusiness = "AZ", DittaBusiness = "D1" }.Insert());
-                Assert.Equal(1, new DB.BUS_Utenti { UtenteBed = "Admin", UtenteBusiness = "admin_erp" }.Insert());
-            }
+            ControlliXmlTests.IdentitaErp();
             string file = Path.Combine(Path.GetTempPath(), "sdk-ordine.txt");
             File.WriteAllText(file, "ordine");
             ClsBusSalvataggio bus = new ClsBusSalvataggio { AziendaBus = "AZ", DittaBUS = "D1", UtenteBUS = "admin_erp", CodiceOggetto = "ORDINI" };

@@ -1,4 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
 using GestoreFramework;
 using GestoreMessaggi;
 using Utility;
@@ -17,6 +22,12 @@ namespace IntegrazioneSdk.Tests
         {
             LoginSdkTests.CreaDatabase(server);
             Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true), LoginSdkTests.Messaggi());
+            IdentitaErp();
+        }
+
+        /// <summary>The ERP identities: company "AZ"/"D1" for DEFAULT, user "admin_erp" for Admin (inserted once).</summary>
+        internal static void IdentitaErp()
+        {
             if (DB.BUS_Ditte.GetByDittaBusiness("D1", "AZ") == null)
             {
                 Assert.Equal(1, new DB.BUS_Ditte { DittaBed = "DEFAULT", AziendaBusiness = "AZ", DittaBusiness = "D1" }.Insert());
@@ -77,6 +88,21 @@ namespace IntegrazioneSdk.Tests
             Assert.Equal(testa.Codice.Value, codice);
         }
 
+        // S24: the desktop program is started by its name from the program's folder (here its stand-in, copied there by
+        // the build), and reports that it started.
+        [Fact]
+        public void SDKXML_AperturaStandalone_AvviaIlProgramma()
+        {
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "businessfile.log");
+            File.Delete(log);
+            string errore = "";
+
+            Assert.True(IntegrazioneXML.SDKXML_AperturaStandalone(ref errore), errore);
+
+            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
+            Assert.Contains("businessfile (stand-in): started", File.ReadAllText(log));
+        }
+
         // S21: a console id with no record is still a successful read, with no record found and no state.
         [Fact]
         public void GetStatoDocumento_ConsolleInesistente_NonTrovato()
@@ -110,6 +136,28 @@ namespace IntegrazioneSdk.Tests
             Assert.Null(path);
             Assert.Equal(clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_715, "Admin", "DEFAULT"), errori);
             Assert.Contains("non abilitato su questo computer", LoginSdkTests.Messaggi());
+        }
+
+        // S20: the invoice amounts (PrezzoUnitario with 8 decimals, AliquotaIVA and Imposta with 2) pass through
+        // FormattazioneDecimaliPuntoSepMigliaia, which both generation calls reach only after the e-invoice module
+        // check that refuses them here (test above); so the formatting step is called directly, on an English thread.
+        [Fact]
+        public void FormattazioneImportiFattura_ThreadInglese_ValoriInvariati()
+        {
+            MethodInfo formatta = typeof(ClsIntegrazioneSdk).GetMethod("FormattazioneDecimaliPuntoSepMigliaia", BindingFlags.NonPublic | BindingFlags.Instance);
+            ClsIntegrazioneSdk sdk = new ClsIntegrazioneSdk();
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(100m, formatta.Invoke(sdk, new object[] { 100m, (short)8 }));
+                Assert.Equal(22m, formatta.Invoke(sdk, new object[] { 22m, (short)2 }));
+                Assert.Equal(1234.5m, formatta.Invoke(sdk, new object[] { 1234.5m, (short)2 }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
     }
 }

@@ -68,6 +68,16 @@ namespace IntegrazioneSdk.Tests
             Assert.Equal("DEFAULT", ClsFramework.CodiceDitta);
         }
 
+        // S1 (G): an unknown user is refused; in the SDK's no-message mode the reason is returned and no box is shown.
+        [Fact]
+        public void InitFunzioniGestione_UtenteSconosciuto_Rifiutato()
+        {
+            ClsIntegrazioneSdk.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
+            string errore;
+            Assert.False(new ClsIntegrazioneSdk().InitFunzioniGestione("Sconosciuto", "DEFAULT", out errore));
+            Assert.Contains("Valida Login Business File non effettuato.", errore);
+        }
+
         // S23: the XML connection checks the password and then the module: with no module enabled it is refused.
         [Fact]
         public void SDKXML_Connessione_ModuloNonAbilitato_Rifiutato()
