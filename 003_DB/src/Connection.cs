@@ -332,18 +332,13 @@ namespace DB
         }
 
         /// <summary>
-        /// Returns null rather than an empty collection when the user has no rows, so callers must
-        /// check for null before looping.
+        /// Returns an empty collection when the user has no rows.
         /// </summary>
         public static Gruppi_AssociazioneUtenti_Collection GetBy_Utente(object par_Utente)
         {
             Gruppi_AssociazioneUtenti_Query q = new Gruppi_AssociazioneUtenti_Query();
             q.AddWhereUguale("Utente", par_Utente);
-            Gruppi_AssociazioneUtenti_Collection objList = q.GetCollection();
-            if (objList.Count > 0)
-                return objList;
-            else
-                return null;
+            return q.GetCollection();
         }
 
         /// <summary>

@@ -329,7 +329,7 @@ namespace DB
         {
             String strQuery = "SELECT column_name  FROM information_schema.COLUMNS  WHERE table_name LIKE 'BUS_SalvataggioDoc'  and column_name='" + EscapeSql(campo) + "'";
             DataTable trovati = TnetSql.ExecuteReader(strQuery);
-            if (trovati != null)
+            if (trovati != null && trovati.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -339,7 +339,7 @@ namespace DB
         {
             String strQuery = "SELECT 1 FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = '" + EscapeSql(tableName) + "'";
             DataTable trovati = TnetSql.ExecuteReader(strQuery);
-            if (trovati != null)
+            if (trovati != null && trovati.Rows.Count > 0)
                 return true;
             else
                 return false;

@@ -1960,7 +1960,7 @@ namespace DB
 
         private static string CostruisciObbligatorio(string strObbligatorio)
         {
-            return " NOT NULL ";
+            return strObbligatorio == "S" ? " NOT NULL " : " NULL ";
         }
 
         public static bool EliminaCategoria(string codiceDitta, TestataProspettiva recordTestataProspettiva, List<StrutturaProspettive> lstStrutturaProspettiva, List<DirittiDitta> lstDirittiDitta, List<DirittiGruppi> lstDirittiGruppi, List<RegolaNomeFile> lstRegolaNomeFile, List<UtenteVisibilita> lstUtenteVisibilita, AS_Categorie associazioneCategoria, List<AS_CampiCategorie> lstAssociazioneCampiCategoria, List<ClsBarcodeMappatura> lstBarcodeMappatura, out string errore)

@@ -2684,11 +2684,10 @@ namespace DB
             string idDb
         )
         {
-            // This reads movord, the order lines, not movoff, using the same key values as the
-            // offer. The alias ec_codart names the article column for the consumer. DISTINCT
+            // The alias ec_codart names the article column for the consumer. DISTINCT
             // returns each article once, even when it is on several lines.
             string query = @"SELECT DISTINCT codditt, mo_codart AS ec_codart 
-                    FROM movord
+                    FROM movoff
                     WHERE codditt=@codditt
                         AND mo_tipork=@mo_tipork
                         AND mo_anno=@mo_anno
@@ -2721,7 +2720,7 @@ namespace DB
             // DISTINCT * collapses only rows that are identical in every column. Lines that differ
             // in mo_riga all come back.
             string query = @"SELECT DISTINCT * 
-                    FROM movord
+                    FROM movoff
                     WHERE codditt=@codditt
                         AND mo_tipork=@mo_tipork
                         AND mo_anno=@mo_anno

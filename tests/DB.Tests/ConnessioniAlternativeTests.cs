@@ -50,5 +50,17 @@ namespace DB.Tests
 
             Assert.Single(BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni WHERE AziendaBusiness = '" + IdErp + "'").Rows);
         }
+
+        // F33/S15: the lines of an offer and its articles are read from movoff of the ERP database.
+        [Fact]
+        public void Movoff_RigheEArticoliDellOfferta()
+        {
+            BranotorSql.ExecuteNonQuery(new SqlCommand("CREATE TABLE movoff (codditt nvarchar(12), mo_tipork nvarchar(1), mo_anno smallint, mo_serie nvarchar(3), mo_numord int, mo_vers int, mo_riga int, mo_codart nvarchar(50))"), IdErp);
+            foreach (string riga in new[] { "1, 'ART1'", "2, 'ART1'", "3, 'ART2'" })
+                BranotorSql.ExecuteNonQuery(new SqlCommand("INSERT INTO movoff VALUES ('PROVA', '!', 2024, 'A', 7, 0, " + riga + ")"), IdErp);
+
+            Assert.Equal(3, movoff.GetRighe("PROVA", "!", 2024, "A", 7, 0, IdErp).Rows.Count);
+            Assert.Equal(2, movoff.GetDistinctArticoli("PROVA", "!", 2024, "A", 7, 0, IdErp).Rows.Count);
+        }
     }
 }
