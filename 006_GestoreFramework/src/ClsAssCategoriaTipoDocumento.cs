@@ -117,9 +117,9 @@ namespace GestoreFramework
                     _testaAssociazione = TestaTipoDocumento.GetByPk(associazioneCategoria.CodTipoDocumento);
                     _classeRaggruppamento = ClsClassiRaggruppamento.GetByPk(associazioneCategoria.CodClasseRaggruppamento);
 
-                    _testaAssociazione.senderPerGestore = this; //serve per la gestione errori.
-                    // The grouping class lookup can return null, so the sender is set only when a
-                    // grouping class was found.
+                    if (_testaAssociazione != null) _testaAssociazione.senderPerGestore = this; //serve per la gestione errori.
+                    // Both lookups can return null, so each sender is set only when its object
+                    // was found.
                     if (ClasseRaggruppamento != null) _classeRaggruppamento.senderPerGestore = this;
 
                     // The field list holds only non-system fields that are linked to a field of

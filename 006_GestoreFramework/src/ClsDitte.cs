@@ -362,9 +362,8 @@ namespace GestoreFramework
                 }
                 else
                 {
-                    // A delete refused by validation still returns true, so callers learn of the
-                    // refusal only through the message raised by ValidaDelete.
-                    return true;
+                    // A delete refused by validation returns false, after the message raised by ValidaDelete.
+                    return false;
                 }
             }
             catch (Exception ex)

@@ -914,8 +914,9 @@ namespace GestoreFramework
                             valCorpo.Valore = valIndicizzabileFromBarcode;
                         }
                     }
+                    return true;
                 }
-                return true;
+                return false;
             }
             catch (Exception ex)
             {
@@ -1060,8 +1061,8 @@ namespace GestoreFramework
 
                     List<Utility.ClsFiltroGenerico> lstFiltri = new List<Utility.ClsFiltroGenerico>();
                     Utility.ClsFiltroGenerico filtro = new Utility.ClsFiltroGenerico();
-                    // Lists every record whose "Numero Revisione" equals the given value.
-                    DB.StrutturaProspettive corpoOrErr = ClsCategoria.GetCorpoDB(clsCat.CorpoCAT.Find(x => x.Nome.Equals("Numero Revisione")));
+                    // Lists every record whose "Padre Revisione" equals the given value.
+                    DB.StrutturaProspettive corpoOrErr = ClsCategoria.GetCorpoDB(clsCat.CorpoCAT.Find(x => x.Nome.Equals("Padre Revisione")));
                     filtro.NomeFiltro = corpoOrErr.Nome;
                     filtro.Operatore = "=";
                     filtro.Tipo = Utility.Tipo.GetTipoGenericByLettera(corpoOrErr.Tipo);

@@ -365,9 +365,8 @@ namespace GestoreFramework
 
                 if (fascDestinazione != null)
                 {
-                    // The cast needs idWorkFlow to have a value. A null value throws and is
-                    // reported as an error.
-                    clsWF_MTesta wf = clsWF_MTesta.GetByPk((int)fascDestinazione.idWorkFlow);
+                    // A dossier with no workflow imports every category.
+                    clsWF_MTesta wf = fascDestinazione.idWorkFlow.HasValue ? clsWF_MTesta.GetByPk(fascDestinazione.idWorkFlow.Value) : null;
                     if (wf != null)
                     {
                        if(!wf.flgBloccoFascCat){

@@ -89,7 +89,7 @@ namespace GestoreFramework
         {
             List<string> ElencoArticoli = new List<string>();
            
-            return DB.filtro.GetCategorieWithCountDoc(ClsFramework.CodiceDitta, par_ar_CodArt);
+            return DB.filtro.GetCategorieWithCountDoc(ClsFramework.DittaBusiness, par_ar_CodArt);
         }
 
         /// <summary>
@@ -109,12 +109,12 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// idDb and DittaBusiness are accepted but not passed on. Only the single article code is
+        /// The ERP company is DittaBusiness, else ClsFramework.DittaBusiness. Only the single article code is
         /// searched, with no expansion.
         /// </summary>
         public static List<Documento> GetListaDocumentiByCategoriaByCodArticoloNoFascicolo(string idDb, string DittaBusiness, string par_ar_CodArt,  int par_CodCategoria, bool bPrincipale)
         {
-            return DB.filtro.GetListaDocumentiByCategoriaByCodArticoloNoFascicolo(ClsFramework.CodiceDitta, par_ar_CodArt, par_CodCategoria, bPrincipale);
+            return DB.filtro.GetListaDocumentiByCategoriaByCodArticoloNoFascicolo(string.IsNullOrEmpty(DittaBusiness) ? ClsFramework.DittaBusiness : DittaBusiness, par_ar_CodArt, par_CodCategoria, bPrincipale);
         }
 
         /// <summary>

@@ -215,14 +215,13 @@ namespace GestoreFramework
 
             try
             {
-                // The three checks return false on failure rather than throw, and their results
-                // are not read here, so this method returns true unless one of them throws. Each
-                // check reports its own error message.
-                ValidazionePercentualeTolleranza(this.PercentualeTolleranza);
-                ValidaCategoria(this.CodCategoriaArchiviazioneBarcodeGenerici);
-                ValidaProgressivoBarcodeGenerico(this.ProgressivoBarcodeGenerico);
+                // The three checks return false on failure rather than throw; all three run, each
+                // reports its own error message, and any failure fails the validation.
+                bool bValido = ValidazionePercentualeTolleranza(this.PercentualeTolleranza);
+                bValido &= ValidaCategoria(this.CodCategoriaArchiviazioneBarcodeGenerici);
+                bValido &= ValidaProgressivoBarcodeGenerico(this.ProgressivoBarcodeGenerico);
                 focus = string.Empty;
-                return true;
+                return bValido;
             }
             catch (Exception err)
             {
@@ -302,11 +301,11 @@ namespace GestoreFramework
                 }
 
                 // Convert.ToInt32 rounds the decimal to the nearest integer, even values on ties,
-                // so 100.4 passes as 100 and -0.4 as 0. The out-of-range message is raised but the
-                // method still returns true.
+                // so 100.4 passes as 100 and -0.4 as 0.
                 if (Convert.ToInt32(percentualeTolleranza) < 0 || Convert.ToInt32(percentualeTolleranza) > 100)
                 {
                     GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Immettere un valore compreso tra 0 e 100 nel campo percentuale tolleranza", Utility.ClsStrutture.enumTipoErrore.ERRORE);                              
+                    return false;
                 }
                 return true;
             }

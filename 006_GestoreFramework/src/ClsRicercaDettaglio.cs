@@ -155,6 +155,7 @@ namespace GestoreFramework
                 cls.ValoreRicerca2 = db.ValoreRicerca2;
           
                 cls.deleted = false;
+                cls.selected = true;
 
                 return cls;
             }

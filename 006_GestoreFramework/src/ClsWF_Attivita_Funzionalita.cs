@@ -364,7 +364,6 @@ namespace GestoreFramework
                     if (int.TryParse(Parametri.SmtpPorta, out port))
                         smtpClient.Port = port;
                 }
-                string errore = string.Empty;
                 try
                 {
                     MailMessage oMessage = new MailMessage();
@@ -379,7 +378,8 @@ namespace GestoreFramework
                 }
                 catch (Exception ex)
                 {
-                    errore = errore + ex.Message + Environment.NewLine;
+                    Errore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.win1369, ex.Message);
+                    return false;
                 }
                 return true;
             }

@@ -113,8 +113,7 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// Saves one run row from the current fields. The id, row number and type are not passed to
-        /// the DB object.
+        /// Saves one run row from the current fields.
         /// </summary>
         public bool salva()
         {
@@ -132,6 +131,9 @@ namespace GestoreFramework
                 oDBDIFF.Esito = _esito;
                 oDBDIFF.Note = _note;
                 oDBDIFF.Utente = _utente;
+                oDBDIFF.Id_Elab = _id_Elab;
+                oDBDIFF.NRiga = _nRiga;
+                oDBDIFF.TipoElab = _tipoElab;
 
                 Int32 Result = oDBDIFF.Insert();
 

@@ -164,5 +164,40 @@ namespace GestoreFramework.Tests
             Assert.False(File.Exists(file));
             Assert.Equal("testo verbale", File.ReadAllText(Path.Combine(scollegati, "Fatture", Path.GetFileName(file))));
         }
+
+        // F3/F34: a category associated with no document type loads without an error.
+        [Fact]
+        public void AssociazioneTipoDocumento_SenzaTipoDocumento_Caricata()
+        {
+            Assert.True(NuovaCategoria("Contratti").SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
+            TestaCategoria testa = null;
+            Assert.True(TestaCategoria.GetByDescrizione("Contratti", ref testa));
+            _server.Scalare(Database, "INSERT INTO AS_Categorie (CodCategoria) VALUES (" + testa.Codice.Value + ")");
+
+            Assert.True(new ClsAssCategoriaTipoDocumento(null).ValorizzaClasseAssCategoriaTipoDocumentoByCodice(testa.Codice.Value), SqlServerStandIn.Messaggi());
+            Assert.Empty(ClsGestioneMessaggi.GetListaMessaggiErrore());
+        }
+
+        // F34/S17: a barcode whose constant prefix does not match the mapping gives no data.
+        [Fact]
+        public void EstraiDatiDaBarcode_PrefissoErrato_Rifiutato()
+        {
+            int codice = Categoria();
+            var mappatura = new CorpoMappaturaBarcode_Collection { new CorpoMappaturaBarcode(null) { CodCategoria = codice, TipoDato = "C", Inizio = 0, Lunghezza = 2, Valore = "FT" } };
+            ClsDocumento doc = ClsDocumento.GetDocumentoById(codice, 0);
+
+            Assert.True(doc.EstraiDatiDaBarcode(codice, 1, mappatura, "FT0001"), SqlServerStandIn.Messaggi());
+            Assert.False(doc.EstraiDatiDaBarcode(codice, 1, mappatura, "XX0001"));
+        }
+
+        // F17/F18: the revisions of a document are the rows whose parent is that document (here only itself).
+        [Fact]
+        public void GetListaRevisioniDocumento_RigheConQuelPadre()
+        {
+            int codice = Categoria();
+            int id = Archivia(codice, "ddt.txt", "testo ddt").IdDocumento.Value;
+
+            Assert.Equal(new List<int> { id }, ClsDocumento.GetListaRevisioniDocumento(codice, id));
+        }
     }
 }

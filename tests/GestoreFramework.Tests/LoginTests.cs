@@ -56,5 +56,15 @@ namespace GestoreFramework.Tests
             Assert.False(ClsSecurity.ValidaLoginBusinessFile("NonEsiste", "", "DEFAULT", ref cambioPassword, false, false));
             Assert.Contains("inesistente", ClsGestioneMessaggi.GetListaMessaggiErrore().Last().Descrizione);
         }
+
+        // F7: the protected company DEFAULT is refused on delete and stays.
+        [Fact]
+        public void DeleteDitta_Default_Rifiutata()
+        {
+            Assert.False(new ClsDitte("DEFAULT", "DEFAULT").Delete());
+
+            Assert.Contains("Non è possibile cancellare la  ditta DEFAULT", ClsGestioneMessaggi.GetListaMessaggiErrore().Last().Descrizione);
+            Assert.Equal(1, System.Convert.ToInt32(_server.Scalare("BF_Login", "SELECT COUNT(*) FROM Ditte WHERE Codice = 'DEFAULT'")));
+        }
     }
 }

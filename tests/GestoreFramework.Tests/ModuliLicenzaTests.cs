@@ -100,5 +100,39 @@ namespace GestoreFramework.Tests
             Assert.Equal("Computer non abilitato al modulo workflow", errore);
             Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM WF_Attivita")));
         }
+
+        // S16: a dossier is duplicated into a destination dossier that has no workflow.
+        [Fact]
+        public void DuplicaFascicolo_DestinazioneSenzaWorkFlow_Eseguito()
+        {
+            var origine = new TestaFascicolo(null) { Descrizione = "Pratica origine", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
+            var destinazione = new TestaFascicolo(null) { Descrizione = "Pratica copia", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
+            Assert.Equal(1, origine.Insert());
+            Assert.Equal(1, destinazione.Insert());
+            string errore;
+
+            Assert.True(ClsFascicolo.DuplicaFascicolo(origine.Codice.Value, destinazione.Codice.Value, true, out errore), errore);
+            Assert.Equal("", errore);
+        }
+
+        // F27: a workflow mail that cannot be sent (SMTP port on this machine closed) is reported as failed.
+        [Fact]
+        public void InvioEmail_PortaSmtpChiusa_Errore()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            ClsParametri parametri = ClsParametri.GetRecordParametri();
+            parametri.SmtpHost = "127.0.0.1";
+            parametri.SmtpPorta = porta.ToString();
+            parametri.SmtpUsername = "bf";
+            parametri.SmtpEmailFrom = "bf@localhost";
+            Assert.Equal(1, parametri.Update());
+            string errore;
+
+            Assert.False(ClsWF_Attivita_Funzionalita.InvioEmail(new ClsWF_Attivita(), "utente@localhost", "Nuova attività", "Attività da svolgere", out errore));
+            Assert.StartsWith("Errore nell'invio dell'email.", errore);
+        }
     }
 }

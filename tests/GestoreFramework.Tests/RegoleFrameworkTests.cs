@@ -86,5 +86,15 @@ namespace GestoreFramework.Tests
             Assert.False(blocca);
             Assert.Contains(clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.FE_ERR_CEDENTE_IDCODICE), errore);
         }
+
+        // F5: a tolerance over 100 fails the barcode settings; 50 passes.
+        [Fact]
+        public void ParametriBarcode_TolleranzaFuoriIntervallo_Rifiutata()
+        {
+            string focus;
+            Assert.False(new ClsParametriBarcode { PercentualeTolleranza = 150, CodCategoriaArchiviazioneBarcodeGenerici = 1, ProgressivoBarcodeGenerico = 1 }.ValidaDati(ClsStrutture.enumOperazione.Update, out focus));
+            Assert.Contains("compreso tra 0 e 100", SqlServerStandIn.Messaggi());
+            Assert.True(new ClsParametriBarcode { PercentualeTolleranza = 50, CodCategoriaArchiviazioneBarcodeGenerici = 1, ProgressivoBarcodeGenerico = 1 }.ValidaDati(ClsStrutture.enumOperazione.Update, out focus));
+        }
     }
 }

@@ -121,5 +121,48 @@ namespace GestoreFramework.Tests
 
             Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
         }
+
+        // S10: a document linked to an article under the ERP company (BUS_Ditte DEFAULT -> D1) is found by that article.
+        [Fact]
+        public void Filtro_ArticoloCollegato_TrovatoNellaDittaErp()
+        {
+            _server.Scalare(Database, "INSERT INTO BUS_Ditte (DittaBed, AziendaBusiness, DittaBusiness) VALUES ('DEFAULT', 'AZ1', 'D1')");
+            ClsInfoBus chiave = ChiaveCliente("3001");
+            chiave.ListaInfoSalvataggio[0].ListCampiValore["ar_codart"] = "ART1";
+            string errore;
+            Assert.True(chiave.salva(_idDocumento, _categoria, out errore), errore);
+
+            Assert.Equal(_idDocumento, ClsFiltro.GetListaDocumentiByCategoriaByCodArticoloNoFascicolo("AZ1", "D1", "ART1", _categoria, false).Single().idDocumento);
+            Assert.Equal(1, ClsFiltro.GetCategorieWithCountDoc("ART1").Single().numDocInCat);
+        }
+
+        // F31: a deferred-association log row keeps its run id, row and type, and GetByPk finds it.
+        [Fact]
+        public void DiffLog_SalvaERilegge()
+        {
+            var log = new clsDiff_log { Id_Elab = 7, NRiga = 1, TipoElab = "AD", DataElab = DateTime.Today, Utente = "Admin", Esito = "OK", CodCategoria = _categoria, DittaBusiness = "D1" };
+            Assert.True(log.salva());
+
+            clsDiff_log letto = clsDiff_log.GetByPk("D1", 7).Single();
+            Assert.Equal(1, letto.NRiga);
+            Assert.Equal("AD", letto.TipoElab);
+        }
+
+        // F20: a saved search reloaded with its filters applies them (an id nobody has finds nothing).
+        [Fact]
+        public void RicercaSalvata_RicaricataApplicaIFiltri()
+        {
+            var ricerca = new ClsRicercaTestata
+            {
+                Descrizione = "Id inesistente", TipoQuery = "AND",
+                collFiltri = new ClsRicercaDettaglio_Collection { new ClsRicercaDettaglio { Tipo = "S", NomeCampoSistema = "IdCampo", Operatore = "=", ValoreRicerca1 = "999999" } }
+            };
+            Assert.NotEqual(-1, ricerca.Insert());
+
+            ClsRicercaTestata salvata = ClsRicercaTestata.GetByPk(ricerca.IdTestataRicerca.Value);
+            salvata.collFiltri = ClsRicercaDettaglio.GetByTestata(salvata.IdTestataRicerca.Value);
+
+            Assert.Equal(0, salvata.EseguiRicerca(true, _categoria, 0).Single().numElementiTrovati);
+        }
     }
 }
