@@ -530,8 +530,8 @@ namespace GisFileInstaller
                 Boolean result = false;
                 try
                 {
-                    Logging.Instance.Writelog("(ClientInstaller)-scriviAccessoDb: connessione a:  " + Kostants.Instance.gf__serverip + Kostants.k__dsp + Kostants.Instance.gf__dbistance + " SIGLA: " + Kostants.Instance.gf__dbSigla + " USERNAME: " + Kostants.Instance.gf__dbadmin + " PWD: ****");
-                    result = IntegrazioneSdk.IntegrazioneXML.SDKXML_ScriviFileConnessione(Kostants.Instance.gf__serverip + Kostants.k__dsp + Kostants.Instance.gf__dbistance, Kostants.Instance.gf__dbSigla, Kostants.Instance.gf__dbadmin, Kostants.Instance.gf__dbpassword);
+                    Logging.Instance.Writelog("(ClientInstaller)-scriviAccessoDb: connessione a:  " + Kostants.Instance.gf__serverip + Kostants.k__backslash + Kostants.Instance.gf__dbistance + " SIGLA: " + Kostants.Instance.gf__dbSigla + " USERNAME: " + Kostants.Instance.gf__dbadmin + " PWD: ****");
+                    result = IntegrazioneSdk.IntegrazioneXML.SDKXML_ScriviFileConnessione(Kostants.Instance.gf__serverip + Kostants.k__backslash + Kostants.Instance.gf__dbistance, Kostants.Instance.gf__dbSigla, Kostants.Instance.gf__dbadmin, Kostants.Instance.gf__dbpassword);
                     Logging.Instance.Writelog("(ClientInstaller)-scriviAccessoDb: risultato: " + result);
                 }
                 catch (Exception ex3)

@@ -32,6 +32,9 @@ namespace GisFileInstaller
             InitializeComponent();
             // Hands the progress bar to Kostants so the installers can show and hide it directly.
             Kostants.gf__pb = pb;
+            // Mono's ShowDialog takes the last active window, this form just hidden by GistFile, as
+            // its owner and disables it: the form enables itself again once shown.
+            VisibleChanged += (s, e) => { if (Visible) Enabled = true; };
         }
 
         public static formProgressoInstallazione Instance
