@@ -20,10 +20,15 @@ namespace GisFileInstaller.Tests
         public const string Sigla = "PROVA";
         public readonly SqlServerStandIn Sql = new SqlServerStandIn();
         public readonly string Cartella = Path.Combine(Path.GetTempPath(), "GisFileInstallerTest_" + Guid.NewGuid().ToString("N"));
-        public readonly string Uscita;
-        public readonly int CodiceUscita;
+        public string Uscita { get; private set; }
+        public int CodiceUscita { get; private set; }
 
         public InstallazioneFixture()
+        {
+            try { Installa(); } catch { Dispose(); throw; } // the stand-in must not outlive a failed start
+        }
+
+        void Installa()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Program.sln"))) dir = dir.Parent;
