@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using GestoreFramework;
 using Utility;
@@ -51,7 +52,15 @@ namespace TelerikWinFormGriglie
             InizializzaComponenti();
             this.bDaIntegrazione = bDaIntegrazione;
             lblIntestazione.Text = "Messaggio di posta: " + idMsg;
-            albero.Nodes.Add(idMsg, "Messaggio " + idMsg);
+            TreeNode nodoMessaggio = albero.Nodes.Add(idMsg, "Messaggio " + idMsg);
+            // I file del messaggio salvati dalla posta: PATH_APPLICAZIONE\LOG_EMAIL\<idMsg>.
+            string cartella = Path.Combine(Path.Combine(ClsFramework.PATH_APPLICAZIONE, ClsComune.CARTELLA_OUTLOOK), idMsg);
+            if (Directory.Exists(cartella))
+            {
+                foreach (string file in Directory.GetFiles(cartella))
+                    nodoMessaggio.Nodes.Add(file, Path.GetFileName(file)).Tag = new FileInfo(file);
+            }
+            albero.ExpandAll();
         }
 
         /// <summary>Mostra il documento da archiviare o indicizzare.</summary>
@@ -59,7 +68,17 @@ namespace TelerikWinFormGriglie
         {
             this.bDaIntegrazione = bDaIntegrazione;
             albero.Nodes.Clear();
-            string nome = documento == null ? "" : documento.PathCompletoFile;
+            string nome = "";
+            try
+            {
+                if (documento != null)
+                    nome = documento.PathCompletoFile;
+            }
+            catch (NullReferenceException)
+            {
+                // Un documento da indicizzare non ha ancora una categoria, quindi nemmeno il campo "PathFile":
+                // il suo file è solo quello che gli ha dato il chiamante, se c'è.
+            }
             lblIntestazione.Text = "Documento: " + nome;
             TreeNode nodo = albero.Nodes.Add(string.IsNullOrEmpty(nome) ? "Documento" : nome);
             nodo.Tag = documento;
@@ -99,6 +118,15 @@ namespace TelerikWinFormGriglie
             lblIntestazione.Text = "Fascicolo";
             TreeNode nodo = albero.Nodes.Add("Fascicolo");
             nodo.Tag = fascicolo;
+            // I documenti del fascicolo: categoria e documento di ogni riga del corpo.
+            CorpoFascicoli_Collection righe = fascicolo == null || fascicolo.Codice == null ? null : CorpoFascicolo.GetByCodice(fascicolo.Codice.Value, ClsFramework.CodiceDitta);
+            if (righe != null)
+            {
+                foreach (CorpoFascicolo riga in righe)
+                    nodo.Nodes.Add("Documento " + riga.ChiaveProspettiva + " (" + ClsCategoria.TrovaNomeCategoria(riga.CodCategoria.Value) + ")").Tag = new Documento(riga.CodCategoria.Value, riga.ChiaveProspettiva.Value);
+                lblIntestazione.Text = "Fascicolo " + fascicolo.Codice + " - " + fascicolo.Descrizione + ": " + righe.Count + " documenti";
+            }
+            albero.ExpandAll();
             albero.SelectedNode = nodo;
             proprieta.SelectedObject = fascicolo;
         }

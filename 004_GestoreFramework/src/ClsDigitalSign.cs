@@ -45,7 +45,8 @@ namespace GestoreFramework
 
         /// <summary>
         /// Writes the original content of the signed file next to it and returns its absolute path in
-        /// pathFileOriginario: the signed name without its signature extension, ending in estensione.
+        /// pathFileOriginario: the signed name without its signature extension, ending in estensione
+        /// (unless that is itself a signature extension); the signed file is kept.
         /// </summary>
         public bool EstraiFileOriginarioDaFileFirmato(string pathFileFirmato, ref string pathFileOriginario, string estensione, bool fromFE)
         {
@@ -73,7 +74,9 @@ namespace GestoreFramework
                 string nome = Path.GetFileName(pathFileFirmato);
                 while (Path.GetExtension(nome).ToLower() == ".p7m" || Path.GetExtension(nome).ToLower() == ".tsd")
                     nome = Path.GetFileNameWithoutExtension(nome);
-                if (!string.IsNullOrEmpty(estensione) && !nome.EndsWith(estensione, StringComparison.OrdinalIgnoreCase))
+                // A signature extension (what the SDK passes) names no original type: the original keeps its own name.
+                bool bEstensioneFirma = estensione != null && (estensione.ToLower() == ".p7m" || estensione.ToLower() == ".tsd");
+                if (!string.IsNullOrEmpty(estensione) && !bEstensioneFirma && !nome.EndsWith(estensione, StringComparison.OrdinalIgnoreCase))
                     nome = nome + estensione;
                 string destinazione = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(pathFileFirmato)), nome);
                 File.WriteAllBytes(destinazione, contenuto);
