@@ -349,12 +349,12 @@ namespace GestoreFiles
 
         /// <summary>
         /// Absolute path of an archive path: the base folder of the indexed files, or the scratch
-        /// folder when bTemp, followed by the relative path; "" for an empty relative path.
+        /// folder when bTemp, followed by the relative path; "" for an empty or blank relative path.
         /// </summary>
         public static string GetPathAssoluto(string pathRelativo, bool bTemp)
         {
-            // An empty archive path names no file (a document whose file the caller did not set).
-            if (string.IsNullOrEmpty(pathRelativo))
+            // An empty (or blank, a text field's default) archive path names no file: a new document's "PathFile".
+            if (string.IsNullOrWhiteSpace(pathRelativo))
                 return string.Empty;
             string pathBase = string.Empty;
             if (bTemp)
