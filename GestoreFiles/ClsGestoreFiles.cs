@@ -533,6 +533,12 @@ namespace GestoreFiles
 
         private static bool SalvaStream(Stream stream, string path, string metodo)
         {
+            // No stream: the file to archive could not be read (LoadStreamFromfile keeps none for a missing file).
+            if (stream == null)
+            {
+                Errore(metodo, clsErrori.enumTipoErrore.clsGestoreFile_ErrFileInesistente);
+                return false;
+            }
             try
             {
                 string cartella = Path.GetDirectoryName(path);

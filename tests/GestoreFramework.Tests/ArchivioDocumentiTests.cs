@@ -126,6 +126,18 @@ namespace GestoreFramework.Tests
             Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Bianchi'")));
         }
 
+        // F17: a file given as a stream (no PathCompletoFile from the caller), original not kept: no "file missing" error.
+        [Fact]
+        public void SalvaDocumento_SenzaPercorsoOriginale_NessunErrore()
+        {
+            int codice = Categoria();
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
+
+            Archivia(codice, "ricevuta.txt", "testo ricevuta");
+
+            Assert.Equal("", SqlServerStandIn.Messaggi());
+        }
+
         // F18: the archived document reads back with its values and its file downloads.
         [Fact]
         public void GetDocumentoById_RileggeValoriEFile()

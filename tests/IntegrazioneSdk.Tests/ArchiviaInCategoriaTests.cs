@@ -62,6 +62,23 @@ namespace IntegrazioneSdk.Tests
             Assert.Equal("P-1", doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Protocollo").Valore);
         }
 
+        // S7: the indexing viewer opens on a document that has no category yet (an object linked to the category,
+        // from an invoice, so without the licensed login).
+        [Fact]
+        public void SDKIndicizzazione_DocumentoSenzaCategoria_ApreVisualizzatore()
+        {
+            Assert.Equal(1, new DB.BUS_LinkOggettiCategorie { AziendaBusiness = "AZ", CodOggetto = "ORDINI", ProgressivoTipo = 0, CodCategoria = _categoria, TipologiaOggetto = "O",
+                Serie = "A", Registro = "R", ArchiviazioneAutomatica = "N", ArchiviazioneConBarcode = "N", FascicoloAutomatico = "N", FiltroWhere = "", TabellaGestionale = "",
+                FascicoliAutomaticiContabilizzazione = "N", ArchiviazioneAutomaticaMassiva = "N" }.Insert());
+            ClsBusSalvataggio bus = new ClsBusSalvataggio { AziendaBus = "AZ", DittaBUS = "D1", UtenteBUS = "admin_erp", CodiceOggetto = "ORDINI", TipoOggetto = "O",
+                Serie = "A", Registro = "R", Provenienza = enumTipoProvenienza.dafattura,
+                ListaInfoSalvataggio = new List<ClsInfoSalvataggio> { new ClsInfoSalvataggio { bPrincipale = true, ListCampiValore = new Dictionary<string, string> { { "codditt", "D1" } } } } };
+            string msg;
+            ClsIntegrazioneSdk.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
+
+            Assert.True(new ClsIntegrazioneSdk().SDKIndicizzazione(bus, out msg), msg + LoginSdkTests.Messaggi());
+        }
+
         // S5: a file that does not exist is refused, with no document id and the reason in the message list.
         [Fact]
         public void SDKArchiviaDocumentoInCategoria_FileMancante_Rifiutato()

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using GestoreMessaggi;
 using IntegrazioneSdk;
 using Utility;
@@ -34,6 +36,23 @@ namespace IntegrazioneSdk.Tests
             DataTable dt2 = Tabella("B", "D");
             List<DataRow> diff = new ClsIntegrazioneSdk().DifferenceBetweenDatatable(dt1, dt2, "codice");
             Assert.Equal(new[] { "A", "C" }, diff.ConvertAll(r => (string)r["codice"]).ToArray());
+        }
+
+        // S30: the original of a CMS-signed file is written beside it under its own name; the signed file is kept.
+        [Fact]
+        public void EstraiFileOriginarioDaFileFirmato_OriginaleAccantoAlFirmato()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "sdk-firma-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            string firmato = Path.Combine(cartella, "contratto.txt.p7m");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dati", "contratto.txt.p7m"), firmato);
+            string originale = "", errore = "";
+
+            Assert.True(new ClsIntegrazioneSdk().SDK_EstraiFileOriginarioDaFileFirmato(firmato, ref originale, ref errore), errore);
+
+            Assert.Equal(Path.Combine(cartella, "contratto.txt"), originale);
+            Assert.Equal("Contratto di fornitura n. 15\n", File.ReadAllText(originale));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dati", "contratto.txt.p7m")), File.ReadAllBytes(firmato));
         }
 
         private static DataTable Tabella(params string[] codici)
