@@ -349,10 +349,13 @@ namespace GestoreFiles
 
         /// <summary>
         /// Absolute path of an archive path: the base folder of the indexed files, or the scratch
-        /// folder when bTemp, followed by the relative path.
+        /// folder when bTemp, followed by the relative path; "" for an empty or blank relative path.
         /// </summary>
         public static string GetPathAssoluto(string pathRelativo, bool bTemp)
         {
+            // An empty (or blank, a text field's default) archive path names no file: a new document's "PathFile".
+            if (string.IsNullOrWhiteSpace(pathRelativo))
+                return string.Empty;
             string pathBase = string.Empty;
             if (bTemp)
             {
@@ -530,6 +533,12 @@ namespace GestoreFiles
 
         private static bool SalvaStream(Stream stream, string path, string metodo)
         {
+            // No stream: the file to archive could not be read (LoadStreamFromfile keeps none for a missing file).
+            if (stream == null)
+            {
+                Errore(metodo, clsErrori.enumTipoErrore.clsGestoreFile_ErrFileInesistente);
+                return false;
+            }
             try
             {
                 string cartella = Path.GetDirectoryName(path);
