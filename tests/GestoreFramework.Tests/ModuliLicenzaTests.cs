@@ -117,11 +117,7 @@ namespace GestoreFramework.Tests
         [Fact]
         public void CheckAggiornamentiBusinessFile_PrimaEDopoAggiornamentoBusiness()
         {
-            if (DB.BUS_Connessioni.GetByPk("AZ_ERP") == null)
-            {
-                BranotorSql.ExecuteNonQuery("CREATE DATABASE [ERP_Moduli]");
-                Assert.Equal(1, new DB.BUS_Connessioni { AziendaBusiness = "AZ_ERP", Server = _server.Server, Db = "ERP_Moduli", Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" }.Insert());
-            }
+            _server.DatabaseErp("AZ_ERP", "ERP_Moduli");
             bool disponibili = false;
             string errore = "";
 

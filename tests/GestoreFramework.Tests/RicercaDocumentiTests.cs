@@ -117,12 +117,8 @@ namespace GestoreFramework.Tests
         [Fact]
         public void GetAllCololumns_ColonneDellaTabellaErp()
         {
-            if (ClsBusConnessioni.GetByPK("ERP1") == null)
-            {
-                BranotorSql.ExecuteNonQuery("CREATE DATABASE [Erp_Ricerca]");
-                Assert.Equal(1, new ClsBusConnessioni(null) { AziendaBusiness = "ERP1", Descrizione = "ERP", Server = _server.Server, DataBase = "Erp_Ricerca", Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" }.Insert());
+            if (_server.DatabaseErp("ERP1", "Erp_Ricerca"))
                 BranotorSql.ExecuteNonQuery(new System.Data.SqlClient.SqlCommand("CREATE TABLE anagra (an_conto int, an_descr1 varchar(50))"), "ERP1");
-            }
 
             ClsFiltro.clsFiltro_Collection colonne = new ClsFiltro(null).GetAllCololumns("ERP1", "anagra");
 

@@ -89,6 +89,16 @@ namespace GestoreFramework.Tests
             return _archivi[database];
         }
 
+        /// <summary>An ERP database of the stand-in, made once, reached from the current database through a
+        /// BUS_Connessioni row for the ERP company aziendaBusiness. False when it was already there.</summary>
+        public bool DatabaseErp(string aziendaBusiness, string database)
+        {
+            if (DB.BUS_Connessioni.GetByPk(aziendaBusiness) != null) return false;
+            BranotorSql.ExecuteNonQuery("CREATE DATABASE [" + database + "]");
+            Xunit.Assert.Equal(1, new DB.BUS_Connessioni { AziendaBusiness = aziendaBusiness, Server = Server, Db = database, Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" }.Insert());
+            return true;
+        }
+
         /// <summary>The queued messages, joined: what a failed assertion shows.</summary>
         public static string Messaggi()
         {
