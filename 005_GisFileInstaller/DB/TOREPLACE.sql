@@ -2,7 +2,8 @@
 -- "004_GestoreFramework/Crea database BusinessFile6_1_0.SQL" on a database named TOREPLACE, which is
 -- then backed up to TOREPLACE.bak. It holds what the installer renames or updates and the creation
 -- script lacks: the template company TOREPLACE (impostaDittaDb) and the three base tables of print
--- types, and the rows with id 0 of Parametri and ASFD_Parametri (impostaCartelleCondiviseDb).
+-- types. The rows with id 0 of Parametri and ASFD_Parametri that impostaCartelleCondiviseDb updates come
+-- from the creation script.
 CREATE TABLE [T_TIPO STAMPE DI PAGHE] (
 [Codice] nvarchar(15) NOT NULL,
 [CodiceDitta] nvarchar(15) NOT NULL,
@@ -44,9 +45,4 @@ GO
 INSERT INTO [DirittiDitta] ([Ditta], [Tipo], [Codice], [Lettura], [Scrittura]) VALUES ('TOREPLACE', 'C', 0, 'S', 'S')
 GO
 INSERT INTO [TipiFileGestiti] ([CodGruppo], [Estensione], [Descrizione]) VALUES ('TOREPLACE', 'pdf', 'Documento PDF')
-GO
--- The settings rows the installer updates (WHERE [Id] = 0), when the creation script has none.
-INSERT INTO [Parametri] ([id], [Versione]) SELECT 0, 60100 WHERE NOT EXISTS (SELECT 1 FROM [Parametri] WHERE [id] = 0)
-GO
-INSERT INTO [ASFD_Parametri] ([id]) SELECT 0 WHERE NOT EXISTS (SELECT 1 FROM [ASFD_Parametri] WHERE [id] = 0)
 GO
