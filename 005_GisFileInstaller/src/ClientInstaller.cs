@@ -62,6 +62,7 @@ namespace GisFileInstaller
                     ntotpassi = 4; npasso = 1;
                     Logging.Instance.Writelog("(ClientInstaller)-performInstall: Business File NON INSTALLATO");
                     Logging.Instance.Writelog("(ClientInstaller)-performInstall: Passo " + npasso + " - Avvio Installatore Business File");
+                    formProgressoInstallazione.Instance.PulsanteChiudi.Visible = false;
                     formProgressoInstallazione.Instance.ProgressLabel = "Passo " + npasso + " - Avvio Installatore Business File";
                     // The result of the product setup is ignored. The method returns true once the
                     // setup process exits, whatever its exit code, so configuration continues even

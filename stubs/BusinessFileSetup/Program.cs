@@ -1,9 +1,9 @@
 // Stand-in for "Setup Business File 6.1.1.exe", the setup of the product's desktop program (not in
 // the tree), which the client installer starts when the product is not installed. It does what the
-// installer then relies on: it makes the installation folder (%ProgramFiles%\Business File, or
-// beside itself when ProgramFiles is not set) and writes it as PathInstallazione under
-// HKLM\SOFTWARE\NTS_PROJECT. It installs no program files. It reports what it did on standard output
-// (which the installer does not read) and in "Setup Business File 6.1.1.log" beside itself.
+// installer then relies on: it makes the installation folder (%ProgramFiles%\Business File) and
+// writes it as PathInstallazione under HKLM\SOFTWARE\NTS_PROJECT. It installs no program files. It
+// reports what it did on standard output (which the installer does not read) and in
+// "Setup Business File 6.1.1.log" beside itself.
 using System;
 using System.IO;
 using System.Reflection;
@@ -16,7 +16,6 @@ namespace BusinessFileSetup
         static int Main(string[] args)
         {
             string radice = Environment.GetEnvironmentVariable("ProgramFiles");
-            if (string.IsNullOrEmpty(radice)) radice = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
             string cartella = Path.Combine(radice, "Business File");
             Directory.CreateDirectory(cartella);
             using (RegistryKey chiave = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\NTS_PROJECT"))

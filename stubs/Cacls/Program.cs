@@ -1,8 +1,8 @@
 // Stand-in for cacls.exe, Windows' folder permission command, for the form the installer sends:
-//   cacls <cartella> [/T] [/E] [/C] /G Everyone:<F|C|W|R>
+//   cacls <cartella> [/T] [/E] [/C] /G Everyone:F
 // The grant to Everyone is made with the file system's rights for everyone (others), through the
-// system's chmod: F or C give read, write and pass-through, W write, R read; /T also on everything
-// under the folder. It reports what it was asked and what it did on standard output.
+// system's chmod: F gives read, write and pass-through; /T also on everything under the folder.
+// It reports what it was asked and what it did on standard output.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -26,21 +26,12 @@ namespace Cacls
                 if (args[i].Equals("/T", StringComparison.OrdinalIgnoreCase)) sotto = true;
                 else if (args[i].Equals("/G", StringComparison.OrdinalIgnoreCase) && i + 1 < args.Length) concessione = args[++i];
             }
-            string diritti = null;
-            if (concessione != null && concessione.StartsWith("Everyone:", StringComparison.OrdinalIgnoreCase))
+            if (!"Everyone:F".Equals(concessione, StringComparison.OrdinalIgnoreCase))
             {
-                switch (concessione.Substring(9).ToUpperInvariant())
-                {
-                    case "F": case "C": diritti = "o+rwX"; break;
-                    case "W": diritti = "o+w"; break;
-                    case "R": diritti = "o+rX"; break;
-                }
-            }
-            if (diritti == null)
-            {
-                Console.WriteLine("cacls (stand-in): solo /G Everyone:<F|C|W|R> è gestito");
+                Console.WriteLine("cacls (stand-in): solo /G Everyone:F è gestito");
                 return 1;
             }
+            string diritti = "o+rwX";
             var chmod = new ProcessStartInfo("chmod", (sotto ? "-R " : "") + diritti + " \"" + args[0] + "\"") { UseShellExecute = false };
             using (Process p = Process.Start(chmod))
             {
