@@ -1537,7 +1537,8 @@ INSERT INTO [Parametri] ([id], [Versione], [instid], [IdRicercaEstesa], [Cartell
 VALUES (0, 60100, 0, 0, '', '', 'S', '', 'S', 'S', 1000, 'N', 10240, 'N', 'S', 'S', 'S', '', 'N', 100, 1, 'S', 'N', 'S')
 GO
 -- Archive settings row id 0 (updated by the installer on id 0, read by ClsASFDParametri.GetRecordParametri),
--- as ClsASFDParametri.Insert writes a new one: flags "N", no folders and no lot group.
+-- as ClsASFDParametri.Insert writes a new one: flags "N" but ControlloValiditaCertificatoFirmaDigitale "S"
+-- (not copied by ClsASFDParametri, so DB.ASFD_Parametri's default), no folders and no lot group.
 INSERT INTO [ASFD_Parametri] ([id], [ControlloValiditaCertificatoFirmaDigitale], [VerificaCRL], [RichiediTimestamp], [ProgrNumericiDaUno], [ServizioArchiviazioneSostitutiva], [CreazioneXmlPostelInChiusuraLotti])
 VALUES (0, 'S', 'N', 'N', 'N', 'N', 'N')
 GO

@@ -113,13 +113,14 @@ namespace GestoreFramework
                 if (associazioneCategoria != null)
                 {
                     // The header is replaced by the loaded object, so any sender given at
-                    // construction is lost and has to be set again just after.
-                    _testaAssociazione = TestaTipoDocumento.GetByPk(associazioneCategoria.CodTipoDocumento);
+                    // construction is lost and has to be set again just after. A category with no
+                    // document type (code 0, not found) keeps an empty header.
+                    _testaAssociazione = TestaTipoDocumento.GetByPk(associazioneCategoria.CodTipoDocumento) ?? new TestaTipoDocumento(senderPerGestore);
                     _classeRaggruppamento = ClsClassiRaggruppamento.GetByPk(associazioneCategoria.CodClasseRaggruppamento);
 
-                    if (_testaAssociazione != null) _testaAssociazione.senderPerGestore = this; //serve per la gestione errori.
-                    // Both lookups can return null, so each sender is set only when its object
-                    // was found.
+                    _testaAssociazione.senderPerGestore = this; //serve per la gestione errori.
+                    // The grouping class lookup can return null, so the sender is set only when a
+                    // grouping class was found.
                     if (ClasseRaggruppamento != null) _classeRaggruppamento.senderPerGestore = this;
 
                     // The field list holds only non-system fields that are linked to a field of

@@ -893,7 +893,7 @@ namespace GestoreFramework
         
         /// <summary>
         /// Writes field segments into ValoriCorpo only after the whole mapping has been verified.
-        /// The result is true even when verification fails.
+        /// The result is false when verification fails, and then nothing is written.
         /// </summary>
         public bool EstraiDatiDaBarcode(int iCodiceCategoria, int iCodiceMappatura, CorpoMappaturaBarcode_Collection collBarcode, string strBarcode)
         {
@@ -1070,7 +1070,7 @@ namespace GestoreFramework
 
                     lstFiltri.Add(filtro);
 
-                    return DB.EntityDinamica.GetListaIdDoc(b, ClsFramework.Login, ClsFramework.CodiceDitta, codCategoria, lstFiltri);
+                    return DB.EntityDinamica.GetListaIdDoc(b, ClsFramework.Login, ClsFramework.CodiceDitta, codCategoria, lstFiltri, string.Empty, " AND ", false);
                 }
                 ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, clsErrori.enumTipoErrore.PROSPETTIVA_RECORD_NON_TROVATO, ClsStrutture.enumTipoErrore.SEGNALAZIONE);
                 return null;

@@ -12,7 +12,7 @@ using Xunit;
 namespace GestoreFramework.Tests
 {
     /// <summary>
-    /// F13 categories, F17 archiving, F18 read-back and F19 delete of documents, on a database made by
+    /// F13 categories, F17 archiving, F18 read-back and F19 delete of documents, S16 dossier copy, on a database made by
     /// ClsGestioneDB.CreaNuovoDatabase; the archive folder is set in Parametri through ClsParametri.
     /// </summary>
     [Collection("Messaggi")]
@@ -94,14 +94,17 @@ namespace GestoreFramework.Tests
             Assert.Equal(1, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM TestataProspettiva WHERE Descrizione = 'Fatture'")));
         }
 
-        // F17: the document gets a new id, its row in P_<name>, and its file in the archive folder.
+        // F17: the document gets a new id, its row in P_<name>, and its file in the archive folder; a file
+        // given as a stream (no PathCompletoFile from the caller), original not kept: no "file missing" error.
         [Fact]
         public void SalvaDocumento_ArchiviaRecordEFile()
         {
             int codice = Categoria();
+            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
 
             ClsDocumento doc = Archivia(codice, "fattura1.txt", "contenuto fattura");
 
+            Assert.Equal("", SqlServerStandIn.Messaggi());
             Assert.True(doc.IdDocumento > 0);
             string pathFile = doc.GetPathNomeFile();
             Assert.StartsWith("Cartella Indicizzati\\Fatture\\", pathFile);
@@ -124,18 +127,6 @@ namespace GestoreFramework.Tests
 
             Assert.False(doc.SalvaDocumento());
             Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Bianchi'")));
-        }
-
-        // F17: a file given as a stream (no PathCompletoFile from the caller), original not kept: no "file missing" error.
-        [Fact]
-        public void SalvaDocumento_SenzaPercorsoOriginale_NessunErrore()
-        {
-            int codice = Categoria();
-            ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
-
-            Archivia(codice, "ricevuta.txt", "testo ricevuta");
-
-            Assert.Equal("", SqlServerStandIn.Messaggi());
         }
 
         // F18: the archived document reads back with its values and its file downloads.
@@ -177,16 +168,50 @@ namespace GestoreFramework.Tests
             Assert.Equal("testo verbale", File.ReadAllText(Path.Combine(scollegati, "Fatture", Path.GetFileName(file))));
         }
 
-        // F3/F34: a category associated with no document type loads without an error.
+        // S16: duplicating a dossier into one with no workflow copies its document as a new document of
+        // the same category, with its values and its file, in the destination dossier.
         [Fact]
-        public void AssociazioneTipoDocumento_SenzaTipoDocumento_Caricata()
+        public void DuplicaFascicolo_DestinazioneSenzaWorkFlow_CopiaDocumento()
+        {
+            int codice = Categoria();
+            var origine = new TestaFascicolo(null) { Descrizione = "Pratica origine", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
+            var destinazione = new TestaFascicolo(null) { Descrizione = "Pratica copia", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
+            Assert.Equal(1, origine.Insert());
+            Assert.Equal(1, destinazione.Insert());
+            ClsDocumento doc = Archivia(codice, "contratto.txt", "testo contratto");
+            doc.Fascicolo.Add(new CorpoFascicolo { CodFascicolo = origine.Codice, ChiaveProspettiva = doc.IdDocumento, CodCategoria = codice, CodiceDitta = ClsFramework.CodiceDitta, DaFascicolazioneAutomatica = "N" });
+            Assert.True(doc.Fascicolo.Aggiorna(codice, doc.IdDocumento.Value), SqlServerStandIn.Messaggi());
+            // the import switches the messages to boxes for its run: none is shown here
+            ClsGestioneMessaggi.VisualizzaMessaggio = false;
+            string errore;
+
+            Assert.True(ClsFascicolo.DuplicaFascicolo(origine.Codice.Value, destinazione.Codice.Value, true, out errore), errore);
+
+            Assert.Equal("", errore);
+            int copia = Convert.ToInt32(_server.Scalare(Database, "SELECT ChiaveProspettiva FROM Fascicoli_Corpo WHERE CodFascicolo = " + destinazione.Codice + " AND CodProspettiva = " + codice));
+            Assert.NotEqual(doc.IdDocumento.Value, copia);
+            Assert.Equal("Rossi", (string)_server.Scalare(Database, "SELECT Cliente FROM [P_Fatture] WHERE IdCampo = " + copia));
+            string pathCopia = ClsDocumento.GetDocumentoById(codice, copia).GetPathNomeFile();
+            Assert.Equal("testo contratto", File.ReadAllText(Path.Combine(_archivio, pathCopia.Replace('\\', Path.DirectorySeparatorChar))));
+        }
+
+        // F13/F3/F34: a category with no document type is edited twice: the first update writes its
+        // association with type 0, the second loads that association and saves again without an error.
+        [Fact]
+        public void SalvaCategoria_SenzaTipoDocumento_SecondaModifica()
         {
             Assert.True(NuovaCategoria("Contratti").SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
             TestaCategoria testa = null;
             Assert.True(TestaCategoria.GetByDescrizione("Contratti", ref testa));
-            _server.Scalare(Database, "INSERT INTO AS_Categorie (CodCategoria) VALUES (" + testa.Codice.Value + ")");
 
-            Assert.True(new ClsAssCategoriaTipoDocumento(null).ValorizzaClasseAssCategoriaTipoDocumentoByCodice(testa.Codice.Value), SqlServerStandIn.Messaggi());
+            for (int modifica = 1; modifica <= 2; modifica++)
+            {
+                ClsCategoria cat = new ClsCategoria(null);
+                Assert.True(cat.ValorizzaClasseCategoriaByCodice(testa.Codice.Value), SqlServerStandIn.Messaggi());
+                Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Update), SqlServerStandIn.Messaggi());
+            }
+
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT CodTipoDocumento FROM AS_Categorie WHERE CodCategoria = " + testa.Codice.Value)));
             Assert.Empty(ClsGestioneMessaggi.GetListaMessaggiErrore());
         }
 
@@ -202,14 +227,30 @@ namespace GestoreFramework.Tests
             Assert.False(doc.EstraiDatiDaBarcode(codice, 1, mappatura, "XX0001"));
         }
 
-        // F17/F18: the revisions of a document are the rows whose parent is that document (here only itself).
+        // F17/F18: in a category with revisions each edit of the latest revision saves a new one; the
+        // revisions of a document are all the rows whose parent is that document, not only the latest.
         [Fact]
         public void GetListaRevisioniDocumento_RigheConQuelPadre()
         {
-            int codice = Categoria();
+            ClsCategoria cat = NuovaCategoria("Disegni");
+            cat.TestataCAT.Versioning = true;
+            Assert.True(cat.SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
+            TestaCategoria testa = null;
+            Assert.True(TestaCategoria.GetByDescrizione("Disegni", ref testa));
+            int codice = testa.Codice.Value;
             int id = Archivia(codice, "ddt.txt", "testo ddt").IdDocumento.Value;
+            List<int> revisioni = new List<int> { id };
 
-            Assert.Equal(new List<int> { id }, ClsDocumento.GetListaRevisioniDocumento(codice, id));
+            foreach (string cliente in new[] { "Bianchi", "Verdi" })
+            {
+                ClsDocumento doc = ClsDocumento.GetDocumentoById(codice, revisioni.Last());
+                doc.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = cliente;
+                Assert.True(doc.SalvaDocumento(), SqlServerStandIn.Messaggi());
+                revisioni.Add(doc.IdDocumento.Value);
+            }
+
+            Assert.Equal(3, revisioni.Distinct().Count());
+            Assert.Equal(revisioni, ClsDocumento.GetListaRevisioniDocumento(codice, id).OrderBy(i => i));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -39,6 +40,24 @@ namespace GestoreFramework.Tests
             Assert.Equal("Admin", ClsFramework.Login);
             Assert.Equal("DEFAULT", ClsFramework.CodiceDitta);
             Assert.True(ClsFramework.IsAmministratore);
+        }
+
+        // F3: a database at 6.0.1 is updated by the shipped scripts to the program's version; a simulation
+        // before it runs the same scripts and leaves the version as it was.
+        [Fact]
+        public void AggiornaDatabase_Da60001_VersioneDelProgramma()
+        {
+            Assert.True(new ClsGestioneDB(null).CreaNuovoDatabase(_server.Server, "BF_Aggiorna", Utente, Password, "SQLSERVER"), SqlServerStandIn.Messaggi());
+            _server.Scalare("BF_Aggiorna", "UPDATE Parametri SET Versione = 60001");
+            decimal prima, dopo;
+
+            Assert.True(new ClsGestioneDB(null).AggiornaDatabase(true, _server.Server, "BF_Aggiorna", Utente, Password, "SQLSERVER", out prima, out dopo), SqlServerStandIn.Messaggi());
+            Assert.Equal(60001, Convert.ToInt32(_server.Scalare("BF_Aggiorna", "SELECT Versione FROM Parametri")));
+            Assert.False(ClsFramework.IsVersionedatabaseCorretta());
+
+            Assert.True(new ClsGestioneDB(null).AggiornaDatabase(false, _server.Server, "BF_Aggiorna", Utente, Password, "SQLSERVER", out prima, out dopo), SqlServerStandIn.Messaggi());
+            Assert.Equal(60100, Convert.ToInt32(_server.Scalare("BF_Aggiorna", "SELECT Versione FROM Parametri")));
+            Assert.True(ClsFramework.IsVersionedatabaseCorretta(), SqlServerStandIn.Messaggi());
         }
 
         // F3: a name whose connection test succeeds is an existing database: refused, and the script is not run on it.

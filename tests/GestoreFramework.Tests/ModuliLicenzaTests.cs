@@ -129,20 +129,6 @@ namespace GestoreFramework.Tests
             Assert.False(disponibili);
         }
 
-        // S16: a dossier is duplicated into a destination dossier that has no workflow.
-        [Fact]
-        public void DuplicaFascicolo_DestinazioneSenzaWorkFlow_Eseguito()
-        {
-            var origine = new TestaFascicolo(null) { Descrizione = "Pratica origine", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
-            var destinazione = new TestaFascicolo(null) { Descrizione = "Pratica copia", DataApertura = DateTime.Today, DataChiusura = DateTime.Today.AddYears(1) };
-            Assert.Equal(1, origine.Insert());
-            Assert.Equal(1, destinazione.Insert());
-            string errore;
-
-            Assert.True(ClsFascicolo.DuplicaFascicolo(origine.Codice.Value, destinazione.Codice.Value, true, out errore), errore);
-            Assert.Equal("", errore);
-        }
-
         // F27: a workflow mail that cannot be sent (SMTP port on this machine closed) is reported as failed.
         [Fact]
         public void InvioEmail_PortaSmtpChiusa_Errore()
