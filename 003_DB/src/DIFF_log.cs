@@ -73,6 +73,7 @@ namespace DB
 		{
 			DIFF_log DIFF_log_o = new DIFF_log();
 
+			if (rd["Id_Elab"] != DBNull.Value) DIFF_log_o._id_Elab = Convert.ToInt16(rd["Id_Elab"]);
 			if (rd["NRiga"] != DBNull.Value) DIFF_log_o.NRiga = Convert.ToInt16(rd["NRiga"]);
             if (rd["DataElab"] != DBNull.Value) DIFF_log_o.DataElab = Convert.ToDateTime(rd["DataElab"]);
 			if (rd["TipoElab"] != DBNull.Value) DIFF_log_o.TipoElab = Convert.ToString(rd["TipoElab"]);

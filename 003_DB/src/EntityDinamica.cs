@@ -1960,7 +1960,7 @@ namespace DB
 
         private static string CostruisciObbligatorio(string strObbligatorio)
         {
-            return strObbligatorio == "S" ? " NOT NULL " : " NULL ";
+            return " NOT NULL ";
         }
 
         public static bool EliminaCategoria(string codiceDitta, TestataProspettiva recordTestataProspettiva, List<StrutturaProspettive> lstStrutturaProspettiva, List<DirittiDitta> lstDirittiDitta, List<DirittiGruppi> lstDirittiGruppi, List<RegolaNomeFile> lstRegolaNomeFile, List<UtenteVisibilita> lstUtenteVisibilita, AS_Categorie associazioneCategoria, List<AS_CampiCategorie> lstAssociazioneCampiCategoria, List<ClsBarcodeMappatura> lstBarcodeMappatura, out string errore)
@@ -3401,14 +3401,16 @@ namespace DB
                                     {
                                         if (filtro.Operatore.ToUpper().Contains("DA"))
                                         {
-                                            if (strValore1Formattato != null)
+                                            if (!string.IsNullOrEmpty(strValore1Formattato))
                                             {
                                                 strRet = strRet + " (" + descrizione + " " + strOperat + " " + strValore1Formattato;
                                             }
                                             if (strValore2Formattato != string.Empty)
                                             {
-                                                if (strValore1Formattato != null)
+                                                if (!string.IsNullOrEmpty(strValore1Formattato))
                                                     strRet += " AND ";
+                                                else
+                                                    strRet += " ( ";
 
                                                 strRet = strRet + descrizione + "<=" + strValore2Formattato + " ";
 

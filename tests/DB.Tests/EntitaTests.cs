@@ -101,24 +101,5 @@ namespace DB.Tests
             Assert.Equal(2627, Assert.IsType<SqlException>(ex.InnerException).Number);
             Assert.Null(Utenti.GetByPk("tran.annullato"));
         }
-
-        // F1/F8: a user in no group gets an empty collection of group links, not null.
-        [Fact]
-        public void GetBy_Utente_UtenteSenzaGruppi_CollezioneVuota()
-        {
-            NuovoUtente("senza.gruppi").Insert();
-
-            Assert.Empty(Gruppi_AssociazioneUtenti.GetBy_Utente("senza.gruppi"));
-        }
-
-        // F21: the mapping checks answer true only for a BUS_SalvataggioDoc column and a table that exist.
-        [Fact]
-        public void ChekCampoChekTable_SoloSeEsistono()
-        {
-            Assert.True(DB_InfoBus.ChekCampo("ar_codart"));
-            Assert.False(DB_InfoBus.ChekCampo("campo_inesistente"));
-            Assert.True(DB_InfoBus.ChekTable("Utenti"));
-            Assert.False(DB_InfoBus.ChekTable("TabellaInesistente"));
-        }
     }
 }

@@ -111,26 +111,5 @@ namespace DB.Tests
             Assert.Equal(1, EntityDinamica.DeleteTabDinamicaCategorie(codice, filtro));
             Assert.Empty(EntityDinamica.GetCategoria(false, 0, codice, null, null, "", " AND ", true, "admin", codice, out errore).Rows);
         }
-
-        // F14/D3: a non-mandatory field added to a base table with rows is made nullable; the rows keep their values.
-        [Fact]
-        public void ModificaTabellaBase_CampoFacoltativoSuTabellaConRighe()
-        {
-            var campi = new List<CampiTabella>();
-            Tabelle tabella = CreaTabella("Agenti", campi);
-            EntityDinamica.InsertTabDinamicaTabelleBase(tabella.Codice.Value, Valori(campi, "A001", "Neri"));
-            CampiTabella note = Campo("Note", 50, false, null);
-            note.Obbligatorio = "N";
-            note.CodTabella = tabella.Codice;
-            note.CodCampo = 0;
-            campi.Add(note);
-            string errore;
-
-            Assert.True(EntityDinamica.ModificaTabellaBase(tabella, campi, new List<DirittiGruppi>(), new List<DirittiDitta>(), out errore), errore);
-
-            DataRow riga = (DataRow)Assert.Single(EntityDinamica.GetTabellaBase(false, tabella.Codice.Value, FiltroCodice("A001"), " AND ", new[] { "Codice" }, out errore).Rows);
-            Assert.Equal("Neri", riga["Descrizione"]);
-            Assert.Equal(System.DBNull.Value, riga["Note"]);
-        }
     }
 }

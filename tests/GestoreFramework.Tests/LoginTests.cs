@@ -57,6 +57,18 @@ namespace GestoreFramework.Tests
             Assert.Contains("inesistente", ClsGestioneMessaggi.GetListaMessaggiErrore().Last().Descrizione);
         }
 
+        // F1/F8: a user in no group has no groups (an empty list, no error); the message saying so comes when asked for.
+        [Fact]
+        public void GetGruppiAppartenenzaUtente_UtenteSenzaGruppi_NessunGruppo()
+        {
+            Assert.True(new ClsUtenti { Login = "Senza.Gruppi", Password = "pw" }.SetUtente(), SqlServerStandIn.Messaggi());
+            string gruppi;
+
+            Assert.True(ClsFramework.GetGruppiAppartenenzaUtente("Senza.Gruppi", out gruppi, true, true), SqlServerStandIn.Messaggi());
+            Assert.Equal("", gruppi);
+            Assert.Contains("non risulta essere associato a nessun gruppo", SqlServerStandIn.Messaggi());
+        }
+
         // F7: the protected company DEFAULT is refused on delete and stays.
         [Fact]
         public void DeleteDitta_Default_Rifiutata()

@@ -97,6 +97,24 @@ namespace GestoreFramework.Tests
             Assert.Empty(nessuno);
         }
 
+        // F20: a date range with no lower bound (first value empty or missing) finds the documents up to its end.
+        [Fact]
+        public void GetListaDocumenti_FiltroPerIntervalloDateSenzaInizio()
+        {
+            Func<string, string, List<ClsFiltroGenerico>> periodo = (da, a) => new List<ClsFiltroGenerico>
+            {
+                new ClsFiltroGenerico { NomeFiltro = "DataDoc", Tipo = Tipo.GetTipoGenericByLettera("D"), Operatore = "da", Valore = da, Valore2 = a }
+            };
+
+            List<int> trovati = ClsDocumento.GetListaDocumenti(_categoria, periodo("", "2024-03-31"));
+            Assert.True(trovati != null, SqlServerStandIn.Messaggi());
+            Assert.Equal(new List<int> { _idDocumento }, trovati);
+
+            List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, periodo(null, "2024-03-04"));
+            Assert.True(nessuno != null, SqlServerStandIn.Messaggi());
+            Assert.Empty(nessuno);
+        }
+
         // F20: the category grid read through the same filter gives the document's row, or no rows.
         [Fact]
         public void GetRecordCategoria_FiltroPerValoreCampo()
@@ -170,6 +188,19 @@ namespace GestoreFramework.Tests
             Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
         }
 
+        // F21: the mapping check refuses an ERP key with a field that BUS_SalvataggioDoc does not have, and names it.
+        [Fact]
+        public void ControllaMappatura_CampoChiaveInesistente_Rifiutata()
+        {
+            ClsInfoBus chiave = ChiaveCliente("1001");
+            chiave.ListaInfoSalvataggio[0].ListCampiValore["campo_inesistente"] = "X";
+            string errore;
+
+            Assert.True(new ClsDocumento(null).ControllaMappatura(ChiaveCliente("1001"), false, out errore), errore);
+            Assert.False(new ClsDocumento(null).ControllaMappatura(chiave, false, out errore));
+            Assert.Equal("Campi di associazione non trovati: campo_inesistente", errore);
+        }
+
         // S10: a document linked to an article under the ERP company (BUS_Ditte DEFAULT -> D1) is found by that article.
         [Fact]
         public void Filtro_ArticoloCollegato_TrovatoNellaDittaErp()
@@ -184,7 +215,7 @@ namespace GestoreFramework.Tests
             Assert.Equal(1, ClsFiltro.GetCategorieWithCountDoc("ART1").Single().numDocInCat);
         }
 
-        // F31: a deferred-association log row keeps its run id, row and type, and GetByPk finds it.
+        // F31: a deferred-association log row keeps its run id, row and type, and GetByPk and GetByPkEsito read them back.
         [Fact]
         public void DiffLog_SalvaERilegge()
         {
@@ -192,8 +223,10 @@ namespace GestoreFramework.Tests
             Assert.True(log.salva());
 
             clsDiff_log letto = clsDiff_log.GetByPk("D1", 7).Single();
+            Assert.Equal(7, letto.Id_Elab);
             Assert.Equal(1, letto.NRiga);
             Assert.Equal("AD", letto.TipoElab);
+            Assert.Equal(7, clsDiff_log.GetByPkEsito("D1", 7, "OK").Single().Id_Elab);
         }
 
         // F20: a saved search reloaded with its filters applies them (an id nobody has finds nothing).
