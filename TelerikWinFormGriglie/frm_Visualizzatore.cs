@@ -69,16 +69,9 @@ namespace TelerikWinFormGriglie
             this.bDaIntegrazione = bDaIntegrazione;
             albero.Nodes.Clear();
             string nome = "";
-            try
-            {
-                if (documento != null)
-                    nome = documento.PathCompletoFile;
-            }
-            catch (NullReferenceException)
-            {
-                // Un documento da indicizzare non ha ancora una categoria, quindi nemmeno il campo "PathFile":
-                // il suo file è solo quello che gli ha dato il chiamante, se c'è.
-            }
+            // Un documento da indicizzare non ha ancora una categoria, quindi nemmeno il campo "PathFile" del percorso.
+            if (documento != null && documento.ValoriCorpo != null && documento.ValoriCorpo.Exists(c => c.CorpoCat.Nome.Equals("PathFile")))
+                nome = documento.PathCompletoFile;
             lblIntestazione.Text = "Documento: " + nome;
             TreeNode nodo = albero.Nodes.Add(string.IsNullOrEmpty(nome) ? "Documento" : nome);
             nodo.Tag = documento;

@@ -235,8 +235,8 @@ namespace IntegrazioneSdk
                     ((ClsBusSalvataggio)newBusSalvataggio).Registro = ((ClsBusSalvataggio)doc.BusSalvataggio).Registro;
                     doc.BusSalvataggio = newBusSalvataggio;
                     ((ClsBusSalvataggio)doc.BusSalvataggio).ListaInfoSalvataggio = InserisciCampiDaPrincipale(((ClsBusSalvataggio)newBusSalvataggio).ListaInfoSalvataggio);
-                    // Forced search over all matching documents; each document found is saved with
-                    // the caller's bus data.
+                    // Forced search over all matching documents; each document found gets the
+                    // caller's bus data and its attributes from the mapping, then is saved.
                     Dictionary<int, List<int>> listaRicercaDocumenti = doc.BusSalvataggio.GetRicercaDocumenti(true);
 
                     // Unlike SDKRicerca, this result is not checked for null before the loop.
@@ -252,9 +252,9 @@ namespace IntegrazioneSdk
                             {
                                 ((ClsBusSalvataggio)busProvenienza).Provenienza = ((ClsBusSalvataggio)docu.BusSalvataggio).Provenienza;
                                 docu.BusSalvataggio = busProvenienza;
-                                // The first failed save stops the loop; documents saved before it
-                                // stay updated.
-                                if (!docu.SalvaDocumento())
+                                // The first failed mapping or save stops the loop; documents saved
+                                // before it stay updated.
+                                if (!docu.AggiornaAtributiDaMappatura(out MsgError) || !docu.SalvaDocumento())
                                 {
                                     ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
                                     ClsGestioneMessaggi.TipoMessaggio = TipoMessaggioAlias;
@@ -617,8 +617,8 @@ namespace IntegrazioneSdk
         public bool SDKMappatura(ClsBusSalvataggio busSalvataggioSDK, out string MsgError)
         {
 
-            // Like SDKAggiornaDati, but attributes are also recalculated from the mapping and no
-            // version check is made. The message mode is left as it is, and there is no try/catch.
+            // Like SDKAggiornaDati, but no version check is made. The message mode is left as it
+            // is, and there is no try/catch.
             bool bRet = true;
             MsgError = string.Empty;
             string Utente = busSalvataggioSDK.UtenteBUS;

@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using GestoreFramework;
 using GestoreMessaggi;
+using TelerikWinFormGriglie;
 using Utility;
 using Xunit;
 
@@ -63,7 +66,7 @@ namespace IntegrazioneSdk.Tests
         }
 
         // S7: the indexing viewer opens on a document that has no category yet (an object linked to the category,
-        // from an invoice, so without the licensed login).
+        // from an invoice, so without the licensed login); the caller gave no file, so the viewer names none.
         [Fact]
         public void SDKIndicizzazione_DocumentoSenzaCategoria_ApreVisualizzatore()
         {
@@ -77,6 +80,12 @@ namespace IntegrazioneSdk.Tests
             ClsIntegrazioneSdk.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
 
             Assert.True(new ClsIntegrazioneSdk().SDKIndicizzazione(bus, out msg), msg + LoginSdkTests.Messaggi());
+
+            frm_Visualizzatore visualizzatore = Application.OpenForms.OfType<frm_Visualizzatore>().Single();
+            Assert.Equal("Documento: ", visualizzatore.Controls.OfType<Label>().Single().Text);
+            TreeView albero = visualizzatore.Controls.OfType<SplitContainer>().Single().Panel1.Controls.OfType<TreeView>().Single();
+            Assert.Equal(new[] { "Documento" }, albero.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            visualizzatore.Close();
         }
 
         // S5: a file that does not exist is refused, with no document id and the reason in the message list.

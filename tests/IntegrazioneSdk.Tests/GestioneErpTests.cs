@@ -13,14 +13,14 @@ namespace IntegrazioneSdk.Tests
 {
     /// <summary>
     /// S6, S28, S11 and the example ERP caller (S4), after the administrator's login with the ERP identities of
-    /// ControlliXmlTests. The ERP company "AZ" is pointed (BUS_Connessioni) at a database of the stand-in holding the
-    /// ERP tables a job reads; the entity tables get the columns of the data layer's own query classes.
+    /// ControlliXmlTests. Each ERP company a job reads ("AZ", and "AZM" of the DMS company "MAG") has its database on the
+    /// stand-in (the fixture's DatabaseErp) holding the ERP tables the job reads; the entity tables get the columns of
+    /// the data layer's own query classes.
     /// No licence module is enabled, so the archiving these jobs end in is refused by the module check.
     /// </summary>
     [Collection("Messaggi")]
     public class GestioneErpTests
     {
-        private static readonly HashSet<string> _databaseErp = new HashSet<string>();
         private readonly GestoreFramework.Tests.SqlServerStandIn _server;
 
         public GestioneErpTests(GestoreFramework.Tests.SqlServerStandIn server)
@@ -41,50 +41,31 @@ namespace IntegrazioneSdk.Tests
                 (c.Value == SqlDbType.VarChar ? "varchar(50)" : c.Value.ToString().ToLower()))) + ")";
         }
 
-        /// <summary>Points "AZ" at the database, made once with the given tables.</summary>
-        private void DatabaseErp(string database, params string[] tabelle)
-        {
-            DB.BUS_Connessioni conn = DB.BUS_Connessioni.GetByPk("AZ");
-            if (conn == null)
-            {
-                conn = new DB.BUS_Connessioni { AziendaBusiness = "AZ", Server = _server.Server, Db = database, Login = "sa", Password = "test", TipoDatabase = "SQLSERVER" };
-                Assert.Equal(1, conn.Insert());
-            }
-            else
-            {
-                conn.Db = database;
-                Assert.Equal(1, conn.Update());
-            }
-            if (_databaseErp.Add(database))
-            {
-                BranotorSql.ExecuteNonQuery("CREATE DATABASE [" + database + "]");
-                foreach (string tabella in tabelle)
-                    BranotorSql.ExecuteNonQuery(new SqlCommand(tabella), "AZ");
-            }
-        }
-
-        private static void InserisciErp(string sql, params object[] valori)
+        private static void EseguiErp(string azienda, string sql, params object[] valori)
         {
             SqlCommand cmd = new SqlCommand(sql);
             for (int i = 0; i < valori.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valori[i]);
-            Assert.Equal(1, BranotorSql.ExecuteNonQuery(cmd, "AZ"));
+            BranotorSql.ExecuteNonQuery(cmd, azienda);
         }
 
-        // S6 (G, then M-Int): the keys of a warehouse document are read from the warehouse tables (this ERP database
-        // has no order tables); the file then goes to archiving, whose login the module check refuses.
+        // S6 (G, then M-Int): the keys of a warehouse document are read from the warehouse tables: the DMS company
+        // MAG is the ERP company AZM, whose database has no order tables; the file then goes to archiving, whose
+        // login the module check refuses.
         [Fact]
         public void SDK_Gestione_AddFileDocMag_ChiaviDalDocumentoDiMagazzino()
         {
-            DatabaseErp("ErpMagazzino", new Testmag().Crea(),
-                "CREATE TABLE movmag (codditt varchar(12), mm_tipork varchar(1), mm_anno smallint, mm_serie varchar(3), mm_numdoc int, mm_riga int, mm_codart varchar(50), mm_commeca int)");
-            if (DB.testmag.GetByPk("D1", "B", 2026, "A", 5, "AZ") == null)
+            if (_server.DatabaseErp("AZM", "ErpMagazzino"))
             {
-                InserisciErp("INSERT INTO testmag (codditt, tm_tipork, tm_anno, tm_serie, tm_numdoc, tm_conto) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", "D1", "B", 2026, "A", 5, 4010001);
-                InserisciErp("INSERT INTO movmag (codditt, mm_tipork, mm_anno, mm_serie, mm_numdoc, mm_riga, mm_codart, mm_commeca) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)", "D1", "B", 2026, "A", 5, 1, "ART1", 12);
+                Assert.Equal(1, new DB.Ditte { Codice = "MAG", Descrizione = "Magazzino" }.Insert());
+                Assert.Equal(1, new DB.BUS_Ditte { DittaBed = "MAG", AziendaBusiness = "AZM", DittaBusiness = "D1" }.Insert());
+                EseguiErp("AZM", new Testmag().Crea());
+                EseguiErp("AZM", "CREATE TABLE movmag (codditt varchar(12), mm_tipork varchar(1), mm_anno smallint, mm_serie varchar(3), mm_numdoc int, mm_riga int, mm_codart varchar(50), mm_commeca int)");
+                EseguiErp("AZM", "INSERT INTO testmag (codditt, tm_tipork, tm_anno, tm_serie, tm_numdoc, tm_conto) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", "D1", "B", 2026, "A", 5, 4010001);
+                EseguiErp("AZM", "INSERT INTO movmag (codditt, mm_tipork, mm_anno, mm_serie, mm_numdoc, mm_riga, mm_codart, mm_commeca) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)", "D1", "B", 2026, "A", 5, 1, "ART1", 12);
             }
             string errore;
 
-            Assert.False(new ClsIntegrazioneSdk().SDK_Gestione_AddFileDocMag("Admin", "DEFAULT", "admin_erp", "B", 2026, "A", 5, 0, "", 0,
+            Assert.False(new ClsIntegrazioneSdk().SDK_Gestione_AddFileDocMag("Admin", "MAG", "admin_erp", "B", 2026, "A", 5, 0, "", 0,
                 new MemoryStream(new byte[] { 1, 2, 3 }), "ddt5.pdf", Path.GetTempPath(), out errore));
 
             Assert.Equal("", errore);
@@ -96,10 +77,12 @@ namespace IntegrazioneSdk.Tests
         [Fact]
         public void OUTLOOK_IntegrazioneByOggetto_UtenteAssociato_FileVersoArchiviazione()
         {
-            DatabaseErp("ErpOrdini", new Testord().Crea(),
-                "CREATE TABLE movord (codditt varchar(12), mo_tipork varchar(1), mo_anno smallint, mo_serie varchar(3), mo_numord int, mo_riga int, mo_codart varchar(50), mo_commeca int)");
-            if (DB.testord.GetByPk("D1", "R", 2026, "A", 7, "AZ") == null)
-                InserisciErp("INSERT INTO testord (codditt, td_tipork, td_anno, td_serie, td_numord, td_conto) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", "D1", "R", 2026, "A", 7, 4010001);
+            if (_server.DatabaseErp("AZ", "ErpOrdini"))
+            {
+                EseguiErp("AZ", new Testord().Crea());
+                EseguiErp("AZ", "CREATE TABLE movord (codditt varchar(12), mo_tipork varchar(1), mo_anno smallint, mo_serie varchar(3), mo_numord int, mo_riga int, mo_codart varchar(50), mo_commeca int)");
+                EseguiErp("AZ", "INSERT INTO testord (codditt, td_tipork, td_anno, td_serie, td_numord, td_conto) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", "D1", "R", 2026, "A", 7, 4010001);
+            }
             string idMsg = Guid.NewGuid().ToString("N");
             string cartella = Path.Combine(Path.Combine(ClsFramework.PATH_APPLICAZIONE, "LOG_EMAIL"), idMsg);
             Directory.CreateDirectory(cartella);
@@ -119,9 +102,9 @@ namespace IntegrazioneSdk.Tests
         public void SDKAggiornaDati_ModuloNonAbilitato_Rifiutato()
         {
             ClsBusSalvataggio bus = new ClsBusSalvataggio { AziendaBus = "AZ", DittaBUS = "D1", UtenteBUS = "admin_erp", CodiceOggetto = "ORDINI" };
-            string msg;
+            string msg = null;
 
-            Assert.False(new ClsIntegrazioneSdk().SDKAggiornaDati(bus, out msg));
+            Assert.False(LoginSdkTests.SenzaAttese(() => new ClsIntegrazioneSdk().SDKAggiornaDati(bus, out msg)));
 
             Assert.Equal("", msg);
         }

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using GestoreFramework;
 using GestoreMessaggi;
 using Utility;
@@ -44,6 +46,17 @@ namespace IntegrazioneSdk.Tests
             return string.Join(" | ", ClsGestioneMessaggi.GetListaMessaggiErrore().Select(e => e.Descrizione));
         }
 
+        /// <summary>
+        /// The result of a call that must not wait for anyone: a message box shown on the way blocks it, and the
+        /// test fails after a minute instead of waiting for ever.
+        /// </summary>
+        internal static T SenzaAttese<T>(Func<T> chiamata)
+        {
+            Task<T> esecuzione = Task.Run(chiamata);
+            Assert.True(esecuzione.Wait(TimeSpan.FromMinutes(1)), "La chiamata non è tornata: una finestra di messaggio la blocca.");
+            return esecuzione.Result;
+        }
+
         // S1 (M-Int): right credentials, but the login with the module check is refused, since the
         // integration module is not enabled on this computer. Outside NoMessage a refused login
         // shows a message box, so the SDK's no-message mode is used.
@@ -73,8 +86,8 @@ namespace IntegrazioneSdk.Tests
         public void InitFunzioniGestione_UtenteSconosciuto_Rifiutato()
         {
             ClsIntegrazioneSdk.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
-            string errore;
-            Assert.False(new ClsIntegrazioneSdk().InitFunzioniGestione("Sconosciuto", "DEFAULT", out errore));
+            string errore = null;
+            Assert.False(SenzaAttese(() => new ClsIntegrazioneSdk().InitFunzioniGestione("Sconosciuto", "DEFAULT", out errore)));
             Assert.Contains("Valida Login Business File non effettuato.", errore);
         }
 
