@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using GestoreFramework;
 using Utility;
 using Xunit;
@@ -70,6 +71,12 @@ namespace IntegrazioneSdk.Tests
 
             Assert.Equal("", errore);
             Assert.Contains("non abilitato su questo computer", LoginSdkTests.Messaggi());
+            // the keys it handed to archiving, built again by the same step (the refused archiving shows none)
+            object[] argomenti = { "AZM", "D1", "B", 2026, "A", 5, 0, "", new ClsBusSalvataggio() };
+            Assert.True((bool)typeof(ClsIntegrazioneSdk).GetMethod("DocMag_CreazioneChiaviSalvataggio", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new ClsIntegrazioneSdk(), argomenti));
+            Assert.Equal(new[] { "testmag 5", "anagra 4010001", "artico ART1", "commess 12" }, ((ClsBusSalvataggio)argomenti[8]).ListaInfoSalvataggio
+                .Select(i => i.TabellaGestionale + " " + i.ListCampiValore.Values.Last()));
         }
 
         // S28: the logged-in DMS user (Admin) is found by its mapping to an ERP user, the keys of the customer order are
