@@ -95,24 +95,10 @@ namespace GestoreFramework.Tests
             List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, periodo("2024-02-01", "2024-03-04"));
             Assert.True(nessuno != null, SqlServerStandIn.Messaggi());
             Assert.Empty(nessuno);
-        }
 
-        // F20: a date range with no lower bound (first value empty or missing) finds the documents up to its end.
-        [Fact]
-        public void GetListaDocumenti_FiltroPerIntervalloDateSenzaInizio()
-        {
-            Func<string, string, List<ClsFiltroGenerico>> periodo = (da, a) => new List<ClsFiltroGenerico>
-            {
-                new ClsFiltroGenerico { NomeFiltro = "DataDoc", Tipo = Tipo.GetTipoGenericByLettera("D"), Operatore = "da", Valore = da, Valore2 = a }
-            };
-
-            List<int> trovati = ClsDocumento.GetListaDocumenti(_categoria, periodo("", "2024-03-31"));
-            Assert.True(trovati != null, SqlServerStandIn.Messaggi());
-            Assert.Equal(new List<int> { _idDocumento }, trovati);
-
-            List<int> nessuno = ClsDocumento.GetListaDocumenti(_categoria, periodo(null, "2024-03-04"));
-            Assert.True(nessuno != null, SqlServerStandIn.Messaggi());
-            Assert.Empty(nessuno);
+            // with no lower bound (first value empty or missing) it finds the documents up to its end
+            Assert.Equal(new List<int> { _idDocumento }, ClsDocumento.GetListaDocumenti(_categoria, periodo("", "2024-03-31")));
+            Assert.Equal(new List<int>(), ClsDocumento.GetListaDocumenti(_categoria, periodo(null, "2024-03-04")));
         }
 
         // F20: the category grid read through the same filter gives the document's row, or no rows.
