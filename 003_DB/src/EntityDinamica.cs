@@ -3385,6 +3385,8 @@ namespace DB
                                         strRet = strRet + filtroAndOr + " (" + descrizione + " " + strOperat + " " + strValore1Formattato + " AND " + strValore2Formattato + ") ";
 
                                     }
+                                    else if (string.IsNullOrEmpty(strValore1Formattato))
+                                        strRet = strRet + filtroAndOr + " (" + descrizione + "<=" + strValore2Formattato + " ) ";
                                     else
                                     {
                                         strRet = strRet + filtroAndOr + " (" + descrizione + " " + strOperat + " " + strValore1Formattato + " AND " + descrizione + "<=" + strValore2Formattato + " ) ";

@@ -99,6 +99,11 @@ namespace GestoreFramework.Tests
             // with no lower bound (first value empty or missing) it finds the documents up to its end
             Assert.Equal(new List<int> { _idDocumento }, ClsDocumento.GetListaDocumenti(_categoria, periodo("", "2024-03-31")));
             Assert.Equal(new List<int>(), ClsDocumento.GetListaDocumenti(_categoria, periodo(null, "2024-03-04")));
+
+            // after another filter, with no lower bound, it finds that filter's documents up to its end
+            List<ClsFiltroGenerico> clienteEPeriodo = FiltroCliente("Rossi");
+            clienteEPeriodo.AddRange(periodo("", "2024-03-31"));
+            Assert.Equal(new List<int> { _idDocumento }, ClsDocumento.GetListaDocumenti(_categoria, clienteEPeriodo));
         }
 
         // F20: the category grid read through the same filter gives the document's row, or no rows.
