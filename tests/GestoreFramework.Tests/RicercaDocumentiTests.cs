@@ -106,7 +106,7 @@ namespace GestoreFramework.Tests
             Assert.Equal(new List<int> { _idDocumento }, ClsDocumento.GetListaDocumenti(_categoria, clienteEPeriodo));
         }
 
-        // F20: the category grid read through the same filter gives the document's row, or no rows.
+        // F20: the category grid, plain or paged, read through the same filter gives the document's row, or no rows.
         [Fact]
         public void GetRecordCategoria_FiltroPerValoreCampo()
         {
@@ -119,6 +119,11 @@ namespace GestoreFramework.Tests
             Assert.Equal(_idDocumento, Convert.ToInt32(righe.Rows[0]["IdCampo"]));
 
             Assert.Equal(0, cat.GetRecordCategoria(false, 0, FiltroCliente("Verdi"), " AND ").Rows.Count);
+
+            // the paged grid takes its row limit from the settings row (Parametri id 0) and gives the same row
+            var pagina = cat.GetRecordCategoria(true, 0, FiltroCliente("Rossi"), " AND ");
+            Assert.True(pagina != null, SqlServerStandIn.Messaggi());
+            Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(pagina.Rows.Cast<System.Data.DataRow>())["IdCampo"]));
         }
 
         // F20 ERP schema browsing: the columns of an ERP table, read through a BUS_Connessioni row that points at
@@ -133,19 +138,6 @@ namespace GestoreFramework.Tests
 
             Assert.True(colonne != null, SqlServerStandIn.Messaggi());
             Assert.Equal(new[] { "an_conto int ", "an_descr1 varchar 50" }, colonne.Select(c => c.Codice + " " + c.Descrizione + " " + c.tipo).ToArray());
-        }
-
-        // F20: the paged grid takes its row limit from the settings row (Parametri id 0) and gives the document's row.
-        [Fact]
-        public void GetRecordCategoria_Paginato_RigaDelDocumento()
-        {
-            ClsCategoria cat = new ClsCategoria(null);
-            Assert.True(cat.ValorizzaClasseCategoriaByCodice(_categoria), SqlServerStandIn.Messaggi());
-
-            var righe = cat.GetRecordCategoria(true, 0, FiltroCliente("Rossi"), " AND ");
-
-            Assert.True(righe != null, SqlServerStandIn.Messaggi());
-            Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["IdCampo"]));
         }
 
         private static ClsInfoBus ChiaveCliente(string conto)
