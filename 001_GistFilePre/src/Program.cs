@@ -46,9 +46,9 @@ namespace GistFilePre
             {
                 var p = Process.Start(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\dotNetFx40_Full_x86_x64.exe");
                 p.WaitForExit();
-                // Success means only that the setup process started and exited; its exit code is
-                // not checked.
-                return true;
+                // Success means the setup process started and exited with code 0, or with 1641/3010
+                // (installed, restart required).
+                return p.ExitCode == 0 || p.ExitCode == 1641 || p.ExitCode == 3010;
             }
             catch (Exception)
             {
