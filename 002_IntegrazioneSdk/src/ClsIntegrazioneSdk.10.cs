@@ -71,13 +71,15 @@ namespace IntegrazioneSdk
 
         void frmWF_Consolle_currentFormClose(object sender, EventArgs e)
         {
+            FrmWF_Consolle formChiuso = sender as FrmWF_Consolle ?? frmWF_Consolle;
             try
             {
-                frmWF_Consolle.currentFormClose -= frmWF_Consolle_currentFormClose;
+                formChiuso.currentFormClose -= frmWF_Consolle_currentFormClose;
             }
             catch { }
-            frmWF_Consolle.Dispose();
-            frmWF_Consolle = null;
+            formChiuso.Dispose();
+            if (frmWF_Consolle == formChiuso)
+                frmWF_Consolle = null;
         }
 
         /// <summary>
@@ -659,9 +661,12 @@ namespace IntegrazioneSdk
                             string stringpredicate = Path.GetFileNameWithoutExtension(sNomeFileTemp) + "*" + fInfo.Extension;
                             var dir = new DirectoryInfo(fInfo.Directory.FullName);
                             // The count also includes any other file whose name starts with the
-                            // same stem, so the suffix is not always the next free number. A file
-                            // with that bracketed name may already exist.
-                            string count = "(" + dir.GetFiles(stringpredicate).Count().ToString() + ")";
+                            // same stem, so the number is increased until no file with that
+                            // bracketed name exists.
+                            int nCount = dir.GetFiles(stringpredicate).Count();
+                            while (File.Exists(Path.Combine(fInfo.Directory.FullName, Path.GetFileNameWithoutExtension(sNomeFileTemp) + "(" + nCount.ToString() + ")" + Path.GetExtension(sNomeFileTemp))))
+                                nCount++;
+                            string count = "(" + nCount.ToString() + ")";
                             sNomeFileTemp = Path.Combine(fInfo.Directory.FullName, Path.GetFileNameWithoutExtension(sNomeFileTemp) + count + Path.GetExtension(sNomeFileTemp));
                         }
 
