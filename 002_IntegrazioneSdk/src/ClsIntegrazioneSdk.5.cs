@@ -1103,9 +1103,9 @@ namespace IntegrazioneSdk
                     return false;
                 }
 
-                // A failed mapping check still reaches this line and returns true with an empty
-                // list. In that case MsgError carries whatever ControllaMappatura wrote.
-                return true;
+                // A failed mapping check returns false with an empty list. In that case
+                // MsgError carries whatever ControllaMappatura wrote.
+                return bOk;
             }
             catch (System.Exception exc)
             {
