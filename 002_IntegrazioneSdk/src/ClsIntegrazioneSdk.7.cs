@@ -525,6 +525,11 @@ namespace IntegrazioneSdk
                     }
 
                 }
+                else
+                {
+                    MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.erroreMancanzaCamposInformazioni);
+                    isok = false;
+                }
                 return isok;
             }
             catch (Exception ex)
@@ -630,6 +635,11 @@ namespace IntegrazioneSdk
                         MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.erroreAssociazioneFascicoloAutomatico, busSalvataggioSDK.TipoOggetto, busSalvataggioSDK.Serie, busSalvataggioSDK.Registro);
                         return false;
                     }
+                }
+                else
+                {
+                    MsgError = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.erroreMancanzaCamposInformazioni);
+                    isok = false;
                 }
                 return isok;
             }
