@@ -238,8 +238,9 @@ namespace IntegrazioneSdk
                     // Forced search over all matching documents; each document found gets the
                     // caller's bus data and its attributes from the mapping, then is saved.
                     Dictionary<int, List<int>> listaRicercaDocumenti = doc.BusSalvataggio.GetRicercaDocumenti(true);
+                    if (listaRicercaDocumenti == null) listaRicercaDocumenti = new Dictionary<int, List<int>>();
 
-                    // Unlike SDKRicerca, this result is not checked for null before the loop.
+                    // As in SDKRicerca, a null result is replaced with an empty dictionary before the loop.
                     foreach (KeyValuePair<int, List<int>> item in listaRicercaDocumenti)
                     {
                         foreach (int itemValue in item.Value)
@@ -639,6 +640,7 @@ namespace IntegrazioneSdk
                     doc.BusSalvataggio = newBusSalvataggio;
                     ((ClsBusSalvataggio)doc.BusSalvataggio).ListaInfoSalvataggio = InserisciCampiDaPrincipale(((ClsBusSalvataggio)newBusSalvataggio).ListaInfoSalvataggio);
                     Dictionary<int, List<int>> listaRicercaDocumenti = doc.BusSalvataggio.GetRicercaDocumenti(true);
+                    if (listaRicercaDocumenti == null) listaRicercaDocumenti = new Dictionary<int, List<int>>();
 
                     foreach (KeyValuePair<int, List<int>> item in listaRicercaDocumenti)
                     {
