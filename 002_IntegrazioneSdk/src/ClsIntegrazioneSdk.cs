@@ -316,7 +316,7 @@ namespace IntegrazioneSdk {
 
 
 				if (bReturnStream) {
-					String fileZip = System.IO.Path.Combine(PathTmp, NomeZip);
+					String fileZip = CombinaInCartella(PathTmp, NomeZip);
 					if (!GestoreFiles.ClsGestoreFiles.EsistenzaFile(fileZip)) {
 						Errore = " Documenti non trovati.";
 						return true;
@@ -365,7 +365,7 @@ namespace IntegrazioneSdk {
 
 
 				if (bReturnStream) {
-					String fileZip = System.IO.Path.Combine(PathTmp, NomeZip);
+					String fileZip = CombinaInCartella(PathTmp, NomeZip);
 					if (!GestoreFiles.ClsGestoreFiles.EsistenzaFile(fileZip)) {
 						Errore = " Il file zip non esiste.";
 						return false;
@@ -539,7 +539,7 @@ namespace IntegrazioneSdk {
 				logging += "file zip ok ";
 
 				if (bReturnStream) {
-					String fileZip = System.IO.Path.Combine(PathTmp, NomeZip);
+					String fileZip = CombinaInCartella(PathTmp, NomeZip);
 					if (!GestoreFiles.ClsGestoreFiles.EsistenzaFile(fileZip)) {
 						Errore = "Nessun documento trovato.";
 						return true;
