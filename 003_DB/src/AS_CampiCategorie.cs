@@ -337,9 +337,9 @@ namespace DB
             Verifica();
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
             AddParameters(cmd);
-            // The SET clause is empty, because every column belongs to the key used in the WHERE
-            // clause.
-            cmd.CommandText = "UPDATE AS_CampiCategorie SET  WHERE CodCategoria = @CodCategoria AND CodCampoCategoria = @CodCampoCategoria AND CodCampoTipoDocumento = @CodCampoTipoDocumento";
+            // Every column belongs to the key used in the WHERE clause, so the SET clause only
+            // writes a key column back with its own value.
+            cmd.CommandText = "UPDATE AS_CampiCategorie SET CodCategoria = @CodCategoria WHERE CodCategoria = @CodCategoria AND CodCampoCategoria = @CodCampoCategoria AND CodCampoTipoDocumento = @CodCampoTipoDocumento";
             return cmd;
         }
 
