@@ -787,7 +787,7 @@ namespace DB
         // clauses added by the query builder can refer to the columns as
         // AS_CampiCategorie_Temp.column.
         select = "SELECT * FROM (SELECT * FROM AS_CampiCategorie_Temp) AS AS_CampiCategorie_Temp";
-        selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM AS_CampiCategorie_Temp) AS AS_CampiCategorie_Temp";
+        selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM AS_CampiCategorie_Temp) AS AS_CampiCategorie_Temp";
         // Each column is mapped to its SqlDbType so that filter parameters are typed like the
         // matching parameters in AddParameters; a new column must be added here as well.
         EntityQuery_ColumnSqlDbType cfields = new EntityQuery_ColumnSqlDbType();
