@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 
 namespace DB
 {
@@ -361,7 +362,7 @@ namespace DB
 		/// <returns></returns>
 		public static As_CategorieDocumentiCorpo_Collection GetAllCollection_Ord(string ColsOrder)
 		{
-			SqlCommand cmd=new SqlCommand("SELECT " + sqlSelect + "FROM" + sqlSelectJoin + " ORDER BY " + ColsOrder + " ");
+			SqlCommand cmd=new SqlCommand("SELECT " + sqlSelect + "FROM" + sqlSelectJoin + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 			return GetByDataReader(cmd);
 		}
 		
@@ -382,8 +383,15 @@ namespace DB
 		/// <returns></returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dbTable=BranotorSql.ExecuteReader("SELECT " + sqlSelect + "  FROM " + sqlSelectJoin + " ORDER BY " + ColsOrder + " ");
+			DataTable dbTable=BranotorSql.ExecuteReader("SELECT " + sqlSelect + "  FROM " + sqlSelectJoin + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 			return dbTable;
+		}
+
+		private static string VerificaOrdinamento(string ColsOrder)
+		{
+			if (ColsOrder == null || !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?\s*(,\s*[\w\.\[\]]+(\s+(ASC|DESC))?\s*)*$", RegexOptions.IgnoreCase))
+				throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+			return ColsOrder;
 		}
 		
 		#endregion
