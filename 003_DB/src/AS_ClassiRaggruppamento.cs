@@ -322,10 +322,13 @@ objCollection.Add(GetByReaderRow(rd));
 		/// </summary>
 		public void Save()
 		{
-			// The affected-row count is discarded. IsNew is not reset after Insert, so a second
-			// Save inserts again.
+			// The affected-row count is discarded. IsNew is reset after Insert, so a second
+			// Save updates.
 			if(IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
