@@ -1529,13 +1529,16 @@ namespace DB
 		}
 		/// <summary>
 		/// IsNew decides the statement: constructor-made entities insert, entities read from the
-		/// database update. After a successful Insert, IsNew stays true, so a second Save inserts
-		/// again unless the caller sets IsNew to false.
+		/// database update. After a successful Insert, IsNew is set to false, so a second Save
+		/// updates the row.
 		/// </summary>
 		public void Save()
 		{
 			if (IsNew)
+			{
 				this.Insert();
+				IsNew = false;
+			}
 			else
 				this.Update();
 		}
