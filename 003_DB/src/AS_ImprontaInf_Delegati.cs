@@ -769,10 +769,12 @@ namespace DB
 		public int Insert() 
 		{
 			SqlCommand cmd = GetInsertCommand();
-			// Converts the scalar returned by @@IDENTITY to an int; the new Id is returned but not
-			// stored in _Id, and IsNew stays true, so a second Save on the same object inserts
-			// again.
-			return Convert.ToInt32(BranotorSql.ExecuteScalar(cmd).ToString());
+			// Converts the scalar returned by @@IDENTITY to an int; the new Id is stored in _Id
+			// and returned, and IsNew becomes false, so a later Save on the same object updates.
+			int newId = Convert.ToInt32(BranotorSql.ExecuteScalar(cmd).ToString());
+			_Id = newId;
+			_IsNew = false;
+			return newId;
 		}
 		
 		public SqlCommand GetUpdateCommand() 
