@@ -24,8 +24,8 @@ namespace DB
               public string DescrDittaImpronta { get => _DescrDittaImpronta; set => _DescrDittaImpronta = value; }
 
               public AS_ImprontaInf_DitteBFDitteImpronta() {
-                     // New instances are inserted by Save; only rows read from the database are
-                     // marked not new, so they get updated instead.
+                     // New instances are inserted by Save, which then marks them not new; rows read
+                     // from the database start not new, so they get updated instead.
                      _IsNew = true;
                      _Predefinito = "N";
               }
@@ -230,7 +230,7 @@ namespace DB
               /// unnoticed.
               /// </summary>
               public void Save() {
-                     if (IsNew) Insert();
+                     if (IsNew) { Insert(); IsNew = false; }
                      else Update();
               }
 
