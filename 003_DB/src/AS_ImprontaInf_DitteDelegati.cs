@@ -202,7 +202,7 @@ namespace DB
 			this.Verifica();
 			SqlCommand cmd = new SqlCommand();
 			this.AddParameters(cmd);
-			cmd.CommandText = "UPDATE AS_ImprontaInf_DitteDelegati SET  WHERE IdDelegato = @IdDelegato AND CodiceAnagrafeDittaImprInf = @CodiceAnagrafeDittaImprInf";
+			cmd.CommandText = "UPDATE AS_ImprontaInf_DitteDelegati SET CodiceAnagrafeDittaImprInf = @CodiceAnagrafeDittaImprInf WHERE IdDelegato = @IdDelegato AND CodiceAnagrafeDittaImprInf = @CodiceAnagrafeDittaImprInf";
 			return cmd;
 		}
 
