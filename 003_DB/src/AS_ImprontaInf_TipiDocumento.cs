@@ -85,11 +85,11 @@ namespace DB
 				return tmp;
 			}
 			/// <summary>
-			/// Same whitelist as the other entity; the sort string is concatenated into SQL text.
+			/// Whitelist of column names, each with optional ASC/DESC; the sort string is concatenated into SQL text.
 			/// </summary>
 			private static string VerificaOrdinamento(string ColsOrder)
 			{
-				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\s,\.\[\]]+$")) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+)(?:\.(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+))*(?:\s+(?:ASC|DESC))?\s*(?:,\s*(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+)(?:\.(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+))*(?:\s+(?:ASC|DESC))?\s*)*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
 				return ColsOrder;
 			}
 
