@@ -80,13 +80,14 @@ namespace DB
 				return tmp;
 			}
 			/// <summary>
-			/// The sort clause is concatenated into SQL text, so only letters, digits, underscore,
-			/// whitespace, comma, dot and square brackets pass, e.g. "[Descrizione] DESC, Codice".
+			/// The sort clause is concatenated into SQL text, so only a comma-separated list of column
+			/// names (letters, digits, underscore, dot, square brackets), each optionally followed by
+			/// ASC or DESC, passes, e.g. "[Descrizione] DESC, Codice".
 			/// Null or empty is returned unchanged.
 			/// </summary>
 			private static string VerificaOrdinamento(string ColsOrder)
 			{
-				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\s,\.\[\]]+$")) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*[A-Za-z0-9_\.\[\]]+(\s+(ASC|DESC))?\s*(,\s*[A-Za-z0-9_\.\[\]]+(\s+(ASC|DESC))?\s*)*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
 				return ColsOrder;
 			}
         		
