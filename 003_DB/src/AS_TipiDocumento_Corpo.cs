@@ -913,9 +913,9 @@ this._DataFineValiditaDocumenti = "N";
 
             System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
-            // A NULL AttributoDocEasy (nullable in this entity) fails the string cast. The
+            // A NULL AttributoDocEasy (nullable in this entity) gives a null value. The
             // dictionary rows are fetched in CodCampo order.
-            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp => (int)kvp.label, kvp => (string)kvp.value);
+            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp => (int)kvp.label, kvp => kvp.value as string);
             return search;
         }
 		#endregion
