@@ -19,7 +19,7 @@ namespace DB
             // The join is wrapped in a derived table, so filters and ordering can use the aliased
             // names such as CategoriaDescrizione or Expr10 directly.
             this.select = "SELECT * FROM (SELECT " + sqlSelect + @"  FROM " + sqlSelectJoin + ") AS As_CategorieDocumentiCorpo";
-            this.selectTop1 = "SELECT " + sqlSelect + "  FROM (SELECT Top 1  " + sqlSelect + "  FROM " + sqlSelectJoin + ") AS As_CategorieDocumentiCorpo";
+            this.selectTop1 = "SELECT * FROM (SELECT Top 1  " + sqlSelect + "  FROM " + sqlSelectJoin + ") AS As_CategorieDocumentiCorpo";
 
             // These names and types must match the aliases in sqlSelect. They are used to type
             // parameters built on column names, so an alias renamed in the SQL must be renamed
