@@ -662,7 +662,7 @@ namespace DB
 			Verifica();
 			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
 			AddParameters(cmd);
-			cmd.CommandText = "UPDATE BUS_Utenti SET  WHERE UtenteBed = @UtenteBed AND UtenteBusiness = @UtenteBusiness";
+			cmd.CommandText = "UPDATE BUS_Utenti SET UtenteBed = @UtenteBed, UtenteBusiness = @UtenteBusiness WHERE UtenteBed = @UtenteBed AND UtenteBusiness = @UtenteBusiness";
 			return cmd;
 		}
 		public int Update()
