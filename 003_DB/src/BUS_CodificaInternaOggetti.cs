@@ -345,12 +345,12 @@ namespace DB
 		
         #region SAVE Command
         /// <summary>
-        /// Chooses insert or update from IsNew. IsNew is not reset after a successful insert, so a
-        /// second Save on the same object tries to insert again.
+        /// Chooses insert or update from IsNew. IsNew is cleared after a successful insert, so a
+        /// second Save on the same object updates the row.
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
         #endregion
