@@ -378,7 +378,9 @@ namespace DB
         /// </summary>
         public int Insert()
         {
-            return BranotorSql.ExecuteNonQuery(GetInsertCommand());
+            int result = BranotorSql.ExecuteNonQuery(GetInsertCommand());
+            _IsNew = false;
+            return result;
         }
 
 
