@@ -551,9 +551,9 @@ public class BUS_CollegamentiPredefinitiCategorie_Testa_Collection : List<BUS_Co
 public class BUS_CollegamentiPredefinitiCategorie_Testa_Query : EntityQuery {
     public BUS_CollegamentiPredefinitiCategorie_Testa_Query() {
         select = "SELECT * FROM (SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Testa) AS BUS_CollegamentiPredefinitiCategorie_Testa";
-        // Top 1 is taken inside the subquery, before any outer WHERE runs, so filters apply only
-        // to that single row.
-        selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM BUS_CollegamentiPredefinitiCategorie_Testa) AS BUS_CollegamentiPredefinitiCategorie_Testa";
+        // Top 1 is taken on the outer select, so it applies after any outer WHERE and returns
+        // the first matching row.
+        selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Testa) AS BUS_CollegamentiPredefinitiCategorie_Testa";
         EntityQuery_ColumnSqlDbType c = new EntityQuery_ColumnSqlDbType();
         c.Add("CodOggetto",System.Data.SqlDbType.VarChar);
         c.Add("ProgressivoTipo",System.Data.SqlDbType.Int);
