@@ -334,7 +334,7 @@ namespace DB
 		/// </summary>
 		public void Save()
 		{
-			if (IsNew) Insert();
+			if (IsNew) { Insert(); isNew = false; }
 			else Update();
 		}
 
