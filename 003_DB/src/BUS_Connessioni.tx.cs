@@ -271,9 +271,9 @@ namespace DB
             catch (Exception) { return false; }
         }
         /// <summary>
-        /// Each record carries only Password and AziendaBusiness. All other fields keep the
-        /// constructor defaults, so TipoArcProc is "N", DbBusiness is "S" and TipoDatabase is null,
-        /// whatever the row holds.
+        /// Each record carries Password, AziendaBusiness, TipoArcProc, DbBusiness and TipoDatabase
+        /// as stored in the row, a NULL TipoDatabase as an empty string. All other fields keep the
+        /// constructor defaults.
         /// </summary>
         public static BUS_Connessioni_Collection GetBUS_ConnessioniAggiornamento()
         {
@@ -291,6 +291,9 @@ namespace DB
                     clRecord = new BUS_Connessioni();
                     clRecord.Password = dt.Rows[i]["Password"].ToString();
                     clRecord.AziendaBusiness = dt.Rows[i]["AziendaBusiness"].ToString();
+                    clRecord.TipoArcProc = dt.Rows[i]["TipoArcProc"] as string;
+                    clRecord.DbBusiness = dt.Rows[i]["DbBusiness"] as string;
+                    clRecord.TipoDatabase = dt.Rows[i]["TipoDatabase"].ToString();
                     clCollection.Add(clRecord);
                 }
             }
