@@ -273,9 +273,9 @@ namespace DB
             Verifica();
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
             AddParameters(cmd);
-            // The SET list is empty, because all three columns are the key and none is left to
-            // assign.
-            cmd.CommandText = "UPDATE BUS_Ditte SET  WHERE DittaBed = @DittaBed AND AziendaBusiness = @AziendaBusiness AND DittaBusiness = @DittaBusiness";
+            // All three columns are the key, so the SET list only assigns DittaBed its own
+            // value.
+            cmd.CommandText = "UPDATE BUS_Ditte SET DittaBed = @DittaBed WHERE DittaBed = @DittaBed AND AziendaBusiness = @AziendaBusiness AND DittaBusiness = @DittaBusiness";
             return cmd;
         }
 
