@@ -1122,7 +1122,10 @@ namespace DB
 		public void Save()
 		{
 			if(IsNew)
+			{
 				this.Insert();
+				IsNew = false;
+			}
 			else
 				this.Update();
 		}
