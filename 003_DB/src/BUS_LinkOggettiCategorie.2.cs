@@ -89,7 +89,7 @@ namespace DB
             // The table is wrapped in a derived table with the same alias, so conditions added by
             // the base query can refer to the table name.
             select = "SELECT * FROM (SELECT * FROM BUS_LinkOggettiCategorie) AS BUS_LinkOggettiCategorie";
-            selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM BUS_LinkOggettiCategorie) AS BUS_LinkOggettiCategorie";
+            selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM BUS_LinkOggettiCategorie) AS BUS_LinkOggettiCategorie";
 
             // These types are used to bind filter values. A column that is missing from this list
             // cannot be given its proper SqlDbType.
