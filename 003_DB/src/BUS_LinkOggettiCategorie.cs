@@ -187,6 +187,10 @@ namespace DB
 
             AddParameters(cmd);
 
+            SqlParameter paramCategoriaOld = new SqlParameter("@CategoriaOld", _CategoriaOld);
+            paramCategoriaOld.SqlDbType = SqlDbType.Int;
+            cmd.Parameters.Add(paramCategoriaOld);
+
             cmd.CommandText = "UPDATE " + "BUS_LinkOggettiCategorie " +
                 "SET " +
                 "TipologiaOggetto = @TipologiaOggetto, " +
@@ -194,6 +198,7 @@ namespace DB
                 "FascicoloAutomatico = @FascicoloAutomatico," +
                 "TabellaGestionale = @TabellaGestionale," +
                 "Registro= @Registro," +
+                "CodCategoria = @CodCategoria," +
                 "ArchiviazioneConBarcode = @ArchiviazioneConBarcode " +
                 "WHERE AziendaBusiness = @AziendaBusiness AND CodOggetto = @CodOggetto AND " +
                 "ProgressivoTipo = @ProgressivoTipo AND CodCategoria = @CategoriaOld AND Serie = @Serie AND Registro = @Registro AND FiltroWhere = @FiltroWhere ";
