@@ -14,7 +14,7 @@ namespace DB
 			// The table is wrapped in a derived table aliased with its own name, so clauses added
 			// after this text refer to the table name as usual.
 			this.select = "SELECT * FROM (SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria) AS BUS_Link_CampiOggetto_CampiCategoria";
-			this.selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM BUS_Link_CampiOggetto_CampiCategoria) AS BUS_Link_CampiOggetto_CampiCategoria";
+			this.selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria) AS BUS_Link_CampiOggetto_CampiCategoria";
 
 			// SQL types per column, matching those used in AddParameters; a column missing here
 			// gets no declared type.
