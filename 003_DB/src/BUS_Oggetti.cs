@@ -234,9 +234,15 @@ namespace DB
                 parametro.Value = ElencoCampi.Where(x => x.Key.Trim().ToLower() == nomeparametro.ToLower().Trim()).FirstOrDefault().Value;
                 var datatype = row["Data_Type"].ToString();
                 // INFORMATION_SCHEMA gives type names such as "varchar" or "int", which parse to
-                // SqlDbType members ignoring case; a type with no member of the same name makes
-                // Enum.Parse throw outside the try block below.
-                var SqlDbType = (SqlDbType)Enum.Parse(typeof(SqlDbType),datatype,true);
+                // SqlDbType members ignoring case; a type with no member of the same name returns
+                // false with Error set.
+                System.Data.SqlDbType tipoSql;
+                if (!Enum.TryParse(datatype, true, out tipoSql))
+                {
+                    Error = Utility.clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.NomeFascicolo_ErroreGenerico, obj.FunzioneNomeFascicolo.Trim(), datatype);
+                    return false;
+                }
+                var SqlDbType = tipoSql;
                 parametro.SqlDbType = SqlDbType;
                 cmd.Parameters.Add(parametro);
             }
