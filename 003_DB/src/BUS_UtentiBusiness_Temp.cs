@@ -287,7 +287,7 @@ objCollection.Add(GetByReaderRow(rd));
 
 			SqlCommand cmd = new SqlCommand();
 			AddParameters(cmd);
-			cmd.CommandText = "UPDATE BUS_UtentiBusiness_Temp SET  WHERE instid = @instid AND UtenteBusiness = @UtenteBusiness";
+			cmd.CommandText = "UPDATE BUS_UtentiBusiness_Temp SET instid = @instid WHERE instid = @instid AND UtenteBusiness = @UtenteBusiness";
 			
 			return cmd;
 		}
