@@ -552,9 +552,12 @@ namespace DB
 
         public int Insert()
         {
-            // The new key is returned but never stored in Progressivo, and IsNew stays true.
-            // Calling Save again on the same instance runs another INSERT.
-            return Convert.ToInt32(BranotorSql.ExecuteScalar(GetInsertCommand()).ToString());
+            // The new key is stored in Progressivo and IsNew is cleared, so calling Save again
+            // on the same instance runs an UPDATE.
+            int nuovoProgressivo = Convert.ToInt32(BranotorSql.ExecuteScalar(GetInsertCommand()).ToString());
+            _Progressivo = nuovoProgressivo;
+            _IsNew = false;
+            return nuovoProgressivo;
         }
 
 
