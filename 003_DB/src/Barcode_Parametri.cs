@@ -44,18 +44,23 @@ namespace DB
 		{
 
 			// The settings row is always looked up by id 1.
-			Barcode_Parametri x = GetByPk((object)1);
-
 			// The counter wraps before reaching 999999999: a stored 999999998 yields 0, and 41
 			// yields 42. A missing row 1 or a null counter throws here, because the value is read
 			// without checks.
-			progressivo = (x.ProgressivoBarcodeGenerico.Value + 1) % 999999999;
-
-			x.ProgressivoBarcodeGenerico = progressivo;
-
-			// The read and the write run as two separate commands, so two callers at once can
-			// receive the same number.
-			x.Update();
+			// The write and the read run in one transaction, and the UPDATE locks the row until
+			// the commit, so two callers at once always receive different numbers.
+			using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(BranotorSql.ConnectionString))
+			using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+				"UPDATE Barcode_Parametri SET ProgressivoBarcodeGenerico = (ProgressivoBarcodeGenerico + 1) % 999999999 WHERE id = @id", connection))
+			{
+				cmd.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = 1;
+				connection.Open();
+				cmd.Transaction = connection.BeginTransaction();
+				cmd.ExecuteNonQuery();
+				cmd.CommandText = "SELECT ProgressivoBarcodeGenerico FROM Barcode_Parametri WHERE id = @id";
+				progressivo = (int)cmd.ExecuteScalar();
+				cmd.Transaction.Commit();
+			}
 
 			return true;
 		}
