@@ -319,12 +319,12 @@ namespace DB
 		}
 
 		/// <summary>
-		/// The return value of Insert, the new Id, is discarded here, so Id stays unset on this
-		/// instance after Save.
+		/// The return value of Insert, the new Id, is stored on this instance and IsNew is cleared,
+		/// so a later Save updates.
 		/// </summary>
 		public void Save()
 		{
-			if(this.IsNew) this.Insert();
+			if(this.IsNew) { this.Id = this.Insert(); this.IsNew = false; }
 			else this.Update();
 		}
 
