@@ -352,17 +352,17 @@ public class BranotorConvert
         string valoreString = valore.ToString();
 
         // With no comma and exactly one dot, the dot is taken as the decimal separator and swapped
-        // to a comma. For example "12.5" becomes "12,5", which it-IT reads as 12.5. "1.234,5"
-        // keeps its dots as thousands separators.
+        // to the current culture's decimal separator. For example "12.5" becomes "12,5" under it-IT
+        // and stays "12.5" under a dot-decimal culture. "1.234,5" keeps its dots as thousands separators.
         if (valoreString.Split(new char[] { ',' }).Length == 1 && valoreString.Split(new char[] { '.' }).Length == 2)
-            valoreString = valoreString.Replace('.', ',');
+            valoreString = valoreString.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
         //parsing object to decimal
 
         try
         {
-            // Convert.ToDecimal uses the current thread culture, so the comma swap above is only a
-            // decimal separator under a comma-decimal culture.
+            // Convert.ToDecimal uses the current thread culture, which matches the separator
+            // swapped in above.
             return Convert.ToDecimal(valoreString);
         }
         catch
