@@ -48,10 +48,10 @@ public static class BranotorSql
     public static bool TestStringaConnessione(string _stringaConnessione)
     {
         //Test della connessione: apre e chiude, se c'è un errore ritorna false.
-        SqlConnection cnn = new SqlConnection(_stringaConnessione);
         bool toRet = false;
         try
         {
+            SqlConnection cnn = new SqlConnection(_stringaConnessione);
             cnn.Open();
             cnn.Close();
             toRet = true;
@@ -138,6 +138,7 @@ public static class BranotorSql
         }
         catch(Exception)
         {
+            _idDbAlternativo = string.Empty;
             return null;
         }
     }
@@ -432,7 +433,15 @@ public static class BranotorSql
         // _strConn is read in the next line, so the alternate id can be cleared right after the
         // connection is created.
         _idDbAlternativo = idDbAlternativo;
-        SqlConnection cnn = new SqlConnection(_strConn);
+        SqlConnection cnn;
+        try
+        {
+            cnn = new SqlConnection(_strConn);
+        }
+        finally
+        {
+            _idDbAlternativo = string.Empty;
+        }
         cmd.Connection = cnn;
         cnn.Open();
         _idDbAlternativo = string.Empty;
@@ -593,12 +602,13 @@ public static class BranotorSql
     /// <returns>Numero di righe modificate</returns>
     public static int ExecuteNonQuery(SqlCommand cmd, string idDbAlternativo)
     {
+      SqlConnection cnn = null;
       try
       {
         // The alternate id is read by _strConn when the connection is created below. It is cleared
         // after execution or on failure.
         _idDbAlternativo = idDbAlternativo;                   
-        SqlConnection cnn = new SqlConnection(_strConn);
+        cnn = new SqlConnection(_strConn);
         cmd.Connection = cnn;
         cnn.Open();
 
@@ -617,6 +627,14 @@ public static class BranotorSql
         _idDbAlternativo = string.Empty;
         _parametriDbAlternativo = string.Empty;
         throw new Exception(ex.Message, ex);
+      }
+      finally
+      {
+        if (cnn != null)
+        {
+            cnn.Close();
+            cnn.Dispose();
+        }
       }
     }
 
@@ -716,8 +734,15 @@ public static class BranotorSql
     {
         // _strConn is read inside ExecuteScalar(cmd), so the id must be set before that call.
         _idDbAlternativo = idDbAlternativo;
-        object toRet = ExecuteScalar(cmd);
-        _idDbAlternativo = string.Empty;
+        object toRet;
+        try
+        {
+            toRet = ExecuteScalar(cmd);
+        }
+        finally
+        {
+            _idDbAlternativo = string.Empty;
+        }
 
         return toRet;
     }
@@ -784,7 +809,7 @@ public static class BranotorSql
                 switch (par.DbType)
                 {
                     case DbType.Boolean:
-                        value = Convert.ToBoolean(par.Value) ? "1" : "0";
+                        value = (par.Value == null || par.Value == DBNull.Value) ? "NULL" : (Convert.ToBoolean(par.Value) ? "1" : "0");
                         break;
                     case DbType.String:
                         value = "'" + par.Value + "'";
@@ -793,13 +818,13 @@ public static class BranotorSql
                         value = "'" + par.Value + "'";
                         break;
                     case DbType.Int32:
-                        value = par.Value.ToString();
+                        value = Convert.ToString(par.Value);
                         break;
                     case DbType.Int16:
-                        value = par.Value.ToString();
+                        value = Convert.ToString(par.Value);
                         break;
                     default:
-                        value = par.Value.ToString();
+                        value = Convert.ToString(par.Value);
                         break;
                 }
 
@@ -1070,7 +1095,15 @@ public static class BranotorSql
         // _strConn is read when the connection is created on the next line, so the id must be set
         // before that.
         _idDbAlternativo = idDbAlternativo;
-        SqlConnection cnn = new SqlConnection(_strConn);
+        SqlConnection cnn;
+        try
+        {
+            cnn = new SqlConnection(_strConn);
+        }
+        finally
+        {
+            _idDbAlternativo = string.Empty;
+        }
         cmd.Connection = cnn;
         cnn.Open();
         try
