@@ -264,7 +264,7 @@ namespace DB
         SqlCommand cmd = new SqlCommand();
         AddParameters(cmd);
 
-        cmd.CommandText = "UPDATE CampiCategoriaNonVisibiliWeb SET  WHERE CodScheda = @CodScheda AND NumCampo = @NumCampo";
+        cmd.CommandText = "UPDATE CampiCategoriaNonVisibiliWeb SET CodScheda = @CodScheda, NumCampo = @NumCampo WHERE CodScheda = @CodScheda AND NumCampo = @NumCampo";
 
         return cmd;
       }
