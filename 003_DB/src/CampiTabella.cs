@@ -231,7 +231,7 @@ namespace DB
         /// <returns></returns>
         public static int GetPosizioneMinima(object codiceTabellaBase)
         {
-            String query = @"SELECT min(Posizione) AS minimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
+            String query = @"SELECT isnull( min(Posizione),0) AS minimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
             int minimo = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
             return minimo;
@@ -242,7 +242,7 @@ namespace DB
         /// <returns></returns>
         public static int GetPosizioneMassima(object codiceTabellaBase)
         {
-            String query = @"SELECT max(Posizione) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
+            String query = @"SELECT isnull( max(Posizione),0) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
             int massimo = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
             return massimo;
@@ -292,12 +292,12 @@ namespace DB
         }
 
         /// <summary>
-        /// Only Nome is selected here, while GetByReaderRow reads every column by name from the
+        /// Every column is selected here, since GetByReaderRow reads every column by name from the
         /// reader.
         /// </summary>
         public static CampiTabella_Collection GetNomeCollection_Autoinc(int? codiceTabella)
         {
-            string query = @"SELECT Nome FROM CampiTabella WHERE CodTabella="+ codiceTabella + " AND Autoincrementante='S'";
+            string query = @"SELECT * FROM CampiTabella WHERE CodTabella="+ codiceTabella + " AND Autoincrementante='S'";
             return GetByDataReader(new SqlCommand(query));
         }
 
