@@ -642,14 +642,17 @@ SqlParameter paramCODCAMPO;
 		}
 		
 		/// <summary>
-		/// Insert on an object that already exists in the database fails on the key. IsNew is not
-		/// cleared after a successful Insert, so a second Save inserts again.
+		/// Insert on an object that already exists in the database fails on the key. IsNew is
+		/// cleared after a successful Insert, so a second Save updates.
 		/// </summary>
 		public void Save()
 		{
  
 			if (_IsNew)
+			{
 				Insert();
+				_IsNew = false;
+			}
 			else
 				Update();
  
