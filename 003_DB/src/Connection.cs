@@ -229,7 +229,7 @@ namespace DB
             //aggiunge i parametri
             AddParameters(updCommand);
 
-            updCommand.CommandText = "UPDATE Gruppi_AssociazioneUtenti SET  WHERE CodGruppo = @CodGruppo AND Utente = @Utente";
+            updCommand.CommandText = "UPDATE Gruppi_AssociazioneUtenti SET CodGruppo = @CodGruppo, Utente = @Utente WHERE CodGruppo = @CodGruppo AND Utente = @Utente";
 
             return updCommand;
         }
