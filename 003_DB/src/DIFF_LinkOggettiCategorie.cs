@@ -16,6 +16,7 @@ namespace DB
         private string _Serie = null;
 		private string _Registro = null;
 		private bool _IsNew = false;
+		private object[] _Originale = null;
 		public struct Columns
 		{				
 			public const string AziendaBusiness = "AziendaBusiness";				
@@ -209,6 +210,7 @@ namespace DB
 			if (rd["CodCategoria"] != System.DBNull.Value) result.CodCategoria = Convert.ToInt32(rd["CodCategoria"]);
             if (rd["Serie"] != System.DBNull.Value) result.Serie = Convert.ToString(rd["Serie"]);
 			if (rd["Registro"] != System.DBNull.Value) result.Registro = Convert.ToString(rd["Registro"]);			
+			result.MemorizzaOriginale();
 			result.IsNew = false;
 			return result;
 		}
@@ -343,6 +345,23 @@ namespace DB
 			else return null;	
 		}
 
+		private void MemorizzaOriginale()
+		{
+			_Originale = new object[] { _AziendaBusiness, _CodOggetto, _TipologiaOggetto, _CodCategoria, _Serie, _Registro };
+		}
+
+		private void AddParametriOriginali(SqlCommand cmd)
+		{
+			object[] valori = _Originale ?? new object[] { _AziendaBusiness, _CodOggetto, _TipologiaOggetto, _CodCategoria, _Serie, _Registro };
+			string[] nomi = { "@Orig_AziendaBusiness", "@Orig_CodOggetto", "@Orig_TipologiaOggetto", "@Orig_CodCategoria", "@Orig_Serie", "@Orig_Registro" };
+			for (int i = 0; i < nomi.Length; i++)
+			{
+				SqlParameter prm = new SqlParameter(nomi[i], valori[i] ?? System.DBNull.Value);
+				prm.SqlDbType = i == 3 ? System.Data.SqlDbType.Int : System.Data.SqlDbType.VarChar;
+				cmd.Parameters.Add(prm);
+			}
+		}
+
 		/// <summary>
 		/// Strings are bound as VarChar and CodCategoria as Int. Null fields are sent as DBNull.
 		/// The parameter names must match those used in the insert and update texts.
@@ -440,8 +459,8 @@ namespace DB
 		}
 
         /// <summary>
-        /// The SET and WHERE clauses use the same parameters, so this rewrites a row with its own
-        /// current values. A key field changed since loading matches no row. Null fields never
+        /// The SET clause uses the current values and the WHERE clause the values read at load
+        /// or last saved, so a changed key field is written to the loaded row. Null fields never
         /// match, because "= NULL" is not true in SQL.
         /// </summary>
         public SqlCommand GetUpdateCommand()
@@ -449,6 +468,7 @@ namespace DB
             Verifica();
             SqlCommand cmd = new SqlCommand();
             this.AddParameters(cmd);
+            this.AddParametriOriginali(cmd);
 
             cmd.CommandText = "UPDATE DIFF_LinkOggettiCategorie SET " +
                     "AziendaBusiness = @AziendaBusiness " +
@@ -457,14 +477,16 @@ namespace DB
                     ", CodCategoria = @CodCategoria " +
                     ",Serie = @Serie " +
                     ", Registro = @Registro " +                    
-                "WHERE AziendaBusiness = @AziendaBusiness AND CodOggetto = @CodOggetto " +
-                "  AND TipologiaOggetto = @TipologiaOggetto and CodCategoria = @CodCategoria " +
-                "and Serie = @Serie and Registro = @Registro ";
+                "WHERE AziendaBusiness = @Orig_AziendaBusiness AND CodOggetto = @Orig_CodOggetto " +
+                "  AND TipologiaOggetto = @Orig_TipologiaOggetto and CodCategoria = @Orig_CodCategoria " +
+                "and Serie = @Orig_Serie and Registro = @Orig_Registro ";
             return cmd;
         }
         public int Update()
         {			
-			return BranotorSql.ExecuteNonQuery(GetUpdateCommand());
+			int righe = BranotorSql.ExecuteNonQuery(GetUpdateCommand());
+			MemorizzaOriginale();
+			return righe;
         }
 
         /// <summary>
@@ -591,13 +613,17 @@ namespace DB
         }
 
         /// <summary>
-        /// Chooses insert or update from IsNew. After a successful Insert, IsNew stays true, so a
-        /// second Save tries to insert again.
+        /// Chooses insert or update from IsNew. After a successful Insert, IsNew is cleared, so a
+        /// second Save runs an update.
         /// </summary>
         public void Save()
         {
             if (this.IsNew)
+            {
                 this.Insert();
+                this.MemorizzaOriginale();
+                this.IsNew = false;
+            }
             else
                 this.Update();
         }
