@@ -454,13 +454,15 @@ namespace DB
 		
 		#region Save
         /// <summary>
-        /// IsNew is not cleared after Insert, so calling Save twice on a new object issues two
-        /// INSERTs.
+        /// IsNew is cleared after Insert, so a later Save on the same object issues an UPDATE.
         /// </summary>
         public void Save()
         {
 			if(IsNew)
+			{
 				this.Insert();
+				IsNew = false;
+			}
             else
 				this.Update();
         }
