@@ -270,10 +270,13 @@ namespace DB
         /// </summary>
         private static void VerificaOrdinamento(string ColsOrder)
         {
-            // The pattern allows letters, digits, underscore, square brackets, dot, whitespace and
-            // comma, and it also accepts the empty string. "CodGruppo, Codice DESC" passes; any
-            // quote, semicolon, dash or parenthesis throws.
-            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\[\]\.\s,]*$"))
+            // The pattern allows a comma-separated list of column names, each optionally qualified
+            // with dots or wrapped in square brackets and followed by ASC or DESC. It also accepts
+            // the empty string. "CodGruppo, Codice DESC" passes; any other word, quote, semicolon,
+            // dash or parenthesis throws.
+            string nome = @"(\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+)(\.(\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+))*";
+            string voce = nome + @"(\s+(ASC|DESC))?";
+            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^\s*(" + voce + @"(\s*,\s*" + voce + @")*)?\s*$", RegexOptions.IgnoreCase))
                 throw (new Exception("Ordinamento non valido"));
         }
 
