@@ -309,8 +309,8 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // The row count is discarded, and IsNew stays true after an insert.
-            if (IsNew) Insert(); else Update();
+            // The row count is discarded, and IsNew becomes false after a successful insert.
+            if (IsNew) { Insert(); IsNew=false; } else Update();
         }
         /// <summary>
         /// Ritorna o inserimento o aggiornamento a seconda del valore di Isnew
