@@ -341,10 +341,13 @@ namespace DB
 		/// </summary>
 		public void Save()
 		{
-			// Save does not reset IsNew after an insert, so a second Save on the same object
-			// inserts again with the same key.
+			// Save resets IsNew after an insert, so a second Save on the same object
+			// issues an UPDATE.
 			if (IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
