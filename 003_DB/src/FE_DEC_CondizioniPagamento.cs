@@ -244,8 +244,8 @@ namespace DB {
 		/// Esegue l'insert o l'update a seconda del valore di IsNew.
 		/// </summary>
 		public void Save() {
-			// IsNew is not reset after an insert, so saving twice repeats the INSERT.
-			if (IsNew) Insert(); else Update();
+			// IsNew is reset after an insert, so a later save issues an UPDATE.
+			if (IsNew) { Insert(); IsNew = false; } else Update();
 		}
 		/// <summary>
 		/// Restituisce l'insert o l'update command a seconda del valore di IsNew.
