@@ -320,10 +320,13 @@ namespace DB
 		/// </summary>
 		public void Save()
 		{
-			// The affected-row count is discarded. IsNew is not reset after Insert, so a second
-			// Save inserts again.
+			// The affected-row count is discarded. IsNew is reset after Insert, so a second
+			// Save updates.
 			if(IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
