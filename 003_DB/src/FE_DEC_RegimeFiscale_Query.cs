@@ -15,7 +15,7 @@ namespace DB
 				// The table is wrapped as a derived table aliased with its own name so EntityQuery
 				// can append conditions to it.
 				select = "SELECT * FROM (SELECT * FROM FE_DEC_RegimeFiscale) AS FE_DEC_RegimeFiscale";
-		        selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM FE_DEC_RegimeFiscale) AS FE_DEC_RegimeFiscale";
+		        selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM FE_DEC_RegimeFiscale) AS FE_DEC_RegimeFiscale";
 
 				// Registers column types so filter values are passed as VarChar parameters.
 				EntityQuery_ColumnSqlDbType ColumnCollectionSqldbtype = new EntityQuery_ColumnSqlDbType();
