@@ -307,8 +307,8 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // The affected row count is discarded, and IsNew is not cleared after an insert.
-            if (IsNew) Insert(); else Update();
+            // The affected row count is discarded; IsNew is cleared after an insert.
+            if (IsNew) { Insert(); _IsNew=false; } else Update();
         }
         /// <summary>
         /// Ritorna o inserimento o aggiornamento a seconda del valore di Isnew
