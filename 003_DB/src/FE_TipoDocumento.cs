@@ -524,9 +524,9 @@ namespace DB {
 		/// Esegue l'insert o l'update a seconda del valore di IsNew.
 		/// </summary>
 		public void Save() {
-			// Save does not change IsNew afterwards, so calling Save twice on a new object tries
-			// to insert the same key twice.
-			if (IsNew) Insert(); else Update();
+			// After a successful insert IsNew is cleared, so a later Save on the same object
+			// issues an UPDATE.
+			if (IsNew) { Insert(); IsNew = false; } else Update();
 		}
 		/// <summary>
 		/// Restituisce l'insert o l'update command a seconda del valore di IsNew.
