@@ -328,7 +328,10 @@ namespace DB
         {
             // The return value of Insert or Update (rows affected) is discarded here.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
