@@ -539,8 +539,8 @@ q.AddWhereUguale(Fascicoli_Corpo.Columns.ChiaveProspettiva, par_ChiaveProspettiv
             return BranotorSql.ExecuteNonQuery(GetInsertCommand());
         }
         /// <summary>
-        /// Only company code and flag are updated; the three key columns identify the row and
-        /// cannot be changed through this command.
+        /// Only the flag is effectively updated; the three key columns and the company code
+        /// identify the row and cannot be changed through this command.
         /// </summary>
         public SqlCommand GetUpdateCommand()
         {
@@ -552,7 +552,8 @@ q.AddWhereUguale(Fascicoli_Corpo.Columns.ChiaveProspettiva, par_ChiaveProspettiv
                                          "DaFascicolazioneAutomatica = @DaFascicolazioneAutomatica " +
                                          "WHERE CodFascicolo = @CodFascicolo " +
                                          "AND CodProspettiva = @CodProspettiva " +
-                                         "AND ChiaveProspettiva = @ChiaveProspettiva";
+                                         "AND ChiaveProspettiva = @ChiaveProspettiva " +
+                                         "AND CodiceDitta = @CodiceDitta";
             return cmd;
         }
         public int Update()
@@ -595,12 +596,24 @@ q.AddWhereUguale(Fascicoli_Corpo.Columns.ChiaveProspettiva, par_ChiaveProspettiv
             }
             pChiaveProspettiva.SqlDbType = System.Data.SqlDbType.Int;
             cmd.Parameters.Add(pChiaveProspettiva);
+            SqlParameter pCodiceDitta;
+            if (_CodiceDitta == null)
+            {
+                pCodiceDitta = new SqlParameter("@CodiceDitta", System.DBNull.Value);
+            }
+            else
+            {
+                pCodiceDitta = new SqlParameter("@CodiceDitta", _CodiceDitta);
+            }
+            pCodiceDitta.SqlDbType = System.Data.SqlDbType.VarChar;
+            cmd.Parameters.Add(pCodiceDitta);
             // A missing key part binds DBNull, and the equality test then matches no row, so zero
             // rows are deleted.
             cmd.CommandText = "DELETE Fascicoli_Corpo " +
                                          "WHERE CodFascicolo = @CodFascicolo " +
                                          "AND CodProspettiva = @CodProspettiva " +
-                                         "AND ChiaveProspettiva = @ChiaveProspettiva";
+                                         "AND ChiaveProspettiva = @ChiaveProspettiva " +
+                                         "AND CodiceDitta = @CodiceDitta";
             return cmd;
         }
         public int Delete()
