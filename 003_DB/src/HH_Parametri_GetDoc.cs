@@ -464,9 +464,12 @@ namespace DB
         /// <returns>NewId intero 32</returns>
         public int Insert()
         {
-            // The new id is only returned. Id and IsNew on this object stay as they were, so
-            // calling Save again on the same object runs another INSERT.
-            return Convert.ToInt32(TnetSql.ExecuteScalar(GetInsertCommand()).ToString());
+            // The new id is stored in Id and IsNew is cleared, so calling Save again on the
+            // same object runs an UPDATE.
+            int newId = Convert.ToInt32(TnetSql.ExecuteScalar(GetInsertCommand()).ToString());
+            _Id = newId;
+            _IsNew = false;
+            return newId;
         }
 
         public SqlCommand GetUpdateCommand()
