@@ -253,10 +253,10 @@ namespace DB
 			Verifica();
 			SqlCommand cmd = new SqlCommand();
 			AddParameters(cmd);
-			// With no non-key columns the SET clause is empty, so this text is not valid SQL. Save
+			// With no non-key columns the SET clause only assigns the key its own value. Save
 			// on a record read from the database reaches it through Update.
 			cmd.CommandText = "UPDATE JalneRel_GetDoc" +
-					" SET " +
+					" SET CodCliente = @CodCliente" +
 				    " WHERE CodCliente = @CodCliente";
 			return cmd;
 		}
