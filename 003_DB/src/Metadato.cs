@@ -383,10 +383,13 @@ namespace DB
     /// </summary>
     public void  Save()
     {
-        // IsNew is not changed after Insert, so calling Save twice on a new object tries to insert
-        // the same Nome twice.
+        // IsNew is cleared after Insert, so calling Save again on the same object updates the
+        // row it inserted.
         if (this.IsNew)
+        {
             Insert();
+            this.IsNew = false;
+        }
         else
             Update();
     }
