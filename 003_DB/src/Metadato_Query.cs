@@ -15,7 +15,7 @@ namespace DB
             // The table is wrapped in a derived table with the same alias, so conditions built by
             // EntityQuery can refer to it.
             select = "SELECT * FROM (SELECT * FROM Metadato) AS Metadato";
-            selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM Metadato) AS Metadato";
+            selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM Metadato) AS Metadato";
 
             // Elenco colonne della collection (presenti in base alla query)
             EntityQuery_ColumnSqlDbType cols = new EntityQuery_ColumnSqlDbType();
