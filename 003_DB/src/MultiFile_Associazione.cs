@@ -173,9 +173,10 @@ namespace DB
                 string dittaBusiness = collDitte.DittaBusiness;
                 SqlCommand cmdSalvataggio = new SqlCommand();
                 // The new Id is computed as max plus one inside the same batch, so an empty
-                // exchange table gets Id 1. Two concurrent inserts can compute the same value.
-                string strTestaIns = " declare @ID as int";
-                strTestaIns += " select   @ID= ISnull( Max (Id),0)+1 from BUS_SalvataggioDoc";
+                // exchange table gets Id 1. The read and the insert run in one transaction that
+                // locks the table range, so concurrent inserts wait instead of sharing a value.
+                string strTestaIns = " SET XACT_ABORT ON declare @ID as int BEGIN TRAN";
+                strTestaIns += " select   @ID= ISnull( Max (Id),0)+1 from BUS_SalvataggioDoc WITH (UPDLOCK, HOLDLOCK)";
                 strTestaIns += " INSERT INTO BUS_SalvataggioDoc (Id, CodiceCategoria, ChiaveRecordCategoria, DaArchiviazioneAutomatica,   DaAssociazioneDifferita,  DaArchiviazioneConBarcode, Principale, AziendaBusiness,codditt,IdAssociazioneMultifile";
                 // The fixed flags mark the row as a manual, principal association: N for the three
                 // automatic or barcode sources and S for Principale.
@@ -232,7 +233,7 @@ namespace DB
                 //chiusura della insert  
                 strTestaIns += " )";
 
-                strBodyIns += " )";
+                strBodyIns += " ) COMMIT TRAN";
 
                 // The header and the VALUES part get their columns in the same loop, so their
                 // order and count always match.

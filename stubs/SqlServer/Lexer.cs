@@ -227,7 +227,7 @@ namespace SqlServerStandIn
                     string u = x.Upper;
                     bool cont = false;
                     if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS") || prev.Is("FOR")) cont = true;
-                    else if (prev.Is("ON") || prev.Is("TABLE") || prev.Is("INDEX") || prev.Is("DATABASE") || prev.Is("VIEW")) cont = true;
+                    else if ((prev.Is("ON") && first != "SET") || prev.Is("TABLE") || prev.Is("INDEX") || prev.Is("DATABASE") || prev.Is("VIEW")) cont = true;
                     else if (u == "WITH") cont = true;
                     else if (first == "WITH" && !sawMain && (u == "SELECT" || u == "INSERT" || u == "UPDATE" || u == "DELETE")) { cont = true; sawMain = true; }
                     else if (u == "SELECT" && first == "INSERT" && !sawSelectOrValues) { cont = true; sawSelectOrValues = true; }

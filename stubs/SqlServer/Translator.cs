@@ -70,6 +70,14 @@ namespace SqlServerStandIn
                     i -= 3;
                     continue;
                 }
+                // table hints: X WITH (UPDLOCK, HOLDLOCK) → X (SQLite runs one writer at a time)
+                if (x.Is("WITH") && i > 0 && t[i - 1].IsName && i + 2 < t.Count && t[i + 1].IsP("(")
+                    && new[] { "UPDLOCK", "HOLDLOCK", "NOLOCK", "ROWLOCK", "TABLOCK", "TABLOCKX", "XLOCK", "READPAST", "SERIALIZABLE" }.Any(h => t[i + 2].Is(h)))
+                {
+                    t.RemoveRange(i, Sql.Close(t, i + 1) - i + 1);
+                    i--;
+                    continue;
+                }
                 if (x.Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsP("("))
                 {
                     // CONVERT(VARCHAR[(n)], e[, style]) → ts_varchar(e, n[, style]): style 101 writes a date as mm/dd/yyyy
