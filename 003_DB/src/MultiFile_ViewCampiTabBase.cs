@@ -212,7 +212,7 @@ namespace DB
             Verifica();
             SqlCommand cmd = new SqlCommand();
             AddParameters(cmd);
-            cmd.CommandText = "UPDATE MultiFile_ViewCampiTabBase SET  WHERE CodiceCategoria = @CodiceCategoria AND CodiceTabBase = @CodiceTabBase AND CodCampo = @CodCampo";
+            cmd.CommandText = "UPDATE MultiFile_ViewCampiTabBase SET CodCampo = @CodCampo WHERE CodiceCategoria = @CodiceCategoria AND CodiceTabBase = @CodiceTabBase AND CodCampo = @CodCampo";
 
             return cmd;
         }
