@@ -555,18 +555,24 @@ namespace DB
                     rec = Progressivi.GetByPk(tipologia, codice);
                 }
 
+                object nuovoProgressivo = null;
                 if (rec != null)
                 {
-                    // The new value is computed in memory and written back. Nothing here
-                    // serializes the read and the write, so two concurrent callers can read the
-                    // same value and hand out the same number. For example, a stored 41 becomes 42
-                    // for both.
-                    rec.Progressivo = rec.Progressivo + 1;
-                    rec.Update();
+                    // The counter is incremented on the server and read back in the same
+                    // transaction, which holds the row lock until both are done, so each caller
+                    // receives its own number.
+                    SqlCommand cmdIncremento = new SqlCommand();
+                    rec.AddParameters(cmdIncremento);
+                    cmdIncremento.CommandText = "UPDATE Progressivi" +
+                        " SET Progressivo = Progressivo + 1" +
+                        "  WHERE Tipologia = @Tipologia AND Codice = @Codice" +
+                        " SELECT Progressivo FROM Progressivi WHERE Tipologia = @Tipologia AND Codice = @Codice";
+                    nuovoProgressivo = TnetSql.ExecuteScalar(cmdIncremento);
                 }
 
                 rec = null;
-                // The row is read back after the update so the returned value is the stored one.
+                // The row is read back after the update; the value returned by the update itself
+                // takes precedence when present.
                 // The type-only lookup is repeated before the key lookup that overrides it.
                 rec = Progressivi.GetByTipologia(tipologia);
 
@@ -581,7 +587,7 @@ namespace DB
 
                 if (rec != null)
                 {
-                    iProgressivo = Convert.ToInt32(rec.Progressivo);
+                    iProgressivo = (nuovoProgressivo != null && nuovoProgressivo != System.DBNull.Value) ? Convert.ToInt32(nuovoProgressivo) : Convert.ToInt32(rec.Progressivo);
                 }
                 else
                 {
