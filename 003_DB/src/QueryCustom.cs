@@ -41,7 +41,7 @@ namespace DB
             }         
 
             SqlCommand cmd = new SqlCommand(strSql);
-            cmd.Parameters.Add(new SqlParameter("@CodiceDitta", "[" + codiceDitta + "]"));
+            cmd.Parameters.Add(new SqlParameter("@CodiceDitta", codiceDitta ?? string.Empty));
             DataTable dt = TnetSql.ExecuteReader(cmd);
 
             if (dt.Rows.Count > 0)
@@ -60,10 +60,10 @@ namespace DB
         {
             string strSql = "SELECT A.NomeCampoBus, C.Descrizione, C.Tipo, C.Lunghezza FROM BUS_Link_CampiOggetto_CampiCategoria A JOIN StrutturaProspettive C ON A.CodCategoria = C.CodScheda AND A.CodiceCampoBed = C.numCampo WHERE A.AziendaBusiness = @CodAzienda AND A.CodOggetto = @CodOggetto AND A.ProgressivoTipo = " + progressivoTipo + " AND A.CodCategoria = " + codCategoria + " AND A.Serie = @Serie AND A.Registro = @Registro";
             SqlCommand cmd = new SqlCommand(strSql);
-            cmd.Parameters.Add(new SqlParameter("@CodAzienda", "[" + codAzienda + "]"));
-            cmd.Parameters.Add(new SqlParameter("@CodOggetto", "[" + codOggetto + "]"));
-            cmd.Parameters.Add(new SqlParameter("@Serie", "[" + serie + "]"));
-            cmd.Parameters.Add(new SqlParameter("@Registro", "[" + registro + "]"));
+            cmd.Parameters.Add(new SqlParameter("@CodAzienda", codAzienda ?? string.Empty));
+            cmd.Parameters.Add(new SqlParameter("@CodOggetto", codOggetto ?? string.Empty));
+            cmd.Parameters.Add(new SqlParameter("@Serie", serie ?? string.Empty));
+            cmd.Parameters.Add(new SqlParameter("@Registro", registro ?? string.Empty));
             DataTable dt = TnetSql.ExecuteReader(cmd);
 
             if (dt.Rows.Count > 0)
@@ -375,7 +375,7 @@ namespace DB
             try
             {
                 errore = string.Empty;
-                string strSql = "DELETE FROM AS_Lotti_Corpo WHERE CodCategoria=" + idCategoria + " AND CodCampo=" + idDocumento;
+                string strSql = "DELETE FROM AS_Lotti_Corpo WHERE CodLotto=" + codLottoAssociato + " AND CodCategoria=" + idCategoria + " AND CodCampo=" + idDocumento;
                 SqlCommand cmdTogliDaLotto = new SqlCommand(strSql);
 
                 cmd = cmdTogliDaLotto;
