@@ -329,7 +329,7 @@ namespace DB {
 		/// Salva l'oggetto nel database: se è nuovo lo inserisce altrimenti lo aggiorna.
 		/// </summary>
 		public void Save( ) {
-			if (this.IsNew) this.Insert(); 
+			if (this.IsNew) { this.Insert(); this.IsNew = false; }
 			else this.Update();
 		}
 		
