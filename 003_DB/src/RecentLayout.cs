@@ -88,12 +88,20 @@ namespace DB
         /// </summary>
         private static string PulisciOrdinamento(string ColsOrder)
         {
-            // Same filter as in Utenti. A null order produces an ORDER BY with no columns.
+            // Same character filter as in Utenti; each item is then limited to a column and an
+            // optional ASC/DESC. A null order produces an ORDER BY with no columns.
             if (ColsOrder == null) return null;
             StringBuilder sb = new StringBuilder();
             foreach (char ch in ColsOrder)
                 if (char.IsLetterOrDigit(ch) || ch == '_' || ch == ',' || ch == ' ' || ch == '.') sb.Append(ch);
-            return sb.ToString();
+            string pulito = sb.ToString();
+            foreach (string parte in pulito.Split(','))
+            {
+                string[] parole = parte.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parole.Length > 2 || (parole.Length == 2 && !parole[1].Equals("ASC", StringComparison.OrdinalIgnoreCase) && !parole[1].Equals("DESC", StringComparison.OrdinalIgnoreCase)))
+                    throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+            }
+            return pulito;
         }
         /// <summary>
         /// Ritorna tutti gli oggetti della tabella codificati in un oggetto <see cref="RecentLayout_Collection">RecentLayout_Collection</see>.
