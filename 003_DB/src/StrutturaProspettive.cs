@@ -188,7 +188,7 @@ namespace DB
             // text reaches the SQL. A non-numeric value throws before the query runs.
             string sql = "SELECT max(Posizione) AS massimo FROM  [StrutturaProspettive] where [CodScheda] = " + Convert.ToInt32(par_CodScheda);
             DataTable dt = BranotorSql.ExecuteReader(sql);
-            int rs = Convert.ToInt32(dt.Rows[0].Field<int>(0).ToString());   
+            int rs = dt.Rows[0].Field<int?>(0) ?? 0;   
             
             return rs;
         }
