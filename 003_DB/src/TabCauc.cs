@@ -2980,11 +2980,11 @@ namespace DB
         }
         /// <summary>
         /// The choice between INSERT and UPDATE rests only on IsNew. After a successful Insert,
-        /// IsNew stays true, so a second Save inserts again rather than updating.
+        /// IsNew is set to false, so a second Save updates the row rather than inserting again.
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
         /// <summary>
