@@ -928,14 +928,15 @@ namespace DB
                 {
                     query = @"SELECT COUNT([" + r["CampoTabellaGestionale"] + "]) FROM [" + r["TabellaGestionale"] + "]" +
                         WhereGestionale +
-                        @"GROUP BY [" + r["TabellaGestionale"] + "] HAVING COUNT(*) > 1";
-                    dtBin = BranotorSql.ExecuteReader(cmdBin);            
+                        @" GROUP BY [" + r["CampoTabellaGestionale"] + "] HAVING COUNT(*) > 1";
+                    cmdC.CommandText = query;
+                    dtBin = BranotorSql.ExecuteReaderBus(cmdC, AziendaBusiness);            
                     if (dtBin == null)
                     {
                         sErrore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_GESTIONALE,r["CampoTabellaGestionale"].ToString(),r["TabellaGestionale"].ToString());
                         return false;
                     }
-                    if (dtBin.Rows.Count == 0)
+                    if (dtBin.Rows.Count > 0)
                     {
                         sErrore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_GESTIONALE,r["CampoTabellaGestionale"].ToString(),r["TabellaGestionale"].ToString());
                         return false;
