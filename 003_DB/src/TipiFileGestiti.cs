@@ -395,7 +395,7 @@ namespace DB
             // Wrapping in a derived table with the table's own name lets the query builder's
             // filters use that alias.
             this.select = "SELECT * FROM (SELECT * FROM TipiFileGestiti) AS TipiFileGestiti";
-            this.selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM TipiFileGestiti) AS TipiFileGestiti";
+            this.selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM TipiFileGestiti) AS TipiFileGestiti";
             EntityQuery_ColumnSqlDbType col = new EntityQuery_ColumnSqlDbType();
 
             col.Add("CodGruppo", System.Data.SqlDbType.VarChar);
