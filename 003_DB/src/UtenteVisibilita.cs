@@ -536,9 +536,12 @@ namespace DB
 
 		public int Insert()
 		{
-			// Returns the new Progressivo but does not store it in this object or clear IsNew, so
-			// a second Save inserts again.
-			return Convert.ToInt32(BranotorSql.ExecuteScalar(GetInsertCommand()).ToString());
+			// Returns the new Progressivo, stores it in this object and clears IsNew, so a
+			// second Save updates the same row.
+			int nuovoProgressivo = Convert.ToInt32(BranotorSql.ExecuteScalar(GetInsertCommand()).ToString());
+			this._Progressivo = nuovoProgressivo;
+			this._IsNew = false;
+			return nuovoProgressivo;
 		}
 
 		public SqlCommand GetUpdateCommand()
