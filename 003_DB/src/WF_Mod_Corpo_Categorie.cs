@@ -64,10 +64,9 @@ namespace DB
         public WF_Mod_Corpo_Categorie()
         {
             _IsNew = true;
-            // New instances start with this literal as the flag, which is five characters long, so
-            // Verifica throws on insert or update unless the caller sets a one-character flag
-            // first.
-            _wmg_flgObblig = "((0))";
+            // New instances start with this one-character literal as the flag, so Verifica
+            // accepts it on insert or update.
+            _wmg_flgObblig = "0";
         }
 
         private static WF_Mod_Corpo_Categorie GetByReaderRow(SqlDataReader rd)
