@@ -11,7 +11,7 @@ namespace DB
             // The table is wrapped in a derived table with the same alias, so the base query can
             // add WHERE and ORDER BY to it as if it were the table itself.
             this.select = "SELECT * FROM (SELECT * FROM WF_Mod_Corpo_Categorie) AS WF_Mod_Corpo_Categorie";
-            this.selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM WF_Mod_Corpo_Categorie) AS WF_Mod_Corpo_Categorie";
+            this.selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM WF_Mod_Corpo_Categorie) AS WF_Mod_Corpo_Categorie";
 
             // The base query uses these column types to type its parameters, so a column missing
             // from this list has no declared type.
