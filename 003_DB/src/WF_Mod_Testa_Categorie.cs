@@ -475,7 +475,7 @@ namespace DB
 			// The table is wrapped in a derived table under its own name, so the query text can
 			// still refer to columns by table name.
 			select = "SELECT * FROM (SELECT * FROM WF_Mod_Testa_Categorie) AS WF_Mod_Testa_Categorie";
-			selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM WF_Mod_Testa_Categorie) AS WF_Mod_Testa_Categorie";
+			selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM WF_Mod_Testa_Categorie) AS WF_Mod_Testa_Categorie";
 			EntityQuery_ColumnSqlDbType ecst = new EntityQuery_ColumnSqlDbType();
 			ecst.Add("wmp_CodiceWmt", System.Data.SqlDbType.Int);
 			ecst.Add("wmp_CodiceTp", System.Data.SqlDbType.Int);
