@@ -194,7 +194,7 @@ namespace DB
             Verifica();
             SqlCommand cmd = new SqlCommand();
             AddParameters(cmd);
-            cmd.CommandText = @"UPDATE XMLGest_MappaturaTagFiltri_Categorie SET  WHERE CodCategoria = @CodCategoria";
+            cmd.CommandText = @"UPDATE XMLGest_MappaturaTagFiltri_Categorie SET CodCategoria = @CodCategoria WHERE CodCategoria = @CodCategoria";
             return cmd;
         }
 
