@@ -324,13 +324,16 @@ private bool _IsNew;
         }
 
         /// <summary>
-        /// IsNew stays true after Insert succeeds, so a second Save on the same object inserts
-        /// again.
+        /// Save clears IsNew after Insert succeeds, so a second Save on the same object updates
+        /// the row.
         /// </summary>
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update(); 
         }
