@@ -345,13 +345,15 @@ private bool _IsNew;
         }
 
         /// <summary>
-        /// Save does not reset IsNew after an insert, so calling Save twice on the same new object
-        /// tries to insert it twice.
+        /// Save resets IsNew after an insert, so calling Save again on the same object updates it.
         /// </summary>
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update(); 
         }
