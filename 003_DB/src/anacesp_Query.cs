@@ -17,9 +17,9 @@ namespace DB
             // ordering added later can refer to anacesp columns exactly as they would on the bare
             // table.
             select = "SELECT * FROM (SELECT * FROM anacesp) AS anacesp";
-            // This keeps the same alias shape as select, but the row limit sits inside the derived
-            // table, so it is applied before any outer condition.
-            selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM anacesp) AS anacesp";
+            // This keeps the same alias shape as select, with the row limit on the outer select,
+            // so it is applied after any outer condition.
+            selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM anacesp) AS anacesp";
 
             // This maps each column name to the SQL type that parameters built for that column
             // will use; a column left out has no declared type here.
