@@ -335,7 +335,7 @@ namespace DB
 	 END AS Lunghezza   FROM  sysobjects JOIN syscolumns  
 			ON sysobjects.id = syscolumns.id   
 			JOIN systypes   
-				ON syscolumns.xtype = systypes.xtype  WHERE sysobjects.name=@sysobjectsName or  @sysobjectsName is null
+				ON syscolumns.xusertype = systypes.xusertype  WHERE sysobjects.name=@sysobjectsName or  @sysobjectsName is null
 	 order by syscolumns.name";
 
             SqlCommand cmd = new SqlCommand(sql);
@@ -354,7 +354,7 @@ namespace DB
 
         public static bool chekSelect(string idDb, string Tabella, string campo)
         {
-            string sql = "Select top 1 " + campo + " from " + Tabella;
+            string sql = "Select top 1 " + (campo == "*" ? campo : "[" + (campo ?? "").Replace("]", "]]") + "]") + " from [" + (Tabella ?? "").Replace("]", "]]") + "]";
             return chekSql(idDb, sql);
         }
         public static bool chekFiltro(string idDb, string filtro, string Tabella)
