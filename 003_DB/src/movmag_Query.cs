@@ -21,10 +21,9 @@ namespace DB
             // The inner query is aliased back to movmag, so column references qualified with
             // movmag still resolve against the derived table.
             base.select = "SELECT * FROM (SELECT * FROM movmag) AS movmag";
-            // The inner TOP 1 picks a row before anything outside the parentheses runs, so a
-            // filter placed after this text applies to that one row rather than choosing the first
-            // matching row.
-            base.selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM movmag) AS movmag";
+            // The outer TOP 1 picks a row after a filter placed after this text has run, so the
+            // first matching row is chosen.
+            base.selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM movmag) AS movmag";
             // Maps each movmag column name to the SqlDbType used for parameters built on that
             // column. A name must match the table column exactly, or the type cannot be looked up
             // for it.
