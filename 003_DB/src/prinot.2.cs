@@ -37,7 +37,7 @@ namespace DB
             this.select = "SELECT * FROM (SELECT * FROM prinot) AS prinot";
             // Uses the same wrapping as the full select, so callers can swap the two strings and
             // keep the same column references.
-            this.selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM prinot) AS prinot";
+            this.selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM prinot) AS prinot";
             // Declares each column's SQL Server type so parameters built for filters on that
             // column get a matching type instead of one inferred from the .NET value.
             EntityQuery_ColumnSqlDbType c = new EntityQuery_ColumnSqlDbType();
