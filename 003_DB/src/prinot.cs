@@ -1285,8 +1285,8 @@ namespace DB
 
         /// <summary>
         /// Decides whether Save and GetSaveCommand produce an INSERT or an UPDATE. It is true after
-        /// construction and false after loading from a reader. Nothing in this class sets it back
-        /// to false after a successful Insert, so a second Save on the same object inserts again.
+        /// construction and false after loading from a reader. Save sets it back to false after a
+        /// successful Insert, so a second Save on the same object updates.
         /// </summary>
         bool _IsNew;
         /// <summary>
@@ -2785,7 +2785,10 @@ namespace DB
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
@@ -3220,7 +3223,7 @@ namespace DB
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = qry;
             cmd.Parameters.Add("@codditt", SqlDbType.VarChar).Value = par_codditt;
-            cmd.Parameters.Add("@pn_datreg", SqlDbType.DateTime).Value = System.DateTime.Now.ToString(par_pn_datreg.ToString());
+            cmd.Parameters.Add("@pn_datreg", SqlDbType.DateTime).Value = par_pn_datreg;
             // The explicit (int) cast unboxes the argument, so it must be a boxed Int32. A boxed
             // long, short or string throws InvalidCastException before the query runs.
             cmd.Parameters.Add("@pn_numreg", SqlDbType.Int).Value = (int)par_pn_numreg;
