@@ -1064,10 +1064,13 @@ public class tabcena : EntityGeneric {
 	/// </summary>
 	public void Save()
 	{
-		// IsNew is true after construction and false after loading, and Insert and Update do not
-		// change it. Calling Save twice on a new object therefore tries to insert twice.
+		// IsNew is true after construction and false after loading or after Save has inserted the
+		// record; Insert and Update alone do not change it.
 		if (IsNew)
+		{
 			Insert();	
+			IsNew = false;
+		}
 		else
 			Update();	
 	}
