@@ -2028,14 +2028,16 @@ namespace DB
 
         /// <summary>
         /// Guards the text that is pasted into ORDER BY, because it cannot be sent as a parameter.
-        /// Only letters, digits, underscore, whitespace, comma, dot and square brackets are
-        /// allowed. For example, "td_anno DESC, td_numord" passes, while quotes, semicolons,
+        /// Each comma-separated item must be a column name, optionally dotted or in square
+        /// brackets, followed optionally by ASC or DESC. For example, "td_anno DESC, td_numord"
+        /// passes, while extra keywords, quotes, semicolons,
         /// parentheses and "--" are rejected with an ArgumentException. Null and empty strings are
         /// returned unchanged.
         /// </summary>
         private static string ControllaOrdinamento(string ColsOrder)
         {
-            if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\s,\.\[\]]+$"))
+            string nome = @"(\[[A-Za-z0-9_ ]+\]|[A-Za-z0-9_]+)(\.(\[[A-Za-z0-9_ ]+\]|[A-Za-z0-9_]+))*(\s+(ASC|DESC))?";
+            if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*" + nome + @"(\s*,\s*" + nome + @")*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
             return ColsOrder;
         }
