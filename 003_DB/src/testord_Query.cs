@@ -35,10 +35,9 @@ namespace DB
             // sort clauses added by EntityQuery can refer to the columns by name whether the
             // source is the whole table or the single-row variant.
             select = "SELECT * FROM (SELECT * FROM testord) AS testord";
-            // Same wrapping as the full select, but the inner TOP 1 limits the source to one row
-            // before any outer condition is applied, so a filter runs against that single row
-            // rather than choosing one matching row.
-            selectTop1 = "SELECT * FROM (SELECT Top 1 * FROM testord) AS testord";
+            // Same wrapping as the full select, but the outer TOP 1 is applied after any outer
+            // condition, so a filter chooses one matching row from the whole table.
+            selectTop1 = "SELECT Top 1 * FROM (SELECT * FROM testord) AS testord";
             // Every column that may appear in a filter or sort needs an entry here with its SQL
             // type, so that parameters built from it carry the matching SqlDbType; a column left
             // out has no declared type when a condition on it is built.
