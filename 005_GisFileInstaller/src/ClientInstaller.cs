@@ -333,6 +333,10 @@ namespace GisFileInstaller
                 }
 
                 Logging.Instance.Writelog("Path dove è installato business file" + pathBusinessFile);
+                if (pathBusinessFile == "")
+                {
+                    throw new InvalidOperationException("Path di installazione di Business File non trovato nel registro");
+                }
 
                 //mi assicuro che ci sia la cartella della sigla
                 Boolean exist = Directory.Exists(pathBusinessFile + Kostants.k__dsp + "Sigle" + Kostants.k__dsp + Kostants.Instance.gf__sigla);
@@ -561,11 +565,11 @@ namespace GisFileInstaller
             Logging.Instance.Writelog("(ClientInstaller)-writedbdata: INIZIO");
             try
             {
-                //creo la cartella gisarchivia se non esiste
-                if (Directory.Exists(Kostants.Instance.gf__gisarchiviopath) == false)
+                //creo la cartella ini della sigla se non esiste
+                if (Directory.Exists(Kostants.Instance.gf__siglainipath) == false)
                 {
-                    Directory.CreateDirectory(Kostants.Instance.gf__gisarchiviopath);
-                    Logging.Instance.Writelog("(ClientInstaller)-writedbdata: Creata cartella che non esisteva: " + Kostants.Instance.gf__gisarchiviopath);
+                    Directory.CreateDirectory(Kostants.Instance.gf__siglainipath);
+                    Logging.Instance.Writelog("(ClientInstaller)-writedbdata: Creata cartella che non esisteva: " + Kostants.Instance.gf__siglainipath);
                 }
 
                 FileInfo f = new FileInfo(Kostants.Instance.gf__siglainipath + Kostants.k__dsp + "db.ini");
