@@ -39,9 +39,8 @@ namespace GisFileInstaller
         }
 
         /// <summary>
-        /// CREATE DATABASE runs through executeCommand, which connects to _newDbName while _dbName
-        /// is "master", so the database named by gf__dbSigla must already be reachable for this
-        /// call to succeed.
+        /// CREATE DATABASE runs through executeCommand against the working database (_dbName), so
+        /// the database named by gf__dbSigla need not exist yet for this call to succeed.
         /// </summary>
         public Boolean creaNuovoDB(string name)
         {
@@ -55,8 +54,16 @@ namespace GisFileInstaller
                 cmd = "CREATE DATABASE " + name;
 
                 // executeCommand shows its own error box and returns false instead of throwing, so
-                // its result is ignored here and this method still returns true.
-                executeCommand(cmd);    // Crea il nuovo db
+                // its result is checked here and this method returns false on failure.
+                string target = _newDbName;
+                _newDbName = _dbName;
+                bool creato = executeCommand(cmd);    // Crea il nuovo db
+                _newDbName = target;
+                if (!creato)
+                {
+                    Logging.Instance.PopLog();
+                    return (false);
+                }
 
                 // After this, every later command built from _dbName targets the new database
                 // instead of master.
