@@ -45,8 +45,8 @@ namespace GisFileInstaller
             // Unlike the other two operations, failures here are not caught: a COM error
             // propagates to the caller, so the method returns either true or throws, never false.
             fileAndPrintService.Enabled = true;
-            // NET_FW_SCOPE_ALL admits traffic from any address rather than only the local subnet.
-            fileAndPrintService.Scope = NET_FW_SCOPE_.NET_FW_SCOPE_ALL; //Scope can be every internet connection -or- only local network
+            // NET_FW_SCOPE_LOCAL_SUBNET admits traffic only from the local subnet rather than from any address.
+            fileAndPrintService.Scope = NET_FW_SCOPE_.NET_FW_SCOPE_LOCAL_SUBNET; //Scope can be every internet connection -or- only local network
 
             return true;
         }

@@ -4,7 +4,8 @@ namespace NetFwTypeLib
 {
     public enum NET_FW_SCOPE_
     {
-        NET_FW_SCOPE_ALL
+        NET_FW_SCOPE_ALL,
+        NET_FW_SCOPE_LOCAL_SUBNET
     }
 
     public enum NET_FW_SERVICE_TYPE_
