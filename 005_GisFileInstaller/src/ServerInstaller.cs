@@ -782,11 +782,11 @@ namespace GisFileInstaller
                 // value, Everyone gets CHANGE on the share.
                 if (Kostants.Instance.k__osname == "7" || Kostants.Instance.k__osname == "XP")
                 {
-                    p.StartInfo.Arguments = " share gisfiledocs_" + Kostants.Instance.gf__sigla + "=" + Kostants.Instance.gf__sharedlocalbasepath + " /REMARK:gisfiledocs_" + Kostants.Instance.gf__sigla;
+                    p.StartInfo.Arguments = " share gisfiledocs_" + Kostants.Instance.gf__sigla + "=\"" + Kostants.Instance.gf__sharedlocalbasepath + "\" /REMARK:gisfiledocs_" + Kostants.Instance.gf__sigla;
                 }
                 else
                 {
-                    p.StartInfo.Arguments = " share gisfiledocs_" + Kostants.Instance.gf__sigla + "=" + Kostants.Instance.gf__sharedlocalbasepath + " /REMARK:gisfiledocs_" + Kostants.Instance.gf__sigla + " /GRANT:Everyone,CHANGE";
+                    p.StartInfo.Arguments = " share gisfiledocs_" + Kostants.Instance.gf__sigla + "=\"" + Kostants.Instance.gf__sharedlocalbasepath + "\" /REMARK:gisfiledocs_" + Kostants.Instance.gf__sigla + " /GRANT:Everyone,CHANGE";
                 }
 
                 // UseShellExecute is false so the command runs directly from the given file name
@@ -797,6 +797,7 @@ namespace GisFileInstaller
                 // Each command must finish before the next one starts. cacls changes the ACLs of
                 // the folder that net share has just exposed.
                 p.WaitForExit();
+                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(1, "Impossibile condividere la cartella", "net share ha restituito " + p.ExitCode, null)); }
                 p.Close();
 
                 // The same Process object is reused after Close, so each StartInfo field used by
@@ -806,11 +807,12 @@ namespace GisFileInstaller
                 // /T applies the grant to all subfolders and files. /E edits the existing ACL
                 // instead of replacing it. /C continues past access errors. /G Everyone:F grants
                 // full control.
-                p.StartInfo.Arguments = Kostants.Instance.gf__sharedlocalbasepath + " /T /E /C /G Everyone:F";
+                p.StartInfo.Arguments = "\"" + Kostants.Instance.gf__sharedlocalbasepath + "\" /T /E /C /G Everyone:F";
                 p.StartInfo.UseShellExecute = false;
                 p.Start();
                 Logging.Instance.Writelog("(ClientInstaller)-abilitaCondivisioneCartelle: calcs " + Kostants.Instance.gf__sharedlocalbasepath + " /T /E /C /G " + Kostants.Instance.gf__sigla + ":F");
                 p.WaitForExit();
+                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(1, "Impossibile impostare i permessi della cartella", "cacls ha restituito " + p.ExitCode, null)); }
                 p.Close();
                 Logging.Instance.Writelog("(ServerInstaller)-abilitaCondivisioneCartelle: FINE (return true)");
                 Logging.Instance.PopLog();
