@@ -116,7 +116,7 @@ namespace GestoreFramework
         #endregion
         #region Metodi Statici
         /// <summary>
-        /// Stamps the document-type change time on the settings row. It returns true even when
+        /// Stamps the document-type change time on the settings row. It returns false when
         /// Update rejects the data and returns -1, or returns 0 after an error. If no row exists,
         /// GetRecordParametri returns null, the next line throws, and the method returns false
         /// without logging.
@@ -127,8 +127,7 @@ namespace GestoreFramework
             {
                 ClsASFDParametri param = ClsASFDParametri.GetRecordParametri();
                 param.UltimaModificaTipiDocumento = DateTime.Now;
-                param.Update();
-                return true;
+                return param.Update() > 0;
             }
             catch (Exception)
             {
@@ -240,10 +239,11 @@ namespace GestoreFramework
             string nomeF = Cls_Base.GetChiamante(NomeClasse, NomeMetodo);
             try
             {
-                // ControlloValiditaCertificatoFirmaDigitale is not copied. A save leaves it to the
-                // DB layer's default for this column, not to the value on this object.
+                // Every flag, ControlloValiditaCertificatoFirmaDigitale included, is copied from
+                // the value on this object.
                 DB.ASFD_Parametri record = new DB.ASFD_Parametri
                 {
+                    ControlloValiditaCertificatoFirmaDigitale = this.ControlloValiditaCertificatoFirmaDigitale ? "S" : "N",
                     PathBaseFileFirmati = this.PathBaseFileFirmati,
                     PathBaseFilePostel = this.PathBaseFilePostel,
                     PathBaseLottiFirmati = this.PathBaseLottiFirmati,
