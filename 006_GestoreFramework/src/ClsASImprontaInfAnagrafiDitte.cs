@@ -445,6 +445,7 @@ namespace GestoreFramework
                 cls.Codice = db.Codice;
                 cls.Descrizione = db.Descrizione;
                 cls.DatiTrasm_SoggettoObbTrasm = db.DatiTrasm_SoggettoObbTrasm;
+                cls.IsNew = false;
                 return cls;
             }
             catch (Exception ex)
