@@ -1463,7 +1463,7 @@ namespace GestoreFramework
 
                         if (!this.SaltaControlliProgrInLotto)
                         {
-                            for (int i = 1; i < lista.Count; i++)
+                            for (int i = 0; i < lista.Count; i++)
                             {
                                 // Inside one document, the "from" date must not come after the
                                 // "to" date.
@@ -1480,7 +1480,7 @@ namespace GestoreFramework
                                 // Consecutive ranges must not touch or overlap. A range ending
                                 // 15/01 must be followed by one starting on 16/01 or later. Gaps
                                 // between dates are allowed, unlike the numeric case.
-                                if (lista[i].DataInizio <= lista[i - 1].DataFine)
+                                if (i > 0 && lista[i].DataInizio <= lista[i - 1].DataFine)
                                 {
                                     errore = errore +
                                         "INCOERENZE NEI PROGRESSIVI DEL LOTTO:" +
