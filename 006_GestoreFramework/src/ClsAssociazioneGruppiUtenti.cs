@@ -365,9 +365,10 @@ namespace GestoreFramework
                     ClsGruppi gruppoPadre = ClsGruppi.GetByPk(a.CodGruppo);
                     if (gruppoPadre != null)
                     {
-                        if (a.CodGruppo.Equals(gruppoPadre.CodGruppo))
+                        if (gruppoPadre.CodGruppo.Equals(gruppo.CodGruppo))
                         {
                             esito = true;
+                            break;
                         }
                     }
                     else
