@@ -536,8 +536,9 @@ namespace GestoreFramework
             string strerrore = string.Empty;
             bool BConnessioneValida = false;
             
-            // Returns the value of the test call; the out flag BConnessioneValida is discarded.
-            return DB.BUS_Connessioni.TestConnessione(this.isArcProc,this.isBusiness,this.server,this.dB,this.login,this.password,this.TipoDatabase, out BConnessioneValida);
+            // Returns true only when the test call succeeds and the out flag BConnessioneValida is set.
+            bool BRetVal = DB.BUS_Connessioni.TestConnessione(this.isArcProc,this.isBusiness,this.server,this.dB,this.login,this.password,this.TipoDatabase, out BConnessioneValida);
+            return BRetVal && BConnessioneValida;
         }
 
         public bool TestConnessione(out bool bConnessioneValida)
