@@ -385,7 +385,7 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// This checks AmmetteArchConBarcode, not AmmetteArchAuto, so it gives the same answer as
+        /// This checks AmmetteArchAuto, so it can give a different answer from
         /// IsGestioneArchiviazioneTramiteBarcodeAmmessa.
         /// </summary>
         public static bool IsGestioneArchiviazioneAutomaticaAmmessa(string codOggetto)
@@ -401,7 +401,7 @@ namespace GestoreFramework
                 ClsBusOggetti oggetto = GetByPK(codOggetto);
                 if (oggetto != null)
                 {
-                    if (oggetto.AmmetteArchConBarcode == true)
+                    if (oggetto.AmmetteArchAuto == true)
                     {
                         return true;
                     }
@@ -612,6 +612,10 @@ namespace GestoreFramework
                 oggettoGestibile.AmmetteFascAuto = (this._AmmetteFascAuto == true ? "S" : "N");
                 oggettoGestibile.AmmetteSerie = (this._AmmetteSerie == true ? "S" : "N");
                 oggettoGestibile.AmmetteTipoDoc = (this._AmmetteTipoDoc == true ? "S" : "N");
+                oggettoGestibile.AmmetteRegistro = (this._AmmetteRegistro == true ? "S" : "N");
+                oggettoGestibile.CampoRicerca = this._CampoRicerca;
+                oggettoGestibile.CampoTipoDoc = this._CampoTipoDoc;
+                oggettoGestibile.CampoSerie = this._CampoSerie;
 
                 oggettoGestibile.CampiSalvataggioDoc = this._CampiSalvataggioDoc;
                 oggettoGestibile.Codice = this._Codice;
