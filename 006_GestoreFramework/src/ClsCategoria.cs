@@ -960,12 +960,14 @@ namespace GestoreFramework
                     for (int i = 0; i < iConteggio; i++)
                     {
                         CorpoCategoria cat_min = GetMinPosizione();
+                        if (cat_min != null && !_corpoCategoria.Contains(cat_min) && _corpoCategoria.Count > 0)
+                            cat_min = _corpoCategoria[0];
 
                         if (cat_min != null)
                         {
                             // If GetMinPosizione returns its placeholder (fields with a null
-                            // position), Remove finds nothing, and the placeholder still ends up
-                            // in the new list.
+                            // position), the first remaining field is taken instead, so those
+                            // fields keep their order at the end of the new list.
                             _corpoCategoria.Remove(cat_min);
                             lstCorpoCategoria.Add(cat_min);
                         }
@@ -2134,7 +2136,7 @@ namespace GestoreFramework
                 // This overwrites the instance's rule list with the valid subset. Rules that fail
                 // are dropped from memory, and their messages go into descriptErr, which is not
                 // reported here.
-                _regolaNomeFile = Valida(_regolaNomeFile, CorpoCAT, out descriptErr);
+                _regolaNomeFile = Valida(_regolaNomeFile ?? new List<ClsRegolaNomeFile>(), CorpoCAT, out descriptErr);
                 lstRegolaNomeFile = ClsRegolaNomeFile.GetListaRegoleNomeFile(_regolaNomeFile);
                 lstUtenteVisibilita = ClsUtenteVisibilita.GetListaUtenteVisibilita(_utenteVisibilita);
                 // ClsBarcodeMappatura reports errors through its static sender. It is pointed at
@@ -2826,9 +2828,12 @@ namespace GestoreFramework
 					return false;
 				}
 
-                // The result of this call is not checked here. Any rejection it makes is raised by
-                // the call itself.
-                ClsFramework.ValiditaCaratteriCampoAmmessiPerNomeFile(_testaCategoria.Descrizione, "Nome Categoria");
+                // Any rejection this call makes is raised by the call itself; a rejection stops
+                // the validation.
+                if (!ClsFramework.ValiditaCaratteriCampoAmmessiPerNomeFile(_testaCategoria.Descrizione, "Nome Categoria"))
+                {
+                    return false;
+                }
 
                 if (operazione == ClsStrutture.enumOperazione.Insert)
 				{
@@ -3690,6 +3695,7 @@ namespace GestoreFramework
                                                                    NomeFunzioneConErrore,
                                                                   "ATTENZIONE: la categoria che si intende cancellare possiede dei record collegati a lotti aperti.",
                                                                    ClsStrutture.enumTipoErrore.KO);
+                        return false;
                     }
                 }
                 
