@@ -555,6 +555,7 @@ namespace GestoreFramework
                     eM._AziendaBusiness = t.AziendaBusiness;
                     eM._CodCategoria = t.CodCategoria;
                     eM._CodiceCampoBed = t.CodiceCampoBed;
+                    eM._CodOggetto = t.CodOggetto;
                     eM._IsNew = t.IsNew;
                     eM._NomeCampoBus = t.NomeCampoBus;
                     eM._ProgressivoTipo = t.ProgressivoTipo;
