@@ -194,6 +194,7 @@ namespace GestoreFramework
                 ditBus._IsNew = ditteDB.IsNew;
                 ditBus._Serie = ditteDB.Serie;
                 ditBus._TipologiaOggetto = ditteDB.TipologiaOggetto;
+                ditBus._Registro = ditteDB.Registro;
                 return ditBus;
             }
             catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
