@@ -396,8 +396,8 @@ namespace GestoreFramework
 						valoriTabSalvataggioDoc = valori + "," + valoriTabSalvataggioDoc;
 					}
 
-					query = @"INSERT INTO BUS_SalvataggioDoc ([Id],CodiceCategoria,ChiaveRecordCategoria,DaArchiviazioneAutomatica,DaAssociazioneDifferita,DaArchiviazioneConBarcode," + nomiCampiTabSalvataggioDoc + ") SELECT " + chiavePrimaria + "," + codCategoria + "," + chiaveRecord + ",'" + valoreBitArchiviazioneAutomatica + "','" +
-					valoreBitAssociazioneDifferita + "','" + valoreBitBarcode + "'," + valoriTabSalvataggioDoc;
+					query += @"INSERT INTO BUS_SalvataggioDoc ([Id],CodiceCategoria,ChiaveRecordCategoria,DaArchiviazioneAutomatica,DaAssociazioneDifferita,DaArchiviazioneConBarcode," + nomiCampiTabSalvataggioDoc + ") SELECT " + chiavePrimaria + "," + codCategoria + "," + chiaveRecord + ",'" + valoreBitArchiviazioneAutomatica + "','" +
+					valoreBitAssociazioneDifferita + "','" + valoreBitBarcode + "'," + valoriTabSalvataggioDoc + ";" + Environment.NewLine;
 				}
 				sql = query;
 				return true;
@@ -512,7 +512,7 @@ namespace GestoreFramework
 				//ora il furto ciclo e mi riempio le due stringhe
 				foreach (var dato in elementoDiLavoro.ListCampiValore)
 				{
-					if ((bConsideraCodiceDittaEAzienda || !dato.Key.Equals("codditt")) && (dato.Key.Equals("AziendaBusiness") == false || (!bPerGestionale && dato.Key.Equals("AziendaBusiness"))))
+					if ((bConsideraCodiceDittaEAzienda || !dato.Key.Equals("codditt")) && (dato.Key.Equals("AziendaBusiness") == false || bConsideraCodiceDittaEAzienda || (!bPerGestionale && dato.Key.Equals("AziendaBusiness"))))
 					{
 						if (!(!bPerGestionale && dato.Key.Equals("AziendaBusiness")))
 						{
