@@ -574,8 +574,8 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// Rolls back one step: a status other than ARC, or a null status, deletes the whole entry;
-        /// an ARC entry is set back to ARC and loses its signed copy. Any status failing
+        /// Rolls back one step: a status other than FIR, or a null status, deletes the whole entry;
+        /// a FIR entry is set back to ARC and loses its signed copy. Any status failing
         /// IsFatturaElettronicaCancellabile stops first.
         /// </summary>
         public bool UndoStato(ref string strError)
@@ -595,7 +595,7 @@ namespace GestoreFramework
             bool bAnnulla = false;
 
             if (this.StatoCodice != null)
-            { if (this.StatoCodice.Trim().ToUpper() != "ARC") { bAnnulla = true; } }
+            { if (this.StatoCodice.Trim().ToUpper() != "FIR") { bAnnulla = true; } }
             else
 
                 bAnnulla = true;
@@ -606,9 +606,9 @@ namespace GestoreFramework
                 return this.Delete(ref strError);
 
 
-            // Reached only with status ARC, so this branch always runs and the else branch is
+            // Reached only with status FIR, so this branch always runs and the else branch is
             // never taken.
-            if (this.StatoCodice.Trim().ToUpper() != "FIR")
+            if (this.StatoCodice.Trim().ToUpper() == "FIR")
             {
                 int? chiave = this.ChiaveRecordCategoria;
                 int? cat = this.CodiceCategoria;
@@ -630,6 +630,12 @@ namespace GestoreFramework
                 }
 
                 ClsDocumento objDocumento = ClsDocumento.GetDocumentoById(cat.Value, chiave.Value);
+
+                if (objDocumento == null)
+                {
+                    strError += " E' stato cambiato lo stato del  record della consolle attenzione il documento associato non esiste.";
+                    return true;
+                }
 
                 // A document that is not signed is left untouched, and the call still returns true
                 // with a warning in strError.
@@ -728,6 +734,11 @@ namespace GestoreFramework
                 // If the document removal fails, the entry and its notifications are already gone
                 // and are not restored.
                 ClsDocumento objDocumento = ClsDocumento.GetDocumentoById(cat.Value, chiave.Value);
+                if (objDocumento == null)
+                {
+                    strError += " E' stato cancellato il record della consolle il cui documento associato non esiste.";
+                    return true;
+                }
                 if (!objDocumento.CancellaDocumento())
                 {
                     strError += "Documento non cancellato.";
