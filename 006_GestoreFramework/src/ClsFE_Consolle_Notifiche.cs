@@ -238,6 +238,12 @@ namespace GestoreFramework
                 DB.FE_Consolle_Notifiche objDb = ValorizzaRecord();
                 int result = objDb.Update();
 
+                if (result == -1)
+                {
+                    strError = strError + "Errore nell'aggiornamento  dei dati della consolle. ";
+                    return false;
+                }
+
                 return true;
             }
             catch (Exception ex)
@@ -260,6 +266,12 @@ namespace GestoreFramework
             {
                 DB.FE_Consolle_Notifiche objDb = ValorizzaRecord();
                 int result = objDb.Delete();
+
+                if (result == -1)
+                {
+                    strError = strError + "Errore nella Cancellazione dei dati della consolle. ";
+                    return false;
+                }
 
                 return true;
             }
