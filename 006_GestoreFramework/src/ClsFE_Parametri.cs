@@ -1481,8 +1481,7 @@ namespace GestoreFramework
                 param = par.ValorizzaRecord();
                 // Saves every field of par, not only the sequence number, so the other settings in
                 // par are saved too.
-                param.Update();
-                return true;
+                return !(param.Update() == -1);
             }
             catch(Exception ex)
             {
