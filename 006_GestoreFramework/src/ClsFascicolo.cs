@@ -374,7 +374,7 @@ namespace GestoreFramework
                             IsTutteCategorie = false;
                         }
                     }
-                    ret = ImportFascicolo(listaCategorie, codFasc, idFascicoloDestinazione, IsDuplica, IsTutteCategorie, out msgErrore);
+                    ret = ImportFascicolo(listaCategorie, codFasc, idFascicoloDestinazione, IsDuplica, IsTutteCategorie, out _ErrStr);
                     
                 }
             }
@@ -394,9 +394,9 @@ namespace GestoreFramework
         public static bool ImportFascicolo(List<Categoria> lstCategorieDImportare, int icodFasc, int IdFascicoloDestinazione, bool bDuplica, bool IsTutteCategorie, out string strErrore)
         {
             strErrore = "";
+            enumMessaggeType tipoSalvataggio = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
             try
             {
-                enumMessaggeType tipoSalvataggio = GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio;
                 GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = enumMessaggeType.MESSAGGEBOX;
 
                 GestoreMessaggi.ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
@@ -620,6 +620,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 strErrore = " Attenzione errore in fase di import. Err: " + ex.Message;
+                GestoreMessaggi.ClsGestioneMessaggi.TipoMessaggio = tipoSalvataggio;
                 return false;
             }
 
