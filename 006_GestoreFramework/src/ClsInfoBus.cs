@@ -518,7 +518,7 @@ namespace GestoreFramework
                         }
                     }
                     else
-                        ListaValoriPrincipaleControllati = DataRowMappatura;
+                        ListaValoriPrincipaleControllati = new Dictionary<string, string>(DataRowMappatura, DataRowMappatura.Comparer);
 
                     if (!bConsideraCodiceDittaEAzienda)
                     {
@@ -694,8 +694,7 @@ namespace GestoreFramework
             Dictionary<string, string> ListaValoriPrincipali = new Dictionary<string, string>();
             string ValoriWhere;
             // Company and business-unit fields are removed here (flag false), so the returned
-            // fields are the bare record keys. Because of the shared reference, they are also
-            // removed from the main entry itself.
+            // fields are the bare record keys. The main entry itself keeps them.
             this.EseguiComponiStringheDaChiaviBus(string.Empty, false, string.Empty, false, false, out ValoriWhere, out ListaValoriPrincipali);
             return ListaValoriPrincipali;
         }
