@@ -450,6 +450,8 @@ namespace GestoreFramework
                 {
                     AggiornamentiAutomatici = _AggiornamentiAutomatici ? "S" : "N",
                     CartellaAggiornamenti = _CartellaAggiornamenti,
+                    CartellaAppoggioBackupDb = _CartellaAppoggioBackupDb,
+                    DestinazioneBackup = _DestinazioneBackup,
                     ComprimiFileInArchiviazione = _ComprimiFileInArchiviazione ? "S" : "N",
                     Fascicoli_VisibilitaDefault = _Fascicoli_VisibilitaDefault ? "S" : "N",
                     FiltroAutomaticoInRicercaInCategoria = _FiltroAutomaticoInRicercaInCategoria ? "S" : "N",
