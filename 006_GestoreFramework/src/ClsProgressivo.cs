@@ -8,6 +8,7 @@ namespace GestoreFramework
     public class ClsProgressivo : Cls_Base
     {
         private const string NomeClasse = "ClsProgressivo";
+        private static readonly object _LockBN = new object();
         public static object senderStatico;
         private string _Tipologia;
         private Nullable<int> _Codice;
@@ -65,6 +66,7 @@ namespace GestoreFramework
         {
             min = 0;
             msg = string.Empty;
+            lock (_LockBN)
             try
             {
                 DB.Progressivi p = DB.Progressivi.GetByPk("BN", 0);
@@ -81,7 +83,8 @@ namespace GestoreFramework
                 if (p.Progressivo >= 0)
                     p.Progressivo = -1;
                 // The new value is saved before it is handed out, so callers never receive a value
-                // that was not stored. The read and the write are separate steps.
+                // that was not stored. The lock keeps concurrent callers in this process from
+                // reading the same value.
                 p.Update();
                 min = p.Progressivo.Value;
                 return true;
