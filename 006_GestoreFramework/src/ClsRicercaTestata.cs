@@ -576,7 +576,7 @@ namespace GestoreFramework
                                 if (TipoQuery.Trim().ToUpper() == "OR")
                                 {
                                     /// quando ci sono filtri di tipo or i filtri hanno tutti lo stesso progressivo. 
-                                    if (filtriFissoDb.Count > 2)
+                                    if (filtriFissoDb.Count > (VisualizzaRevisioni ? 1 : 2))
                                         idProgressivo = DefineFiltroMetadati;
                                     else
                                         idProgressivo = DefineFiltroMetadati + 1;
