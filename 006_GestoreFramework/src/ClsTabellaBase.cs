@@ -529,9 +529,9 @@ namespace GestoreFramework
             string chiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
             try
             {
-                CorpoTabellaBase minimo = new CorpoTabellaBase();
+                CorpoTabellaBase minimo = _corpoTabellaBase.FirstOrDefault();
                 // The search starts at Int32.MaxValue, so any stored position wins. A null
-                // Posizione compares false and is never chosen as the minimum.
+                // Posizione compares false and is returned only when no stored position remains.
                 int iMinPosizione = Int32.MaxValue;
                 foreach (CorpoTabellaBase item in _corpoTabellaBase)
                 {
@@ -1800,7 +1800,7 @@ namespace GestoreFramework
                 // then fails with no extra message.
                 if((GetLunghezza(colonnaCorrente, codiceTabellaBase)) != -1)
                 {
-                    if (colonnaCorrente.ValorePerAlimenta != null && colonnaCorrente.ValorePerAlimenta.ToString().Length > GetLunghezza(colonnaCorrente, codiceTabellaBase))
+                    if (colonnaCorrente.Tipo != "V" && colonnaCorrente.ValorePerAlimenta != null && colonnaCorrente.ValorePerAlimenta.ToString().Length > GetLunghezza(colonnaCorrente, codiceTabellaBase))
                     {
                         ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, colonnaCorrente.Nome + "- La lunghezza massima consentita è errata.");
                         return false;
@@ -1872,8 +1872,8 @@ namespace GestoreFramework
             try
             {
                 CorpoTabellaBase bF = CorpoTabellaBase.GetByCodiceNomeCampo(Convert.ToInt32(codiceTabellaBase), colonnaCorrente.Nome);
-                // "V" columns report length 0. The caller skips the length check for them on
-                // insert, but not on modify.
+                // "V" columns report length 0. The callers skip the length check for them on
+                // insert and on modify.
                 if (bF.Tipo == "V") return 0;
                 return Convert.ToInt16(bF.Lunghezza);
             }
