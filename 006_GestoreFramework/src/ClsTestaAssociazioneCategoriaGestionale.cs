@@ -1701,9 +1701,12 @@ namespace GestoreFramework
                         wmt_Codice = wmt_Codice
                     };
                     // Insert runs Valida and returns 0 when the record is too long. That path does
-                    // not throw, so it reaches the uniqueness steps below as though the insert had
-                    // succeeded.
-                    gestCat.Insert();
+                    // not throw, so the result is checked here and the method returns false.
+                    if (gestCat.Insert() == 0)
+                    {
+                        progressivoReturned = progressivo;
+                        return false;
+                    }
                 }
 
                 catch (Exception err)
@@ -1844,8 +1847,6 @@ namespace GestoreFramework
                     bImpostabile = true;
                     valoreFlagFascicolo_Riga = colGestCat[0].FascicoloAutomatico;
                 }
-                bImpostabile = false;
-                valoreFlagFascicolo_Riga = false;
                 return true;
 
             }
@@ -1884,9 +1885,9 @@ namespace GestoreFramework
             try
             {
 
-                // The int progressivoTipo is passed in GetByTipo's tipologiaOggetto position, so
-                // it is compared as the object type.
-                TestaAssociazioneCategoriaGestionale_Collection colGestCat = GetByTipo(azienda, oggetto, progressivoTipo, codCategoria, serie, registro, FiltroWhere);
+                // The int progressivoTipo is passed to GetByProgressivo, so it is compared as the
+                // progressive number.
+                TestaAssociazioneCategoriaGestionale_Collection colGestCat = GetByProgressivo(azienda, oggetto, progressivoTipo, codCategoria, serie, registro, FiltroWhere);
                 if (colGestCat.Count == 0)
                 {
                     if (bVisMsgTabNonTrovata)
