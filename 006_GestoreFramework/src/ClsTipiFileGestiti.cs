@@ -147,6 +147,7 @@ namespace GestoreFramework
                 {
                     bRitorno = false;
                     ClsGestioneMessaggi.GeneraErrore(senderStatico, Chiamante, enumErrori.Errore473_ERR_Funzioni_Gruppo_Mancanti, enumTipoErrore.Generico, codGruppo);
+                    return bRitorno;
                 }
 
                 // Deletes for the rows already stored and inserts for the new list are queued in
