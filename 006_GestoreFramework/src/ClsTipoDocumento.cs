@@ -94,9 +94,18 @@ namespace GestoreFramework
                 lstCorpoTipoDocumento = null;
 
                 testaTipoDocumento = GetTestataDB(operazione);
+                if (testaTipoDocumento == null)
+                {
+                    return false;
+                }
 
 
                 lstCorpoTipoDocumento = GetListaCorpoByTipoDocumento();
+                if (lstCorpoTipoDocumento == null)
+                {
+                    testaTipoDocumento = null;
+                    return false;
+                }
                 return true;
             }
             catch (Exception exc)
@@ -498,7 +507,7 @@ namespace GestoreFramework
                 }
                 else
                 {
-                    if (colonnaCorrente.ValorePerAlimenta != null && colonnaCorrente.ValorePerAlimenta.ToString().Length > this.GetLunghezza(colonnaCorrente, codiceTabellaBase))
+                    if (colonnaCorrente.ValorePerAlimenta != null && colonnaCorrente.Tipo != "V" && colonnaCorrente.ValorePerAlimenta.ToString().Length > this.GetLunghezza(colonnaCorrente, codiceTabellaBase))
                     {
                         ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "La lunghezza massima consentita è errata.", enumTipoErrore.Eccezione);
                         return false;
