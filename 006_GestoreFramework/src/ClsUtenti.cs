@@ -207,7 +207,7 @@ namespace GestoreFramework
                                     buf[i] = strChars[casuali[i] % strChars.Length];
                                 }
                                 string rawPwd = new string(buf);
-                                utente.Password = Utility.ClsCrypt.GetPasswordEncrypt(rawPwd, rawPwd);
+                                utente.Password = Utility.ClsCrypt.GetPasswordEncrypt(login, rawPwd);
 
                                 utente.AttivoWeb = uteMaster.AttivoWeb;
                                 utente.Barcode_CartellaBase = uteMaster.Barcode_CartellaBase;
