@@ -221,6 +221,12 @@ namespace GestoreFramework
                 {
                     // Parameters are loaded fresh for each firm code in the list.
                     objParametriDittaInf = ClsFE_Parametri.GetByPk(strDittaInf);
+                    if (objParametriDittaInf == null)
+                    {
+                        strError += "Attenzione non è stata trovata la ditta informatica: " + strDittaInf + Environment.NewLine;
+                        bRes = false;
+                        continue;
+                    }
                     
                     DatiNotifiche notifiche = null;
                     string msg = "";
