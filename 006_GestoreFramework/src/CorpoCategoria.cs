@@ -987,6 +987,7 @@ namespace GestoreFramework
                     ret.CodTabella = t.CodTabella;
                     ret.Descrizione = t.Descrizione;
                     ret.Lunghezza = t.Lunghezza;
+                    ret.Metadato = t.Metadato;
                     ret.Nome = t.Nome;
                     ret.NumCampo = NumCampo;
                     ret.Obbligatorio = t.Obbligatorio == "S" ? true : false;
