@@ -267,7 +267,7 @@ namespace GestoreFramework
                     Univoco = campiTabellaDB.Univoco,
                     ValDefault = campiTabellaDB.ValDefault,
                     Visibile = campiTabellaDB.Visibile,
-                    Autoincrementante = campiTabellaDB.Visibile
+                    Autoincrementante = campiTabellaDB.Autoincrementante
                 };
             }
             catch (Exception ex)
