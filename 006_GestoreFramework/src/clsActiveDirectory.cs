@@ -372,7 +372,7 @@ namespace GestoreFramework
                 if (!bUtenteCorrente)
                     root = new DirectoryEntry("LDAP://" + Dominio, utenteDominio, passwordDominio);
                 else
-                    root = new DirectoryEntry("LDAP://" + root.Properties["defaultNamingContext"][0]);
+                    root = new DirectoryEntry("LDAP://" + new DirectoryEntry("LDAP://RootDSE").Properties["defaultNamingContext"][0]);
 
                 SearchResultCollection userCollection = new DirectorySearcher(root)
                 {
