@@ -460,9 +460,10 @@ namespace GestoreFramework
         /// </summary>
         public bool Salva(bool bDelete)
         {
-            // An empty header category list is rejected here even when flgBloccoFascCat is set. A
-            // null list is allowed through.
-            if (this.ocol_T_Cat != null && this.ocol_T_Cat.Count == 0)//seleziona elemento
+            // An empty header category list is rejected here unless the last header has
+            // flgBloccoFascCat set. A null list is allowed through.
+            if (this.ocol_T_Cat != null && this.ocol_T_Cat.Count == 0
+                && !(this.ocol_Testa.Count > 0 && this.ocol_Testa[this.ocol_Testa.Count - 1].flgBloccoFascCat))//seleziona elemento
             {
                 GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(senderStatico, "testPreSalvaRiga", Utility.clsErrori.enumTipoErrore.WF_E_PROS_MISS_SAVE_001, Utility.ClsStrutture.enumTipoErrore.INFORMAZIONE);
                 return false;
@@ -568,6 +569,22 @@ namespace GestoreFramework
                     //------------Gestione tab_WF_activity_temp-------------------
                     int newCodice = DB.WF_Mod_Corpo.GetMax() + 1;
 
+                    // Unsaved rows (code below 1) get their new codes before any insert command
+                    // is built, so every parent link already holds the real code.
+                    foreach (clsWF_MCorpo oCorpo in this.ocol_Corpo)
+                    {
+                        if (!oCorpo.deleted && oCorpo.codice < 1)
+                        {
+                            IEnumerable<clsWF_MCorpo> oCorpoFigli = ocol_Corpo.Where(p => p.padreId == oCorpo.codice);
+                            foreach (clsWF_MCorpo oCorpoFiglio in oCorpoFigli.ToList())
+                            {
+                                oCorpoFiglio.padreId = newCodice;
+                            }
+                            oCorpo.codice = newCodice;
+                            newCodice++;
+                        }
+                    }
+
                     foreach (clsWF_MCorpo oCorpo in this.ocol_Corpo)
                     {
                         if (!oCorpo.deleted)
@@ -579,9 +596,9 @@ namespace GestoreFramework
                                 oCorpo.CodiceWmt = this.oTesta.Codice;
                             }
 
-                            // Only unsaved rows (code below 1) get a new code here. Their children
-                            // are redirected first, using the same order as in the new-template
-                            // branch.
+                            // Any row still unsaved (code below 1) gets a new code here. Its
+                            // children are redirected first, using the same order as in the
+                            // new-template branch.
                             if (oCorpo.codice < 1)
                             {
                                 IEnumerable<clsWF_MCorpo> oCorpoFigli = ocol_Corpo.Where(p => p.padreId == oCorpo.codice);
