@@ -136,7 +136,7 @@ namespace Utility
                 case "unsignedtinyint":
                     return Tipo.GetIntero();
                 case "uniqueidentifier":
-                    return Tipo.GetIntero();
+                    return tipo;
 
                 case "nvarchar":
                     return Tipo.GetAlfanumerico();
