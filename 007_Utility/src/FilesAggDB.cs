@@ -101,7 +101,7 @@ namespace Utility
                         nomeFile = nomeFile.Replace(".xml", "");
                         nomeFile = nomeFile.Replace("Agg/AggDb", "");
                         string[] splittedName = nomeFile.Split('_');
-                        if (splittedName.Length > 3)
+                        if (splittedName.Length >= 3)
                         {
                             if (splittedName[1].Length == 1) { splittedName[1] = "0" + splittedName[1]; }
                             if (splittedName[2].Length == 1) { splittedName[2] = "0" + splittedName[2]; }
