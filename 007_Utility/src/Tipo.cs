@@ -371,7 +371,7 @@ namespace Utility
                 case "DataCreazione":
                     return Tipo.GetData();
                 case "OperatoreUltimaModifica":
-                    return Tipo.GetData();
+                    return Tipo.GetAlfanumerico();
                 case "DataUltimaModifica":
                     return Tipo.GetData();
                 default:
