@@ -83,7 +83,7 @@ namespace Utility
                     ordine=c.Attribute("ordine") !=null? Convert.ToInt32(c.Attribute("ordine").Value):0,
                     query = c.Element("Text").Value,
                     parametri =
-                        c.Elements("Parametri").Elements("parametro").Select(f => new { f.Value }.ToString()).ToList()
+                        c.Elements("Parametri").Elements("parametro").Select(f => f.Value).ToList()
 
                 }).ToList();
 

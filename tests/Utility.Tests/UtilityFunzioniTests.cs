@@ -126,8 +126,7 @@ namespace Utility.Tests
                 Assert.Equal(2, query.Count);
                 Assert.Equal("UPDATE T SET Ditta=@AziendaBusiness", query[0].query);
                 Assert.Equal(3, query[0].ordine);
-                // DB.QueryCustom.AddParameters strips "{ Value = }" back to the parameter name.
-                Assert.Equal(new[] { "{ Value = AziendaBusiness }" }, query[0].parametri);
+                Assert.Equal(new[] { "AziendaBusiness" }, query[0].parametri);
                 Assert.Equal("DELETE FROM T", query[1].query);
                 Assert.Equal(0, query[1].ordine);
                 Assert.Empty(query[1].parametri);
