@@ -466,7 +466,7 @@ namespace IntegrazioneSdk {
 				logging += "file zip ok ";
 
 				if (bReturnStream) {
-					String fileZip = System.IO.Path.Combine(PathTmp, NomeZip);
+					String fileZip = CombinaInCartella(PathTmp, NomeZip);
 					if (!GestoreFiles.ClsGestoreFiles.EsistenzaFile(fileZip)) {
 						Errore = "Nessun documento trovato";
 						return true;
@@ -596,7 +596,7 @@ namespace IntegrazioneSdk {
 				logging += "file zip ok ";
 
 				if (bReturnStream) {
-					String fileZip = System.IO.Path.Combine(PathTmp, NomeZip);
+					String fileZip = CombinaInCartella(PathTmp, NomeZip);
 					if (!GestoreFiles.ClsGestoreFiles.EsistenzaFile(fileZip)) {
 						Errore = "Nessun documento trovato";
 						return true;
