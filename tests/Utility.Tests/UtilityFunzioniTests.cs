@@ -72,7 +72,7 @@ namespace Utility.Tests
             Assert.Equal(SqlDbType.Variant, ClsUtilityCompareCampi.GetSqlDbType("geography"));
         }
 
-        // U8: the fixed update scripts, plus any AggDb<major>_<minor>_<patch>_<n>.xml found in the Agg folder, in version order.
+        // U8: the fixed update scripts, plus any AggDb<major>_<minor>_<patch>[_<n>].xml found in the Agg folder, in version order.
         [Fact]
         public void GetListaFiles_AggiungeIFileDellaCartellaAgg()
         {
@@ -81,12 +81,14 @@ namespace Utility.Tests
             try
             {
                 File.WriteAllText(Path.Combine(cartellaAgg, "AggDb6_1_0.xml"), "<Queries />");
+                File.WriteAllText(Path.Combine(cartellaAgg, "AggDb6_2_0.xml"), "<Queries />");
                 File.WriteAllText(Path.Combine(cartellaAgg, "AggDb6_2_5_1.xml"), "<Queries />");
                 File.WriteAllText(Path.Combine(cartellaAgg, "Leggimi.txt"), "");
 
                 List<FilesAggDB> lista = FilesAggDB.GetListaFiles();
 
-                Assert.Equal(23, lista.Count);
+                Assert.Equal(24, lista.Count);
+                Assert.Equal("60200", lista.Single(f => f.NomeFile == "Agg/AggDb6_2_0.xml").Versione);
                 Assert.Equal("Agg/AggDb2_1.xml", lista[0].NomeFile);
                 FilesAggDB ultimo = lista[lista.Count - 1];
                 Assert.Equal("Agg/AggDb6_2_5_1.xml", ultimo.NomeFile);
