@@ -1012,7 +1012,7 @@ namespace DB
 
         public static BUS_LinkOggettiCategorie_Collection GetAllCollection_Ord(string ColsOrder)
         {
-            return GetByDataReader(new SqlCommand("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + ColsOrder + " "));
+            return GetByDataReader(new SqlCommand("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " "));
         }
 
         public static DataTable GetAllDatatable()
@@ -1023,8 +1023,15 @@ namespace DB
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + ColsOrder + " ");
+            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
             return dt;
+        }
+
+        private static string VerificaOrdinamento(string ColsOrder)
+        {
+            if (!String.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+            return ColsOrder;
         }
 
         #endregion
