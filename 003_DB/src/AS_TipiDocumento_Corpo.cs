@@ -872,10 +872,10 @@ this._DataFineValiditaDocumenti = "N";
 
             System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
-            // The key is CodCampoCategoria cast to int and the value is Descrizione cast to
-            // string. A NULL Descrizione is DBNull and fails the cast with InvalidCastException.
-            // No matching rows gives an empty dictionary, not null.
-            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp=> (int)kvp.label, kvp=>(string)kvp.value);
+            // The key is CodCampoCategoria cast to int and the value is Descrizione as a string;
+            // a NULL Descrizione gives a null value. No matching rows gives an empty dictionary,
+            // not null.
+            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp=> (int)kvp.label, kvp=>kvp.value as string);
             return search;
         }
 
