@@ -723,7 +723,10 @@ namespace DB
       public void Save()
       {
          if (IsNew)
+         {
             Insert();
+            IsNew = false;
+         }
          else
             Update();
       }
