@@ -246,7 +246,7 @@ namespace DB
 
 		public void Save()
 		{
-			if (this.IsNew) this.Insert(); else this.Update();
+			if (this.IsNew) { this.Insert(); IsNew = false; } else this.Update();
 		}
 
 		public SqlCommand GetSaveCommand()
