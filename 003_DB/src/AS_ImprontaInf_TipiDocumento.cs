@@ -286,11 +286,11 @@ namespace DB
 				return BranotorSql.ExecuteNonQuery(GetDeleteCommand());
 			}
 			/// <summary>
-			/// The affected-row count is dropped, and IsNew stays true after an insert.
+			/// The affected-row count is dropped, and IsNew is cleared after an insert.
 			/// </summary>
 			public void Save()
 			{
-				if(IsNew) Insert(); else Update();
+				if(IsNew) { Insert(); IsNew = false; } else Update();
 			}
 			public SqlCommand GetSaveCommand()
 			{
