@@ -259,11 +259,11 @@ namespace DB
 			}
 			/// <summary>
 			/// The return value of Insert or Update is discarded, so a zero-row update goes
-			/// unnoticed, and IsNew is left unchanged after an insert.
+			/// unnoticed, and IsNew is cleared after an insert.
 			/// </summary>
 			public void Save()
 			{
-				if(IsNew) Insert(); else Update();
+				if(IsNew) { Insert(); IsNew = false; } else Update();
 			}
 			public SqlCommand GetSaveCommand()
 			{
