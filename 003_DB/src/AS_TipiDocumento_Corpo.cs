@@ -665,10 +665,13 @@ this._DataFineValiditaDocumenti = "N";
         /// </summary>
         public void Save()
         {
-            // Neither path resets IsNew after an insert. Calling Save() twice on a new object
-            // tries to insert the same key twice.
+            // IsNew is reset after an insert, so calling Save() twice on a new object updates
+            // the row the first call inserted.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
