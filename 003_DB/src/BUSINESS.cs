@@ -706,12 +706,12 @@ namespace DB
 			return BranotorSql.ExecuteNonQuery (GetDeleteCommand());
 		}
 		/// <summary>
-		/// Chooses insert or update from IsNew alone. Insert does not reset IsNew afterwards, so a
-		/// second Save on the same object inserts again.
+		/// Chooses insert or update from IsNew alone. IsNew is cleared after the insert, so a
+		/// second Save on the same object updates.
 		/// </summary>
 		public void Save()
 		{
-			if (IsNew) Insert(); else Update();
+			if (IsNew) { Insert(); IsNew = false; } else Update();
 		}
 		/// <summary>
 		/// Returns the command without running it, so a caller can execute it inside its own
