@@ -457,7 +457,10 @@ _Registro_par.SqlDbType = System.Data.SqlDbType.VarChar;
     /// </summary>
     public void Save() {
         if (IsNew)
+        {
             Insert();
+            IsNew = false;
+        }
         else
             Update();
     }
