@@ -932,10 +932,13 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // Insert does not reset IsNew, so calling Save twice on a new instance runs INSERT
-            // twice.
+            // IsNew is reset after Insert, so calling Save twice on a new instance runs INSERT
+            // and then UPDATE.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
