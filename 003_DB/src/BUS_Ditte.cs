@@ -307,7 +307,7 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert(); else Update();
+            if (IsNew) { Insert(); IsNew = false; } else Update();
         }
 
         public System.Data.SqlClient.SqlCommand GetSaveCommand()
