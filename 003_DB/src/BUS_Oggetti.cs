@@ -916,10 +916,12 @@ namespace DB
 		public void Save()
 		{
 			// IsNew decides the statement: true after construction, false after loading from the
-			// database. It is not changed after a successful insert, so calling Save twice inserts
-			// twice.
+			// database. It is cleared after a successful insert, so a second Save updates.
 			if (IsNew)
+			{
                 Insert();
+                IsNew = false;
+			}
             else
                 Update();
 		}
