@@ -355,9 +355,12 @@ objCollection.Add(GetByReaderRow(rd));
 		/// </summary>
 		public void Save()
 		{
-			// The affected-row count is discarded. IsNew is not reset after Insert.
+			// The affected-row count is discarded. IsNew is reset after Insert.
 			if(IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
