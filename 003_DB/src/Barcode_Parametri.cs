@@ -529,7 +529,10 @@ namespace DB
 			// IsNew decides between insert and update; a loaded entity with IsNew set back to true
 			// would be inserted a second time.
 			if (IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
