@@ -42,6 +42,10 @@ namespace DB.Tests
 
             Assert.Equal("S", Utenti.GetByPk("scrittura.bianchi").AttivoWeb);
             Assert.Single(Utenti.GetAllCollection(), x => x.Login == "scrittura.bianchi");
+
+            // a table whose columns are all key columns: the UPDATE still needs a SET list
+            new BUS_Ditte { DittaBed = "scrittura", AziendaBusiness = "AZ", DittaBusiness = "D1" }.Insert();
+            Assert.Equal(1, BUS_Ditte.GetByPk("scrittura", "AZ", "D1").Update());
         }
 
         // D1: Delete sends "DELETE Utenti WHERE Login = @Login" and removes only that row.
