@@ -49,6 +49,7 @@ namespace DB.Tests
             Assert.ThrowsAny<Exception>(() => BranotorSql.ExecuteReader("SELECT * FROM Utenti", "AziendaInesistente"));
 
             Assert.Single(BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni WHERE AziendaBusiness = '" + IdErp + "'").Rows);
+            Assert.Equal("SQLSERVER", Assert.Single(BUS_Connessioni.GetBUS_ConnessioniAggiornamento(), c => c.AziendaBusiness == IdErp).TipoDatabase);
         }
 
         // F33/S15: the lines of an offer and its articles are read from movoff of the ERP database.
