@@ -388,7 +388,7 @@ public class BranotorConvert
             return Convert.ToDecimal(valore);
 
         if (valoreString.Split(new char[] { ',' }).Length == 1 && valoreString.Split(new char[] { '.' }).Length == 2)
-            valoreString = valoreString.Replace('.', ',');
+            valoreString = valoreString.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
         //parsing object to decimal
 
