@@ -100,13 +100,13 @@ namespace DB
 		}
 
 		/// <summary>
-		/// The ORDER BY text is concatenated, so only word characters, whitespace, commas, dots and
-		/// square brackets are accepted. For example, "Tipo, StringaDaSostituire DESC" passes. Null
-		/// or empty input is returned as is.
+		/// The ORDER BY text is concatenated, so only a comma-separated list of column names (word
+		/// characters, dots, square brackets), each optionally followed by ASC or DESC, is accepted.
+		/// For example, "Tipo, StringaDaSostituire DESC" passes. Null or empty input is returned as is.
 		/// </summary>
 		private static string VerificaOrdinamento(string colsOrder)
 		{
-			if(!string.IsNullOrEmpty(colsOrder) && !Regex.IsMatch(colsOrder, @"^[\w\s,\.\[\]]*$"))
+			if(!string.IsNullOrEmpty(colsOrder) && !Regex.IsMatch(colsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
 				throw new ArgumentException("Ordinamento non valido");
 			return colsOrder;
 		}
