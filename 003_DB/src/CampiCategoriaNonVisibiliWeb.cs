@@ -106,11 +106,11 @@ namespace DB
 
         private static void VerificaOrdinamento(string ColsOrder)
         {
-            // ColsOrder is concatenated straight into ORDER BY, so only letters, digits,
-            // underscore, whitespace, comma, dot and square brackets are allowed. For example,
-            // "CodScheda DESC, [NumCampo]" passes, while any text with quotes, semicolons, dashes
-            // or parentheses throws ArgumentException. A null value is not checked here.
-            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\s,\.\[\]]*$"))
+            // ColsOrder is concatenated straight into ORDER BY, so only a comma-separated list of
+            // column names, each optionally followed by ASC or DESC, is allowed. For example,
+            // "CodScheda DESC, [NumCampo]" passes, while any other word, quotes, semicolons, dashes
+            // or parentheses throw ArgumentException. A null value is not checked here.
+            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
         }
 
