@@ -181,13 +181,14 @@ return dt;
 		}
 
 		/// <summary>
-		/// This allows only word characters, whitespace, commas, dots and square brackets. That
-		/// covers "Nome, Posizione DESC" or "[Nome]", but rejects quotes, parentheses, semicolons
-		/// and dashes. The input is returned unchanged when it is null or empty.
+		/// This allows only a comma-separated list of column names, each optionally followed by ASC
+		/// or DESC. That covers "Nome, Posizione DESC" or "[Nome]", but rejects any other word,
+		/// quotes, parentheses, semicolons and dashes. The input is returned unchanged when it is
+		/// null or empty.
 		/// </summary>
 		private static string VerificaOrdinamento(string ColsOrder)
 		{
-			if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]*$"))
+			if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
 				throw new Exception("Ordinamento non valido");
 			return ColsOrder;
 		}
