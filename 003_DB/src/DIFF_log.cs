@@ -136,9 +136,9 @@ namespace DB
 		/// </summary>
 		private static void VerificaOrdinamento(string ColsOrder)
 		{
-			// Same character rule as the other entities: word characters, whitespace, commas, dots
-			// and brackets only. Null or empty skips the check.
-			if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]+$")) throw new Exception("Ordinamento non valido: " + ColsOrder);
+			// Column names (word characters, dots, brackets), each optionally followed by ASC or
+			// DESC, separated by commas. Null or empty skips the check.
+			if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase)) throw new Exception("Ordinamento non valido: " + ColsOrder);
 		}
 
 		/// <summary>
