@@ -159,10 +159,10 @@ namespace DB
         /// </summary>
         private static string VerificaOrdinamento(string ColsOrder)
         {
-            // Only letters, digits, underscore, whitespace, comma, dot and square brackets are
-            // accepted. For example, "Tipo DESC, [Codice]" passes and "Tipo; --" throws. Null
-            // skips the check and is returned as is.
-            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]*$"))
+            // Only a comma-separated list of column names, each optionally followed by ASC or
+            // DESC, is accepted. For example, "Tipo DESC, [Codice]" passes and "Tipo; --" throws.
+            // Null skips the check and is returned as is.
+            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
             return ColsOrder;
         }
