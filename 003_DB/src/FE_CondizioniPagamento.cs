@@ -139,11 +139,11 @@ namespace DB
             return dt;
 		}
 		/// <summary>
-		/// Ammette nell'ordinamento solo nomi di colonna, spazi, virgole, punti e parentesi quadre
+		/// Ammette nell'ordinamento solo nomi di colonna separati da virgole, ciascuno seguito facoltativamente da ASC o DESC
 		/// </summary>
 		private static string VerificaOrdine(string ColsOrder)
 		{
-			if (!String.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]+$"))
+			if (!String.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
 				throw new ArgumentException("Ordinamento non valido");
 			return ColsOrder;
 		}
