@@ -78,9 +78,10 @@ namespace DB
         /// <returns>string</returns>
         private static string VerificaOrdinamento(string ColsOrder)
         {
-            // Only word characters, spaces, commas, dots and brackets are allowed, because the
-            // text is concatenated into ORDER BY. A null or empty value is returned unchanged.
-            if (!string.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]+$"))
+            // Only column names, each optionally followed by ASC or DESC and separated by commas,
+            // are allowed, because the text is concatenated into ORDER BY. A null or empty value
+            // is returned unchanged.
+            if (!string.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido");
             return ColsOrder;
         }
