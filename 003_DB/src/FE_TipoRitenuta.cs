@@ -143,10 +143,10 @@ namespace DB
         ///<summary>Accepts only column names, commas and sort directions in an ORDER BY list.</summary>
         private static string VerificaOrdine(string ColsOrder)
         {
-            // Null passes through unchanged and yields "ORDER BY " with no columns; any character
-            // outside word characters, whitespace, commas, dots and square brackets raises
+            // Null passes through unchanged and yields "ORDER BY " with no columns; anything but
+            // column names, each optionally followed by ASC or DESC and separated by commas, raises
             // ArgumentException before the text reaches the SQL string.
-            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]*$"))
+            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
             return ColsOrder;
         }
