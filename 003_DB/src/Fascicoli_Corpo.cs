@@ -367,7 +367,7 @@ q.AddWhereUguale(Fascicoli_Corpo.Columns.ChiaveProspettiva, par_ChiaveProspettiv
         //metodo che controlla l'ordinamento passato
         private static string VerificaOrdinamento(string ColsOrder)
         {
-            if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[\w\s,.\[\]]*$"))
+            if (!string.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
             return ColsOrder;
         }
