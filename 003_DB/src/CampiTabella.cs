@@ -1061,7 +1061,10 @@ namespace DB
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
