@@ -286,7 +286,10 @@ namespace DB
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
@@ -761,7 +764,10 @@ namespace DB
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
