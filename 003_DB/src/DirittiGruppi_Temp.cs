@@ -428,9 +428,9 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // Save never clears IsNew after inserting, so calling it twice on a new object issues
-            // two INSERTs. The affected-row count is discarded.
-            if (IsNew) Insert(); else Update();
+            // IsNew is cleared after inserting, so calling it twice on a new object issues an
+            // INSERT and then an UPDATE. The affected-row count is discarded.
+            if (IsNew) { Insert(); IsNew = false; } else Update();
         }
 
         /// <summary>
