@@ -627,7 +627,10 @@ q.AddWhereUguale(Fascicoli_Corpo.Columns.ChiaveProspettiva, par_ChiaveProspettiv
         public void Save()
         {
             if (IsNew)
+            {
                     Insert();
+                    IsNew = false;
+            }
             else
                 Update();
         }
