@@ -46,6 +46,14 @@ namespace DB.Tests
             // a table whose columns are all key columns: the UPDATE still needs a SET list
             new BUS_Ditte { DittaBed = "scrittura", AziendaBusiness = "AZ", DittaBusiness = "D1" }.Insert();
             Assert.Equal(1, BUS_Ditte.GetByPk("scrittura", "AZ", "D1").Update());
+            // a key-only row loaded and saved again, and a new entity saved twice, update instead of failing
+            new Gruppi_AssociazioneUtenti { CodGruppo = "Scrittura", Utente = "scrittura.bianchi" }.Insert();
+            Gruppi_AssociazioneUtenti.GetAllCollection().Find(x => x.CodGruppo == "Scrittura").Save();
+            var metadato = new Metadato { Nome = "scrittura.Protocollo", Tipo = "A", Lunghezza = 10 };
+            metadato.Save();
+            metadato.Lunghezza = 20;
+            metadato.Save();
+            Assert.Equal(20, Metadato.GetByPk("scrittura.Protocollo").Lunghezza);
         }
 
         // D1: Delete sends "DELETE Utenti WHERE Login = @Login" and removes only that row.
