@@ -67,6 +67,12 @@ namespace DB.Tests
 
             Assert.Null(Utenti.GetByPk("cancella.uno"));
             Assert.NotNull(Utenti.GetByPk("cancella.due"));
+
+            // a dossier link of one company is deleted; the same link of another company stays
+            foreach (string ditta in new[] { "DITTA1", "DITTA2" })
+                new Fascicoli_Corpo { CodFascicolo = 1, CodiceDitta = ditta, CodProspettiva = 2, ChiaveProspettiva = 3 }.Insert();
+            Assert.Equal(1, Fascicoli_Corpo.GetByPk(1, 2, 3, "DITTA1").Delete());
+            Assert.NotNull(Fascicoli_Corpo.GetByPk(1, 2, 3, "DITTA2"));
         }
 
         // D1: GetCollectionPaged returns the page asked for, in the grid order, with the total of the filtered rows.
