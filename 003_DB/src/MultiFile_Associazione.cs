@@ -715,7 +715,7 @@ namespace DB
         {
             // The row count of the insert or update is discarded, and the exchange table is never
             // written from here.
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
 
