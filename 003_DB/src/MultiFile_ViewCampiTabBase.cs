@@ -252,7 +252,7 @@ namespace DB
 
         public void Save()
         {
-            if (IsNew) Insert(); else Update();
+            if (IsNew) { Insert(); IsNew = false; } else Update();
         }
         public SqlCommand GetSaveCommand()
         {
