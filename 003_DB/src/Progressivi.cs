@@ -398,7 +398,10 @@ namespace DB
 		public void Save()
 		{
 			if (IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
