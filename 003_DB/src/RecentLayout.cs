@@ -336,7 +336,7 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
         /// <summary>
