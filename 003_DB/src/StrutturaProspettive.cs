@@ -1177,10 +1177,13 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // The choice depends only on IsNew. Insert does not clear IsNew, so calling Save twice
-            // on a new instance inserts twice.
+            // The choice depends only on IsNew. Save clears IsNew after the insert, so calling Save
+            // twice on a new instance updates the second time.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
