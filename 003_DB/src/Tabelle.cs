@@ -441,13 +441,16 @@ namespace DB
 
         #region Save
         /// <summary>
-        /// IsNew decides between insert and update. Nothing here sets IsNew to false after an
-        /// insert, so a second Save on the same instance inserts again.
+        /// IsNew decides between insert and update. Save sets IsNew to false after an insert, so
+        /// a second Save on the same instance updates.
         /// </summary>
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
