@@ -265,7 +265,7 @@ namespace DB
         {
             // The return value of Insert or Update is dropped, so a zero-row update goes
             // unnoticed.
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
         public SqlCommand GetSaveCommand()
