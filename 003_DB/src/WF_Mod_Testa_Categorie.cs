@@ -362,7 +362,10 @@ namespace DB
 		public void Save()
 		{
 			if(IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}
