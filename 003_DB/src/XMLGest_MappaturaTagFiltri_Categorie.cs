@@ -231,7 +231,7 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
 
