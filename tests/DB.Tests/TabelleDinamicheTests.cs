@@ -81,7 +81,7 @@ namespace DB.Tests
             Assert.Null(Tabelle.GetByPk(codice));
         }
             // D3: EseguiSalvataggioCategoria (Insert) creates P_<name>; a document row is inserted, read back by GetCategoria
-        // (visibility not applied) and deleted by DeleteTabDinamicaCategorie.
+        // (visibility not applied) and deleted by DeleteTabDinamicaCategorie. Before it the form has no fields: highest position 0.
         [Fact]
         public void Categoria_CreaInserisceRilegge()
         {
@@ -94,6 +94,7 @@ namespace DB.Tests
                 new StrutturaProspettive { Nome = "PathFile", Tipo = "A", Lunghezza = 255, ChiavePrimaria = "N" }
             };
             string errore = null;
+            Assert.Equal(0, StrutturaProspettive.GetPosizioneMassima(codice));
             Assert.True(EntityDinamica.EseguiSalvataggioCategoria(ClsStrutture.enumOperazione.Insert, testata, campi, null, null, null, null, null, null, null, ref errore), errore);
             Assert.True(EntityDinamica.IsTabellaEsistente("P_Fatture"));
 
