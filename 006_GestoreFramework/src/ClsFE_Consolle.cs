@@ -336,8 +336,8 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// Returns true whenever objDb.Update does not throw; its result is not checked, so an
-        /// update that touches no rows still counts as success.
+        /// Returns false when objDb.Update returns -1; an update that touches no rows still
+        /// counts as success.
         /// </summary>
         public bool Update(ref string strError)
         {
@@ -348,7 +348,11 @@ namespace GestoreFramework
             {
                 DB.FE_Consolle objDb = ValorizzaRecord();
 
-                objDb.Update();
+                if (objDb.Update() == -1)
+                {
+                    strError += "Errore nell'aggiornamento  dei dati della consolle. ";
+                    return false;
+                }
 
                 return true;
 
@@ -712,7 +716,11 @@ namespace GestoreFramework
                         }
                     }
 
-                    objDb.Delete();
+                    if (objDb.Delete() == -1)
+                    {
+                        strError += "Errore nella Cancellazione dei dati della consolle. ";
+                        return false;
+                    }
                 }
                 catch (Exception ex)
                 {
