@@ -2138,7 +2138,7 @@ namespace GestoreFramework
                 // reported here.
                 _regolaNomeFile = Valida(_regolaNomeFile ?? new List<ClsRegolaNomeFile>(), CorpoCAT, out descriptErr);
                 lstRegolaNomeFile = ClsRegolaNomeFile.GetListaRegoleNomeFile(_regolaNomeFile);
-                lstUtenteVisibilita = ClsUtenteVisibilita.GetListaUtenteVisibilita(_utenteVisibilita);
+                lstUtenteVisibilita = ClsUtenteVisibilita.GetListaUtenteVisibilita(_utenteVisibilita ?? new List<ClsUtenteVisibilita>());
                 // ClsBarcodeMappatura reports errors through its static sender. It is pointed at
                 // this instance's sender before the conversion runs.
                 ClsBarcodeMappatura.senderStatico = senderPerGestore;
