@@ -81,6 +81,12 @@ namespace GestoreFramework.Tests
 
             // The next category takes a code of its own.
             Assert.True(NuovaCategoria("Ordini").SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
+
+            // A new category that was given no file-name rules or user visibility is saved too.
+            ClsCategoria senzaRegole = NuovaCategoria("Bolle");
+            senzaRegole.RegolaNomeFile = null;
+            senzaRegole.UtenteVisibilita = null;
+            Assert.True(senzaRegole.SalvaCategoria(ClsStrutture.enumOperazione.Insert), SqlServerStandIn.Messaggi());
         }
 
         // F13: a second category with the same name is refused on insert.
