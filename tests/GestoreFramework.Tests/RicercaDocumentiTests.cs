@@ -157,7 +157,8 @@ namespace GestoreFramework.Tests
             };
         }
 
-        // F30: the document linked to an ERP record key is found by that key; another key finds nothing.
+        // F30: the document linked to an ERP record key is found by that key; another key finds nothing;
+        // listing the key's main fields without company fields leaves the key itself whole.
         [Fact]
         public void InfoBus_DocumentoCollegatoTrovatoPerChiave()
         {
@@ -169,6 +170,10 @@ namespace GestoreFramework.Tests
             Assert.Equal("1001", ClsInfoBus.Get(_idDocumento, _categoria).ListaInfoSalvataggio.Single().ListCampiValore["an_conto"]);
 
             Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
+
+            ClsInfoBus chiave = ChiaveCliente("1001");
+            Assert.Equal(new[] { "an_conto" }, chiave.GetElencoCampiPrincipali().Keys.ToArray());
+            Assert.Equal(3, chiave.ListaInfoSalvataggio[0].ListCampiValore.Count);
         }
 
         // F21: the mapping check refuses an ERP key with a field that BUS_SalvataggioDoc does not have, and names it.
