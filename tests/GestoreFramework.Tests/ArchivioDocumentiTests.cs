@@ -118,14 +118,18 @@ namespace GestoreFramework.Tests
             Assert.Equal("Rossi", (string)_server.Scalare(Database, "SELECT Cliente FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento + " AND CodiceDitta = 'DEFAULT'"));
         }
 
-        // F17: without the archive folder in Parametri the document is refused and nothing is written.
+        // F17: without the archive folder in Parametri the document is refused and nothing is written;
+        // F5: saving Parametri keeps its backup folders.
         [Fact]
         public void SalvaDocumento_SenzaCartellaArchivio_Rifiutato()
         {
             int codice = Categoria();
+            _server.Scalare(Database, "UPDATE Parametri SET CartellaAppoggioBackupDb = 'Appoggio', DestinazioneBackup = 'Backup'");
             ClsParametri parametri = ClsParametri.GetRecordParametri();
             parametri.PathBaseFileIndicizzati = "";
             Assert.Equal(1, parametri.Update());
+            Assert.Equal("Appoggio", (string)_server.Scalare(Database, "SELECT CartellaAppoggioBackupDb FROM Parametri"));
+            Assert.Equal("Backup", (string)_server.Scalare(Database, "SELECT DestinazioneBackup FROM Parametri"));
             ClsDocumento doc = ClsDocumento.GetDocumentoById(codice, 0);
             doc.StreamFile = new MemoryStream(Encoding.UTF8.GetBytes("x"));
             doc.SetNomeFile("bolla.txt");
