@@ -85,11 +85,11 @@ namespace DB
 				return tmp;
 			}
 			/// <summary>
-			/// Same whitelist as the other entity; the sort string is concatenated into SQL text.
+			/// Whitelist of column names, each with optional ASC/DESC; the sort string is concatenated into SQL text.
 			/// </summary>
 			private static string VerificaOrdinamento(string ColsOrder)
 			{
-				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^[A-Za-z0-9_\s,\.\[\]]+$")) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+				if (!String.IsNullOrEmpty(ColsOrder) && !Regex.IsMatch(ColsOrder, @"^\s*(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+)(?:\.(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+))*(?:\s+(?:ASC|DESC))?\s*(?:,\s*(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+)(?:\.(?:\[[A-Za-z0-9_\s]+\]|[A-Za-z0-9_]+))*(?:\s+(?:ASC|DESC))?\s*)*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Ordinamento non valido", "ColsOrder");
 				return ColsOrder;
 			}
 
@@ -286,11 +286,11 @@ namespace DB
 				return BranotorSql.ExecuteNonQuery(GetDeleteCommand());
 			}
 			/// <summary>
-			/// The affected-row count is dropped, and IsNew stays true after an insert.
+			/// The affected-row count is dropped, and IsNew is cleared after an insert.
 			/// </summary>
 			public void Save()
 			{
-				if(IsNew) Insert(); else Update();
+				if(IsNew) { Insert(); IsNew = false; } else Update();
 			}
 			public SqlCommand GetSaveCommand()
 			{

@@ -665,10 +665,13 @@ this._DataFineValiditaDocumenti = "N";
         /// </summary>
         public void Save()
         {
-            // Neither path resets IsNew after an insert. Calling Save() twice on a new object
-            // tries to insert the same key twice.
+            // IsNew is reset after an insert, so calling Save() twice on a new object updates
+            // the row the first call inserted.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
@@ -872,10 +875,10 @@ this._DataFineValiditaDocumenti = "N";
 
             System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
-            // The key is CodCampoCategoria cast to int and the value is Descrizione cast to
-            // string. A NULL Descrizione is DBNull and fails the cast with InvalidCastException.
-            // No matching rows gives an empty dictionary, not null.
-            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp=> (int)kvp.label, kvp=>(string)kvp.value);
+            // The key is CodCampoCategoria cast to int and the value is Descrizione as a string;
+            // a NULL Descrizione gives a null value. No matching rows gives an empty dictionary,
+            // not null.
+            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp=> (int)kvp.label, kvp=>kvp.value as string);
             return search;
         }
 
@@ -913,9 +916,9 @@ this._DataFineValiditaDocumenti = "N";
 
             System.Data.DataTable dt = BranotorSql.ExecuteReader(cmd);
 
-            // A NULL AttributoDocEasy (nullable in this entity) fails the string cast. The
+            // A NULL AttributoDocEasy (nullable in this entity) gives a null value. The
             // dictionary rows are fetched in CodCampo order.
-            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp => (int)kvp.label, kvp => (string)kvp.value);
+            Dictionary<int, string> search = dt.AsEnumerable().Select(dr => new { label = dr["CodCampoCategoria"], value = dr["Descrizione"] }).ToDictionary(kvp => (int)kvp.label, kvp => kvp.value as string);
             return search;
         }
 		#endregion

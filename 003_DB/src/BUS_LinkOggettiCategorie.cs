@@ -187,6 +187,10 @@ namespace DB
 
             AddParameters(cmd);
 
+            SqlParameter paramCategoriaOld = new SqlParameter("@CategoriaOld", _CategoriaOld);
+            paramCategoriaOld.SqlDbType = SqlDbType.Int;
+            cmd.Parameters.Add(paramCategoriaOld);
+
             cmd.CommandText = "UPDATE " + "BUS_LinkOggettiCategorie " +
                 "SET " +
                 "TipologiaOggetto = @TipologiaOggetto, " +
@@ -194,6 +198,7 @@ namespace DB
                 "FascicoloAutomatico = @FascicoloAutomatico," +
                 "TabellaGestionale = @TabellaGestionale," +
                 "Registro= @Registro," +
+                "CodCategoria = @CodCategoria," +
                 "ArchiviazioneConBarcode = @ArchiviazioneConBarcode " +
                 "WHERE AziendaBusiness = @AziendaBusiness AND CodOggetto = @CodOggetto AND " +
                 "ProgressivoTipo = @ProgressivoTipo AND CodCategoria = @CategoriaOld AND Serie = @Serie AND Registro = @Registro AND FiltroWhere = @FiltroWhere ";
@@ -1007,7 +1012,7 @@ namespace DB
 
         public static BUS_LinkOggettiCategorie_Collection GetAllCollection_Ord(string ColsOrder)
         {
-            return GetByDataReader(new SqlCommand("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + ColsOrder + " "));
+            return GetByDataReader(new SqlCommand("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " "));
         }
 
         public static DataTable GetAllDatatable()
@@ -1018,8 +1023,15 @@ namespace DB
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + ColsOrder + " ");
+            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
             return dt;
+        }
+
+        private static string VerificaOrdinamento(string ColsOrder)
+        {
+            if (!String.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                throw new ArgumentException("Ordinamento non valido", "ColsOrder");
+            return ColsOrder;
         }
 
         #endregion

@@ -287,7 +287,7 @@ objCollection.Add(GetByReaderRow(rd));
 
 			SqlCommand cmd = new SqlCommand();
 			AddParameters(cmd);
-			cmd.CommandText = "UPDATE BUS_UtentiBusiness_Temp SET  WHERE instid = @instid AND UtenteBusiness = @UtenteBusiness";
+			cmd.CommandText = "UPDATE BUS_UtentiBusiness_Temp SET instid = @instid WHERE instid = @instid AND UtenteBusiness = @UtenteBusiness";
 			
 			return cmd;
 		}
@@ -355,9 +355,12 @@ objCollection.Add(GetByReaderRow(rd));
 		/// </summary>
 		public void Save()
 		{
-			// The affected-row count is discarded. IsNew is not reset after Insert.
+			// The affected-row count is discarded. IsNew is reset after Insert.
 			if(IsNew)
+			{
 				Insert();
+				IsNew = false;
+			}
 			else
 				Update();
 		}

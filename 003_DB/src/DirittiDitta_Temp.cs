@@ -159,10 +159,10 @@ namespace DB
         /// </summary>
         private static string VerificaOrdinamento(string ColsOrder)
         {
-            // Only letters, digits, underscore, whitespace, comma, dot and square brackets are
-            // accepted. For example, "Tipo DESC, [Codice]" passes and "Tipo; --" throws. Null
-            // skips the check and is returned as is.
-            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^[\w\s,\.\[\]]*$"))
+            // Only a comma-separated list of column names, each optionally followed by ASC or
+            // DESC, is accepted. For example, "Tipo DESC, [Codice]" passes and "Tipo; --" throws.
+            // Null skips the check and is returned as is.
+            if (ColsOrder != null && !Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Ordinamento non valido", "ColsOrder");
             return ColsOrder;
         }
@@ -454,13 +454,15 @@ namespace DB
 		
 		#region Save
         /// <summary>
-        /// IsNew is not cleared after Insert, so calling Save twice on a new object issues two
-        /// INSERTs.
+        /// IsNew is cleared after Insert, so a later Save on the same object issues an UPDATE.
         /// </summary>
         public void Save()
         {
 			if(IsNew)
+			{
 				this.Insert();
+				IsNew = false;
+			}
             else
 				this.Update();
         }

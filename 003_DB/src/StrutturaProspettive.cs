@@ -188,7 +188,7 @@ namespace DB
             // text reaches the SQL. A non-numeric value throws before the query runs.
             string sql = "SELECT max(Posizione) AS massimo FROM  [StrutturaProspettive] where [CodScheda] = " + Convert.ToInt32(par_CodScheda);
             DataTable dt = BranotorSql.ExecuteReader(sql);
-            int rs = Convert.ToInt32(dt.Rows[0].Field<int>(0).ToString());   
+            int rs = dt.Rows[0].Field<int?>(0) ?? 0;   
             
             return rs;
         }
@@ -1177,10 +1177,13 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            // The choice depends only on IsNew. Insert does not clear IsNew, so calling Save twice
-            // on a new instance inserts twice.
+            // The choice depends only on IsNew. Save clears IsNew after the insert, so calling Save
+            // twice on a new instance updates the second time.
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }

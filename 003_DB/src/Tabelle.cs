@@ -441,13 +441,16 @@ namespace DB
 
         #region Save
         /// <summary>
-        /// IsNew decides between insert and update. Nothing here sets IsNew to false after an
-        /// insert, so a second Save on the same instance inserts again.
+        /// IsNew decides between insert and update. Save sets IsNew to false after an insert, so
+        /// a second Save on the same instance updates.
         /// </summary>
         public void Save()
         {
             if (IsNew)
+            {
                 Insert();
+                IsNew = false;
+            }
             else
                 Update();
         }
@@ -928,14 +931,15 @@ namespace DB
                 {
                     query = @"SELECT COUNT([" + r["CampoTabellaGestionale"] + "]) FROM [" + r["TabellaGestionale"] + "]" +
                         WhereGestionale +
-                        @"GROUP BY [" + r["TabellaGestionale"] + "] HAVING COUNT(*) > 1";
-                    dtBin = BranotorSql.ExecuteReader(cmdBin);            
+                        @" GROUP BY [" + r["CampoTabellaGestionale"] + "] HAVING COUNT(*) > 1";
+                    cmdC.CommandText = query;
+                    dtBin = BranotorSql.ExecuteReaderBus(cmdC, AziendaBusiness);            
                     if (dtBin == null)
                     {
                         sErrore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_GESTIONALE,r["CampoTabellaGestionale"].ToString(),r["TabellaGestionale"].ToString());
                         return false;
                     }
-                    if (dtBin.Rows.Count == 0)
+                    if (dtBin.Rows.Count > 0)
                     {
                         sErrore = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.CONTROLLO_CAMPI_UNIVOCI_GESTIONALE,r["CampoTabellaGestionale"].ToString(),r["TabellaGestionale"].ToString());
                         return false;

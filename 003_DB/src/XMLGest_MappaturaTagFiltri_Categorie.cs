@@ -194,7 +194,7 @@ namespace DB
             Verifica();
             SqlCommand cmd = new SqlCommand();
             AddParameters(cmd);
-            cmd.CommandText = @"UPDATE XMLGest_MappaturaTagFiltri_Categorie SET  WHERE CodCategoria = @CodCategoria";
+            cmd.CommandText = @"UPDATE XMLGest_MappaturaTagFiltri_Categorie SET CodCategoria = @CodCategoria WHERE CodCategoria = @CodCategoria";
             return cmd;
         }
 
@@ -231,7 +231,7 @@ namespace DB
         /// </summary>
         public void Save()
         {
-            if (IsNew) Insert();
+            if (IsNew) { Insert(); IsNew = false; }
             else Update();
         }
 

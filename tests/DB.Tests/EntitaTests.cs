@@ -42,6 +42,18 @@ namespace DB.Tests
 
             Assert.Equal("S", Utenti.GetByPk("scrittura.bianchi").AttivoWeb);
             Assert.Single(Utenti.GetAllCollection(), x => x.Login == "scrittura.bianchi");
+
+            // a table whose columns are all key columns: the UPDATE still needs a SET list
+            new BUS_Ditte { DittaBed = "scrittura", AziendaBusiness = "AZ", DittaBusiness = "D1" }.Insert();
+            Assert.Equal(1, BUS_Ditte.GetByPk("scrittura", "AZ", "D1").Update());
+            // a key-only row loaded and saved again, and a new entity saved twice, update instead of failing
+            new Gruppi_AssociazioneUtenti { CodGruppo = "Scrittura", Utente = "scrittura.bianchi" }.Insert();
+            Gruppi_AssociazioneUtenti.GetAllCollection().Find(x => x.CodGruppo == "Scrittura").Save();
+            var metadato = new Metadato { Nome = "scrittura.Protocollo", Tipo = "A", Lunghezza = 10 };
+            metadato.Save();
+            metadato.Lunghezza = 20;
+            metadato.Save();
+            Assert.Equal(20, Metadato.GetByPk("scrittura.Protocollo").Lunghezza);
         }
 
         // D1: Delete sends "DELETE Utenti WHERE Login = @Login" and removes only that row.
@@ -55,6 +67,12 @@ namespace DB.Tests
 
             Assert.Null(Utenti.GetByPk("cancella.uno"));
             Assert.NotNull(Utenti.GetByPk("cancella.due"));
+
+            // a dossier link of one company is deleted; the same link of another company stays
+            foreach (string ditta in new[] { "DITTA1", "DITTA2" })
+                new Fascicoli_Corpo { CodFascicolo = 1, CodiceDitta = ditta, CodProspettiva = 2, ChiaveProspettiva = 3 }.Insert();
+            Assert.Equal(1, Fascicoli_Corpo.GetByPk(1, 2, 3, "DITTA1").Delete());
+            Assert.NotNull(Fascicoli_Corpo.GetByPk(1, 2, 3, "DITTA2"));
         }
 
         // D1: GetCollectionPaged returns the page asked for, in the grid order, with the total of the filtered rows.
