@@ -564,7 +564,7 @@ namespace IntegrazioneSdk
 		/// </summary>
 		public static string setZipByCategoria(string login, string codDitta, string strAzinedaBusiness, int idCategoria, Dictionary<int, string> lstFiltri,string pathZip ,ref string msgErrore)
 		{
-			string binenceUser = "";
+			string dittaBf = "";
 			string erroreFinale = "";
 
 			List<ClsFiltroGenerico> lst = new List<ClsFiltroGenerico>();
@@ -586,23 +586,23 @@ namespace IntegrazioneSdk
 
 
 			
-			ClsBusDitte navigazioneBDTA = ClsBusDitte.GetByDittaBusiness(codDitta, strAzinedaBusiness);
+			ClsBusDitte busDitta = ClsBusDitte.GetByDittaBusiness(codDitta, strAzinedaBusiness);
 
-			if (navigazioneBDTA==null)
+			if (busDitta==null)
 			{
 				msgErrore = "Nessuna ditta BusinessFile associata all'azienda Bus: " + strAzinedaBusiness + " e ditta Bus:" + codDitta;
 				return "";
 			}
 
-			binenceUser = navigazioneBDTA.DittaBed;
+			dittaBf = busDitta.DittaBed;
 
 		
 			// A fresh instance is used so the export runs under the resolved BF company, not the
 			// caller's session.
 			var integra = new ClsIntegrazioneSdk();
-			if (integra.InitFunzioniGestione(login, binenceUser, out erroreFinale))
+			if (integra.InitFunzioniGestione(login, dittaBf, out erroreFinale))
 			{
-				return ClsDocumento.setZipByCategoria(login, binenceUser, strAzinedaBusiness, idCategoria, lst, pathZip, ref msgErrore);
+				return ClsDocumento.setZipByCategoria(login, dittaBf, strAzinedaBusiness, idCategoria, lst, pathZip, ref msgErrore);
 			}
 			else
 			{
@@ -833,18 +833,18 @@ namespace IntegrazioneSdk
             async.PostOperationCompleted((e) => { this.OnMyTaskCompleted((AsyncCompletedEventArgs)e); }, completedArgs);
 		}
 
-		private AsyncCompletedEventHandler w;
+		private AsyncCompletedEventHandler myTaskCompletedHandler;
 
 		public event AsyncCompletedEventHandler MyTaskCompleted
 		{
-			add { w += value; }
-			remove { w -= value; }
+			add { myTaskCompletedHandler += value; }
+			remove { myTaskCompletedHandler -= value; }
 		}
 
 		protected virtual void OnMyTaskCompleted(AsyncCompletedEventArgs e)
 		{
-			if (w != null)
-				w(this, e);
+			if (myTaskCompletedHandler != null)
+				myTaskCompletedHandler(this, e);
 		}
 
 		#endregion

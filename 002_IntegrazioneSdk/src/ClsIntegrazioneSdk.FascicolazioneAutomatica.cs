@@ -391,33 +391,33 @@ namespace IntegrazioneSdk
                          lista = CorpoFascicolo.GetAutomaticiByCodiceFascicolo((int)iNewCodFascicolo);
                     else
                     {
-                        string buz = "";
+                        string AziendaBusinessFormBusSalvataggio = "";
                         string DittBusinessFormBusSalvataggio = "";
                         string DataDocFormBusSalvataggio = "";
                         string NumDocFormBusSalvataggio = "";
                         // These values come from the principal fields gathered at the start. Any
                         // key not listed here is ignored.
-                        foreach (var itzem in listcampi)
+                        foreach (var campo in listcampi)
                         {
-                            switch (itzem.Key.ToLower())
+                            switch (campo.Key.ToLower())
                             {
                                 case "aziendabusiness":
-                                    buz = itzem.Value;
+                                    AziendaBusinessFormBusSalvataggio = campo.Value;
                                     break;
                                 case "codditt":
-                                    DittBusinessFormBusSalvataggio = itzem.Value;
+                                    DittBusinessFormBusSalvataggio = campo.Value;
                                     break;
                                 case "pn_datreg":
-                                    DataDocFormBusSalvataggio = itzem.Value;
+                                    DataDocFormBusSalvataggio = campo.Value;
                                     break;
                                 case "pn_numreg":
-                                    NumDocFormBusSalvataggio = itzem.Value;
+                                    NumDocFormBusSalvataggio = campo.Value;
                                     break;
                                 default:
                                     break;
                             }
                         }
-                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo((int)iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,buz);
+                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo((int)iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,AziendaBusinessFormBusSalvataggio);
                     }
 
                     if (lista != null)

@@ -69,11 +69,11 @@ namespace IntegrazioneSdk
                 busImprontaInf = ClsASImprontaInfAnagrafiDitte.GetByPreferitoAssociato(dittaBf);
                 if (busImprontaInf == null)
                 {
-                    string descrizioneDittaBedohebe = "";
-                    if (!string.IsNullOrEmpty(busDittaBf.DittaBed)) descrizioneDittaBedohebe = busDittaBf.DittaBed;
+                    string descrizioneDittaBed = "";
+                    if (!string.IsNullOrEmpty(busDittaBf.DittaBed)) descrizioneDittaBed = busDittaBf.DittaBed;
                     string descrizioneDittaBusiness = "";
                     if (!string.IsNullOrEmpty(busDittaBf.DittaBusiness)) descrizioneDittaBusiness = busDittaBf.DittaBusiness;
-                    strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_718, descrizioneDittaBedohebe, descrizioneDittaBusiness);
+                    strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_718, descrizioneDittaBed, descrizioneDittaBusiness);
                     return false;
                 }
                 else dittaImprontaInf = busImprontaInf.Codice;
@@ -86,12 +86,12 @@ namespace IntegrazioneSdk
                 }
                 else utenteBf = busUtenteBf.UtenteBed;
 
-                bool isNecessarioAggiornareBusine = false;
+                bool isNecessarioAggiornareBusinessFile = false;
                 if (bcheckAggiornamento)
                 {
-                    if (ClsBusConnessioni.CheckAggiornamentiBusinessFile(aziendaBus, ref isNecessarioAggiornareBusine, ref strErrori))
+                    if (ClsBusConnessioni.CheckAggiornamentiBusinessFile(aziendaBus, ref isNecessarioAggiornareBusinessFile, ref strErrori))
                     {
-                        if (isNecessarioAggiornareBusine)
+                        if (isNecessarioAggiornareBusinessFile)
                         {
                             strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ERRORE_720, aziendaBus);
                             return false;
@@ -153,7 +153,7 @@ namespace IntegrazioneSdk
             pathFileXmlFinale = null;
             FattElettr.FatturaElettronicaType datiRound = null;
             string strErroridanullo;
-            bool isSocketOpen, islogin, bIsAllocazioneAlta;
+            bool bNoPermessi, islogin, bIsAllocazioneAlta;
             ClsSecurity busSecurity;
             ClsFE_Parametri parametri;
             FileInfo fi;
@@ -164,8 +164,8 @@ namespace IntegrazioneSdk
             try
             {
                 strErroridanullo = "";
-                isSocketOpen = false;
-                islogin = LoginBusinessFile(dittaBF, utenteBf, "", false, ref isSocketOpen, ref strErroridanullo);
+                bNoPermessi = false;
+                islogin = LoginBusinessFile(dittaBF, utenteBf, "", false, ref bNoPermessi, ref strErroridanullo);
 
                 
                 bIsAllocazioneAlta = false;

@@ -934,10 +934,10 @@ namespace IntegrazioneSdk
         {
             //Effettuo il login
             string strErrore = "";
-            bool sottoBfOut = false;
+            bool bNoPermessi = false;
             // The login is done without showing the integration forms, so it can run unattended.
             // On failure the framework error is replaced by one naming the user and company.
-            bool bLogged = LoginBusinessFile(dittaBf, utenteBf, "", false, ref sottoBfOut, ref strErrore);
+            bool bLogged = LoginBusinessFile(dittaBf, utenteBf, "", false, ref bNoPermessi, ref strErrore);
             if (!bLogged)
             {
                 strErrori = clsErrori.GetErrorDescription(clsErrori.enumTipoErrore.ErrUtenteDittaNonValidiFE, new string[] { utenteBf, dittaBf });
