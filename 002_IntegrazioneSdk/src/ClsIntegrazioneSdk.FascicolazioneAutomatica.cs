@@ -345,14 +345,14 @@ namespace IntegrazioneSdk
                     if (!bPrendiTemporaneoDoc)
                     {
 
-                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto((int)iNewCodFascicolo, bAssociaSoloMail, out MsgError))
+                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto(iNewCodFascicolo, bAssociaSoloMail, out MsgError))
                         {
                             return false;
                         }
                     }
                     else // PRENDO I DOCUMENTI DEL TEMPORANEO N.B. Sicuramente siamo nel caso Prima Nota
                     {
-                        bool bok = busSalvataggio.AddKeyBusToFascicolo((int)iNewCodFascicolo, out MsgError);
+                        bool bok = busSalvataggio.AddKeyBusToFascicolo(iNewCodFascicolo, out MsgError);
 
                         // Unless the prima nota check is forced, only the key link is made and its
                         // result returned. Previews of documents without a mapping are linked only
@@ -373,7 +373,7 @@ namespace IntegrazioneSdk
                             foreach (int iddocumento in item.Value)
                             {
                                 
-                                InsertIntoCorpoFascicolo((int)iNewCodFascicolo, item.Key, iddocumento);
+                                InsertIntoCorpoFascicolo(iNewCodFascicolo, item.Key, iddocumento);
                             }
 
                         }
@@ -388,7 +388,7 @@ namespace IntegrazioneSdk
                     // them up. For PRIMA_NOTA the deletion is limited to the entry identified by
                     // registration date, number, company and the business company value.
                     if (busSalvataggioSDK.CodiceOggetto.ToUpper().Trim() != "PRIMA_NOTA")
-                         lista = CorpoFascicolo.GetAutomaticiByCodiceFascicolo((int)iNewCodFascicolo);
+                         lista = CorpoFascicolo.GetAutomaticiByCodiceFascicolo(iNewCodFascicolo);
                     else
                     {
                         string AziendaBusinessFormBusSalvataggio = "";
@@ -417,7 +417,7 @@ namespace IntegrazioneSdk
                                     break;
                             }
                         }
-                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo((int)iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,AziendaBusinessFormBusSalvataggio);
+                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo(iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,AziendaBusinessFormBusSalvataggio);
                     }
 
                     if (lista != null)
@@ -490,7 +490,7 @@ namespace IntegrazioneSdk
                             }
                         }
 
-                        InsertIntoCorpoFascicolo((int)iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
+                        InsertIntoCorpoFascicolo(iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
 
                         // Ciclo per i documenti non principali
                         ClsInfoBus busSalva = SetBusSalvataggioClone(busSalvataggioSDK);
@@ -517,7 +517,7 @@ namespace IntegrazioneSdk
                                 busSalva.ListaInfoSalvataggio.Add(newinfoSalv);
                                 lListaDocumenti = busSalva.GetRicercaDocumenti(true);
 
-                                InsertIntoCorpoFascicolo((int)iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
+                                InsertIntoCorpoFascicolo(iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
                             }
 
                         }
@@ -783,7 +783,6 @@ namespace IntegrazioneSdk
                 ClsDocumento docBus = new ClsDocumento(this);
 
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
-                ClsInfoBus busTestsvataggio = busSalvataggio;
 
                 /// set delle query con le relazioni in base alla mappatura del documento.
                 docBus.BusSalvataggio = busSalvataggio;
