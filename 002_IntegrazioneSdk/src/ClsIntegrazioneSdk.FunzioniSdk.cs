@@ -809,8 +809,7 @@ namespace IntegrazioneSdk
             // Returns the rows of dt1 whose value in campoConfronto matches no row of dt2. The
             // comparison uses object.Equals, so DBNull matches DBNull and values of different
             // boxed types never match. The cost is rows(dt1) × rows(dt2).
-            var list = dt1.AsEnumerable().Where(p => dt2.AsEnumerable().All(p2 => !object.Equals(p2[campoConfronto], p[campoConfronto]))).ToList();
-            return list;
+            return dt1.AsEnumerable().Where(p => dt2.AsEnumerable().All(p2 => !object.Equals(p2[campoConfronto], p[campoConfronto]))).ToList();
         }
 
         public void VisualizzaFormBF()
