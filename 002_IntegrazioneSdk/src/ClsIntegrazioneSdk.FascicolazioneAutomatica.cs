@@ -162,7 +162,7 @@ namespace IntegrazioneSdk
             MsgError = string.Empty;
             bool isok = true;
             int iNewCodFascicolo = -1;
-            string d = string.Empty;
+            string descFascicoloAssociato = string.Empty;
 
             int idWorkflow = 0;
 
@@ -187,7 +187,7 @@ namespace IntegrazioneSdk
                     // If the mapping points to a dossier that has been marked as deleted, that
                     // record is removed and the code is reset to -1, so a fresh dossier is created
                     // further down.
-                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
+                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out descFascicoloAssociato, out bEsisteFascicoloCanc, out MsgError))
                     {
                         if (bEsisteFascicoloCanc)
                         {
@@ -232,7 +232,7 @@ namespace IntegrazioneSdk
                         busSalvataggioSDK.CodiceOggetto.ToUpper().Trim() == "PRIMA_NOTA" && busSalvataggioSDKRicercaSecondaria != null)
                     {   // PRIMA NOTA
                         ClsInfoBus busSalvataggioSecondario = SetBusSalvataggioClone(busSalvataggioSDKRicercaSecondaria);
-                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
+                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out descFascicoloAssociato, out bEsisteFascicoloCanc, out MsgError))
                         {
                             if (bEsisteFascicoloCanc)
                             {

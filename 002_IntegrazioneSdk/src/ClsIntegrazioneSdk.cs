@@ -172,18 +172,18 @@ namespace IntegrazioneSdk {
 			ClsInfoBus bus = new ClsInfoBus();
 			bus.ListaInfoSalvataggio = new List<ClsInfoSalvataggio>();
 			bus.ListaInfoSalvataggio.Add(infoPr);
-			bool bErrore = false;
+			bool bTemporaneo = false;
 			CodFascicolo = -1;
-			string sSolleva = string.Empty;
+			string descFascicolo = string.Empty;
 
 			// recupero l'id del fascicolo
-			if (!bus.CheckFascicoloAutomaticoAssociato(out CodFascicolo, out sSolleva, out bErrore, out Errore)) {
+			if (!bus.CheckFascicoloAutomaticoAssociato(out CodFascicolo, out descFascicolo, out bTemporaneo, out Errore)) {
 				Errore = Errore + Environment.NewLine + " Nessun fascicolo trovato.";
 				return false;
 				
 			}
 			else {
-				if (bErrore) {
+				if (bTemporaneo) {
 					Errore = " Nessun fascicolo trovato.";
 					return false;
 				}

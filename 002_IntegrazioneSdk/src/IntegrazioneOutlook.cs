@@ -176,7 +176,7 @@ namespace IntegrazioneSdk
                 // through err.
                 path = Path.Combine(path, Id_Msg);
 
-                ClsIntegrazioneSdk clsIntSkd = new ClsIntegrazioneSdk();
+                ClsIntegrazioneSdk clsIntSdk = new ClsIntegrazioneSdk();
 
                 string fileNonArchiviati = "";
                 string FileArchiviati = "";
@@ -190,7 +190,7 @@ namespace IntegrazioneSdk
                     // unchanged.
                     string PercorsoFileEmailCompleto = Path.Combine(path, list_FileEmail[i]);
                     errFile = "";
-                    if (!clsIntSkd.SDKIndicizzazioneAutomatica(salvataggio, PercorsoFileEmailCompleto, false, codCategoria, out errFile))
+                    if (!clsIntSdk.SDKIndicizzazioneAutomatica(salvataggio, PercorsoFileEmailCompleto, false, codCategoria, out errFile))
                     {
                         // Failed files keep their full path and the error text; filed ones are
                         // listed by name only.
