@@ -162,7 +162,7 @@ namespace IntegrazioneSdk
             MsgError = string.Empty;
             bool isok = true;
             int iNewCodFascicolo = -1;
-            string d = string.Empty;
+            string descFascicoloAssociato = string.Empty;
 
             int idWorkflow = 0;
 
@@ -187,7 +187,7 @@ namespace IntegrazioneSdk
                     // If the mapping points to a dossier that has been marked as deleted, that
                     // record is removed and the code is reset to -1, so a fresh dossier is created
                     // further down.
-                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
+                    if (busSalvataggio.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out descFascicoloAssociato, out bEsisteFascicoloCanc, out MsgError))
                     {
                         if (bEsisteFascicoloCanc)
                         {
@@ -232,7 +232,7 @@ namespace IntegrazioneSdk
                         busSalvataggioSDK.CodiceOggetto.ToUpper().Trim() == "PRIMA_NOTA" && busSalvataggioSDKRicercaSecondaria != null)
                     {   // PRIMA NOTA
                         ClsInfoBus busSalvataggioSecondario = SetBusSalvataggioClone(busSalvataggioSDKRicercaSecondaria);
-                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out d, out bEsisteFascicoloCanc, out MsgError))
+                        if (busSalvataggioSecondario.CheckFascicoloAutomaticoAssociato(out iNewCodFascicolo, out descFascicoloAssociato, out bEsisteFascicoloCanc, out MsgError))
                         {
                             if (bEsisteFascicoloCanc)
                             {
@@ -345,14 +345,14 @@ namespace IntegrazioneSdk
                     if (!bPrendiTemporaneoDoc)
                     {
 
-                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto((int)iNewCodFascicolo, bAssociaSoloMail, out MsgError))
+                        if (!busSalvataggio.AssociaFascicoloAutomaticoAOggetto(iNewCodFascicolo, bAssociaSoloMail, out MsgError))
                         {
                             return false;
                         }
                     }
                     else // PRENDO I DOCUMENTI DEL TEMPORANEO N.B. Sicuramente siamo nel caso Prima Nota
                     {
-                        bool bok = busSalvataggio.AddKeyBusToFascicolo((int)iNewCodFascicolo, out MsgError);
+                        bool bok = busSalvataggio.AddKeyBusToFascicolo(iNewCodFascicolo, out MsgError);
 
                         // Unless the prima nota check is forced, only the key link is made and its
                         // result returned. Previews of documents without a mapping are linked only
@@ -373,7 +373,7 @@ namespace IntegrazioneSdk
                             foreach (int iddocumento in item.Value)
                             {
                                 
-                                InsertIntoCorpoFascicolo((int)iNewCodFascicolo, item.Key, iddocumento);
+                                InsertIntoCorpoFascicolo(iNewCodFascicolo, item.Key, iddocumento);
                             }
 
                         }
@@ -388,36 +388,36 @@ namespace IntegrazioneSdk
                     // them up. For PRIMA_NOTA the deletion is limited to the entry identified by
                     // registration date, number, company and the business company value.
                     if (busSalvataggioSDK.CodiceOggetto.ToUpper().Trim() != "PRIMA_NOTA")
-                         lista = CorpoFascicolo.GetAutomaticiByCodiceFascicolo((int)iNewCodFascicolo);
+                         lista = CorpoFascicolo.GetAutomaticiByCodiceFascicolo(iNewCodFascicolo);
                     else
                     {
-                        string buz = "";
+                        string AziendaBusinessFormBusSalvataggio = "";
                         string DittBusinessFormBusSalvataggio = "";
                         string DataDocFormBusSalvataggio = "";
                         string NumDocFormBusSalvataggio = "";
                         // These values come from the principal fields gathered at the start. Any
                         // key not listed here is ignored.
-                        foreach (var itzem in listcampi)
+                        foreach (var campo in listcampi)
                         {
-                            switch (itzem.Key.ToLower())
+                            switch (campo.Key.ToLower())
                             {
                                 case "aziendabusiness":
-                                    buz = itzem.Value;
+                                    AziendaBusinessFormBusSalvataggio = campo.Value;
                                     break;
                                 case "codditt":
-                                    DittBusinessFormBusSalvataggio = itzem.Value;
+                                    DittBusinessFormBusSalvataggio = campo.Value;
                                     break;
                                 case "pn_datreg":
-                                    DataDocFormBusSalvataggio = itzem.Value;
+                                    DataDocFormBusSalvataggio = campo.Value;
                                     break;
                                 case "pn_numreg":
-                                    NumDocFormBusSalvataggio = itzem.Value;
+                                    NumDocFormBusSalvataggio = campo.Value;
                                     break;
                                 default:
                                     break;
                             }
                         }
-                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo((int)iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,buz);
+                        lista = CorpoFascicolo.GetAutomaticiDaPrimaNotaByCodiceFascicolo(iNewCodFascicolo, DataDocFormBusSalvataggio, NumDocFormBusSalvataggio, DittBusinessFormBusSalvataggio,AziendaBusinessFormBusSalvataggio);
                     }
 
                     if (lista != null)
@@ -490,7 +490,7 @@ namespace IntegrazioneSdk
                             }
                         }
 
-                        InsertIntoCorpoFascicolo((int)iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
+                        InsertIntoCorpoFascicolo(iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
 
                         // Ciclo per i documenti non principali
                         ClsInfoBus busSalva = SetBusSalvataggioClone(busSalvataggioSDK);
@@ -517,7 +517,7 @@ namespace IntegrazioneSdk
                                 busSalva.ListaInfoSalvataggio.Add(newinfoSalv);
                                 lListaDocumenti = busSalva.GetRicercaDocumenti(true);
 
-                                InsertIntoCorpoFascicolo((int)iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
+                                InsertIntoCorpoFascicolo(iNewCodFascicolo, lListaDocumenti, lCategorieAmmesse);
                             }
 
                         }
@@ -783,7 +783,6 @@ namespace IntegrazioneSdk
                 ClsDocumento docBus = new ClsDocumento(this);
 
                 ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
-                ClsInfoBus busTestsvataggio = busSalvataggio;
 
                 /// set delle query con le relazioni in base alla mappatura del documento.
                 docBus.BusSalvataggio = busSalvataggio;
