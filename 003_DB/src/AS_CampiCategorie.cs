@@ -147,7 +147,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCategoria); }
+                try { return Convert.ToInt32(_CodCategoria); }
                 catch { return 0; }
             }
         }
@@ -156,7 +156,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCampoCategoria); }
+                try { return Convert.ToInt32(_CodCampoCategoria); }
                 catch { return 0; }
             }
         }
@@ -165,7 +165,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCampoTipoDocumento); }
+                try { return Convert.ToInt32(_CodCampoTipoDocumento); }
                 catch { return 0; }
             }
         }

@@ -556,37 +556,37 @@ namespace DB
 		/// The NN properties give non-nullable values for binding. Convert on a null nullable
 		/// returns 0, so a missing value reads as 0 and cannot be told apart from a stored 0.
 		/// </summary>
-		public Int32 NN_CodFascicolo { get {try {return Convert.ToInt32(_CodFascicolo);} catch {return (Int32)0;}}}
-		public Int16 NN_tm_anno { get {try {return Convert.ToInt16(_tm_anno);} catch {return (Int16)0;}}}
-		public Int32 NN_tm_numdoc { get {try {return Convert.ToInt32(_tm_numdoc);} catch {return (Int32)0;}}}
-		public Int16 NN_mo_anno { get {try {return Convert.ToInt16(_mo_anno);} catch {return (Int16)0;}}}
-		public Int32 NN_mo_numord { get {try {return Convert.ToInt32(_mo_numord);} catch {return (Int32)0;}}}
-		public Int32 NN_mo_riga { get {try {return Convert.ToInt32(_mo_riga);} catch {return (Int32)0;}}}
-		public Int16 NN_mm_anno { get {try {return Convert.ToInt16(_mm_anno);} catch {return (Int16)0;}}}
-		public Int32 NN_mm_numdoc { get {try {return Convert.ToInt32(_mm_numdoc);} catch {return (Int32)0;}}}
-		public Int32 NN_mm_riga { get {try {return Convert.ToInt32(_mm_riga);} catch {return (Int32)0;}}}
-		public Int32 NN_mo_vers { get {try {return Convert.ToInt32(_mo_vers);} catch {return (Int32)0;}}}
-		public Int16 NN_td_anno { get {try {return Convert.ToInt16(_td_anno);} catch {return (Int16)0;}}}
-		public Int32 NN_td_numord { get {try {return Convert.ToInt32(_td_numord);} catch {return (Int32)0;}}}
-		public Int32 NN_an_conto { get {try {return Convert.ToInt32(_an_conto);} catch {return (Int32)0;}}}
+		public Int32 NN_CodFascicolo { get {try {return Convert.ToInt32(_CodFascicolo);} catch {return 0;}}}
+		public Int16 NN_tm_anno { get {try {return Convert.ToInt16(_tm_anno);} catch {return 0;}}}
+		public Int32 NN_tm_numdoc { get {try {return Convert.ToInt32(_tm_numdoc);} catch {return 0;}}}
+		public Int16 NN_mo_anno { get {try {return Convert.ToInt16(_mo_anno);} catch {return 0;}}}
+		public Int32 NN_mo_numord { get {try {return Convert.ToInt32(_mo_numord);} catch {return 0;}}}
+		public Int32 NN_mo_riga { get {try {return Convert.ToInt32(_mo_riga);} catch {return 0;}}}
+		public Int16 NN_mm_anno { get {try {return Convert.ToInt16(_mm_anno);} catch {return 0;}}}
+		public Int32 NN_mm_numdoc { get {try {return Convert.ToInt32(_mm_numdoc);} catch {return 0;}}}
+		public Int32 NN_mm_riga { get {try {return Convert.ToInt32(_mm_riga);} catch {return 0;}}}
+		public Int32 NN_mo_vers { get {try {return Convert.ToInt32(_mo_vers);} catch {return 0;}}}
+		public Int16 NN_td_anno { get {try {return Convert.ToInt16(_td_anno);} catch {return 0;}}}
+		public Int32 NN_td_numord { get {try {return Convert.ToInt32(_td_numord);} catch {return 0;}}}
+		public Int32 NN_an_conto { get {try {return Convert.ToInt32(_an_conto);} catch {return 0;}}}
 		/// <summary>
 		/// Convert.ToDateTime on null returns DateTime.MinValue. The 1900-01-01 value only appears
 		/// if the conversion throws.
 		/// </summary>
 		public DateTime NN_pn_datreg { get {try {return Convert.ToDateTime(_pn_datreg);} catch {return new DateTime(1900,1,1);}}}
-		public Int32 NN_pn_numreg { get {try {return Convert.ToInt32(_pn_numreg);} catch {return (Int32)0;}}}
-		public Int32 NN_td_numrda { get {try {return Convert.ToInt32(_td_numrda);} catch {return (Int32)0;}}}
-		public Int16 NN_to_rdoanno { get {try {return Convert.ToInt16(_to_rdoanno);} catch {return (Int16)0;}}}
-		public Int32 NN_to_rdonum { get {try {return Convert.ToInt32(_to_rdonum);} catch {return (Int32)0;}}}
-		public Int32 NN_co_comme { get {try {return Convert.ToInt32(_co_comme);} catch {return (Int32)0;}}}
-		public Int16 NN_tb_codcage { get {try {return Convert.ToInt16(_tb_codcage);} catch {return (Int16)0;}}}
-		public Int32 NN_td_numrda1 { get {try {return Convert.ToInt32(_td_numrda1);} catch {return (Int32)0;}}}
-		public Int16 NN_to_rdoanno1 { get {try {return Convert.ToInt16(_to_rdoanno1);} catch {return (Int16)0;}}}
-		public Int32 NN_to_rdonum1 { get {try {return Convert.ToInt32(_to_rdonum1);} catch {return (Int32)0;}}}
-		public Int32 NN_co_comme1 { get {try {return Convert.ToInt32(_co_comme1);} catch {return (Int32)0;}}}
-		public Int16 NN_tb_codcage1 { get {try {return Convert.ToInt16(_tb_codcage1);} catch {return (Int16)0;}}}
-		public Int32 NN_le_codlead { get {try {return Convert.ToInt32(_le_codlead);} catch {return (Int32)0;}}}
-		public Int32 NN_op_codoppo { get {try {return Convert.ToInt32(_op_codoppo);} catch {return (Int32)0;}}}
+		public Int32 NN_pn_numreg { get {try {return Convert.ToInt32(_pn_numreg);} catch {return 0;}}}
+		public Int32 NN_td_numrda { get {try {return Convert.ToInt32(_td_numrda);} catch {return 0;}}}
+		public Int16 NN_to_rdoanno { get {try {return Convert.ToInt16(_to_rdoanno);} catch {return 0;}}}
+		public Int32 NN_to_rdonum { get {try {return Convert.ToInt32(_to_rdonum);} catch {return 0;}}}
+		public Int32 NN_co_comme { get {try {return Convert.ToInt32(_co_comme);} catch {return 0;}}}
+		public Int16 NN_tb_codcage { get {try {return Convert.ToInt16(_tb_codcage);} catch {return 0;}}}
+		public Int32 NN_td_numrda1 { get {try {return Convert.ToInt32(_td_numrda1);} catch {return 0;}}}
+		public Int16 NN_to_rdoanno1 { get {try {return Convert.ToInt16(_to_rdoanno1);} catch {return 0;}}}
+		public Int32 NN_to_rdonum1 { get {try {return Convert.ToInt32(_to_rdonum1);} catch {return 0;}}}
+		public Int32 NN_co_comme1 { get {try {return Convert.ToInt32(_co_comme1);} catch {return 0;}}}
+		public Int16 NN_tb_codcage1 { get {try {return Convert.ToInt16(_tb_codcage1);} catch {return 0;}}}
+		public Int32 NN_le_codlead { get {try {return Convert.ToInt32(_le_codlead);} catch {return 0;}}}
+		public Int32 NN_op_codoppo { get {try {return Convert.ToInt32(_op_codoppo);} catch {return 0;}}}
 		#endregion Proprieta' NN
 
 		#region Costruttori
@@ -603,9 +603,9 @@ namespace DB
 			_IsNew = true;
 			_codditt = "";
 			_tm_tipork = "";
-			_tm_anno = (Int16)0;
+			_tm_anno = 0;
 			_tm_serie = "";
-			_tm_numdoc = (Int32)0;
+			_tm_numdoc = 0;
 			_AziendaBusiness = "";
 		}
 		#endregion Costruttori

@@ -18,7 +18,7 @@ namespace DB
 		/// <summary>
 		/// Field initialisers are overwritten by the constructor, so change defaults there.
 		/// </summary>
-		private Nullable<short> _Lunghezza=((short)0);
+		private Nullable<short> _Lunghezza=0;
 		private string _ChiavePrimaria=String.Empty;
 		private string _ValDefault=String.Empty;
 		private string _Univoco=String.Empty;
@@ -65,13 +65,13 @@ namespace DB
 			_IsNew=true;
 			Nome = "";
 			Tipo = "A";
-			Lunghezza = ((short)0);
+			Lunghezza = 0;
 			ChiavePrimaria = "N";
 			ValDefault = "";
 			Univoco = "N";
 			Obbligatorio = "N";
 			Visibile = "S";
-			Posizione = ((int)0);
+			Posizione = 0;
 			Autoincrementante = "N";
 		}
 		

@@ -790,169 +790,169 @@ namespace DB
 		/// </summary>
 		public Int32 NN_ae_codcesp {
 			get {
-				try { return Convert.ToInt32( _ae_codcesp ); } catch { return (Int32)0; }
+				try { return Convert.ToInt32( _ae_codcesp ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_codcace {
 			get {
-				try { return Convert.ToInt16( _ae_codcace ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_codcace ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alminis {
 			get {
-				try { return Convert.ToDecimal( _ae_alminis ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alminis ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alantic {
 			get {
-				try { return Convert.ToDecimal( _ae_alantic ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alantic ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alamacc {
 			get {
-				try { return Convert.ToDecimal( _ae_alamacc ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alamacc ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alamrid {
 			get {
-				try { return Convert.ToDecimal( _ae_alamrid ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alamrid ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_civalminis {
 			get {
-				try { return Convert.ToDecimal( _ae_civalminis ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_civalminis ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_civalantic {
 			get {
-				try { return Convert.ToDecimal( _ae_civalantic ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_civalantic ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_civalamacc {
 			get {
-				try { return Convert.ToDecimal( _ae_civalamacc ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_civalamacc ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_civalamrid {
 			get {
-				try { return Convert.ToDecimal( _ae_civalamrid ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_civalamrid ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_status {
 			get {
-				try { return Convert.ToInt16( _ae_status ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_status ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_percindfisc {
 			get {
-				try { return Convert.ToDecimal( _ae_percindfisc ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_percindfisc ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_maxdedfisc {
 			get {
-				try { return Convert.ToDecimal( _ae_maxdedfisc ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_maxdedfisc ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_annoacq {
 			get {
-				try { return Convert.ToInt16( _ae_annoacq ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_annoacq ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_aniniz {
 			get {
-				try { return Convert.ToInt16( _ae_aniniz ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_aniniz ); } catch { return 0; }
 			}
 		}
 
 		public Int32 NN_ae_codcepr {
 			get {
-				try { return Convert.ToInt32( _ae_codcepr ); } catch { return (Int32)0; }
+				try { return Convert.ToInt32( _ae_codcepr ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_civstatus {
 			get {
-				try { return Convert.ToInt16( _ae_civstatus ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_civstatus ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_tipoamm {
 			get {
-				try { return Convert.ToInt16( _ae_tipoamm ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_tipoamm ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_civtipoamm {
 			get {
-				try { return Convert.ToInt16( _ae_civtipoamm ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_civtipoamm ); } catch { return 0; }
 			}
 		}
 
 		public Int32 NN_ae_locaz {
 			get {
-				try { return Convert.ToInt32( _ae_locaz ); } catch { return (Int32)0; }
+				try { return Convert.ToInt32( _ae_locaz ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alsim {
 			get {
-				try { return Convert.ToDecimal( _ae_alsim ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alsim ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_civalsim {
 			get {
-				try { return Convert.ToDecimal( _ae_civalsim ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_civalsim ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_alorig {
 			get {
-				try { return Convert.ToDecimal( _ae_alorig ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_alorig ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_codlmup {
 			get {
-				try { return Convert.ToInt16( _ae_codlmup ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_codlmup ); } catch { return 0; }
 			}
 		}
 
 		public Int32 NN_ae_conto {
 			get {
-				try { return Convert.ToInt32( _ae_conto ); } catch { return (Int32)0; }
+				try { return Convert.ToInt32( _ae_conto ); } catch { return 0; }
 			}
 		}
 
 		public decimal NN_ae_percmr {
 			get {
-				try { return Convert.ToDecimal( _ae_percmr ); } catch { return (decimal)0; }
+				try { return Convert.ToDecimal( _ae_percmr ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_coce {
 			get {
-				try { return Convert.ToInt16( _ae_coce ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_coce ); } catch { return 0; }
 			}
 		}
 
 		public Int16 NN_ae_codtpce {
 			get {
-				try { return Convert.ToInt16( _ae_codtpce ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_codtpce ); } catch { return 0; }
 			}
 		}
 
@@ -973,7 +973,7 @@ namespace DB
 
 		public Int16 NN_ae_mincalcut {
 			get {
-				try { return Convert.ToInt16( _ae_mincalcut ); } catch { return (Int16)0; }
+				try { return Convert.ToInt16( _ae_mincalcut ); } catch { return 0; }
 			}
 		}
 
@@ -1005,7 +1005,7 @@ namespace DB
 			// The description defaults to a single space, not null or empty, so a new asset is
 			// inserted with a non-NULL ae_descr1.
 			_ae_descr1 = " ";
-			_ae_codcace = (Int16)0;
+			_ae_codcace = 0;
 			_ae_speseman = "N";
 			_ae_ammtok = "S";
 			_ae_ammant = "S";
@@ -1022,15 +1022,15 @@ namespace DB
 			_ae_civalamacc = 0;
 			_ae_civalamrid = 0;
 			_ae_nuousa = "N";
-			_ae_status = (Int16)0;
+			_ae_status = 0;
 			_ae_percindfisc = 0;
 			_ae_maxdedfisc = 0;
-			_ae_annoacq = (Int16)0;
-			_ae_aniniz = (Int16)0;
+			_ae_annoacq = 0;
+			_ae_aniniz = 0;
 			_ae_codcepr = 0;
-			_ae_civstatus = (Int16)0;
-			_ae_tipoamm = (Int16)0;
-			_ae_civtipoamm = (Int16)0;
+			_ae_civstatus = 0;
+			_ae_tipoamm = 0;
+			_ae_civtipoamm = 0;
 			_ae_locaz = 0;
 			_ae_tipoce = "P";
 			_ae_punto = " ";
@@ -1039,7 +1039,7 @@ namespace DB
 			_ae_civalsim = 0;
 			_ae_alorig = 0;
 			_ae_usoprom = "N";
-			_ae_codlmup = (Int16)0;
+			_ae_codlmup = 0;
 			_ae_spesab = "N";
 			_ae_civspesab = "N";
 			_ae_conto = 0;
@@ -1048,13 +1048,13 @@ namespace DB
 			_ae_investim = "N";
 			_ae_agev388 = "N";
 			_ae_ricavstu = "N";
-			_ae_coce = (Int16)0;
-			_ae_codtpce = (Int16)0;
+			_ae_coce = 0;
+			_ae_codtpce = 0;
 			// The date is parsed with the it-IT culture, which reads day/month/year. The resulting
 			// default is January 1, 1900, the same fallback date NN_ae_dataacq uses.
 			_ae_dataacq = DateTime.Parse("01/01/1900", new System.Globalization.CultureInfo("it-IT", false)) ;
 			_ae_datainiz = DateTime.Parse("01/01/1900", new System.Globalization.CultureInfo("it-IT", false)) ;
-			_ae_mincalcut = (Int16)0;
+			_ae_mincalcut = 0;
 		}
 
 		private static anacesp GetByReaderRow(SqlDataReader rd)
