@@ -205,8 +205,7 @@ namespace DB
 		}
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM ASFD_Parametri");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM ASFD_Parametri");
 		}
 		/// <summary>
 		/// Restituisce tutti i record della tabella ASFD_Parametri
@@ -214,8 +213,7 @@ namespace DB
 		/// <param name="ColsOrder">Colonne per l'ordinamento. Es. "id asc, Nome desc"</param>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM ASFD_Parametri ORDER BY " + CheckColsOrder(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM ASFD_Parametri ORDER BY " + CheckColsOrder(ColsOrder) + " ");
 		}
 		/// <summary>
 		/// Ammette nell'ordinamento solo nomi di colonna, spazi, virgole, punti e parentesi quadre

@@ -220,14 +220,12 @@ namespace DB
 
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie");
         }
 
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

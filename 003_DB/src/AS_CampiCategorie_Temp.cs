@@ -403,13 +403,11 @@ namespace DB
       #region GetAllDatatable
       public static System.Data.DataTable GetAllDatatable()
       {
-         var dt = BranotorSql.ExecuteReader("SELECT * FROM AS_CampiCategorie_Temp");
-         return dt;
+         return BranotorSql.ExecuteReader("SELECT * FROM AS_CampiCategorie_Temp");
       }
       public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
       {
-         var dt = BranotorSql.ExecuteReader("SELECT * FROM AS_CampiCategorie_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-         return dt;
+         return BranotorSql.ExecuteReader("SELECT * FROM AS_CampiCategorie_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
       }
       #endregion
 

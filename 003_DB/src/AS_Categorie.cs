@@ -179,8 +179,7 @@ namespace DB
 		/// </remarks>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie");
 		}
 		/// <summary>
 		/// Ritorna tutte le righe della tabella  con ordinamento passato.
@@ -190,8 +189,7 @@ namespace DB
 		/// </remarks>
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		private static string VerificaOrdinamento(string ColsOrder)

@@ -372,8 +372,7 @@ namespace DB
 		/// <returns></returns>
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dbTable=BranotorSql.ExecuteReader("SELECT " +sqlSelect + "  FROM " + sqlSelectJoin);
-			return dbTable;
+			return BranotorSql.ExecuteReader("SELECT " +sqlSelect + "  FROM " + sqlSelectJoin);
 		}
 		
 		/// <summary>
@@ -383,8 +382,7 @@ namespace DB
 		/// <returns></returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dbTable=BranotorSql.ExecuteReader("SELECT " + sqlSelect + "  FROM " + sqlSelectJoin + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dbTable;
+			return BranotorSql.ExecuteReader("SELECT " + sqlSelect + "  FROM " + sqlSelectJoin + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		private static string VerificaOrdinamento(string ColsOrder)

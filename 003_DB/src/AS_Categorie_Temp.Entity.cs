@@ -90,15 +90,13 @@ namespace DB
         {
             // Same data as GetAllCollection, but as a raw DataTable without the entity mapping or
             // the pagination count.
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie_Temp" + "");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie_Temp" + "");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             VerificaOrdinamento(ColsOrder);
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie_Temp ORDER BY " + ColsOrder + " " + "");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Categorie_Temp ORDER BY " + ColsOrder + " " + "");
         }
 
         /// <summary>

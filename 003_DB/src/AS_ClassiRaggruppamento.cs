@@ -105,8 +105,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_ClassiRaggruppamento");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_ClassiRaggruppamento");
 		}
 
 		/// <summary>
@@ -115,8 +114,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_ClassiRaggruppamento ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_ClassiRaggruppamento ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
 		}
 
 

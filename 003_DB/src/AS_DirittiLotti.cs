@@ -95,15 +95,13 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti");
-			return dataTable;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti ORDER BY "+ColsOrder + " ");
-			return dataTable;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_DirittiLotti ORDER BY "+ColsOrder + " ");
 		}
 
 		public static AS_DirittiLotti_Collection GetByDataReader(SqlCommand cmd)

@@ -112,8 +112,7 @@ namespace DB
 			}
 			parCodice.SqlDbType = System.Data.SqlDbType.VarChar;
 			cmd.Parameters.Add(parCodice);
-			AS_ImprontaInf_AnagrafiDitte_Collection coll = GetByDataReader(cmd);
-			return coll;
+			return GetByDataReader(cmd);
 
 		}
 
@@ -890,15 +889,13 @@ namespace DB
 		// quando ti aspetti molti record meglio usare questo perchè è più performante
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dataTable = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_AnagrafiDitte");
-			return  dataTable;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_AnagrafiDitte");
 		}
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
             // Same ordering check as GetAllCollection_Ord; the result is an untyped DataTable, so
             // no defaults are applied to NULL columns.
-            DataTable dataTable = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_AnagrafiDitte ORDER BY " + CheckColsOrder(ColsOrder) + " ");
-            return dataTable;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_AnagrafiDitte ORDER BY " + CheckColsOrder(ColsOrder) + " ");
  
 
 		}

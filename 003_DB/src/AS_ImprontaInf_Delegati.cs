@@ -39,8 +39,7 @@ namespace DB
 			DataTable TDatatable = BranotorSql.ExecuteReader(Tsql);
 			// Rows[0] always exists here since an aggregate without GROUP BY yields exactly one
 			// row; Field<Int32> throws if the column is not an int.
-			int TMassimo = Convert.ToInt32(TDatatable.Rows[0].Field<Int32>(0).ToString());
-			return TMassimo;
+			return Convert.ToInt32(TDatatable.Rows[0].Field<Int32>(0).ToString());
 		}
 		#endregion
 		#region [Extra-Get]
@@ -432,8 +431,7 @@ namespace DB
 		/// </summary>
 		public static DataTable GetAllDatatable() 
 		{
-			DataTable dt = BranotorSql.ExecuteReader(@"SELECT * FROM AS_ImprontaInf_Delegati");
-			return dt;
+			return BranotorSql.ExecuteReader(@"SELECT * FROM AS_ImprontaInf_Delegati");
 		}
 		
 		/// <summary>
@@ -441,8 +439,7 @@ namespace DB
 		/// </summary>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder) 
 		{
-			DataTable dt = BranotorSql.ExecuteReader(@"SELECT * FROM AS_ImprontaInf_Delegati ORDER BY " + CheckColsOrder(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader(@"SELECT * FROM AS_ImprontaInf_Delegati ORDER BY " + CheckColsOrder(ColsOrder) + " ");
 		}
 		
 		/// <summary>

@@ -99,13 +99,11 @@ namespace DB
               }
 
               public static DataTable GetAllDatatable() {
-                     DataTable table = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteBFDitteImpronta");
-                     return table;
+                     return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteBFDitteImpronta");
               }
 
               public static DataTable GetAllDatatable_Ord(string ColsOrder) {
-                     DataTable table = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteBFDitteImpronta ORDER BY " + BuildOrderBy(ColsOrder) + " ");
-                     return table;
+                     return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteBFDitteImpronta ORDER BY " + BuildOrderBy(ColsOrder) + " ");
               }
 
               /// <summary>

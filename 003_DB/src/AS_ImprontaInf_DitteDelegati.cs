@@ -97,15 +97,13 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati");
-			return dataTable;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dataTable= BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati ORDER BY "+ColsOrder + " ");
-			return dataTable;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_DitteDelegati ORDER BY "+ColsOrder + " ");
 		}
 
 		public static AS_ImprontaInf_DitteDelegati_Collection GetByDataReader(SqlCommand cmd)

@@ -104,13 +104,11 @@ namespace DB
             }
             public static System.Data.DataTable GetAllDatatable()
             {
-                System.Data.DataTable miaTabella = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_TipiDocumento");
-                return miaTabella;
+                return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_TipiDocumento");
             }
 			public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
             {
-                System.Data.DataTable miaTabella = BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_TipiDocumento ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-                return miaTabella;
+                return BranotorSql.ExecuteReader("SELECT * FROM AS_ImprontaInf_TipiDocumento ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
             }
 			/// <summary>
 			/// Opens and always disposes its own connection. The total row count comes only from a

@@ -218,14 +218,12 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            var dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Corpo");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Corpo");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            var dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         public static AS_Lotti_Corpo_Collection GetByDataReader(SqlCommand cmd)

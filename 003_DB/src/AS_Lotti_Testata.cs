@@ -14,8 +14,7 @@ namespace DB
 		{
 			string q = " SELECT  isnull(max(codice),0) AS massimo FROM  AS_Lotti_Testata ";
 			System.Data.DataTable dt = BranotorSql.ExecuteReader(q);
-			int retval= Convert.ToInt32( dt.Rows[0].Field<int>(0).ToString());
-			return retval;
+			return Convert.ToInt32( dt.Rows[0].Field<int>(0).ToString());
 		}
 
 		/// <summary>
@@ -89,8 +88,7 @@ namespace DB
 
 			qi.AddWhereUguale("CodiceAnagraficaDittaImprontaInf", par_CodiceAnagraficaDittaImprontaInf);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 		
 		public	static	AS_Lotti_Testata_Collection	GetByCodiceDittaBusiness( object par_CodiceDitta)
@@ -99,8 +97,7 @@ namespace DB
 
 			qi.AddWhereUguale("CodiceDitta", par_CodiceDitta);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 
 		public	static	AS_Lotti_Testata_Collection	GetByCodiceDittaBusiness( object par_CodiceDitta,object par_stato)
@@ -110,8 +107,7 @@ namespace DB
 			qi.AddWhereUguale("CodiceDitta", par_CodiceDitta);
 			qi.AddWhereUguale("Stato", par_stato);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 
 		public	static	AS_Lotti_Testata_Collection GetAllCollection( object par_CodiceDitta)
@@ -121,8 +117,7 @@ namespace DB
 			qi.AddWhereUguale("CodiceDitta",par_CodiceDitta);
 			qi.AddOrderByDesc("Codice");
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 		
 		/// <summary>
@@ -140,8 +135,7 @@ namespace DB
 
 			qi.AddWhereIn("Codice", FiltroCodLotti);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 		
 		public	static	AS_Lotti_Testata_Collection	GetbyCodDescrittivo( object par_CodiceDitta, string par_CodDescrittivo)
@@ -151,8 +145,7 @@ namespace DB
 			qi.AddWhereUguale("CodiceDitta", par_CodiceDitta);
 			qi.AddWhereUguale("CodDescrittivo",par_CodDescrittivo);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 
 		public	static	AS_Lotti_Testata_Collection GetAllCollection( object par_CodiceDitta, string par_Stato)
@@ -162,8 +155,7 @@ namespace DB
 			qi.AddWhereUguale("CodiceDitta", par_CodiceDitta);
 			qi.AddWhereUguale("Stato", par_Stato);
 
-			AS_Lotti_Testata_Collection	coll=qi.GetCollection();
-			return coll;
+			return qi.GetCollection();
 		}
 
 		/// <summary>
@@ -365,8 +357,7 @@ namespace DB
             qi.AddWhereUguale("AnnoImpostaImprontaInf", annoFiscale);
             qi.AddWhereUguale("CodiceAnagraficaDittaImprontaInf", codAnagrafeDittaImprInf);
 
-            AS_Lotti_Testata_Collection coll = qi.GetCollection();
-            return coll;
+            return qi.GetCollection();
 		}
 
         /// <summary>
@@ -887,14 +878,12 @@ private	string	_SaltaControlliProgrInLotto;
 
 		public	static	System.Data.DataTable		GetAllDatatable()
 		{
-			System.Data.DataTable	dt=BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Testata");
-			return	dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Testata");
 		}
 		
 		public	static	System.Data.DataTable		GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable	dt=BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Testata ORDER BY "+VerificaOrdinamento(ColsOrder)+" ");
-			return	dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM AS_Lotti_Testata ORDER BY "+VerificaOrdinamento(ColsOrder)+" ");
 		}
 
 		//	Accetta solo nomi di colonna della tabella, eventualmente seguiti da ASC o DESC

@@ -101,13 +101,11 @@ namespace DB
             }
             public static System.Data.DataTable GetAllDatatable()
             {
-                System.Data.DataTable miaTabella = BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_NomiProcedure");
-                return miaTabella;
+                return BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_NomiProcedure");
             }
 			public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
             {
-                System.Data.DataTable miaTabella = BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_NomiProcedure ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-                return miaTabella;
+                return BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_NomiProcedure ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
             }
 			/// <summary>
 			/// Runs the command on its own connection, which is always closed and disposed in

@@ -245,8 +245,7 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_Parametri");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_Parametri");
         }
 
         /// <summary>
@@ -254,8 +253,7 @@ namespace DB
         /// </summary>
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_Parametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_Postel_Parametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

@@ -223,8 +223,7 @@ this._DataFineValiditaDocumenti = "N";
         /// </summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Corpo");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Corpo");
         }
 
         /// <summary>
@@ -234,8 +233,7 @@ this._DataFineValiditaDocumenti = "N";
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             // Same character check as GetAllCollection_Ord before the text is concatenated.
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

@@ -322,8 +322,7 @@ namespace DB
         ///<returns>DataTable</returns>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata");
         }
 
         /// <summary>
@@ -333,8 +332,7 @@ namespace DB
         ///<returns>DataTable</returns>
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata ORDER BY " + CheckOrderBy(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata ORDER BY " + CheckOrderBy(ColsOrder) + " ");
         }
 
         /// <summary>

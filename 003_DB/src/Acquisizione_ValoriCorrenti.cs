@@ -253,14 +253,12 @@ namespace DB
 		
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt=BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriCorrenti");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriCorrenti");
 		}
 		
 		public static DataTable GetAllDatatable_Ord(string  ColsOrder)
 		{
-			DataTable dt=BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriCorrenti ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriCorrenti ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		/// <summary>

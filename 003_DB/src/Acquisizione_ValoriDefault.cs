@@ -300,15 +300,13 @@ _EliminaPagineBianche=@"S";}
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriDefault");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriDefault");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriDefault ORDER BY " + ColsOrder + " " );
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Acquisizione_ValoriDefault ORDER BY " + ColsOrder + " " );
 		}
 
 		/// <summary>

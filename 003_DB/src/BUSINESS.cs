@@ -548,13 +548,11 @@ namespace DB
 		/// </summary>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti");
-			return dt;
+			return BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti");
 		}
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti ORDER BY " + CheckColsOrder(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader ("SELECT * FROM BUS_Utenti ORDER BY " + CheckColsOrder(ColsOrder) + " ");
 		}
 		/// <summary>
 		/// Runs the command on a new connection built from the shared connection string and maps

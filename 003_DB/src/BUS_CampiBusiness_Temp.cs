@@ -135,14 +135,12 @@ namespace DB
 		#region "Filling della property Datatable senza usare DataReader"
 		public static System.Data.DataTable GetAllDatatable()
 		{   // METODO SCRITTO DALLA CLASSE E PROTETTO DA MODIFICHE
-			System.Data.DataTable q = BranotorSql.ExecuteReader("SELECT * FROM BUS_CampiBusiness_Temp");
-			return q;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CampiBusiness_Temp");
 		}
 
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{   // METODO SCRITTO DALLA CLASSE E PROTETTO DA MODIFICHE
-			System.Data.DataTable q = BranotorSql.ExecuteReader("SELECT * FROM BUS_CampiBusiness_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return q;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CampiBusiness_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 		#endregion
 		#region "Override di rappresentazioni oggetti"

@@ -139,16 +139,14 @@ namespace DB
 		#region GetAll Datatables
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CodificaInternaOggetti");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CodificaInternaOggetti");
 		}
 		#endregion 
 		
 		#region GetAll Datatables Ordinati
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CodificaInternaOggetti ORDER BY " + CheckOrder(ColsOrder) +" ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CodificaInternaOggetti ORDER BY " + CheckOrder(ColsOrder) +" ");
 		}
 		#endregion 
 

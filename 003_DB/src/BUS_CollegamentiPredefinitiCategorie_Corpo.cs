@@ -204,8 +204,7 @@ namespace DB
         /// <returns></returns>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Corpo");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Corpo");
         }
 
         /// <summary>
@@ -214,8 +213,7 @@ namespace DB
         /// <returns></returns>
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
         /// <summary>
         /// A partire da un comando Sql restituisce una collection di oggetti.

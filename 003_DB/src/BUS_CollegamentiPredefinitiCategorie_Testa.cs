@@ -88,15 +88,13 @@ public class BUS_CollegamentiPredefinitiCategorie_Testa : EntityGeneric {
 
     public static DataTable GetAllDatatable() {
         string query = "SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Testa";
-        DataTable dt = BranotorSql.ExecuteReader(query);
-        return dt;
+        return BranotorSql.ExecuteReader(query);
     }
 
     public static DataTable GetAllDatatable_Ord(string ColsOrder) {
         string query = "SELECT * FROM BUS_CollegamentiPredefinitiCategorie_Testa " +
                         "ORDER BY " + VerificaOrdinamento(ColsOrder) + " ";
-        DataTable dt = BranotorSql.ExecuteReader(query);
-        return dt;
+        return BranotorSql.ExecuteReader(query);
     }
 
     /// <summary>

@@ -77,8 +77,7 @@ namespace DB
 		/// </remarks>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Corpo");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Corpo");
 		}
 		/// <summary>
 		/// Ritorna tutte le righe della tabella  con ordinamento passato.
@@ -88,8 +87,7 @@ namespace DB
 		/// </remarks>
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Corpo ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		private static string VerificaOrdinamento(string ColsOrder)

@@ -144,13 +144,11 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable t = TnetSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Testa");
-			return t;
+			return TnetSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Testa");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder){
-			DataTable t = TnetSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Testa ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return t;
+			return TnetSql.ExecuteReader("SELECT * FROM BUS_CollegamentiPredefinitiTabBase_Testa ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 	
 		/// <summary>

@@ -110,8 +110,7 @@ namespace DB
                 // An out parameter must be assigned before it can be passed by ref to the
                 // executor. The executor can then overwrite it with its own error text.
                 strErrore = string.Empty;
-                bool ret = QueryCustom.ExcuteByXML(clXml, bsimulazione, idDbBusiness, ref strErrore);
-                return ret;
+                return QueryCustom.ExcuteByXML(clXml, bsimulazione, idDbBusiness, ref strErrore);
 
             }
             catch (Exception ex)
@@ -593,8 +592,7 @@ namespace DB
         /// <returns>System.Data.DataTable</returns>
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni");
         }
         #endregion
 
@@ -607,8 +605,7 @@ namespace DB
         {
             // The same check applies here as in GetAllCollection_Ord, since the ordering text is
             // concatenated in the same way.
-            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
         #endregion
 

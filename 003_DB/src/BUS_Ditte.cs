@@ -54,8 +54,7 @@ namespace DB
             BUS_Ditte_Query qry = new BUS_Ditte_Query();
             qry.AddWhereUguale("AziendaBusiness", par_AziendaBusiness);
 
-            BUS_Ditte_Collection col = qry.GetCollection();
-            return col;
+            return qry.GetCollection();
         }
 
         /// <summary>
@@ -154,14 +153,12 @@ namespace DB
 
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM BUS_Ditte");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM BUS_Ditte");
         }
 
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM BUS_Ditte ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM BUS_Ditte ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

@@ -706,14 +706,12 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_FascicoliAutomatici");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_FascicoliAutomatici");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_FascicoliAutomatici ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_FascicoliAutomatici ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
 		}
 
 		/// <summary>

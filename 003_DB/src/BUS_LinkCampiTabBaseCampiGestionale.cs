@@ -282,8 +282,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_LinkCampiTabBaseCampiGestionale");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_LinkCampiTabBaseCampiGestionale");
         }
         
 		/// <summary>
@@ -292,8 +291,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_LinkCampiTabBaseCampiGestionale ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM BUS_LinkCampiTabBaseCampiGestionale ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }		
         
 		/// <summary>

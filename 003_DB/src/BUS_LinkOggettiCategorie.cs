@@ -1017,14 +1017,12 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM " + "BUS_LinkOggettiCategorie" + " ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         private static string VerificaOrdinamento(string ColsOrder)

@@ -261,16 +261,14 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable myTable = (BranotorSql.ExecuteReader("SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria"));
-			return myTable;
+			return (BranotorSql.ExecuteReader("SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria"));
 		}
 		/// <summary>
 		/// Same ORDER BY check as GetAllCollection_Ord, here returning a DataTable.
 		/// </summary>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable myTable = (BranotorSql.ExecuteReader("SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria ORDER BY " + VerificaOrdinamento(ColsOrder) + " "));
-			return myTable;
+			return (BranotorSql.ExecuteReader("SELECT * FROM BUS_Link_CampiOggetto_CampiCategoria ORDER BY " + VerificaOrdinamento(ColsOrder) + " "));
 		}
 		#endregion Datatable
 

@@ -611,14 +611,12 @@ namespace DB
 
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_SalvataggioDoc");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_SalvataggioDoc");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_SalvataggioDoc ORDER BY " + QuoteOrderBy(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_SalvataggioDoc ORDER BY " + QuoteOrderBy(ColsOrder) + " ");
 		}
 
 		/// <summary>

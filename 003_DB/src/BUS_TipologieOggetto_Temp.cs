@@ -140,8 +140,7 @@ namespace DB
 		/// </summary>       
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_TipologieOggetto_Temp");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_TipologieOggetto_Temp");
 		}
 
 		/// <summary>
@@ -149,8 +148,7 @@ namespace DB
 		/// </summary>       
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_TipologieOggetto_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_TipologieOggetto_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		public static BUS_TipologieOggetto_Temp_Collection GetByDataReader(System.Data.SqlClient.SqlCommand cmd)

@@ -126,8 +126,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_UtentiBusiness_Temp");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_UtentiBusiness_Temp");
 		}
 
 		/// <summary>
@@ -136,8 +135,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM BUS_UtentiBusiness_Temp ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM BUS_UtentiBusiness_Temp ORDER BY "+ VerificaOrdinamento(ColsOrder) +" ");
 		}
 
 

@@ -273,8 +273,7 @@ namespace DB
 		/// </returns>
 		public static DataTable GetAllDatatable()
 		{
-  			DataTable cDataTable = BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaCorpo");
-  			return cDataTable;   			
+  			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaCorpo");
 		}
 
   		/// <summary>
@@ -292,8 +291,7 @@ namespace DB
 		{
   			// This must pass through the same check as GetAllCollection_Ord before it is
   			// concatenated into the SQL.
-  			DataTable cDataTable = BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaCorpo ORDER BY " + ValidaOrdinamento(ColsOrder) + " ");
-  			return cDataTable;   			
+  			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaCorpo ORDER BY " + ValidaOrdinamento(ColsOrder) + " ");
 		}
 
 		/// <summary>
@@ -887,8 +885,7 @@ namespace DB
         /// <returns><see cref="Barcode_MappaturaCorpo_Collection"/>Restituisce la collection di tipo Barcode_MappaturaCorpo_Collection</returns>
 		public Barcode_MappaturaCorpo_Collection GetCollection()
 		{
-            Barcode_MappaturaCorpo_Collection cEntityCollection = Barcode_MappaturaCorpo.GetByDataReader(this.GetSqlCommand());
-			return cEntityCollection;
+            return Barcode_MappaturaCorpo.GetByDataReader(this.GetSqlCommand());
 		}
 
 		/// <summary>
@@ -897,8 +894,7 @@ namespace DB
         /// <returns><see cref="Barcode_MappaturaCorpo_Collection"/>Restituisce la collection di tipo Barcode_MappaturaCorpo_Collection</returns>
 		public Barcode_MappaturaCorpo_Collection GetCollectionPaged(int? numPagina, int dimPagina, string ordineGriglia)
 		{
-            Barcode_MappaturaCorpo_Collection cEntityCollection = Barcode_MappaturaCorpo.GetByDataReader(this.GetSqlCommandPaged(numPagina, dimPagina, ordineGriglia));
-			return cEntityCollection;
+            return Barcode_MappaturaCorpo.GetByDataReader(this.GetSqlCommandPaged(numPagina, dimPagina, ordineGriglia));
 		}		
 		#endregion
 	}

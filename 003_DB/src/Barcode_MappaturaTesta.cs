@@ -44,8 +44,7 @@ namespace DB
 			// isnull makes an empty table yield 0, so the first new code can be GetMaxDB() + 1.
 			string sql = " SELECT  isnull(max(Codice),0) AS massimo FROM  [Barcode_MappaturaTesta] ";
 			DataTable DT = BranotorSql.ExecuteReader(sql);
-			int MaxId = Convert.ToInt32(DT.Rows[0].Field<int>(0).ToString());
-			return MaxId;
+			return Convert.ToInt32(DT.Rows[0].Field<int>(0).ToString());
 		}
 		#endregion
 		#region "Proprietà"
@@ -170,14 +169,12 @@ namespace DB
 		#region "Filling della property Datatable senza usare DataReader"
 		public static System.Data.DataTable GetAllDatatable()
 		{   // METODO SCRITTO DALLA CLASSE E PROTETTO DA MODIFICHE
-			System.Data.DataTable q = BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaTesta");
-			return q;
+			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaTesta");
 		}
 
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{   // METODO SCRITTO DALLA CLASSE E PROTETTO DA MODIFICHE
-			System.Data.DataTable q = BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaTesta ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return q;
+			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_MappaturaTesta ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 		#endregion
 		#region "Override di rappresentazioni oggetti"

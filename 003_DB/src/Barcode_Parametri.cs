@@ -296,8 +296,7 @@ namespace DB
 		/// </summary>       
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Barcode_Parametri");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_Parametri");
 		}
 
 		/// <summary>
@@ -305,8 +304,7 @@ namespace DB
 		/// </summary>       
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Barcode_Parametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM Barcode_Parametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		public static Barcode_Parametri_Collection GetByDataReader(System.Data.SqlClient.SqlCommand cmd)

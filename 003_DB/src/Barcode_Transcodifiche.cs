@@ -122,13 +122,11 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable t = TnetSql.ExecuteReader("SELECT * FROM Barcode_Transcodifiche");
-			return t;
+			return TnetSql.ExecuteReader("SELECT * FROM Barcode_Transcodifiche");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder){
-			DataTable t = TnetSql.ExecuteReader("SELECT * FROM Barcode_Transcodifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return t;
+			return TnetSql.ExecuteReader("SELECT * FROM Barcode_Transcodifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 	
 		/// <summary>

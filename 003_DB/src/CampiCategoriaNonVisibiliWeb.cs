@@ -133,15 +133,13 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiCategoriaNonVisibiliWeb");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiCategoriaNonVisibiliWeb");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             VerificaOrdinamento(ColsOrder);
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiCategoriaNonVisibiliWeb ORDER BY " + ColsOrder + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiCategoriaNonVisibiliWeb ORDER BY " + ColsOrder + " ");
         }
 
         #endregion

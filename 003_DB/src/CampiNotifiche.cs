@@ -169,8 +169,7 @@ namespace DB
         /// </summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche");
         }
 
         /// <summary>
@@ -181,8 +180,7 @@ namespace DB
         {
             // Same ordering check as the collection variant; the raw string is only appended after
             // it passes.
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

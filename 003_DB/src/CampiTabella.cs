@@ -233,8 +233,7 @@ namespace DB
         {
             String query = @"SELECT isnull( min(Posizione),0) AS minimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            int minimo = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
-            return minimo;
+            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
         }
         /// <summary>
         /// Ritorna la posizione massima nella tabella
@@ -244,8 +243,7 @@ namespace DB
         {
             String query = @"SELECT isnull( max(Posizione),0) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            int massimo = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
-            return massimo;
+            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
         }
         /// <summary>
         /// Ritorna il codice campo massimo nella tabella
@@ -255,8 +253,7 @@ namespace DB
         {
             String query = @"SELECT isnull( max(CodCampo),0) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            int massimo = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
-            return massimo;
+            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
         }
         /// <summary>
         /// Torna la collection.
@@ -287,8 +284,7 @@ namespace DB
         {
             String query = @"SELECT COUNT(*) FROM CampiTabella WHERE CodTabella ="+ codiceTabella + " AND Visibile='S'  AND Autoincrementante='N'";
             System.Data.DataTable table = BranotorSql.ExecuteReader(query);
-            int numero = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
-            return numero;
+            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
         }
 
         /// <summary>
@@ -740,13 +736,11 @@ namespace DB
         }
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable table = BranotorSql.ExecuteReader("SELECT * FROM CampiTabella");
-            return table;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiTabella");
         }
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable table = BranotorSql.ExecuteReader("SELECT * FROM CampiTabella ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return table;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiTabella ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
         /// <summary>
         /// Returns a collection of CampiTabella objects with the data taken from an SqlCommand object

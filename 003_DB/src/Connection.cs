@@ -92,14 +92,12 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Gruppi_AssociazioneUtenti");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM Gruppi_AssociazioneUtenti");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Gruppi_AssociazioneUtenti ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM Gruppi_AssociazioneUtenti ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>
@@ -610,14 +608,12 @@ namespace DB
 
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Ditte");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM Ditte");
         }
 
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM Ditte ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM Ditte ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         public static Ditte_Collection GetByDataReader(SqlCommand cmd)

@@ -267,14 +267,12 @@ namespace DB
 
         public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_LinkOggettiCategorie");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DIFF_LinkOggettiCategorie");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_LinkOggettiCategorie ORDER BY " + ValidaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DIFF_LinkOggettiCategorie ORDER BY " + ValidaOrdinamento(ColsOrder) + " ");
 		}
 
 		/// <summary>

@@ -273,8 +273,7 @@ namespace DB
         ///</summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_Link_CampiOggetto_CampiCategoria");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM DIFF_Link_CampiOggetto_CampiCategoria");
         }
 
         ///<summary>
@@ -282,8 +281,7 @@ namespace DB
         ///</summary>
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_Link_CampiOggetto_CampiCategoria ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM DIFF_Link_CampiOggetto_CampiCategoria ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

@@ -475,14 +475,12 @@ namespace DB
         #region GetAllDatatable
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione");
         }
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             VerificaOrdinamento(ColsOrder);
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione ORDER BY " + ColsOrder + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione ORDER BY " + ColsOrder + " ");
         }
 
         /// <summary>

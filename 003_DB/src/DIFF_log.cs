@@ -120,15 +120,13 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_log" + "");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DIFF_log" + "");
 		}
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
 			VerificaOrdinamento(ColsOrder);
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DIFF_log ORDER BY " + ColsOrder + " " + "");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DIFF_log ORDER BY " + ColsOrder + " " + "");
 		}
 
 		/// <summary>

@@ -194,8 +194,7 @@ namespace DB
 		/// <returns></returns>
 		public static DataTable GetAllDatatable()
 		{
-            DataTable myDataTable =TnetSql.ExecuteReader("SELECT * FROM DirittiDitta_Temp");
-			return myDataTable;
+            return TnetSql.ExecuteReader("SELECT * FROM DirittiDitta_Temp");
 		}
 		/// <summary>
 		/// Restituisce tutti i record di una datatable  ordinati 
@@ -206,8 +205,7 @@ namespace DB
 		/// <returns></returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-            DataTable myDataTable = TnetSql.ExecuteReader("SELECT * FROM DirittiDitta_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return myDataTable;
+            return TnetSql.ExecuteReader("SELECT * FROM DirittiDitta_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
         /// <summary>
 		/// Restituisce una collection di oggetti

@@ -183,8 +183,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppi"); 
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppi");
 		}
 		
 		/// <summary>
@@ -194,8 +193,7 @@ namespace DB
 		/// <returns>DataTable</returns>
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppi ORDER BY " + ColsOrder + " "); 
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppi ORDER BY " + ColsOrder + " ");
 		}
 		
 		public static DirittiGruppi_Collection GetByDataReader(SqlCommand cmd)
@@ -460,8 +458,7 @@ namespace DB
         {
             try
             {
-                DataTable dt = BranotorSql.ExecuteReader(sql);
-                return dt;
+                return BranotorSql.ExecuteReader(sql);
             }
             catch (Exception)
             {

@@ -104,8 +104,7 @@ namespace DB
             // means failure and an empty table means no rows.
             try
             {
-                DataTable _dataTable = BranotorSql.ExecuteReader(sql);
-                return _dataTable;
+                return BranotorSql.ExecuteReader(sql);
             }
             catch (Exception)
             {
@@ -160,8 +159,7 @@ namespace DB
                         "'  AND NOT (Lettura='N' AND Scrittura='N') " +
              "ORDER BY Scrittura DESC";
 
-            DataTable dtb = BranotorSql.ExecuteReader(_qry);
-            return dtb;
+            return BranotorSql.ExecuteReader(_qry);
         }
 
         /// <summary>
@@ -288,8 +286,7 @@ namespace DB
         /// </summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta");
         }
         
         /// <summary>
@@ -298,8 +295,7 @@ namespace DB
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             VerificaOrdinamento(ColsOrder);
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta ORDER BY " + ColsOrder + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta ORDER BY " + ColsOrder + " ");
         }
         
         public static DirittiGruppiDitta_Collection GetByDataReader (SqlCommand cmd)

@@ -183,8 +183,7 @@ namespace DB {
 		/// Restituisce tutti gli oggetti di tipo DirittiGruppiDitta_Temp in un DataTable
 		/// </summary>
 		public static System.Data.DataTable GetAllDatatable() {
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta_Temp");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta_Temp");
 		}
 		
 		/// <summary>
@@ -192,8 +191,7 @@ namespace DB {
 		/// </summary>
 		/// <param name="ColsOrder">Stringa di ordinamento</param>
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder) {
-			System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return BranotorSql.ExecuteReader("SELECT * FROM DirittiGruppiDitta_Temp ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		/// <summary>

@@ -249,8 +249,7 @@ namespace DB
         /// </summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DirittiGruppi_Temp");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DirittiGruppi_Temp");
         }
 
         /// <summary>
@@ -261,8 +260,7 @@ namespace DB
         {
             // Same check as GetAllCollection_Ord, made before the text is concatenated.
             VerificaOrdinamento(ColsOrder);
-            DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DirittiGruppi_Temp ORDER BY " + ColsOrder + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DirittiGruppi_Temp ORDER BY " + ColsOrder + " ");
         }
 
         /// <summary>

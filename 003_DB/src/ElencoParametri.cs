@@ -78,14 +78,12 @@ namespace DB
         //metodo che restituisce una datatable
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM ElencoParametri");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM ElencoParametri");
         }
         //metodo che restituisce una datatable
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM ElencoParametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM ElencoParametri ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
         //metodo che obbedisce ai comandi query
         public static ElencoParametri_Collection GetByDataReader(SqlCommand cmd)

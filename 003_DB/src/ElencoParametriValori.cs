@@ -54,8 +54,7 @@ namespace DB
 			DataTable tb = TnetSql.ExecuteReader( strSQL );
 			// Field<int> needs the aggregate to come back as a non-null int, which the isnull
 			// above guarantees.
-			int risultato = Convert.ToInt32(tb.Rows[0].Field<int>(0).ToString());
-			return risultato;
+			return Convert.ToInt32(tb.Rows[0].Field<int>(0).ToString());
 		}
 		#endregion
 
@@ -77,8 +76,7 @@ namespace DB
             if (par_idparametro>0)
                 Q.AddWhereUguale(ElencoParametriValori.Columns.IdParametro, par_idparametro);
 
-            ElencoParametriValori_Collection coll = Q.GetCollection();
-            return coll;
+            return Q.GetCollection();
 		}
 
 
@@ -199,15 +197,13 @@ namespace DB
 
 		public static DataTable GetAllDatatable()
 		{
-			DataTable dt = TnetSql.ExecuteReader("SELECT * FROM ElencoParametriValori");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM ElencoParametriValori");
 		}
 
 
 		public static DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			DataTable dt = TnetSql.ExecuteReader("SELECT * FROM ElencoParametriValori ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM ElencoParametriValori ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		}
 
 		/// <summary>

@@ -233,8 +233,7 @@ namespace DB
                 sql += "(" + SQLWhereVisibile + ")";
             }
 
-            DataTable table = BranotorSql.ExecuteReader(sql);
-            return table;
+            return BranotorSql.ExecuteReader(sql);
 
         }
 
@@ -1448,8 +1447,7 @@ namespace DB
             }
 
             strScript = strScript + strCorpoScript + strChiavePrimaria + strDefault;
-            SqlCommand cmd = new SqlCommand(strScript);
-            return cmd;
+            return new SqlCommand(strScript);
         }
 
         private static SqlCommand CreaScriptNuovaCategoria(string NomeTabella,
@@ -1488,8 +1486,7 @@ namespace DB
             strCorpoScript = strCorpoScript.TrimEnd(',');
             strScript = strScript + strCorpoScript + ")";
 
-            SqlCommand cmdReturn = new SqlCommand(strScript);
-            return cmdReturn;
+            return new SqlCommand(strScript);
         }
 
         public static bool CreaNuovaTabellaBase(Tabelle recordTestataTabella,
@@ -2230,8 +2227,7 @@ namespace DB
         private static SqlCommand GetCmdAzzeraCategoriaPerArchiviazioneBarcodeGenerici(int CodCategoria)
         {
             string sql = "UPDATE Barcode_Parametri SET CodCategoriaArchiviazioneBarcodeGenerici=0 Where CodCategoriaArchiviazioneBarcodeGenerici= " + CodCategoria.ToString();
-            SqlCommand cmd = new SqlCommand(sql);
-            return cmd;
+            return new SqlCommand(sql);
         }
 
         public static bool CancellaRecordCategoriaAssociatiALotti(string codiceCategoria)
@@ -2251,8 +2247,7 @@ namespace DB
         private static SqlCommand GetCmdCancellaRecordCategoriaAssociatiALotti(string codiceCategoria)
         {
             string sql = "DELETE C FROM AS_Lotti_Corpo C JOIN AS_Lotti_Testata T ON C.CodLotto=T.Codice WHERE C.CodCategoria=" + codiceCategoria + " AND T.Stato='A'";
-            SqlCommand cmd = new SqlCommand(sql);
-            return cmd;
+            return new SqlCommand(sql);
         }
 
         public static bool EliminaAssociazioneCategoriaLotto(int iCodCategoria)
@@ -2296,8 +2291,7 @@ namespace DB
                 string sql = "SELECT COUNT(*) AS NumeroRecord FROM  [" + p + nomeTabella + "]";
                
                 DataTable t = BranotorSql.ExecuteReader(sql);
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
-                return i;
+                return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
 
             }
             catch (Exception)
@@ -2446,15 +2440,13 @@ namespace DB
 
         private static SqlCommand DropTabDinamica(int iCodice, ClsStrutture.Prefisso prefisso)
         {
-            SqlCommand cmd = GetDropCommand(iCodice, prefisso);
-            return cmd;
+            return GetDropCommand(iCodice, prefisso);
         }
 
         private static int DropColonnaTabDinamica(int? CodiceTabella, int? CodiceCampo, ClsStrutture.Prefisso prefisso)
         {
 
-            int i = BranotorSql.ExecuteNonQuery(GetDropColonnaCommand(CodiceTabella, CodiceCampo, prefisso));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetDropColonnaCommand(CodiceTabella, CodiceCampo, prefisso));
         }
 
         private static SqlCommand GetDropColonnaCommand(int? CodiceTabella, int? CodiceCampo, ClsStrutture.Prefisso prefisso)
@@ -3823,14 +3815,12 @@ namespace DB
 
         public static int InsertTabDinamicaTabelleBase(int iCodice, List<ClsValoriCorpoTabellaBase> lstValori)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetInsertCommandTabellaBase(iCodice, lstValori));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetInsertCommandTabellaBase(iCodice, lstValori));
         }
 
         public static int InsertTabDinamicaCategorie(int iProgressivo, int iCodice, List<ClsValoriCorpoCategoria> lstValori)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetInsertCommandCategorie(iProgressivo, iCodice, lstValori));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetInsertCommandCategorie(iProgressivo, iCodice, lstValori));
         }
 
         private static SqlCommand GetInsertCommandTabellaBase(int iCodice, List<ClsValoriCorpoTabellaBase> lstValori)
@@ -3992,14 +3982,12 @@ namespace DB
 
         public static int UpdateTabDinamica(int iCodice, List<ClsValoriCorpoCategoria> lstValori, List<ClsFiltroGenerico> lstFiltri)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetUpdateCommandCategoria(iCodice, lstValori, lstFiltri));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetUpdateCommandCategoria(iCodice, lstValori, lstFiltri));
         }
 
         public static int UpdateTabDinamica(int iCodice, List<ClsValoriCorpoTabellaBase> lstValori, List<ClsFiltroGenerico> lstFiltri)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetUpdateCommandTabellaBase(iCodice, lstValori, lstFiltri));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetUpdateCommandTabellaBase(iCodice, lstValori, lstFiltri));
         }
 
         private static SqlCommand GetUpdateCommandTabellaBase(int iCodice, List<ClsValoriCorpoTabellaBase> lstValori, List<ClsFiltroGenerico> lstFiltri)
@@ -4197,20 +4185,17 @@ namespace DB
 
         public static int DeleteTabDinamicaTabBase(int iCodice, List<ClsFiltroGenerico> lstFiltri)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetDeleteCommandTabelleBase(iCodice, lstFiltri));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetDeleteCommandTabelleBase(iCodice, lstFiltri));
         }
 
         public static int DeleteTabDinamicaCategorie(int iCodice, List<ClsFiltroGenerico> lstFiltri)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetDeleteCommandCategorie(iCodice, lstFiltri));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetDeleteCommandCategorie(iCodice, lstFiltri));
         }
 
         public static int DeleteTabDinamica(long instid, string nomeTabella)
         {
-            int i = BranotorSql.ExecuteNonQuery(GetDeleteCommand(instid, nomeTabella));
-            return i;
+            return BranotorSql.ExecuteNonQuery(GetDeleteCommand(instid, nomeTabella));
         }
 
         #endregion
@@ -4261,8 +4246,7 @@ namespace DB
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
             {
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
-                return i;
+                return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
             }
             catch (Exception)
             {
@@ -4329,8 +4313,7 @@ namespace DB
 
             DataTable t = BranotorSql.ExecuteReader(cmd);
             try{
-            int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
-            return i;
+            return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
             }
             catch (Exception){
                 return 0;
@@ -4349,8 +4332,7 @@ namespace DB
                     SqlCommand cmd = new SqlCommand(sql);
                     cmd.Parameters.AddWithValue("@CodiceDitta", codiceDitta ?? string.Empty);
 
-                    DataTable t = BranotorSql.ExecuteReader(cmd);
-                    return t;
+                    return BranotorSql.ExecuteReader(cmd);
                 }
             return null;
         }
@@ -4393,8 +4375,7 @@ namespace DB
                               "and tc.table_name = '" + (TableName ?? string.Empty).Replace("'", "''") + "'";
             try
             {
-            DataTable table = BranotorSql.ExecuteReader(stringaSql);
-            return table;
+            return BranotorSql.ExecuteReader(stringaSql);
             }
             catch {
                 return null;
@@ -4412,8 +4393,7 @@ namespace DB
                               "WHERE tc.CONSTRAINT_TYPE = 'Primary Key'   " +
                               "and tc.table_name = '" + (TableName ?? string.Empty).Replace("'", "''") + "'";
             try {
-                DataTable table = BranotorSql.ExecuteReader(stringaSql, idDBalternativo);
-                return table;
+                return BranotorSql.ExecuteReader(stringaSql, idDBalternativo);
             }
             catch
             {

@@ -46,8 +46,7 @@ public class EntityQuery
     {
 
         cmd.CommandText = select + " " + where + " " + orderby;
-        DataTable dt = BranotorSql.ExecuteReader(cmd);
-        return dt;
+        return BranotorSql.ExecuteReader(cmd);
     }
 
     /// <summary>
@@ -57,8 +56,7 @@ public class EntityQuery
     {
 
         cmd.CommandText = select + " " + where + " " + orderby;
-        DataTable dt = BranotorSql.ExecuteReaderBus(cmd, idDb);
-        return dt;
+        return BranotorSql.ExecuteReaderBus(cmd, idDb);
     }
 
     /// <summary>

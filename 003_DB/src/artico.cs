@@ -3646,14 +3646,12 @@ namespace DB
 		/// </summary>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM artico");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM artico");
 		} // GetAllDatatable()
 
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM artico ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM artico ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		} // GetAllDatatable_Ord(string ColsOrder)
 
 		/// <summary>
