@@ -39,7 +39,7 @@ namespace DB
 			DataTable TDatatable = BranotorSql.ExecuteReader(Tsql);
 			// Rows[0] always exists here since an aggregate without GROUP BY yields exactly one
 			// row; Field<Int32> throws if the column is not an int.
-			return Convert.ToInt32(TDatatable.Rows[0].Field<Int32>(0).ToString());
+			return TDatatable.Rows[0].Field<Int32>(0);
 		}
 		#endregion
 		#region [Extra-Get]

@@ -14,7 +14,7 @@ namespace DB
 		{
 			string q = " SELECT  isnull(max(codice),0) AS massimo FROM  AS_Lotti_Testata ";
 			System.Data.DataTable dt = BranotorSql.ExecuteReader(q);
-			return Convert.ToInt32( dt.Rows[0].Field<int>(0).ToString());
+			return dt.Rows[0].Field<int>(0);
 		}
 
 		/// <summary>

@@ -60,7 +60,7 @@ namespace DB
 
             // Field<int?> reads the NULL that MAX returns for an empty table. The ?? then turns it
             // into 0.
-            int progre = Convert.ToInt32((dtMAx.Rows[0].Field<int?>(0) ?? 0).ToString());
+            int progre = dtMAx.Rows[0].Field<int?>(0) ?? 0;
 
             return progre + 1;
 

@@ -309,7 +309,7 @@ namespace DB
            DataTable dtab = BranotorSql.ExecuteReader(maxstring);
            // Field<int> throws if the column is not an int; IsNull ensures a value is always
            // present.
-           return Convert .ToInt32(dtab.Rows[0].Field<int>(0).ToString());
+           return dtab.Rows[0].Field<int>(0);
           }
 
         /// <summary>

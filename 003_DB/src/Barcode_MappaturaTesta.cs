@@ -44,7 +44,7 @@ namespace DB
 			// isnull makes an empty table yield 0, so the first new code can be GetMaxDB() + 1.
 			string sql = " SELECT  isnull(max(Codice),0) AS massimo FROM  [Barcode_MappaturaTesta] ";
 			DataTable DT = BranotorSql.ExecuteReader(sql);
-			return Convert.ToInt32(DT.Rows[0].Field<int>(0).ToString());
+			return DT.Rows[0].Field<int>(0);
 		}
 		#endregion
 		#region "Proprietà"

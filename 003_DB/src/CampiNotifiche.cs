@@ -589,7 +589,7 @@ namespace DB
             int numeroMax;
             // ISNULL in the query makes MAX return 0 when no row matches, so a first Progressivo
             // can be computed as the result plus one, for example 0 + 1 = 1.
-            numeroMax = Convert.ToInt32(dt.Rows[0].Field<Int32>(0).ToString());
+            numeroMax = dt.Rows[0].Field<Int32>(0);
             return numeroMax ;
         }
 

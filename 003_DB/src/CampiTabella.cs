@@ -233,7 +233,7 @@ namespace DB
         {
             String query = @"SELECT isnull( min(Posizione),0) AS minimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
+            return table.Rows[0].Field<int>(0);
         }
         /// <summary>
         /// Ritorna la posizione massima nella tabella
@@ -243,7 +243,7 @@ namespace DB
         {
             String query = @"SELECT isnull( max(Posizione),0) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
+            return table.Rows[0].Field<int>(0);
         }
         /// <summary>
         /// Ritorna il codice campo massimo nella tabella
@@ -253,7 +253,7 @@ namespace DB
         {
             String query = @"SELECT isnull( max(CodCampo),0) AS massimo FROM  [CampiTabella] where [CodTabella] = @CodTabella";
             System.Data.DataTable table = ExecuteReaderCodTabella(query, codiceTabellaBase);
-            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
+            return table.Rows[0].Field<int>(0);
         }
         /// <summary>
         /// Torna la collection.
@@ -284,7 +284,7 @@ namespace DB
         {
             String query = @"SELECT COUNT(*) FROM CampiTabella WHERE CodTabella ="+ codiceTabella + " AND Visibile='S'  AND Autoincrementante='N'";
             System.Data.DataTable table = BranotorSql.ExecuteReader(query);
-            return Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
+            return table.Rows[0].Field<int>(0);
         }
 
         /// <summary>

@@ -588,7 +588,7 @@ namespace DB
           string strQuery = "SELECT ISNULL(MAX(id),0) AS massimo FROM  DIFF_Schedulazione ";
           DataTable tblMax = TnetSql.ExecuteReader(strQuery);
           // Field<int> requires the column to come back as int and throws otherwise.
-          int Nuovo_id = Convert.ToInt32(tblMax.Rows[0].Field<int>(0).ToString());
+          int Nuovo_id = tblMax.Rows[0].Field<int>(0);
           return Nuovo_id + 1;
 
         }

@@ -387,7 +387,7 @@ namespace DB
             // is 41, the method returns 42. The value is read at call time and is not reserved.
             string sql = "SELECT ISNULL(MAX(id_elab),0) AS massimo FROM  [DIFF_Log]";
             DataTable dt = BranotorSql.ExecuteReader(sql);
-            int massimo = Convert.ToInt32(dt.Rows[0].Field<int>(0).ToString());
+            int massimo = dt.Rows[0].Field<int>(0);
 
             return (massimo + 1);
         }

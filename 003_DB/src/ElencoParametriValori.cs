@@ -54,7 +54,7 @@ namespace DB
 			DataTable tb = TnetSql.ExecuteReader( strSQL );
 			// Field<int> needs the aggregate to come back as a non-null int, which the isnull
 			// above guarantees.
-			return Convert.ToInt32(tb.Rows[0].Field<int>(0).ToString());
+			return tb.Rows[0].Field<int>(0);
 		}
 		#endregion
 

@@ -173,7 +173,7 @@ namespace DB
             }
 
             DataTable table = BranotorSql.ExecuteReader(sql);
-            ret = Convert.ToInt32(table.Rows[0].Field<int>(0).ToString());
+            ret = table.Rows[0].Field<int>(0);
 
             return ret;
 
@@ -1853,7 +1853,7 @@ namespace DB
 
             DataTable t = BranotorSql.ExecuteReader(sql);
 
-            int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+            int i = t.Rows[0].Field<int>(0);
             return i + 1;
         }
 
@@ -1863,7 +1863,7 @@ namespace DB
 
             DataTable t = BranotorSql.ExecuteReader(sql);
 
-            int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+            int i = t.Rows[0].Field<int>(0);
             return i + 1;
         }
 
@@ -1875,7 +1875,7 @@ namespace DB
             try
             {
 
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                int i = t.Rows[0].Field<int>(0);
                 return i + 1;
             }
             catch (Exception)
@@ -1898,7 +1898,7 @@ namespace DB
             {
                 if (t.Rows.Count > 0)
                 {
-                    int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                    int i = t.Rows[0].Field<int>(0);
                     return i + 1;
                 }
                 else return 1;
@@ -1923,7 +1923,7 @@ namespace DB
                         return 1;
                     }
 
-                    int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                    int i = t.Rows[0].Field<int>(0);
                     return i + 1;
                 }
                 else
@@ -1945,7 +1945,7 @@ namespace DB
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
             {
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                int i = t.Rows[0].Field<int>(0);
                 return i + 1;
             }
             catch (Exception)
@@ -2291,7 +2291,7 @@ namespace DB
                 string sql = "SELECT COUNT(*) AS NumeroRecord FROM  [" + p + nomeTabella + "]";
                
                 DataTable t = BranotorSql.ExecuteReader(sql);
-                return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                return t.Rows[0].Field<int>(0);
 
             }
             catch (Exception)
@@ -3967,7 +3967,7 @@ namespace DB
 
                 DataTable t = BranotorSql.ExecuteReader(sql);
 
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                int i = t.Rows[0].Field<int>(0);
                 return i + 1;
             }
             return -1;
@@ -4209,7 +4209,7 @@ namespace DB
 
                 DataTable t = BranotorSql.ExecuteReader(sql);
 
-                int i = Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                int i = t.Rows[0].Field<int>(0);
                 return true;
             }
             catch
@@ -4246,7 +4246,7 @@ namespace DB
             DataTable t = BranotorSql.ExecuteReader(sql);
             try
             {
-                return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+                return t.Rows[0].Field<int>(0);
             }
             catch (Exception)
             {
@@ -4313,7 +4313,7 @@ namespace DB
 
             DataTable t = BranotorSql.ExecuteReader(cmd);
             try{
-            return Convert.ToInt32(t.Rows[0].Field<int>(0).ToString());
+            return t.Rows[0].Field<int>(0);
             }
             catch (Exception){
                 return 0;
