@@ -65,7 +65,7 @@ public class Acquisizione_Profili : EntityGeneric
 
 		Acquisizione_Profili c = new Acquisizione_Profili();
 		if (rd["Codice"] != DBNull.Value) 
-			c.Codice = (short)Convert.ToInt16(rd["Codice"]);
+			c.Codice = Convert.ToInt16(rd["Codice"]);
 		if (rd["Utente"] != DBNull.Value)
 			c.Utente = Convert.ToString(rd["Utente"]);
 		if (rd["Descrizione"] != DBNull.Value)

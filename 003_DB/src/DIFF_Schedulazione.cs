@@ -89,7 +89,7 @@ namespace DB
 
             SqlCommand com = new SqlCommand(SQL);
 
-            System.Data.DataTable dt = (System.Data.DataTable)TnetSql.ExecuteReader(com);
+            System.Data.DataTable dt = TnetSql.ExecuteReader(com);
 
             DIFF_Schedulazione record = null;
 
