@@ -4402,7 +4402,7 @@ namespace DB
         }
 
 
-        #region Ins133
+        #region Validità nei lotti di impronta informatica
 
         public static DateTime GetDataInizioValiditaCategoriaInLottiDiUnaTipologiaImprontaInformatica(string nomeCategoria, string nomeCampo, string nomeCampoId, int annoFiscale, string codiceDitta, string codAnagrafeDittaImprInf, int codTipoDocImpronta, int codCategoria)
         {
