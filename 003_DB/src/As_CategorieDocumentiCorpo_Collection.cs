@@ -56,8 +56,8 @@ namespace DB
             }
             if (isOk)
             {
-                SqlCommand asccc = newCategoria.GetInsertCommand();
-                branotorSqlColl.AddCommand(asccc);
+                SqlCommand cmdInsertCategoria = newCategoria.GetInsertCommand();
+                branotorSqlColl.AddCommand(cmdInsertCategoria);
             }
 
             
@@ -73,8 +73,8 @@ namespace DB
                     campoCate.CodCampoCategoria = row.NumCampo;
                     campoCate.CodCampoTipoDocumento = row.Expr10;
                     campoCate.CodCategoria = row.CodScheda;
-                    SqlCommand campocatc = campoCate.GetInsertCommand();
-                    branotorSqlColl.AddCommand(campocatc);
+                    SqlCommand cmdInsertCampo = campoCate.GetInsertCommand();
+                    branotorSqlColl.AddCommand(cmdInsertCampo);
 
                     //imposto il campo su struttura prospettiva obbligatorio in quanto è stato associato a un campo di un tipo doc.
                     SqlCommand sSettaCampoObbl = new SqlCommand();
