@@ -147,7 +147,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCategoria); }
+                try { return Convert.ToInt32(_CodCategoria); }
                 catch { return 0; }
             }
         }
@@ -156,7 +156,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCampoCategoria); }
+                try { return Convert.ToInt32(_CodCampoCategoria); }
                 catch { return 0; }
             }
         }
@@ -165,7 +165,7 @@ namespace DB
         {
             get
             {
-                try { return Convert.ToInt32((object)_CodCampoTipoDocumento); }
+                try { return Convert.ToInt32(_CodCampoTipoDocumento); }
                 catch { return 0; }
             }
         }
@@ -220,14 +220,12 @@ namespace DB
 
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie");
         }
 
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM AS_CampiCategorie ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace DB
 
             // Field<int?> reads the NULL that MAX returns for an empty table. The ?? then turns it
             // into 0.
-            int progre = Convert.ToInt32((dtMAx.Rows[0].Field<int?>(0) ?? 0).ToString());
+            int progre = dtMAx.Rows[0].Field<int?>(0) ?? 0;
 
             return progre + 1;
 
@@ -322,8 +322,7 @@ namespace DB
         ///<returns>DataTable</returns>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata");
         }
 
         /// <summary>
@@ -333,8 +332,7 @@ namespace DB
         ///<returns>DataTable</returns>
         public static DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata ORDER BY " + CheckOrderBy(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM AS_TipiDocumento_Testata ORDER BY " + CheckOrderBy(ColsOrder) + " ");
         }
 
         /// <summary>

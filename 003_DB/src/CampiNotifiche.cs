@@ -169,8 +169,7 @@ namespace DB
         /// </summary>
         public static DataTable GetAllDatatable()
         {
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche");
         }
 
         /// <summary>
@@ -181,8 +180,7 @@ namespace DB
         {
             // Same ordering check as the collection variant; the raw string is only appended after
             // it passes.
-            DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return dt;
+            return BranotorSql.ExecuteReader("SELECT * FROM CampiNotifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
         }
 
         /// <summary>
@@ -591,7 +589,7 @@ namespace DB
             int numeroMax;
             // ISNULL in the query makes MAX return 0 when no row matches, so a first Progressivo
             // can be computed as the result plus one, for example 0 + 1 = 1.
-            numeroMax = Convert.ToInt32(dt.Rows[0].Field<Int32>(0).ToString());
+            numeroMax = dt.Rows[0].Field<Int32>(0);
             return numeroMax ;
         }
 

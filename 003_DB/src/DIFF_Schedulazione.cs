@@ -89,7 +89,7 @@ namespace DB
 
             SqlCommand com = new SqlCommand(SQL);
 
-            System.Data.DataTable dt = (System.Data.DataTable)TnetSql.ExecuteReader(com);
+            System.Data.DataTable dt = TnetSql.ExecuteReader(com);
 
             DIFF_Schedulazione record = null;
 
@@ -475,14 +475,12 @@ namespace DB
         #region GetAllDatatable
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione");
         }
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
             VerificaOrdinamento(ColsOrder);
-            System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione ORDER BY " + ColsOrder + " ");
-            return dt;
+            return TnetSql.ExecuteReader("SELECT * FROM DIFF_Schedulazione ORDER BY " + ColsOrder + " ");
         }
 
         /// <summary>
@@ -590,7 +588,7 @@ namespace DB
           string strQuery = "SELECT ISNULL(MAX(id),0) AS massimo FROM  DIFF_Schedulazione ";
           DataTable tblMax = TnetSql.ExecuteReader(strQuery);
           // Field<int> requires the column to come back as int and throws otherwise.
-          int Nuovo_id = Convert.ToInt32(tblMax.Rows[0].Field<int>(0).ToString());
+          int Nuovo_id = tblMax.Rows[0].Field<int>(0);
           return Nuovo_id + 1;
 
         }

@@ -3188,9 +3188,9 @@ namespace DB
 			_ar_catlifo =  Convert.ToInt16(0);
 			_ar_claprov =  Convert.ToInt16(0);
 			_ar_clascon =  Convert.ToInt16(0);
-			_ar_scomin = (decimal)0;
-			_ar_scomax = (decimal)0;
-			_ar_minord = (decimal)0;
+			_ar_scomin = 0;
+			_ar_scomax = 0;
+			_ar_minord = 0;
 			_ar_ggrior =  Convert.ToInt16(0);
 			_ar_controa =  Convert.ToInt16(0);
 			_ar_reparto =  Convert.ToInt16(0);
@@ -3211,8 +3211,8 @@ namespace DB
 			_ar_gesvar = "N";
 			_ar_prevar = "N";
 			_ar_percvst = default(decimal);
-			_ar_pesolor = (decimal)0;
-			_ar_pesonet = (decimal)0;
+			_ar_pesolor = 0;
+			_ar_pesonet = 0;
 			_ar_livmindb =  Convert.ToInt16(0);
 			_ar_stainv = "S";
 			_ar_stasche = "S";
@@ -3226,7 +3226,7 @@ namespace DB
 			_ar_critico = "N";
 			_ar_nummisure =  Convert.ToInt16(0);
 			_ar_contros =  Convert.ToInt16(0);
-			_ar_pesoca = (decimal)1;
+			_ar_pesoca = 1;
 			_ar_gestmatr = "N";
 			_ar_umdapr = "P";
 			_ar_magstock =  Convert.ToInt16(0);
@@ -3236,8 +3236,8 @@ namespace DB
 			_ar_codappr =  Convert.ToInt16(0);
 			_ar_codmarc =  Convert.ToInt16(0);
 			_ar_tipokit = " ";
-			_ar_perqta = (decimal)1;
-			_ar_fcorrlt = (decimal)0;
+			_ar_perqta = 1;
+			_ar_fcorrlt = 0;
 			_ar_magnoconf =  Convert.ToInt16(0);
 			_ar_codtipa =  Convert.ToInt16(1);
 			_ar_verdb =  Convert.ToInt16(0);
@@ -3249,13 +3249,13 @@ namespace DB
 			_ar_ggpost =  Convert.ToInt16(0);
 			_ar_gescon = "N";
 			_ar_codimba =  Convert.ToInt16(0);
-			_ar_misura1 = (decimal)0;
-			_ar_misura2 = (decimal)0;
-			_ar_misura3 = (decimal)0;
+			_ar_misura1 = 0;
+			_ar_misura2 = 0;
+			_ar_misura3 = 0;
 			_ar_gesubic = "N";
 			_ar_gesfasi = "N";
 			_ar_ultfase =  Convert.ToInt16(0);
-			_ar_volume = (decimal)0;
+			_ar_volume = 0;
 			_ar_makebuy = " ";
 			_ar_sublotto = default(decimal);
 			_ar_maxlotto = default(decimal);
@@ -3267,16 +3267,16 @@ namespace DB
 			_ar_codtagl =  Convert.ToInt16(0);
 			_ar_anno =  Convert.ToInt16(0);
 			_ar_codstag =  Convert.ToInt16(0);
-			_ar_scosic = (decimal)0;
+			_ar_scosic = 0;
 			_ar_ubicst = " ";
 			_ar_ubicpr = " ";
 			_ar_ubicri = " ";
 			_ar_ubicus = " ";
 			_ar_staeti = "S";
 			_ar_codgrlo = 0;
-			_ar_indrot = (decimal)0;
-			_ar_scominpk = (decimal)0;
-			_ar_converp = (decimal)0;
+			_ar_indrot = 0;
+			_ar_scominpk = 0;
+			_ar_converp = 0;
 			_ar_staetip = "S";
 			_ar_coddica = " ";
 			_ar_coddicv = " ";
@@ -3646,14 +3646,12 @@ namespace DB
 		/// </summary>
 		public static System.Data.DataTable GetAllDatatable()
 		{
-			System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM artico");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM artico");
 		} // GetAllDatatable()
 
 		public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 		{
-			System.Data.DataTable dt = TnetSql.ExecuteReader("SELECT * FROM artico ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-			return dt;
+			return TnetSql.ExecuteReader("SELECT * FROM artico ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		} // GetAllDatatable_Ord(string ColsOrder)
 
 		/// <summary>
