@@ -92,13 +92,13 @@ public class TestataProspettiva : EntityGeneric
 
 		TestataProspettiva c = new TestataProspettiva();
 		if (rd["Codice"] != DBNull.Value) 
-			c.Codice = (int)Convert.ToInt32(rd["Codice"]);
+			c.Codice = Convert.ToInt32(rd["Codice"]);
 		if (rd["Descrizione"] != DBNull.Value)
 			c.Descrizione = Convert.ToString(rd["Descrizione"]);
 		if (rd["CartellaCorrente"] != DBNull.Value) 
-			c.CartellaCorrente = (int)Convert.ToInt32(rd["CartellaCorrente"]);
+			c.CartellaCorrente = Convert.ToInt32(rd["CartellaCorrente"]);
 		if (rd["ProgressivoFile"] != DBNull.Value) 
-			c.ProgressivoFile = (int)Convert.ToInt32(rd["ProgressivoFile"]);
+			c.ProgressivoFile = Convert.ToInt32(rd["ProgressivoFile"]);
 		if (rd["Versioning"] != DBNull.Value)
 			c.Versioning = Convert.ToString(rd["Versioning"]);
 		c.IsNew = false;
