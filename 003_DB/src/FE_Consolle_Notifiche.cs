@@ -292,13 +292,13 @@ namespace DB
 
         public static System.Data.DataTable GetAllDatatable()
         {
-            System.Data.DataTable _rd_ = BranotorSql.ExecuteReader("SELECT * FROM FE_Consolle_Notifiche");
-            return _rd_;
+            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM FE_Consolle_Notifiche");
+            return dt;
         }
         public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
         {
-            System.Data.DataTable _rd_ = BranotorSql.ExecuteReader("SELECT * FROM FE_Consolle_Notifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
-            return _rd_;
+            System.Data.DataTable dt = BranotorSql.ExecuteReader("SELECT * FROM FE_Consolle_Notifiche ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
+            return dt;
         }
 
         /// <summary>Controlla che l'ordinamento contenga solo nomi di colonna e direzioni</summary>

@@ -104,7 +104,7 @@ namespace DB
 			SqlDataReader rd = null;
 			cmd.Connection = localSqlConnection;
 			localSqlConnection.Open();
-			bool b = true;
+			bool primaRiga = true;
 			try
 			{
 				rd = cmd.ExecuteReader();
@@ -112,9 +112,9 @@ namespace DB
 				{
 					// Only the first row is examined for the paging total, and a missing column
 					// leaves it at 0.
-					if (b)
+					if (primaRiga)
 					{
-						b = false;
+						primaRiga = false;
 						try
 						{
 							myCollection.TotaleRighePerPaginazione = (int)rd["totaleRigheQuery"];

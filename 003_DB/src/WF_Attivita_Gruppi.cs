@@ -178,17 +178,17 @@ namespace DB
         public static WF_Attivita_Gruppi_Collection GetAllCollection_ByAttivita( object  codAttivita)
         {
             SqlCommand cmd = new SqlCommand();
-            string aa;
-            aa = "";
-            aa = "   SELECT  Gruppi_Anagrafe.CodGruppo, Gruppi_Anagrafe.DescrizioneEstesa, ISNULL ( WF_Attivita_Gruppi.Permesso,'N') as Permesso ,WF_Attivita_Gruppi.wmc_Codice " ;
-            aa = aa + " FROM         Gruppi_Anagrafe LEFT OUTER JOIN   WF_Attivita_Gruppi ON Gruppi_Anagrafe.CodGruppo = WF_Attivita_Gruppi.CodGruppo " ;
+            string sql;
+            sql = "";
+            sql = "   SELECT  Gruppi_Anagrafe.CodGruppo, Gruppi_Anagrafe.DescrizioneEstesa, ISNULL ( WF_Attivita_Gruppi.Permesso,'N') as Permesso ,WF_Attivita_Gruppi.wmc_Codice " ;
+            sql = sql + " FROM         Gruppi_Anagrafe LEFT OUTER JOIN   WF_Attivita_Gruppi ON Gruppi_Anagrafe.CodGruppo = WF_Attivita_Gruppi.CodGruppo " ;
             // This filter sits in the ON clause rather than in WHERE, so unmatched groups are
             // kept. Moving it to WHERE would drop every group that has no permission row.
-            aa = aa + " and    (WF_Attivita_Gruppi.wmc_codice = @wmc_codice)  ";
+            sql = sql + " and    (WF_Attivita_Gruppi.wmc_codice = @wmc_codice)  ";
             // The ordering is by the joined CodGruppo, which is null for groups that have no row
             // for this activity.
-            aa = aa + "  order by WF_Attivita_Gruppi.CodGruppo " ;
-            cmd.CommandText = aa ;
+            sql = sql + "  order by WF_Attivita_Gruppi.CodGruppo " ;
+            cmd.CommandText = sql ;
             cmd.Parameters.Add("@wmc_codice", System.Data.SqlDbType.Int).Value = codAttivita;
 
             return GetByDataReaderPersonalizzato(cmd);

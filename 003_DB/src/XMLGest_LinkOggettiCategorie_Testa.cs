@@ -210,7 +210,7 @@ namespace DB
 			SqlDataReader rd = null;
 			cmd.Connection = localSqlConnection;
 			localSqlConnection.Open();
-			bool b = true;
+			bool primaRiga = true;
 			try
 			{
 				rd = cmd.ExecuteReader();
@@ -219,9 +219,9 @@ namespace DB
 					// Only the first row is checked for totaleRigheQuery, the total-row column
 					// that paged queries add; plain queries lack it, so the lookup fails and is
 					// ignored, leaving the total at 0.
-					if (b)
+					if (primaRiga)
 					{
-						b = false;
+						primaRiga = false;
 						try
 						{
 							myCollection.TotaleRighePerPaginazione = (int)rd["totaleRigheQuery"];

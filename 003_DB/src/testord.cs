@@ -14,19 +14,19 @@ namespace DB
         /// </summary>
         public static testord GetByPk(object par_codditt, object par_td_tipork, object par_td_anno, object par_td_serie, object par_td_numord, string idDb)
         {
-            var wher = new testord_Query();
-            wher.AddWhereUguale("codditt", par_codditt);
-            wher.AddWhereUguale("td_tipork", par_td_tipork);
-            wher.AddWhereUguale("td_anno", par_td_anno);
-            wher.AddWhereUguale("td_serie", par_td_serie);
-            wher.AddWhereUguale("td_numord", par_td_numord);
+            var query = new testord_Query();
+            query.AddWhereUguale("codditt", par_codditt);
+            query.AddWhereUguale("td_tipork", par_td_tipork);
+            query.AddWhereUguale("td_anno", par_td_anno);
+            query.AddWhereUguale("td_serie", par_td_serie);
+            query.AddWhereUguale("td_numord", par_td_numord);
             // The query runs against the connection for idDb rather than the default one, so the
             // overload without idDb can return a different row for the same key.
-            var cur = wher.GetCollection(idDb);
+            var collection = query.GetCollection(idDb);
             // When several rows match, the first one the reader returns wins and the rest are
             // dropped.
-            if (cur.Count > 0)
-                return cur[0];
+            if (collection.Count > 0)
+                return collection[0];
             return null;
         }
 
@@ -2148,15 +2148,15 @@ namespace DB
         /// </summary>
         public static testord GetByPk(object par_codditt, object par_td_tipork, object par_td_anno, object par_td_serie, object par_td_numord)
         {
-            var wher = new testord_Query();
-            wher.AddWhereUguale("codditt", par_codditt);
-            wher.AddWhereUguale("td_tipork", par_td_tipork);
-            wher.AddWhereUguale("td_anno", par_td_anno);
-            wher.AddWhereUguale("td_serie", par_td_serie);
-            wher.AddWhereUguale("td_numord", par_td_numord);
-            var cur = wher.GetCollection();
-            if (cur.Count > 0)
-                return cur[0];
+            var query = new testord_Query();
+            query.AddWhereUguale("codditt", par_codditt);
+            query.AddWhereUguale("td_tipork", par_td_tipork);
+            query.AddWhereUguale("td_anno", par_td_anno);
+            query.AddWhereUguale("td_serie", par_td_serie);
+            query.AddWhereUguale("td_numord", par_td_numord);
+            var collection = query.GetCollection();
+            if (collection.Count > 0)
+                return collection[0];
             return null;
         }
 
