@@ -269,7 +269,7 @@ namespace DB
             }
             else
             {
-                par__CodiceDitta=new SqlParameter("@CodiceDitta", (String)_CodiceDitta );
+                par__CodiceDitta=new SqlParameter("@CodiceDitta", _CodiceDitta );
             }
             par__CodiceDitta.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__CodiceDitta);
@@ -282,7 +282,7 @@ namespace DB
             }
             else
             {
-                par__CodiceDittaImprontaInformatica=new SqlParameter("@CodiceDittaImprontaInformatica", (String)_CodiceDittaImprontaInformatica );
+                par__CodiceDittaImprontaInformatica=new SqlParameter("@CodiceDittaImprontaInformatica", _CodiceDittaImprontaInformatica );
             }
             par__CodiceDittaImprontaInformatica.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__CodiceDittaImprontaInformatica);
@@ -295,7 +295,7 @@ namespace DB
             }
             else
             {
-                par__StatoCodice=new SqlParameter("@StatoCodice", (String)_StatoCodice );
+                par__StatoCodice=new SqlParameter("@StatoCodice", _StatoCodice );
             }
             par__StatoCodice.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__StatoCodice);
@@ -308,7 +308,7 @@ namespace DB
             }
             else
             {
-                par__StatoSDI=new SqlParameter("@StatoSDI", (String)_StatoSDI );
+                par__StatoSDI=new SqlParameter("@StatoSDI", _StatoSDI );
             }
             par__StatoSDI.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__StatoSDI);
@@ -321,7 +321,7 @@ namespace DB
             }
             else
             {
-                par__StatoPA = new SqlParameter("@StatoPA", (String)_StatoPA);
+                par__StatoPA = new SqlParameter("@StatoPA", _StatoPA);
             }
             par__StatoPA.SqlDbType = SqlDbType.VarChar;
             cmd.Parameters.Add(par__StatoPA);
@@ -334,7 +334,7 @@ namespace DB
             }
             else
             {
-                par__NomeFileOriginale=new SqlParameter("@NomeFileOriginale", (String)_NomeFileOriginale );
+                par__NomeFileOriginale=new SqlParameter("@NomeFileOriginale", _NomeFileOriginale );
             }
             par__NomeFileOriginale.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__NomeFileOriginale);
@@ -347,7 +347,7 @@ namespace DB
             }
             else
             {
-                par__IdSdi=new SqlParameter("@IdSdi", (String)_IdSdi );
+                par__IdSdi=new SqlParameter("@IdSdi", _IdSdi );
             }
             par__IdSdi.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__IdSdi);
@@ -386,7 +386,7 @@ namespace DB
             }
             else
             {
-                par__U_MsgIdPec=new SqlParameter("@U_MsgIdPec", (String)_U_MsgIdPec );
+                par__U_MsgIdPec=new SqlParameter("@U_MsgIdPec", _U_MsgIdPec );
             }
             par__U_MsgIdPec.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__U_MsgIdPec);
@@ -412,7 +412,7 @@ namespace DB
             }
             else
             {
-                par__Note=new SqlParameter("@Note", (String)_Note );
+                par__Note=new SqlParameter("@Note", _Note );
             }
             // Note and the Doc* fields use NVarChar; the other text fields use VarChar.
             par__Note.SqlDbType=SqlDbType.NVarChar;
@@ -439,7 +439,7 @@ namespace DB
             }
             else
             {
-                par__DocNum = new SqlParameter("@DocNum", (String)_DocNum);
+                par__DocNum = new SqlParameter("@DocNum", _DocNum);
             }
             par__DocNum.SqlDbType = SqlDbType.NVarChar;
             cmd.Parameters.Add(par__DocNum);
@@ -452,7 +452,7 @@ namespace DB
             }
             else
             {
-                par__DocTipo = new SqlParameter("@DocTipo", (String)_DocTipo);
+                par__DocTipo = new SqlParameter("@DocTipo", _DocTipo);
             }
             par__DocTipo.SqlDbType = SqlDbType.NVarChar;
             cmd.Parameters.Add(par__DocTipo);
@@ -465,7 +465,7 @@ namespace DB
             }
             else
             {
-                par__DocCliente = new SqlParameter("@DocCliente", (String)_DocCliente);
+                par__DocCliente = new SqlParameter("@DocCliente", _DocCliente);
             }
             par__DocCliente.SqlDbType = SqlDbType.NVarChar;
             cmd.Parameters.Add(par__DocCliente);
@@ -478,7 +478,7 @@ namespace DB
             }
             else
             {
-                par__DocClienteRagioneSociale = new SqlParameter("@DocClienteRagioneSociale", (String)_DocClienteRagioneSociale);
+                par__DocClienteRagioneSociale = new SqlParameter("@DocClienteRagioneSociale", _DocClienteRagioneSociale);
             }
             par__DocClienteRagioneSociale.SqlDbType = SqlDbType.NVarChar;
             cmd.Parameters.Add(par__DocClienteRagioneSociale);
@@ -491,7 +491,7 @@ namespace DB
             }
             else
             {
-                par__DocSerie = new SqlParameter("@DocSerie", (String)_DocSerie);
+                par__DocSerie = new SqlParameter("@DocSerie", _DocSerie);
             }
             par__DocSerie.SqlDbType = SqlDbType.NVarChar;
             cmd.Parameters.Add(par__DocSerie);
@@ -504,7 +504,7 @@ namespace DB
             }
             else
             {
-                par__LoginModStatoManuale=new SqlParameter("@LoginModStatoManuale", (String)_LoginModStatoManuale );
+                par__LoginModStatoManuale=new SqlParameter("@LoginModStatoManuale", _LoginModStatoManuale );
             }
             par__LoginModStatoManuale.SqlDbType=SqlDbType.VarChar;
             cmd.Parameters.Add(par__LoginModStatoManuale);
@@ -517,7 +517,7 @@ namespace DB
             }
             else
             {
-                par__TipoArchiviazione=new SqlParameter("@TipoArchiviazione", (String)_TipoArchiviazione );
+                par__TipoArchiviazione=new SqlParameter("@TipoArchiviazione", _TipoArchiviazione );
             }
             par__TipoArchiviazione.SqlDbType=SqlDbType.NVarChar;
             cmd.Parameters.Add(par__TipoArchiviazione);
@@ -530,7 +530,7 @@ namespace DB
             }
             else
             {
-                par__StatoDocEasy = new SqlParameter("@StatoDocEasy", (String)_StatoDocEasy);
+                par__StatoDocEasy = new SqlParameter("@StatoDocEasy", _StatoDocEasy);
             }
             par__StatoDocEasy.SqlDbType = SqlDbType.VarChar;
             cmd.Parameters.Add(par__StatoDocEasy);
