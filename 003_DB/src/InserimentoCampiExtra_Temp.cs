@@ -385,9 +385,7 @@ namespace DB
 			cmd.Parameters.Add(TipoPar);
 			
 			System.Data.SqlClient.SqlParameter LunghezzaPar;
-			// The nullable short is cast to int? before the null test. The result is the same as
-			// testing _Lunghezza directly.
-			if (((int?)_Lunghezza) == null)
+			if (_Lunghezza == null)
 			{
 				LunghezzaPar = new System.Data.SqlClient.SqlParameter("@Lunghezza", System.DBNull.Value);
 			}
