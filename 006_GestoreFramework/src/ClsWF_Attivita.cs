@@ -238,16 +238,16 @@ namespace GestoreFramework
 			}
 		}
 
-		string fc;
+		string _DescrizioneFascicolo;
 		public string DescrizioneFascicolo
 		{
             get
             {
-				return fc;
+				return _DescrizioneFascicolo;
             }
             set
             {
-				fc = value;
+				_DescrizioneFascicolo = value;
             }
 		}
         bool _IsNew = false;

@@ -299,19 +299,19 @@ namespace GestoreFramework
     /// </summary>
     public class ProgressivoData
     {
-        private DateTime di, dj;
+        private DateTime _dataInizio, _dataFine;
 
         public DateTime DataInizio
         {
-            get => di;
-            set => di = value;
+            get => _dataInizio;
+            set => _dataInizio = value;
 
         }
         
         public DateTime DataFine
         {
-            get => dj;
-            set => dj = value;
+            get => _dataFine;
+            set => _dataFine = value;
 
         }
     }

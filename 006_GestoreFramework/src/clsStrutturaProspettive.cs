@@ -15,7 +15,7 @@ namespace GestoreFramework
         private Int32 _codScheda;
         private string descrizione;
         private string nome;
-        private string lo;
+        private string tipo;
         #endregion
 
         #region "Sender (per messaggi errore)"
@@ -48,7 +48,7 @@ namespace GestoreFramework
                 nome = value;
             }
         }
-        public string Tipo { get => lo; set => lo = value; }
+        public string Tipo { get => tipo; set => tipo = value; }
         #endregion
 
         #region "Costruttori"

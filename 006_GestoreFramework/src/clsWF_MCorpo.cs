@@ -16,8 +16,8 @@ namespace GestoreFramework
         /// senderPerGestore instead.
         /// </summary>
         public static object senderStatico;
-        private PropertyChangedEventHandler ev = null;
-        private EventHandler ew = null;
+        private PropertyChangedEventHandler propertyChanged = null;
+        private EventHandler onAdd = null;
 
         public int _codice;
         private int _nRiga;
@@ -34,8 +34,8 @@ namespace GestoreFramework
         private Boolean _flgCancPrevTask;
         private Boolean _flgAbiliNote;
         private string _wmc_CodiceEmail;
-        private bool ey = false;
-        private bool ez = false;
+        private bool _created = false;
+        private bool _deleted = false;
         /// <summary>
         /// The constructor always sets this list, but it is public and can be reset to null.
         /// Validation and Clone allow for null.
@@ -69,26 +69,26 @@ namespace GestoreFramework
                 // Compare-exchange loop: the delegate field is replaced only if no other thread
                 // has changed it since it was read. Otherwise the combine is retried with the
                 // newer value.
-                PropertyChangedEventHandler prev = this.ev;
+                PropertyChangedEventHandler prev = this.propertyChanged;
                 PropertyChangedEventHandler comb;
                 do
                 {
                     comb = prev;
                     PropertyChangedEventHandler newv = (PropertyChangedEventHandler)Delegate.Combine(comb, value);
-                    prev = System.Threading.Interlocked.CompareExchange(ref this.ev, newv, comb);
+                    prev = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newv, comb);
                 } while (prev != comb);
             }
             remove
             {
                 // This uses the same lock-free retry as add, with Delegate.Remove in place of
                 // Combine.
-                PropertyChangedEventHandler prev = this.ev;
+                PropertyChangedEventHandler prev = this.propertyChanged;
                 PropertyChangedEventHandler comb;
                 do
                 {
                     comb = prev;
                     PropertyChangedEventHandler newv = (PropertyChangedEventHandler)Delegate.Remove(comb, value);
-                    prev = System.Threading.Interlocked.CompareExchange(ref this.ev, newv, comb);
+                    prev = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newv, comb);
                 } while (prev != comb);
             }
         }
@@ -97,31 +97,31 @@ namespace GestoreFramework
         {
             // The field is read twice, so a handler removed on another thread between the check
             // and the call can still leave it null here.
-            if (this.ev != null) this.ev(this, new PropertyChangedEventArgs(PropertyName));
+            if (this.propertyChanged != null) this.propertyChanged(this, new PropertyChangedEventArgs(PropertyName));
         }
 
         public event EventHandler OnAdd
         {
             add
             {
-                EventHandler prev = this.ew;
+                EventHandler prev = this.onAdd;
                 EventHandler comb;
                 do
                 {
                     comb = prev;
                     EventHandler newv = (EventHandler)Delegate.Combine(comb, value);
-                    prev = System.Threading.Interlocked.CompareExchange(ref this.ew, newv, comb);
+                    prev = System.Threading.Interlocked.CompareExchange(ref this.onAdd, newv, comb);
                 } while (prev != comb);
             }
             remove
             {
-                EventHandler prev = this.ew;
+                EventHandler prev = this.onAdd;
                 EventHandler comb;
                 do
                 {
                     comb = prev;
                     EventHandler newv = (EventHandler)Delegate.Remove(comb, value);
-                    prev = System.Threading.Interlocked.CompareExchange(ref this.ew, newv, comb);
+                    prev = System.Threading.Interlocked.CompareExchange(ref this.onAdd, newv, comb);
                 } while (prev != comb);
             }
         }
@@ -131,9 +131,9 @@ namespace GestoreFramework
         /// </summary>
         public void Add(clsWF_MCorpo_Categorie item)
         {
-            if (this.ew != null)
+            if (this.onAdd != null)
             {
-                this.ew(this, null);
+                this.onAdd(this, null);
             }
         }
 
@@ -143,13 +143,13 @@ namespace GestoreFramework
         /// </summary>
         public bool created
         {
-            get { return ey; }
-            set { ey = value; }
+            get { return _created; }
+            set { _created = value; }
         }
         public bool deleted
         {
-            get { return ez; }
-            set { ez = value; }
+            get { return _deleted; }
+            set { _deleted = value; }
         }
 
         public int codice
