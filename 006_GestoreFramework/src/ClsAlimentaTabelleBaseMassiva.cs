@@ -15,7 +15,7 @@ namespace GestoreFramework
         public static Boolean AlimentaMassiva(List<int> elencoTabelleBase, out string Errore)
         {
             Errore = "";
-            int nSap = 0;
+            int flagErrore = 0;
             TestaTabellaBase_Collection tabelleBase;
             ClsTabellaBase clsTB;
             string Errore_Allinea;
@@ -37,7 +37,7 @@ namespace GestoreFramework
                     return false;
                 }
 
-                nSap = 0;
+                flagErrore = 0;
                 foreach (int codTabellaBase in elencoTabelleBase)
                 {
                     // A fresh instance per table so state from the previous table never carries
@@ -54,11 +54,11 @@ namespace GestoreFramework
                                 " ( " + clsTB.TestataTB.Codice + " ) " + Errore_Allinea;
                             // Flag only; the loop goes on so every table is tried and every error
                             // is collected.
-                            nSap = 1;
+                            flagErrore = 1;
                         }
                     }
                 }
-                if (nSap == 1)
+                if (flagErrore == 1)
                     return false;
 
                 return true;

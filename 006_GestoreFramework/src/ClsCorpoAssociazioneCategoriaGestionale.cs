@@ -326,8 +326,8 @@ namespace GestoreFramework
             try
             {
                 // Validation is only logged here; its result does not affect the return value.
-                string pippo = ValidaDatiMessaggio();
-                ClsGestoreFiles.CustomLog(pippo, true);
+                string messaggioValidazione = ValidaDatiMessaggio();
+                ClsGestoreFiles.CustomLog(messaggioValidazione, true);
                 // Convert.ToInt32 turns a null ProgressivoTipo or CodCategoria into 0, so the
                 // query then runs with 0 for those keys.
                 DataTable dt = QueryCustom.GetCampiUnivociMappati(AziendaBusiness, CodOggetto, Convert.ToInt32(ProgressivoTipo), Convert.ToInt32(CodCategoria), Serie, Registro);

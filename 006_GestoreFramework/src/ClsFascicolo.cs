@@ -526,7 +526,7 @@ namespace GestoreFramework
                                 }
                                 else
                                 {
-                                    string strMessaggioVeicera = "";
+                                    string strMessaggioMappatura = "";
                                     //rileggo il documento per avere tutti i parametri di mappatura
                                     docTemp1 = ClsDocumento.GetDocumentoById((int)docTemp1.IdCategoria, (int)docTemp1.IdDocumento);
                                     ClsBusDitte busDittaAbilitata = ClsBusDitte.GetByDittaBed(ClsFramework.CodiceDitta);
@@ -559,7 +559,7 @@ namespace GestoreFramework
                                                         // after the object type, series and register have
                                                         // been set from infoOggetto. Any message it returns
                                                         // is not used here.
-                                                        docTemp1.AggiornaAtributiDaMappatura(out strMessaggioVeicera);
+                                                        docTemp1.AggiornaAtributiDaMappatura(out strMessaggioMappatura);
                                                     }
                                                 }
 

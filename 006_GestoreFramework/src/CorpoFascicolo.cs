@@ -62,8 +62,8 @@ namespace GestoreFramework
         /// </summary>
         public DB.Fascicoli_Corpo GetCorpoByBF()
         {
-            string a = "GetCorpoByBF";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetCorpoByBF";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
 
             try
             {
@@ -79,7 +79,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -89,8 +89,8 @@ namespace GestoreFramework
         /// </summary>
         public static CorpoFascicoli_Collection GetByDocumento(object codCategoria, object codDocumento)
         {
-            string a = "GetByDocumento";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByDocumento";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicoli_Collection corpoCollection = new CorpoFascicoli_Collection();
@@ -106,7 +106,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
 
@@ -114,8 +114,8 @@ namespace GestoreFramework
 
         public static CorpoFascicoli_Collection GetByCodiceCategoria(object codCategoria, object codiceDitta)
         {
-            string a = "GetByCodice";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByCodice";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicoli_Collection corpoCollection = new CorpoFascicoli_Collection();
@@ -130,14 +130,14 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
         public static CorpoFascicoli_Collection GetByCodice(object codice, object codiceDitta)
         {
-            string a = "GetByCodice";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByCodice";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicoli_Collection corpoCollection = new CorpoFascicoli_Collection();
@@ -153,7 +153,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -161,8 +161,8 @@ namespace GestoreFramework
 
         public static CorpoFascicoli_Collection GetAutomaticiDaPrimaNotaByCodiceFascicolo(object CodiceFascicolo, object dataRegistrazione, object numeroRegistrazione, object codiceDitta, object AziendaBusiness)
         {
-            string a = "GetAutomaticiDaPrimaNotaByCodiceFascicolo";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetAutomaticiDaPrimaNotaByCodiceFascicolo";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicoli_Collection corpoCollection = new CorpoFascicoli_Collection();
@@ -177,14 +177,14 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
         public static CorpoFascicoli_Collection GetAutomaticiByCodiceFascicolo(object CodiceFascicolo)
         {
-            string a = "GetByCodice";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByCodice";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicoli_Collection corpoCollection = new CorpoFascicoli_Collection();
@@ -198,15 +198,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
 
         private static CorpoFascicolo GetCorpoDB(DB.Fascicoli_Corpo t)
         {
-            string a = "GetCorpoDB";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetCorpoDB";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
 
             try
             {
@@ -224,7 +224,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -236,8 +236,8 @@ namespace GestoreFramework
         /// </summary>
         public static CorpoFascicolo GetByPk(object codFascicolo, object codCategoria, object codice)
         {
-            string a = "GetByPk";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByPk";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicolo corpo = new CorpoFascicolo(null);
@@ -254,15 +254,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
 
         public static CorpoFascicolo GetByPkFascicolo(object codFascicolo, object codCategoria, object codicedocumento)
         {
-            string a = "GetByPk";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByPk";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 CorpoFascicolo corpo = new CorpoFascicolo(null);
@@ -284,15 +284,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(CorpoFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
 
         public int Insert()
         {
-            string a = "Insert";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "Insert";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Corpo t = GetCorpoByBF();
@@ -302,15 +302,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }
 
         public int Update()
         {
-            string a = "Update";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "Update";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Corpo t = GetCorpoByBF();
@@ -320,15 +320,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }
 
         public int Delete()
         {
-            string a = "Delete";
-            string r = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, a);
+            string nomeMetodo = "Delete";
+            string chiamante = Cls_Base.GetChiamante(CorpoFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 // Delete identifies the row from the current field values, so they must match the
@@ -341,7 +341,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }

@@ -130,8 +130,8 @@ namespace GestoreFramework
         /// </summary>
         public static bool GetFascicoliAssociabiliAFascicolo(Nullable<int> codFascicolo, ref Dictionary<int, string> ElencoFascicoliAssociabili)
         {
-            string a = "GetFascicoliAssociabiliAFascicolo";
-            string t = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetFascicoliAssociabiliAFascicolo";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
 
             // The dictionary is replaced before the try, so callers see an empty dictionary on
             // every false path, including an exception.
@@ -154,7 +154,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, t, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return false;
             }
         }
@@ -239,8 +239,8 @@ namespace GestoreFramework
         /// </summary>
         private static TestaFascicolo GetTestataByDB(DB.Fascicoli_Testa t)
         {
-            string a = "GetTestataByDB";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetTestataByDB";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 TestaFascicolo testa = new TestaFascicolo(null)
@@ -267,7 +267,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -277,8 +277,8 @@ namespace GestoreFramework
         /// </summary>
         private DB.Fascicoli_Testa GetTestataByBF()
         {
-            string a = "GetTestataByBF";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetTestataByBF";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Testa testa = new DB.Fascicoli_Testa();
@@ -305,7 +305,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -317,8 +317,8 @@ namespace GestoreFramework
         /// </summary>
         public static TestaFascicolo GetByPk(int codice)
         {
-            string a = "GetByPk";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetByPk";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Testa t = DB.Fascicoli_Testa.GetByPk(codice);
@@ -330,7 +330,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -374,8 +374,8 @@ namespace GestoreFramework
         /// </summary>
         public static TestaFascicolo_Collection GetCollectionFilter(List<Utility.ClsFiltroGenerico> filtri, string elencoFascicoli, string Operatore)
         {
-            string a = "GetAllCollection";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetAllCollection";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Testa_Collection t = DB.Fascicoli_Testa.RicercaFiltro(filtri, "AND", elencoFascicoli, Operatore, ClsFramework.Login, false, ClsFramework.IsAmministratore);
@@ -393,7 +393,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -402,8 +402,8 @@ namespace GestoreFramework
         /// </summary>
         public static TestaFascicolo_Collection GetCollectionFilter(List<Utility.ClsFiltroGenerico> filtri, string elencoFascicoli, string Operatore, int top)
         {
-            string a = "GetAllCollection";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetAllCollection";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Testa_Collection t = DB.Fascicoli_Testa.RicercaFiltro(filtri, "AND", elencoFascicoli, Operatore, ClsFramework.Login, false, ClsFramework.IsAmministratore, top);
@@ -421,15 +421,15 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
 
         public static TestaFascicolo_Collection GetAllCollection()
         {
-            string a = "GetAllCollection";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "GetAllCollection";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 DB.Fascicoli_Testa_Collection t = DB.Fascicoli_Testa.GetAllCollection();
@@ -447,7 +447,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(TestaFascicolo.senderStatico, chiamante, ex.ToString());
                 return null;
             }
         }
@@ -458,8 +458,8 @@ namespace GestoreFramework
         /// </summary>
         public bool ValidaDati(out string msgError)
         {
-            string a = "ValidaDati";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "ValidaDati";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             Boolean ret = true;
             msgError = "";
 
@@ -497,8 +497,8 @@ namespace GestoreFramework
         /// </summary>
         public int Insert(Nullable<int> idWorkFlow)
         {
-            string a = "Insert";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "Insert";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 ClsSecurity s = new ClsSecurity(TestaFascicolo.senderStatico);
@@ -554,7 +554,7 @@ namespace GestoreFramework
                         //se ha passato idWorkflow aggiorno oppurtunamente il database
                         if (!ClsWF_Attivita_Funzionalita.GeneraPrimaAttivita(this.idWorkFlow.Value, t.Codice.Value, out msg))
                         {
-                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, msg);
+                            GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, msg);
                         }
                     }
                 }
@@ -562,7 +562,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }
@@ -642,8 +642,8 @@ namespace GestoreFramework
         /// </summary>
         public int Update()
         {
-            string a = "Update";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "Update";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 ClsSecurity s = new ClsSecurity(TestaFascicolo.senderStatico);
@@ -657,21 +657,21 @@ namespace GestoreFramework
                 }
                 else
                 {
-                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, "Utente non abilitato alla modifica");
+                    GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Utente non abilitato alla modifica");
                     return 0;
                 }
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }
 
         public int Delete()
         {
-            string a = "Delete";
-            string r = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, a);
+            string nomeMetodo = "Delete";
+            string chiamante = Cls_Base.GetChiamante(TestaFascicolo.NomeClasse, nomeMetodo);
             try
             {
                 // Deletion is allowed only when the folder is modifiable. DeleteCascate also
@@ -690,7 +690,7 @@ namespace GestoreFramework
             }
             catch (Exception ex)
             {
-                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, r, ex.ToString());
+                GestoreMessaggi.ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString());
                 return 0;
             }
         }
