@@ -499,8 +499,7 @@ namespace GestoreFramework
 
             try
             {
-                DIFF_Link_CampiOggetto_CampiCategoria_Collection feudaliFNZEL = new DIFF_Link_CampiOggetto_CampiCategoria_Collection();
-                return feudaliFNZEL;
+                return new DIFF_Link_CampiOggetto_CampiCategoria_Collection();
             }
             catch (Exception ex) { ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.ERRORE); return null; }
         }

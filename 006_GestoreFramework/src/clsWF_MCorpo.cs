@@ -946,8 +946,7 @@ namespace GestoreFramework
                     Clone.oCorpo_CatClone.Add((clsWF_MCorpo_Categorie)pezzo);
                 }
             }
-            object CloneRestituito = Clone;
-            return CloneRestituito;
+            return Clone;
         }
         #endregion
     }
