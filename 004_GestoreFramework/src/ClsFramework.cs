@@ -245,7 +245,7 @@ namespace GestoreFramework
         {
             get
             {
-                return 4;
+                return CONNECTION_TIMEOUT;
             }
         }
         #endregion ConnessioneDb
