@@ -672,7 +672,7 @@ namespace GestoreFramework
                         erroreRetCampo = string.Empty;
                         // Lengths are widened from short to int for the comparison. A null length
                         // is passed as null.
-                        retValCampo = Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(singleGest.CategoriaDescrizione, singleGest.CategoriaTipo, (int?)singleGest.CategoriaLunghezza, singleGest.Tipo, (int?)singleGest.Lunghezza, out erroreRetCampo);
+                        retValCampo = Utility.ClsUtilityCompareCampi.ConfrontaCampiTipo(singleGest.CategoriaDescrizione, singleGest.CategoriaTipo, singleGest.CategoriaLunghezza, singleGest.Tipo, singleGest.Lunghezza, out erroreRetCampo);
                         if (!retValCampo)
                         {
                             erroreRetCategoria += erroreRetCampo + Environment.NewLine;

@@ -101,19 +101,19 @@ namespace GestoreFramework
                 // Null and empty are both rejected; a string of only spaces passes this check.
                 if ((utenteBed == null) | (utenteBed == string.Empty))
                 {
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "Il nome utente non può essere nullo." ,ClsStrutture.enumTipoErrore.Critico);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,  "Il nome utente non può essere nullo." ,ClsStrutture.enumTipoErrore.Critico);
                     return false;
                 }
                 if ((utenteBusiness == null) | (utenteBusiness == string.Empty))
                 {
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,  "il nome utente  business può essere nullo.", ClsStrutture.enumTipoErrore.Critico);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,  "il nome utente  business può essere nullo.", ClsStrutture.enumTipoErrore.Critico);
                     return false;
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return false;
             }
         }
@@ -161,7 +161,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -184,7 +184,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -203,7 +203,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -224,7 +224,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -245,7 +245,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }

@@ -2593,7 +2593,7 @@ namespace GestoreFramework
                     return false;
                 }
                 //verifico che effettivamente il file debba essere compresso perche supera la soglia prevista
-                if (!(Convert.ToInt32(((double)dimOriginale / (double)1024)) > sogliaCompressioneInKByte))
+                if (!(Convert.ToInt32((dimOriginale / 1024)) > sogliaCompressioneInKByte))
                 {
                     pathFileFinale = pathFileOriginale;
 

@@ -475,7 +475,7 @@ namespace GestoreFramework
                                         // copy only when both have the same set of business keys.
                                         // In every other case the copy is saved with
                                         // BusSalvataggio null.
-                                        ClsInfoBus infoBusTemp = ClsInfoBus.GetByIdFascicolo((int)IdFascicoloDestinazione);
+                                        ClsInfoBus infoBusTemp = ClsInfoBus.GetByIdFascicolo(IdFascicoloDestinazione);
                                         if (infoBusTemp.ListaInfoSalvataggio != null && infoBusTemp.ListaInfoSalvataggio.Count > 0)
                                         {
                                             List<ClsInfoSalvataggio> listSalvPrinc = infoBusTemp.ListaInfoSalvataggio;

@@ -76,7 +76,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -102,7 +102,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -124,7 +124,7 @@ namespace GestoreFramework
                 if (utente == null)
                 {
                     esito = false;
-                    ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, "Utente non trovato" , ClsStrutture.enumTipoErrore.Critico);
+                    ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, "Utente non trovato" , ClsStrutture.enumTipoErrore.Critico);
                 }
                 else
                 {
@@ -150,7 +150,7 @@ namespace GestoreFramework
             catch (System.Exception ex)
             {
                 esito = false;
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante,ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
 
             return esito;
@@ -180,7 +180,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -202,7 +202,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -219,7 +219,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -236,7 +236,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -253,7 +253,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return 0;
             }
         }
@@ -275,7 +275,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -301,7 +301,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore, Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
         }
@@ -327,7 +327,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
             }
 
             return esito;
@@ -372,7 +372,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 esito = false;
             }
 
@@ -427,7 +427,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderPerGestore,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 esito = false;
             }
 

@@ -1522,13 +1522,13 @@ namespace GestoreFramework
                 // they may legitimately be present.
                 if (operazione == ClsStrutture.enumOperazione.Insert)
                 {
-                    if (record.Nome.ToLower().Equals(((string)"CodiceDitta".ToLower())))
+                    if (record.Nome.ToLower().Equals(("CodiceDitta".ToLower())))
                     {
                         ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Nessun Campo può avere come nome CodiceDitta");
                         return false;
                     }
 
-                    if (record.Nome.ToLower().Equals(((string)"Importato".ToLower())))
+                    if (record.Nome.ToLower().Equals(("Importato".ToLower())))
                     {
                         ClsGestioneMessaggi.GeneraErrore(senderPerGestore, chiamante, "Nessun Campo può avere come nome Importato");
                         return false;

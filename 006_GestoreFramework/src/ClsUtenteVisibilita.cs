@@ -29,7 +29,7 @@ namespace GestoreFramework
 
         }
         public ClsUtenteVisibilita(object sender)
-            : base((object)sender)
+            : base(sender)
         { }
         #endregion COSTRUTTORI
 
@@ -182,7 +182,7 @@ namespace GestoreFramework
                 // Reached only when the user has no association with the category. Having at least
                 // one visibility row for this category and login gives LetturaFile, which is
                 // weaker than Lettura.
-                if (DB.UtenteVisibilita.GetByCategoriaUtenteDitta((int)idCategoria, ClsFramework.Login))
+                if (DB.UtenteVisibilita.GetByCategoriaUtenteDitta(idCategoria, ClsFramework.Login))
                 {
                     return Utility.ClsStrutture.enumPermessi.LETTURA_COPIA_FILE;
                 }

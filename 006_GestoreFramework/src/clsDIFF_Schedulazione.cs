@@ -386,7 +386,7 @@ namespace GestoreFramework
             }
             catch (System.Exception ex)
             {
-                ClsGestioneMessaggi.GeneraErrore((object)senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
+                ClsGestioneMessaggi.GeneraErrore(senderStatico,Chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.Critico);
                 return null;
             }
 

@@ -526,7 +526,7 @@ namespace GestoreFramework
                     Oggetto.wmc_CodiceEmail = pezzoDB.wmc_CodiceEmail;
                     // Linked categories are loaded only for records read through a collection. The
                     // single-record overload leaves oCorpo_Cat empty.
-                    DB.WF_Mod_Corpo_Categorie_Collection corpoCat = DB.WF_Mod_Corpo_Categorie.GetByPk((object)Oggetto.codice);
+                    DB.WF_Mod_Corpo_Categorie_Collection corpoCat = DB.WF_Mod_Corpo_Categorie.GetByPk(Oggetto.codice);
                     if (corpoCat != null)
                     {
                         foreach (DB.WF_Mod_Corpo_Categorie recCat in corpoCat)

@@ -264,9 +264,9 @@ namespace GestoreFramework
                 {
                     wmg_flgObblig = flgObblig == true ? "S" : "N"
                     ,
-                    wmg_codiceTp = (int?)codiceTp
+                    wmg_codiceTp = codiceTp
                     ,
-                    wmg_codiceWmc = (int?)codiceWmc
+                    wmg_codiceWmc = codiceWmc
                 };
                 return oRecords;
             }
