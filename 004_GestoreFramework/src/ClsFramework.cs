@@ -769,9 +769,9 @@ namespace GestoreFramework
             // name to join correctly.
             fileOpen = PATH_APPLICAZIONE + NOME_FILE_CONN;
 
-            StreamReader objFileSalutoAsStreamReader = new StreamReader(fileOpen);
+            StreamReader objFileConnessioneAsStreamReader = new StreamReader(fileOpen);
 			
-            while ((riga = objFileSalutoAsStreamReader.ReadLine()) != null)
+            while ((riga = objFileConnessioneAsStreamReader.ReadLine()) != null)
             {
                 string riga4 = string.Empty;
                 riga = riga.Trim();
@@ -810,7 +810,7 @@ namespace GestoreFramework
                 i++;
             }
 
-            objFileSalutoAsStreamReader.Close();
+            objFileConnessioneAsStreamReader.Close();
 
             // Each recognised type builds its own string. An unrecognised TIPODB leaves
             // strConnessione empty.
@@ -858,8 +858,8 @@ namespace GestoreFramework
             {
                 int i = 0;
 
-                StreamReader objFileSalutoAsStreamReader = new StreamReader(fileOpen);
-                riga = objFileSalutoAsStreamReader.ReadLine();
+                StreamReader objFileConnessioneAsStreamReader = new StreamReader(fileOpen);
+                riga = objFileConnessioneAsStreamReader.ReadLine();
 
                 // An empty file succeeds only when the caller allows creating the connection file.
                 // In that case nothing is read, and the global parameters keep their previous
@@ -881,7 +881,7 @@ namespace GestoreFramework
                         if (!ClsCrypt.Decrypt(riga2, out rigaDecodificata, bVisualizzaMsgFileInesistente))
                         {
                             bRitorno = false;
-                            objFileSalutoAsStreamReader.Close();
+                            objFileConnessioneAsStreamReader.Close();
                             return bRitorno;
                         }
 
@@ -923,7 +923,7 @@ namespace GestoreFramework
 
                         i++;
 
-                        riga = objFileSalutoAsStreamReader.ReadLine();
+                        riga = objFileConnessioneAsStreamReader.ReadLine();
                     }
 
                     // The ODBC-style string is the default for every TIPODB value other than
@@ -953,7 +953,7 @@ namespace GestoreFramework
                     }
                 }
 
-                objFileSalutoAsStreamReader.Close();
+                objFileConnessioneAsStreamReader.Close();
 
                 if (!bRitorno)
                 {
