@@ -138,7 +138,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-performInstall: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -185,7 +185,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -220,7 +220,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-avvioInstallatoreBusinessFile: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -257,7 +257,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-copyGisArchivio: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
 
@@ -289,7 +289,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-startGFmoduleAbilitation: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -382,7 +382,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-moveAccessoDb: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -488,7 +488,7 @@ namespace GisFileInstaller
             catch (Exception ex2)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-enablesharedfolders, process error: " + ex2.Message);
-                return Terminate.Instance.AbEnd(1, ex2.StackTrace, ex2.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex2.StackTrace, ex2.Message, null);
             }
         }
 
@@ -551,7 +551,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-scriviAccessoDb - ERRORE: Impossibile procedere alla scrittura del file accessodb.ini: " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
 
         }
@@ -587,7 +587,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-writedbdata: impossibile creare il file: messaggio di eccezione" + ex.Message + " - path: " + Kostants.Instance.gf__siglainipath + Kostants.k__dsp + "db.ini");
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -621,7 +621,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-copyDll: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
         /// <summary>
@@ -735,7 +735,7 @@ namespace GisFileInstaller
             catch (Exception ex)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-regDll: ERRORE - " + ex.Message);
-                return Terminate.Instance.AbEnd(1, ex.StackTrace, ex.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, ex.StackTrace, ex.Message, null);
             }
         }
     }

@@ -267,7 +267,7 @@ namespace GisFileInstaller
             {
                 Logging.Instance.PopLog();
                 // Failure is handed to Terminate.AbEnd with exit code 1 instead of a message box.
-                Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null);
+                Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null);
                 return (false);
             }
 

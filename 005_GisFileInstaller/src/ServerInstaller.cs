@@ -157,7 +157,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ServerInstaller)-performInstall: ERRORE - " + e.Message);
-                return Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null);
             }
 
         }
@@ -206,7 +206,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: ERRORE - " + e.Message);
-                return Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null);
             }
             return true;
         }
@@ -278,7 +278,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ServerInstaller)-copyDbBackup: ERRORE - " + e.Message);
-                return Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null);
+                return Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null);
             }
         }
 
@@ -349,7 +349,7 @@ namespace GisFileInstaller
                 {
                     Application.DoEvents();
                     Logging.Instance.Writelog("dbman.executeSpecialCommand(command)");
-                    return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
                 }
 
                 Application.DoEvents();
@@ -406,7 +406,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-importDb: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
 
@@ -465,14 +465,14 @@ namespace GisFileInstaller
                     {
                         Application.DoEvents();
                         Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: ERRORE: impossibile accedere al DB, script2" + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1);
-                        return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "script2 " + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1, null));
+                        return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "script2 " + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1, null));
                     }
                 }
                 else
                 {
                     Application.DoEvents();
                     Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: ERRORE: impossibile accedere al DB, script " + Kostants.gf__scriptdaeseguirepath + " dbman.executeCommand(command)) ha restituito false, command: " + command);
-                    return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "script " + Kostants.gf__scriptdaeseguirepath + " dbman.executeCommand(command)) ha restituito false, command: " + command, null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "script " + Kostants.gf__scriptdaeseguirepath + " dbman.executeCommand(command)) ha restituito false, command: " + command, null));
                 }
 
                 Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: FINE (return true)");
@@ -482,7 +482,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
         
@@ -537,14 +537,14 @@ namespace GisFileInstaller
                     {
                         Application.DoEvents();
                         Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: ERRORE: impossibile accedere al DB, script2" + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1);
-                        return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "script2 " + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1, null));
+                        return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "script2 " + Kostants.gf__scriptdaeseguirepath1 + " dbman.executeCommand(command1)) ha restituito false, command: " + command1, null));
                     }
                 }
                 else
                 {
                     Application.DoEvents();
                     Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDbAggiornamento402: ERRORE: impossibile accedere al DB, script " + Kostants.gf__scriptdaeseguirepath402 + " dbman.executeCommand(command)) ha restituito false, command: " + command);
-                    return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "script " + Kostants.gf__scriptdaeseguirepath402 + " dbman.executeCommand(command)) ha restituito false, command: " + command, null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "script " + Kostants.gf__scriptdaeseguirepath402 + " dbman.executeCommand(command)) ha restituito false, command: " + command, null));
                 }
 
                 Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDbAggiornamento402: FINE (return true)");
@@ -554,7 +554,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-eseguiScriptDb: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
 
@@ -634,7 +634,7 @@ namespace GisFileInstaller
                 {
                     Application.DoEvents();
                     Logging.Instance.Writelog("(ClientInstaller)-impostaDittaDb: ERRORE: impossibile accedere al DB, dbman.executeCommand(command)) ha restituito false");
-                    return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
                 }
 
                 Logging.Instance.Writelog("(ClientInstaller)-impostaDittaDb: FINE (return true)");
@@ -644,7 +644,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-impostaDittaDb: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
 
@@ -692,7 +692,7 @@ namespace GisFileInstaller
                 {
                     Application.DoEvents();
                     Logging.Instance.Writelog("(ClientInstaller)-impostaCartelleCondiviseDb: ERRORE: impossibile accedere al DB, dbman.executeCommand(command)) ha restituito false");
-                    return (Terminate.Instance.AbEnd(1, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile accedere al DB", "dbman.executeCommand(command)) ha restituito false", null));
                 }
 
                 Application.DoEvents();
@@ -706,7 +706,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ClientInstaller)-impostaCartelleCondiviseDb: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
 
@@ -760,7 +760,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ServerInstaller)-creaCartelleCondivise: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
 
@@ -797,7 +797,7 @@ namespace GisFileInstaller
                 // Each command must finish before the next one starts. cacls changes the ACLs of
                 // the folder that net share has just exposed.
                 p.WaitForExit();
-                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(1, "Impossibile condividere la cartella", "net share ha restituito " + p.ExitCode, null)); }
+                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile condividere la cartella", "net share ha restituito " + p.ExitCode, null)); }
                 p.Close();
 
                 // The same Process object is reused after Close, so each StartInfo field used by
@@ -812,7 +812,7 @@ namespace GisFileInstaller
                 p.Start();
                 Logging.Instance.Writelog("(ClientInstaller)-abilitaCondivisioneCartelle: calcs " + Kostants.Instance.gf__sharedlocalbasepath + " /T /E /C /G " + Kostants.Instance.gf__sigla + ":F");
                 p.WaitForExit();
-                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(1, "Impossibile impostare i permessi della cartella", "cacls ha restituito " + p.ExitCode, null)); }
+                if (p.ExitCode != 0) { return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile impostare i permessi della cartella", "cacls ha restituito " + p.ExitCode, null)); }
                 p.Close();
                 Logging.Instance.Writelog("(ServerInstaller)-abilitaCondivisioneCartelle: FINE (return true)");
                 Logging.Instance.PopLog();
@@ -821,7 +821,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ServerInstaller)-abilitaCondivisioneCartelle: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
         /// <summary>
@@ -865,7 +865,7 @@ namespace GisFileInstaller
                 else if (result == -1)
                 {
                     Logging.Instance.Writelog("(ServerInstaller)-dbExists: ERRORE - Impossibile eseguire il controllo del db");
-                    return (Terminate.Instance.AbEnd(1, "Impossibile eseguire il controllo del db", "Impossibile eseguire il controllo del db", null));
+                    return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, "Impossibile eseguire il controllo del db", "Impossibile eseguire il controllo del db", null));
                 }
                 else
                 {
@@ -879,7 +879,7 @@ namespace GisFileInstaller
             catch (Exception e)
             {
                 Logging.Instance.Writelog("(ServerInstaller)-dbExists: ERRORE - " + e.Message);
-                return (Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null));
+                return (Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null));
             }
         }
     }
