@@ -169,7 +169,7 @@ namespace GisFileInstaller
                 //imposto il nome completo del file di setup
                 p.StartInfo.FileName = Kostants.Instance.gf__mssqlmanagement;
                 //avvio l'installazione
-                Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: Comando installazione sqlexpress Management Studio" + p.StartInfo.FileName.ToString());
+                Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: Comando installazione sqlexpress Management Studio" + p.StartInfo.FileName);
                 p.Start();
                 // The wait loop keeps calling DoEvents so the progress form stays responsive while
                 // the installer runs. The exit code is not read.

@@ -327,7 +327,7 @@ namespace GisFileInstaller
             // Leggiamo la riga e creiamo un comando insert che verrà eseguito contro il db.
             while (!sr.EndOfStream)
             {
-                s = sr.ReadLine().ToString(); // codice riga
+                s = sr.ReadLine(); // codice riga
 
                 String[] codici = s.Split(';');
                 oggettoDoc = oggetto;

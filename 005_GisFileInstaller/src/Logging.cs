@@ -178,10 +178,10 @@ namespace GisFileInstaller
                 // plus one).
                 String logparents = "[" + pushlevel.ToString().PadRight(2) + "]" + new String('.', (pushlevel * 2) + 1);
                 //linea temporale e invio riga di log
-                GISFileInstallerLogFile.WriteLine(DateTime.Now.Hour.ToString().PadLeft(2,'0').ToString() + "." +
-                                                          DateTime.Now.Minute.ToString().PadLeft(2, '0').ToString() + "." +
-                                                          DateTime.Now.Second.ToString().PadLeft(2, '0').ToString() + "." +
-                                                          DateTime.Now.Millisecond.ToString().PadLeft(3, '0').ToString() + " - " + logparents + logline);
+                GISFileInstallerLogFile.WriteLine(DateTime.Now.Hour.ToString().PadLeft(2,'0') + "." +
+                                                          DateTime.Now.Minute.ToString().PadLeft(2, '0') + "." +
+                                                          DateTime.Now.Second.ToString().PadLeft(2, '0') + "." +
+                                                          DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + " - " + logparents + logline);
 
                 //Controllo la lunghezza del logfile
                 Logging.Instance.checksizecount++;

@@ -188,7 +188,7 @@ namespace GisFileInstaller
 
                 p.StartInfo.FileName = Kostants.Instance.gf__mssqlmanagement;
             
-                Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: Comando installazione sqlexpress Management Studio" + p.StartInfo.FileName.ToString());
+                Logging.Instance.Writelog("(ClientInstaller)-installSqlExpressMS: Comando installazione sqlexpress Management Studio" + p.StartInfo.FileName);
 
                 p.Start();
                 // Polling with DoEvents keeps the form responsive while the external installer
