@@ -441,8 +441,8 @@ namespace GisFileInstaller
             Logging.Instance.PushLog();
             Logging.Instance.Writelog("(ClientInstaller)-enablesharedfolders: INIZIO");
             //mi assicuro che esista la cartella esecuzioneautomatica dentro gisfile
-            Boolean ex = Directory.Exists(Kostants.Instance.gf__gisfilepath + Kostants.k__dsp + "esecuzioneautomatica");
-            if (ex == false)
+            Boolean exist = Directory.Exists(Kostants.Instance.gf__gisfilepath + Kostants.k__dsp + "esecuzioneautomatica");
+            if (exist == false)
             {
                 Directory.CreateDirectory(Kostants.Instance.gf__gisfilepath + Kostants.k__dsp + "esecuzioneautomatica");
             }

@@ -128,11 +128,11 @@ namespace GisFileInstaller
                 SqlCommand command = new SqlCommand(sql, con);
                 // A null result converts to 0; a DBNull or non-numeric value throws and ends in
                 // the -1 path.
-                int minVersion = Convert.ToInt32(command.ExecuteScalar());
+                int result = Convert.ToInt32(command.ExecuteScalar());
                 if (con.State == System.Data.ConnectionState.Open) con.Close();
                 con.Dispose();
                 Logging.Instance.PopLog();
-                return minVersion;
+                return result;
             }
             catch (Exception ex)
             {
@@ -212,13 +212,13 @@ namespace GisFileInstaller
                 con.Open();
 
                 SqlCommand command = new SqlCommand(sql, con);
-                SqlDataReader ret = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 String val = "";
 
-                while (ret.Read())
+                while (reader.Read())
                 {
 
-                    val=ret[0].ToString();
+                    val=reader[0].ToString();
                 }
                 Logging.Instance.Writelog("Valore recuperato " + val);
 

@@ -43,13 +43,13 @@ namespace GisFileInstaller
 
                 // Split gives three parts, so the loop creates "GISFileInstaller.logs" and then
                 // "log".
-                string[] sometemp = (@"GISFileInstaller.logs\log\GISFileInstaller.log").Split('\\');
-                string sometempdir = Environment.GetEnvironmentVariable("TEMP");
-                for (int i = 0; i < sometemp.Length - 1; i++)
+                string[] logpathparts = (@"GISFileInstaller.logs\log\GISFileInstaller.log").Split('\\');
+                string logdir = Environment.GetEnvironmentVariable("TEMP");
+                for (int i = 0; i < logpathparts.Length - 1; i++)
                 {
-                    sometempdir = sometempdir + Kostants.k__dsp + sometemp[i];
-                    if (!Directory.Exists(sometempdir))
-                        Directory.CreateDirectory(sometempdir);
+                    logdir = logdir + Kostants.k__dsp + logpathparts[i];
+                    if (!Directory.Exists(logdir))
+                        Directory.CreateDirectory(logdir);
                 }
             }
         }
