@@ -40,7 +40,6 @@ namespace GistFilePre
         }
         private static bool installaDotNet4()
         {
-            string TEMP = Environment.GetEnvironmentVariable("TEMP");               
 
             try
             {
