@@ -76,23 +76,19 @@ namespace Utility
         {
             if (strLettera == "A")
             {
-                Tipo alfanumerico = new Tipo("A", "Alfanumerico");
-                return alfanumerico;
+                return new Tipo("A", "Alfanumerico");
             }
             else if (strLettera == "N")
             {
-                Tipo intero = new Tipo("N", "Numerico");
-                return intero;
+                return new Tipo("N", "Numerico");
             }
             else if (strLettera == "D")
             {
-                Tipo data = new Tipo("D", "Data");
-                return data;
+                return new Tipo("D", "Data");
             }
             else if (strLettera == "V")
             {
-                Tipo virgolaMobile = new Tipo("V", "Float");
-                return virgolaMobile;
+                return new Tipo("V", "Float");
             }
             else
                 return null;
