@@ -73,7 +73,7 @@ namespace Utility
                 string nomeFile = "Agg/" + System.IO.Path.GetFileName(p);
                 if (lista.Find(x => x.nomeFile == nomeFile) == null)
                 {
-                    FilesAggDB agg6_0_1_x = new FilesAggDB(nomeFile, "", 0);
+                    FilesAggDB aggCartella = new FilesAggDB(nomeFile, "", 0);
                     if (nomeFile.StartsWith("Agg/AggDb", StringComparison.Ordinal))
                     {
                         nomeFile = nomeFile.Replace(".xml", "");
@@ -84,9 +84,9 @@ namespace Utility
                             if (splittedName[1].Length == 1) { splittedName[1] = "0" + splittedName[1]; }
                             if (splittedName[2].Length == 1) { splittedName[2] = "0" + splittedName[2]; }
                             String versioneString = splittedName[0] + splittedName[1] + splittedName[2];
-                            agg6_0_1_x.versione = versioneString;
-                            agg6_0_1_x.versioneDouble = Convert.ToDouble(versioneString);
-                            lista.Add(agg6_0_1_x);
+                            aggCartella.versione = versioneString;
+                            aggCartella.versioneDouble = Convert.ToDouble(versioneString);
+                            lista.Add(aggCartella);
                         }
                     }
                 }
