@@ -33,7 +33,6 @@ namespace Utility
                     System.IO.StreamReader file = new System.IO.StreamReader(strLocationApplication);
                     while ((line = file.ReadLine()) != null)
                     {
-                        line = line;
                         // The log file is created empty here so later appends always open an
                         // existing file; the switch is set only after the create succeeds.
                         if (!String.IsNullOrEmpty(line) && line == "SQL:S")
