@@ -38,15 +38,15 @@ namespace Utility
             MesError = "";
             bool bRes = true;
 
-            string ttipoCampoGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
-            if (ttipoCampoGestionale != tipoCampoBF)
+            string tipoSistemaGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
+            if (tipoSistemaGestionale != tipoCampoBF)
             {
-                MesError = "Tipo dati non concordi" + " (" + "Gestionale: " + ttipoCampoGestionale + " <--> " + "Business File: " + tipoCampoBF + ")";
+                MesError = "Tipo dati non concordi" + " (" + "Gestionale: " + tipoSistemaGestionale + " <--> " + "Business File: " + tipoCampoBF + ")";
                 bRes = false;
             }
             else
             {
-                if (ttipoCampoGestionale == Tipo.GetAlfanumerico())
+                if (tipoSistemaGestionale == Tipo.GetAlfanumerico())
                 {
                     if (lencampoGestionale > lencampoBF)
                     {
@@ -72,8 +72,8 @@ namespace Utility
             }
             else
             {
-                string ttipoCampoGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
-                if (ttipoCampoGestionale == Tipo.GetAlfanumerico())
+                string tipoSistemaGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
+                if (tipoSistemaGestionale == Tipo.GetAlfanumerico())
                 {
                     if (lencampoGestionale > lencampoBF)
                     {
@@ -90,16 +90,16 @@ namespace Utility
             MesError = "";
             bool bRes = true;
 
-            string ttipoCampoGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
-            string ttipoCampoBF = ConvertiTipoDbInTipoDiSistema(tipoCampoBF);
-            if (ttipoCampoGestionale != ttipoCampoBF)
+            string tipoSistemaGestionale = ConvertiTipoDbInTipoDiSistema(tipoCampoGestionale);
+            string tipoSistemaBF = ConvertiTipoDbInTipoDiSistema(tipoCampoBF);
+            if (tipoSistemaGestionale != tipoSistemaBF)
             {
                 MesError = "Tipo dati non concordi";
                 bRes = false;
             }
             else
             {
-                if (ttipoCampoGestionale == Tipo.GetAlfanumerico())
+                if (tipoSistemaGestionale == Tipo.GetAlfanumerico())
                 {
                     if (lencampoGestionale > lencampoBF)
                     {
