@@ -8,7 +8,8 @@ using Xunit;
 namespace IntegrazioneSdk.Tests
 {
     /// <summary>
-    /// S18, S12, S16 (Ctx) and the module check of S4, after the administrator's login on the database made by
+    /// S18 barcodes, S12 negative progressives, S16 dossier lookups (Ctx) and the module check of S4 archiving,
+    /// after the administrator's login on the database made by
     /// LoginSdkTests. The rows the code reads (barcode object codes, dossier links, ERP identities) are inserted
     /// with the data layer's own parameterised Insert.
     /// </summary>

@@ -12,7 +12,8 @@ using Xunit;
 namespace IntegrazioneSdk.Tests
 {
     /// <summary>
-    /// S24, S26, S21 and the module check of S20, after the administrator's login on the database made by
+    /// S24 user, company and permission checks, S26 code lookups by description, S21 e-invoice status and the
+    /// module check of S20 e-invoice generation, after the administrator's login on the database made by
     /// LoginSdkTests. The ERP identities ("AZ"/"D1", "admin_erp" for Admin) are inserted as BarcodeFascicoliTests does.
     /// </summary>
     [Collection("Messaggi")]

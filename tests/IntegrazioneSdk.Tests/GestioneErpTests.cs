@@ -13,7 +13,8 @@ using Xunit;
 namespace IntegrazioneSdk.Tests
 {
     /// <summary>
-    /// S6, S28, S11 and the example ERP caller (S4), after the administrator's login with the ERP identities of
+    /// S6 files received for ERP documents, S28 mail files, S11 metadata updates and the example ERP caller (S4
+    /// archiving), after the administrator's login with the ERP identities of
     /// ControlliXmlTests. Each ERP company a job reads ("AZ", and "AZM" of the DMS company "MAG") has its database on the
     /// stand-in (the fixture's DatabaseErp) holding the ERP tables the job reads; the entity tables get the columns of
     /// the data layer's own query classes.

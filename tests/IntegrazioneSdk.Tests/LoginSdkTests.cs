@@ -10,7 +10,8 @@ using Xunit;
 namespace IntegrazioneSdk.Tests
 {
     /// <summary>
-    /// S1 and S23 on a database made by the code itself (ClsGestioneDB.CreaNuovoDatabase) on the SQL Server
+    /// S1 login and S23 XML connection and connection file, on a database made by the code itself
+    /// (ClsGestioneDB.CreaNuovoDatabase) on the SQL Server
     /// stand-in: user "Admin" with an empty password, company "DEFAULT". No licence module is enabled.
     /// </summary>
     [Collection("Messaggi")]
