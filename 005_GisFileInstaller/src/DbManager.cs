@@ -128,11 +128,11 @@ namespace GisFileInstaller
                 SqlCommand command = new SqlCommand(sql, con);
                 // A null result converts to 0; a DBNull or non-numeric value throws and ends in
                 // the -1 path.
-                int minVersion = Convert.ToInt32(command.ExecuteScalar());
+                int result = Convert.ToInt32(command.ExecuteScalar());
                 if (con.State == System.Data.ConnectionState.Open) con.Close();
                 con.Dispose();
                 Logging.Instance.PopLog();
-                return minVersion;
+                return result;
             }
             catch (Exception ex)
             {
@@ -212,13 +212,13 @@ namespace GisFileInstaller
                 con.Open();
 
                 SqlCommand command = new SqlCommand(sql, con);
-                SqlDataReader ret = command.ExecuteReader();
+                SqlDataReader reader = command.ExecuteReader();
                 String val = "";
 
-                while (ret.Read())
+                while (reader.Read())
                 {
 
-                    val=ret[0].ToString();
+                    val=reader[0].ToString();
                 }
                 Logging.Instance.Writelog("Valore recuperato " + val);
 
@@ -267,7 +267,7 @@ namespace GisFileInstaller
             {
                 Logging.Instance.PopLog();
                 // Failure is handed to Terminate.AbEnd with exit code 1 instead of a message box.
-                Terminate.Instance.AbEnd(1, e.StackTrace, e.Message, null);
+                Terminate.Instance.AbEnd(Kostants.k__TERMINATE_GenericError, e.StackTrace, e.Message, null);
                 return (false);
             }
 
@@ -327,7 +327,7 @@ namespace GisFileInstaller
             // Leggiamo la riga e creiamo un comando insert che verrà eseguito contro il db.
             while (!sr.EndOfStream)
             {
-                s = sr.ReadLine().ToString(); // codice riga
+                s = sr.ReadLine(); // codice riga
 
                 String[] codici = s.Split(';');
                 oggettoDoc = oggetto;

@@ -43,13 +43,13 @@ namespace GisFileInstaller
 
                 // Split gives three parts, so the loop creates "GISFileInstaller.logs" and then
                 // "log".
-                string[] sometemp = (@"GISFileInstaller.logs\log\GISFileInstaller.log").Split('\\');
-                string sometempdir = Environment.GetEnvironmentVariable("TEMP");
-                for (int i = 0; i < sometemp.Length - 1; i++)
+                string[] logpathparts = (@"GISFileInstaller.logs\log\GISFileInstaller.log").Split('\\');
+                string logdir = Environment.GetEnvironmentVariable("TEMP");
+                for (int i = 0; i < logpathparts.Length - 1; i++)
                 {
-                    sometempdir = sometempdir + Kostants.k__dsp + sometemp[i];
-                    if (!Directory.Exists(sometempdir))
-                        Directory.CreateDirectory(sometempdir);
+                    logdir = logdir + Kostants.k__dsp + logpathparts[i];
+                    if (!Directory.Exists(logdir))
+                        Directory.CreateDirectory(logdir);
                 }
             }
         }
@@ -178,10 +178,10 @@ namespace GisFileInstaller
                 // plus one).
                 String logparents = "[" + pushlevel.ToString().PadRight(2) + "]" + new String('.', (pushlevel * 2) + 1);
                 //linea temporale e invio riga di log
-                GISFileInstallerLogFile.WriteLine(DateTime.Now.Hour.ToString().PadLeft(2,'0').ToString() + "." +
-                                                          DateTime.Now.Minute.ToString().PadLeft(2, '0').ToString() + "." +
-                                                          DateTime.Now.Second.ToString().PadLeft(2, '0').ToString() + "." +
-                                                          DateTime.Now.Millisecond.ToString().PadLeft(3, '0').ToString() + " - " + logparents + logline);
+                GISFileInstallerLogFile.WriteLine(DateTime.Now.Hour.ToString().PadLeft(2,'0') + "." +
+                                                          DateTime.Now.Minute.ToString().PadLeft(2, '0') + "." +
+                                                          DateTime.Now.Second.ToString().PadLeft(2, '0') + "." +
+                                                          DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + " - " + logparents + logline);
 
                 //Controllo la lunghezza del logfile
                 Logging.Instance.checksizecount++;

@@ -43,50 +43,28 @@ namespace Utility
         public static List<FilesAggDB> GetListaFiles()
         {
             List<FilesAggDB> lista = new List<FilesAggDB>();
-            FilesAggDB agg0 = new FilesAggDB("Agg/AggDb2_1.xml", "2.1", 2.1);
-            lista.Add(agg0);
-            FilesAggDB agg1 = new FilesAggDB("Agg/AggDb2_2.xml", "2.2", 2.2);
-            lista.Add(agg1);
-            FilesAggDB agg12 = new FilesAggDB("Agg/AggDb2_3.xml", "2.3", 2.3);
-            lista.Add(agg12);
-            FilesAggDB agg2 = new FilesAggDB("Agg/AggDb3_0.xml", "3#", 3);
-            lista.Add(agg2);
-            FilesAggDB agg2_0_1 = new FilesAggDB("Agg/AggDb3_0_1.xml", "30001", 30001);
-            lista.Add(agg2_0_1);
-            FilesAggDB agg3 = new FilesAggDB("Agg/AggDb3_1.xml", "30100", 30100);
-            lista.Add(agg3);
-            FilesAggDB agg4 = new FilesAggDB("Agg/AggDb3_2.xml", "30200", 30200);
-            lista.Add(agg4);
-            FilesAggDB agg5_0 = new FilesAggDB("Agg/AggDb4_0.xml", "40000", 40000);
-            lista.Add(agg5_0);
-            FilesAggDB agg5_0_1 = new FilesAggDB("Agg/AggDb4_0_1.xml", "40001", 40001);
-            lista.Add(agg5_0_1);
-            FilesAggDB agg5_0_2 = new FilesAggDB("Agg/AggDb4_0_2.xml", "40002", 40002);
-            lista.Add(agg5_0_2);
-            FilesAggDB agg5_1_0 = new FilesAggDB("Agg/AggDb5_0_0.xml", "50000", 50000);
-            lista.Add(agg5_1_0);
-            FilesAggDB agg5_1_1 = new FilesAggDB("Agg/AggDb5_0_1.xml", "50001", 50001);
-            lista.Add(agg5_1_1);
-            FilesAggDB agg5_1_2 = new FilesAggDB("Agg/AggDb5_0_2.xml", "50002", 50002);
-            lista.Add(agg5_1_2);
-            FilesAggDB agg5_2_0 = new FilesAggDB("Agg/AggDb5_1_0.xml", "50100", 50100);
-            lista.Add(agg5_2_0);
-            FilesAggDB agg5_2_1 = new FilesAggDB("Agg/AggDb5_1_1.xml", "50101", 50101);
-            lista.Add(agg5_2_1);
-            FilesAggDB agg5_2_2 = new FilesAggDB("Agg/AggDb5_1_2.xml", "50102", 50102);
-            lista.Add(agg5_2_2);
-            FilesAggDB agg5_3_0 = new FilesAggDB("Agg/AggDb5_2_0.xml", "50200", 50200);
-            lista.Add(agg5_3_0);
-            FilesAggDB agg5_3_1 = new FilesAggDB("Agg/AggDb5_2_1.xml", "50201", 50201);
-            lista.Add(agg5_3_1);
-            FilesAggDB agg5_4_0 = new FilesAggDB("Agg/AggDb5_3_0.xml", "50300", 50300);
-            lista.Add(agg5_4_0);
-            FilesAggDB agg6_0 = new FilesAggDB("Agg/AggDb6_0_0.xml", "60000", 60000);
-            lista.Add(agg6_0);
-            FilesAggDB agg6_0_1 = new FilesAggDB("Agg/AggDb6_0_1.xml", "60001", 60001);
-            lista.Add(agg6_0_1);
-            FilesAggDB agg6_1_0 = new FilesAggDB("Agg/AggDb6_1_0.xml", "60100", 60100);
-            lista.Add(agg6_1_0);
+            lista.Add(new FilesAggDB("Agg/AggDb2_1.xml", "2.1", 2.1));
+            lista.Add(new FilesAggDB("Agg/AggDb2_2.xml", "2.2", 2.2));
+            lista.Add(new FilesAggDB("Agg/AggDb2_3.xml", "2.3", 2.3));
+            lista.Add(new FilesAggDB("Agg/AggDb3_0.xml", "3#", 3));
+            lista.Add(new FilesAggDB("Agg/AggDb3_0_1.xml", "30001", 30001));
+            lista.Add(new FilesAggDB("Agg/AggDb3_1.xml", "30100", 30100));
+            lista.Add(new FilesAggDB("Agg/AggDb3_2.xml", "30200", 30200));
+            lista.Add(new FilesAggDB("Agg/AggDb4_0.xml", "40000", 40000));
+            lista.Add(new FilesAggDB("Agg/AggDb4_0_1.xml", "40001", 40001));
+            lista.Add(new FilesAggDB("Agg/AggDb4_0_2.xml", "40002", 40002));
+            lista.Add(new FilesAggDB("Agg/AggDb5_0_0.xml", "50000", 50000));
+            lista.Add(new FilesAggDB("Agg/AggDb5_0_1.xml", "50001", 50001));
+            lista.Add(new FilesAggDB("Agg/AggDb5_0_2.xml", "50002", 50002));
+            lista.Add(new FilesAggDB("Agg/AggDb5_1_0.xml", "50100", 50100));
+            lista.Add(new FilesAggDB("Agg/AggDb5_1_1.xml", "50101", 50101));
+            lista.Add(new FilesAggDB("Agg/AggDb5_1_2.xml", "50102", 50102));
+            lista.Add(new FilesAggDB("Agg/AggDb5_2_0.xml", "50200", 50200));
+            lista.Add(new FilesAggDB("Agg/AggDb5_2_1.xml", "50201", 50201));
+            lista.Add(new FilesAggDB("Agg/AggDb5_3_0.xml", "50300", 50300));
+            lista.Add(new FilesAggDB("Agg/AggDb6_0_0.xml", "60000", 60000));
+            lista.Add(new FilesAggDB("Agg/AggDb6_0_1.xml", "60001", 60001));
+            lista.Add(new FilesAggDB("Agg/AggDb6_1_0.xml", "60100", 60100));
             string path = clsFile.GetPathApplicazione() + "Agg";
             string[] lstDir = System.IO.Directory.GetFiles(path);
 
@@ -95,7 +73,7 @@ namespace Utility
                 string nomeFile = "Agg/" + System.IO.Path.GetFileName(p);
                 if (lista.Find(x => x.nomeFile == nomeFile) == null)
                 {
-                    FilesAggDB agg6_0_1_x = new FilesAggDB(nomeFile, "", 0);
+                    FilesAggDB aggCartella = new FilesAggDB(nomeFile, "", 0);
                     if (nomeFile.StartsWith("Agg/AggDb", StringComparison.Ordinal))
                     {
                         nomeFile = nomeFile.Replace(".xml", "");
@@ -106,9 +84,9 @@ namespace Utility
                             if (splittedName[1].Length == 1) { splittedName[1] = "0" + splittedName[1]; }
                             if (splittedName[2].Length == 1) { splittedName[2] = "0" + splittedName[2]; }
                             String versioneString = splittedName[0] + splittedName[1] + splittedName[2];
-                            agg6_0_1_x.versione = versioneString;
-                            agg6_0_1_x.versioneDouble = Convert.ToDouble(versioneString);
-                            lista.Add(agg6_0_1_x);
+                            aggCartella.versione = versioneString;
+                            aggCartella.versioneDouble = Convert.ToDouble(versioneString);
+                            lista.Add(aggCartella);
                         }
                     }
                 }
