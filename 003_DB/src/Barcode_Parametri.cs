@@ -47,20 +47,14 @@ namespace DB
 			// The counter wraps before reaching 999999999: a stored 999999998 yields 0, and 41
 			// yields 42. A missing row 1 or a null counter throws here, because the value is read
 			// without checks.
-			// The write and the read run in one transaction, and the UPDATE locks the row until
-			// the commit, so two callers at once always receive different numbers.
-			using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(BranotorSql.ConnectionString))
-			using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
-				"UPDATE Barcode_Parametri SET ProgressivoBarcodeGenerico = (ProgressivoBarcodeGenerico + 1) % 999999999 WHERE id = @id", connection))
-			{
-				cmd.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = 1;
-				connection.Open();
-				cmd.Transaction = connection.BeginTransaction();
-				cmd.ExecuteNonQuery();
-				cmd.CommandText = "SELECT ProgressivoBarcodeGenerico FROM Barcode_Parametri WHERE id = @id";
-				progressivo = (int)cmd.ExecuteScalar();
-				cmd.Transaction.Commit();
-			}
+			// The write and the read run as one batch in the transaction of BranotorSql.ExecuteScalar,
+			// and the UPDATE locks the row until the commit, so two callers at once always receive
+			// different numbers.
+			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+				"UPDATE Barcode_Parametri SET ProgressivoBarcodeGenerico = (ProgressivoBarcodeGenerico + 1) % 999999999 WHERE id = @id" +
+				" SELECT ProgressivoBarcodeGenerico FROM Barcode_Parametri WHERE id = @id");
+			cmd.Parameters.Add("@id", System.Data.SqlDbType.Int).Value = 1;
+			progressivo = (int)BranotorSql.ExecuteScalar(cmd);
 
 			return true;
 		}
