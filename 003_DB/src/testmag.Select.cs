@@ -12,7 +12,7 @@ public partial class testmag : EntityGeneric
 	#region GetAllCollection_Ord
 	public static testmag_Collection GetAllCollection_Ord(string ColsOrder)
 	{
-		return( GetByDataReader( new System.Data.SqlClient.SqlCommand("SELECT * FROM testmag ORDER BY " + ColsOrder + " " ) ) );
+		return( GetByDataReader( new System.Data.SqlClient.SqlCommand("SELECT * FROM testmag ORDER BY " + VerificaOrdinamento(ColsOrder) + " " ) ) );
 	}//Fine GetAllCollection_Ord
 	#endregion
 	
@@ -28,9 +28,19 @@ public partial class testmag : EntityGeneric
 	#region GetAllDatatable_Ord
 	public static System.Data.DataTable GetAllDatatable_Ord(string ColsOrder)
 	{
-		System.Data.DataTable dt=TnetSql.ExecuteReader("SELECT * FROM testmag ORDER BY " + ColsOrder + " ");
+		System.Data.DataTable dt=TnetSql.ExecuteReader("SELECT * FROM testmag ORDER BY " + VerificaOrdinamento(ColsOrder) + " ");
 		return dt;
 	}//Fine GetAllDatatable_Ord
+	#endregion
+	
+	#region VerificaOrdinamento
+	private static string VerificaOrdinamento(string ColsOrder)
+	{
+		// Column names with an optional ASC or DESC, separated by commas: ORDER BY cannot be a parameter.
+		if (!string.IsNullOrEmpty(ColsOrder) && !System.Text.RegularExpressions.Regex.IsMatch(ColsOrder, @"^\s*[\w\.\[\]]+(\s+(ASC|DESC))?(\s*,\s*[\w\.\[\]]+(\s+(ASC|DESC))?)*\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+			throw new System.ArgumentException("Ordinamento non valido: " + ColsOrder);
+		return ColsOrder;
+	}//Fine VerificaOrdinamento
 	#endregion
 	
 	
