@@ -359,7 +359,7 @@ namespace DB
         }
         public static bool chekFiltro(string idDb, string filtro, string Tabella)
         {
-            string sql = "Select top 1  * from " + Tabella + " Where " + filtro;
+            string sql = "Select top 1  * from [" + (Tabella ?? "").Replace("]", "]]") + "] Where " + filtro;
             return chekSql(idDb, sql);
         }
 
