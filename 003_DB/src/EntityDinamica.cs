@@ -3350,11 +3350,7 @@ namespace DB
           
                     if (filtro.NomeFiltro != "MultiFile_Associazione.ValoreKeyTabBase")
                     { 
-                        //formattazione caratteri pericolosi 
-                        if (filtro.Valore != null)
-                            filtro.Valore = filtro.Valore.Replace("'", "''");
-                        if (filtro.Valore2 != null)
-                            filtro.Valore2 = filtro.Valore2.Replace("'", "''");
+                        //formattazione caratteri pericolosi: gli apici li raddoppia una volta sola GetFormatoParametroByOperatore (PreparaFiltro)
 
 
                         if ((filtro.Progressivo == x)  || ByPassProgressivi)

@@ -109,6 +109,12 @@ namespace DB.Tests
             DataTable dati = EntityDinamica.GetCategoria(false, 0, codice, filtro, null, "", " AND ", true, "admin", codice, out errore);
 
             Assert.Equal(1, ((DataRow)Assert.Single(dati.Rows))["IdCampo"]);
+            // a value with an apostrophe is found by its own filter (its quote doubled once, not twice)
+            var filtroApice = new List<ClsFiltroGenerico> { new ClsFiltroGenerico { NomeFiltro = "NumeroFattura", Operatore = "=", Tipo = Tipo.GetTipoGenericByLettera("A"), Valore = "FT-D'Amico/8" } };
+            valori[0].Valore = "2"; valori[1].Valore = "FT-D'Amico/8";
+            Assert.Equal(1, EntityDinamica.InsertTabDinamicaCategorie(2, codice, valori));
+            Assert.Single(EntityDinamica.GetCategoria(false, 0, codice, filtroApice, null, "", " AND ", true, "admin", codice, out errore).Rows);
+            Assert.Equal(1, EntityDinamica.DeleteTabDinamicaCategorie(codice, filtroApice));
             Assert.Equal(1, EntityDinamica.DeleteTabDinamicaCategorie(codice, filtro));
             Assert.Empty(EntityDinamica.GetCategoria(false, 0, codice, null, null, "", " AND ", true, "admin", codice, out errore).Rows);
         }
