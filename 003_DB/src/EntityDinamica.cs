@@ -2009,7 +2009,7 @@ namespace DB
                                      "AND S.CodiceCategoria=" + recordTestataProspettiva.Codice + " WHERE C.CodiceDitta=@CodiceDitta";
 
 
-                        if (IsTabellaEsistente("[P_" + recordTestataProspettiva.Descrizione + "] "))
+                        if (IsTabellaEsistente("P_" + recordTestataProspettiva.Descrizione))
                         {
 
                             SqlCommand cmdBustaDoc = new SqlCommand(sqlBustaDoc);

@@ -91,7 +91,8 @@ namespace DB.Tests
             {
                 new StrutturaProspettive { Nome = "IdCampo", Tipo = "N", Lunghezza = 9, ChiavePrimaria = "S" },
                 new StrutturaProspettive { Nome = "NumeroFattura", Tipo = "A", Lunghezza = 20, ChiavePrimaria = "N" },
-                new StrutturaProspettive { Nome = "PathFile", Tipo = "A", Lunghezza = 255, ChiavePrimaria = "N" }
+                new StrutturaProspettive { Nome = "PathFile", Tipo = "A", Lunghezza = 255, ChiavePrimaria = "N" },
+                new StrutturaProspettive { Nome = "CodiceDitta", Tipo = "A", Lunghezza = 10, ChiavePrimaria = "N" }
             };
             string errore = null;
             Assert.Equal(0, StrutturaProspettive.GetPosizioneMassima(codice));
@@ -116,6 +117,12 @@ namespace DB.Tests
             Assert.Single(EntityDinamica.GetCategoria(false, 0, codice, filtroApice, null, "", " AND ", true, "admin", codice, out errore).Rows);
             Assert.Equal(1, EntityDinamica.DeleteTabDinamicaCategorie(codice, filtroApice));
             Assert.Equal(1, EntityDinamica.DeleteTabDinamicaCategorie(codice, filtro));
+            Assert.Empty(EntityDinamica.GetCategoria(false, 0, codice, null, null, "", " AND ", true, "admin", codice, out errore).Rows);
+
+            // deleting the category removes the company's rows
+            valori.Add(new ClsValoriCorpoCategoria { RecordStutturaProspettive = campi[3], Valore = "D1" });
+            Assert.Equal(1, EntityDinamica.InsertTabDinamicaCategorie(2, codice, valori));
+            Assert.True(EntityDinamica.EliminaCategoria("D1", testata, campi, new List<DirittiDitta>(), new List<DirittiGruppi>(), new List<RegolaNomeFile>(), new List<UtenteVisibilita>(), null, new List<AS_CampiCategorie>(), new List<ClsBarcodeMappatura>(), out errore), errore);
             Assert.Empty(EntityDinamica.GetCategoria(false, 0, codice, null, null, "", " AND ", true, "admin", codice, out errore).Rows);
         }
     }
