@@ -136,15 +136,15 @@ namespace DB
             if (!bIsAmministarore)
             {
               // A non-administrator sees a dossier only through a group of @utente that has read
-              // or write on the dossier (type F) and also read or write at company level. Both
-              // conditions must hold.
+              // or write on the dossier (type F) and also read or write on the queried company
+              // (@codiceditta). Both conditions must hold.
               query+= "inner join   "+
                         "	  (			SELECT DISTINCT DirittiGruppi.Codice as codFasc  " +
                         "                 FROM         Gruppi_AssociazioneUtenti   " +
                         "                                 INNER JOIN  DirittiGruppi   " +
                         "                                 ON Gruppi_AssociazioneUtenti.CodGruppo = DirittiGruppi.CodGruppo   " +
                         "                                 INNER JOIN  DirittiGruppiDitta  " +
-                        "                                 ON Gruppi_AssociazioneUtenti.CodGruppo = DirittiGruppiDitta.CodGruppo   " +
+                        "                                 ON Gruppi_AssociazioneUtenti.CodGruppo = DirittiGruppiDitta.CodGruppo AND DirittiGruppiDitta.CodiceDitta = @codiceditta   " +
                         "                                  WHERE     " +
                         "                                (Gruppi_AssociazioneUtenti.Utente = @utente)  " +
                         "                                 AND " +
