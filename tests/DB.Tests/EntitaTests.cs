@@ -54,6 +54,11 @@ namespace DB.Tests
             metadato.Lunghezza = 20;
             metadato.Save();
             Assert.Equal(20, Metadato.GetByPk("scrittura.Protocollo").Lunghezza);
+            var procedura = new AS_Postel_NomiProcedure { Codice = "SC", Descrizione = "Scrittura", NomeProcedura = "proc_prima" };
+            procedura.Save();
+            procedura.NomeProcedura = "proc_seconda";
+            procedura.Save();
+            Assert.Equal("proc_seconda", AS_Postel_NomiProcedure.GetByPk("SC").NomeProcedura);
         }
 
         // D1: Delete sends "DELETE Utenti WHERE Login = @Login" and removes only that row.
