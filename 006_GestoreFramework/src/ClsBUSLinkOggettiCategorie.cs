@@ -192,21 +192,6 @@ namespace GestoreFramework
                 // Each lookup gets a fresh collection because it is filled by reference, and
                 // leftovers from the previous search must not be rescanned.
                 lst = new DB.BUS_LinkOggettiCategorie_Collection();
-                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", "*", out lst))
-                {
-                    foreach (DB.BUS_LinkOggettiCategorie item in lst)
-                    {
-                        if (item.FascicoloAutomatico == "S")//se non è attivo la fascicolazione automatica per questa categoria non faccio nulla
-                        {
-                            if (SetValue(par_aziendaBusiness, ListCampiValoreChiave, ref idwmt_Codice, ref TabellaGestionale, ref FiltroWhere, ref  bFascicoliAutomaticiContabilizzazione, ref sErrore, item))
-                            {
-                                return true;
-                            }
-                        }
-                    }
-                }
-
-                lst = new DB.BUS_LinkOggettiCategorie_Collection();
                 //cerco per codiceoggetto-serie
                 if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, par_serie, "*", out lst))
                 {
@@ -225,6 +210,22 @@ namespace GestoreFramework
                 lst = new DB.BUS_LinkOggettiCategorie_Collection();
                 //cerco per codiceoggetto-registro
                 if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", par_registro, out lst))
+                {
+                    foreach (DB.BUS_LinkOggettiCategorie item in lst)
+                    {
+                        if (item.FascicoloAutomatico == "S")//se non è attivo la fascicolazione automatica per questa categoria non faccio nulla
+                        {
+                            if (SetValue(par_aziendaBusiness, ListCampiValoreChiave, ref idwmt_Codice, ref TabellaGestionale, ref FiltroWhere, ref  bFascicoliAutomaticiContabilizzazione, ref sErrore, item))
+                            {
+                                return true;
+                            }
+                        }
+                    }
+                }
+
+                lst = new DB.BUS_LinkOggettiCategorie_Collection();
+                //cerco per codiceoggetto (qualsiasi serie e registro)
+                if (DB.BUS_LinkOggettiCategorie.GetFascicoloAutomatico(par_aziendaBusiness, par_CodOggetto, par_tipologiaOggetto, "*", "*", out lst))
                 {
                     foreach (DB.BUS_LinkOggettiCategorie item in lst)
                     {

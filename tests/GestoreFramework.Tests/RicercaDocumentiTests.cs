@@ -217,6 +217,23 @@ namespace GestoreFramework.Tests
             Assert.Equal(7, clsDiff_log.GetByPkEsito("D1", 7, "OK").Single().Id_Elab);
         }
 
+        // F29: with a link for any series and register and one for the object's own series, the
+        // automatic dossier check takes the series link.
+        [Fact]
+        public void FascicolazioneAutomatica_LinkDiSeriePrimaDelGenerico()
+        {
+            foreach (string serie in new[] { "*", "A" })
+                Assert.Equal(1, new DB.BUS_LinkOggettiCategorie { AziendaBusiness = "AZF", CodOggetto = "ORDINI", ProgressivoTipo = 0, CodCategoria = _categoria, TipologiaOggetto = "O",
+                    Serie = serie, Registro = "*", FascicoloAutomatico = "S", FiltroWhere = "", TabellaGestionale = "serie " + serie }.Insert());
+            int idWorkFlow;
+            string tabella, filtroWhere;
+            bool contabilizzazione;
+
+            Assert.True(ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile("AZF", "ORDINI", "O", "A", "R", new Dictionary<string, string>(),
+                out idWorkFlow, out tabella, out filtroWhere, out contabilizzazione), SqlServerStandIn.Messaggi());
+            Assert.Equal("serie A", tabella);
+        }
+
         // F20: a saved search reloaded with its filters applies them (an id nobody has finds nothing).
         [Fact]
         public void RicercaSalvata_RicaricataApplicaIFiltri()
