@@ -1593,10 +1593,20 @@ namespace GestoreFramework
                                                 if (!this.MantieniFileOriginale)
                                                     ClsGestoreFiles.DeleteFile(this.PathCompletoFile);
                                             }
+                                            else
+                                            {
+                                                ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, "Errore digital sign: Istanzia Oggetto Firma Digitale.", ClsStrutture.enumTipoErrore.SEGNALAZIONE);
+                                                return false;
+                                            }
                                         }
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, clsErrori.enumTipoErrore.IMPOSSIBILE_SALVARE_STREAM, Utility.ClsStrutture.enumTipoErrore.SEGNALAZIONE);
+                            return false;
                         }
                     }
                     else //NON FIRMATO

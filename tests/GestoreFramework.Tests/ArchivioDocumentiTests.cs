@@ -119,11 +119,19 @@ namespace GestoreFramework.Tests
         }
 
         // F17: without the archive folder in Parametri the document is refused and nothing is written;
+        // a new signed document whose file could not be read is refused too;
         // F5: saving Parametri keeps its backup folders.
         [Fact]
         public void SalvaDocumento_SenzaCartellaArchivio_Rifiutato()
         {
             int codice = Categoria();
+            ClsDocumento firmato = ClsDocumento.GetDocumentoById(codice, 0);
+            firmato.LoadStreamFromfile(Path.Combine(_archivio, "mancante.xml.p7m"));
+            firmato.SetNomeFile("mancante.xml.p7m");
+            firmato.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Neri";
+            Assert.False(firmato.SalvaDocumentoByFE());
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE Cliente = 'Neri'")));
+
             _server.Scalare(Database, "UPDATE Parametri SET CartellaAppoggioBackupDb = 'Appoggio', DestinazioneBackup = 'Backup'");
             ClsParametri parametri = ClsParametri.GetRecordParametri();
             parametri.PathBaseFileIndicizzati = "";
