@@ -1815,9 +1815,12 @@ namespace GestoreFramework
                         if (rifPath == APP0 || rifPath == string.Empty)
                             app.MantieniFileOriginale = true;
 
-                        app.SalvaDocumento();
+                        if (!app.SalvaDocumento())
+                            return false;
 
                         pathCompletoFileDowload = rifPath;
+                        // The recursive save has already run the actions below for the new revision.
+                        return true;
                     }
 
                     // Without a new revision, the existing row is updated in place, filtered by

@@ -269,6 +269,14 @@ namespace GestoreFramework.Tests
 
             Assert.Equal(3, revisioni.Distinct().Count());
             Assert.Equal(revisioni, ClsDocumento.GetListaRevisioniDocumento(codice, id).OrderBy(i => i));
+
+            // An electronic-invoice document saved through the FE entry: when its new revision is not
+            // saved, the edit is not reported as saved.
+            ClsDocumento fe = ClsDocumento.GetDocumentoById(codice, revisioni.Last());
+            fe.IsFE = true;
+            fe.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore = "Gialli";
+            Assert.False(fe.SalvaDocumentoByFE());
+            Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Disegni] WHERE Cliente = 'Gialli'")));
         }
     }
 }
