@@ -422,7 +422,11 @@ namespace GestoreFramework
 				if (Valida())
 				{
 					DB.WF_Attivita db = ValorizzaRecordByDB();
-					db.Update();
+					if (db.Update() <= 0)
+					{
+						strError = strError + "Errore nell'aggiornamento dei dati dell'attività.";
+						return false;
+					}
 
 					return true;
 				}

@@ -7,13 +7,18 @@ using Xunit;
 namespace GestoreFramework.Tests
 {
     /// <summary>
-    /// Pure rules of the framework: no database, messages collected in the list (no message box).
+    /// Pure rules of the framework: no database, messages collected in the list (no message box);
+    /// the saves of F27 and F31 and the ERP field list of F29 on a database made by ClsGestioneDB.CreaNuovoDatabase.
     /// </summary>
     [Collection("Messaggi")]
     public class RegoleFrameworkTests
     {
-        public RegoleFrameworkTests()
+        private const string Database = "BF_Regole";
+        private readonly SqlServerStandIn _server;
+
+        public RegoleFrameworkTests(SqlServerStandIn server)
         {
+            _server = server;
             ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
             ClsGestioneMessaggi.AzzeraListaMessaggiErrore();
         }
@@ -95,6 +100,21 @@ namespace GestoreFramework.Tests
             Assert.False(new ClsParametriBarcode { PercentualeTolleranza = 150, CodCategoriaArchiviazioneBarcodeGenerici = 1, ProgressivoBarcodeGenerico = 1 }.ValidaDati(ClsStrutture.enumOperazione.Update, out focus));
             Assert.Contains("compreso tra 0 e 100", SqlServerStandIn.Messaggi());
             Assert.True(new ClsParametriBarcode { PercentualeTolleranza = 50, CodCategoriaArchiviazioneBarcodeGenerici = 1, ProgressivoBarcodeGenerico = 1 }.ValidaDati(ClsStrutture.enumOperazione.Update, out focus));
+        }
+
+        // F27: changing the group of an activity that is no longer in WF_Attivita updates no row and fails.
+        [Fact]
+        public void CambiaGruppo_AttivitaNonPiuPresente_Errore()
+        {
+            _server.ApriDatabase(Database);
+            ClsWF_Attivita attivita = new ClsWF_Attivita { CodiceDitta = "DEFAULT", wmt_Codice = 1, codiceFascicolo = 1, wmc_codice = 1, CodGruppoInCarico = "G1", Stato = "A" };
+            Assert.Equal(1, attivita.Insert());
+            string errore;
+            Assert.True(ClsWF_Attivita_Funzionalita.CambiaGruppo(attivita, new ClsGruppi { CodGruppo = "G2" }, out errore), errore);
+
+            Assert.Equal(1, attivita.Delete());
+            Assert.False(ClsWF_Attivita_Funzionalita.CambiaGruppo(attivita, new ClsGruppi { CodGruppo = "G3" }, out errore));
+            Assert.NotEqual("", errore);
         }
     }
 }
