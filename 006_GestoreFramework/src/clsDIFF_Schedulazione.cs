@@ -298,7 +298,8 @@ namespace GestoreFramework
                     // The single insert or update runs inside one transaction; an exception here
                     // leaves isChange set and returns false.
                     BranotorSql.ExecuteTransaction(TnetCommand);
-
+                    clsDiffSche.id = DIFF_Schedulazione.Id;
+                    clsDiffSche.isNew = false;
 
                     this.isChange = false;
                     return true;

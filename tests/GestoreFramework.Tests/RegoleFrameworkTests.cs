@@ -116,5 +116,22 @@ namespace GestoreFramework.Tests
             Assert.False(ClsWF_Attivita_Funzionalita.CambiaGruppo(attivita, new ClsGruppi { CodGruppo = "G3" }, out errore));
             Assert.NotEqual("", errore);
         }
+
+        // F31: a new schedule saved and then saved again after a change stays one row, with the change.
+        [Fact]
+        public void Schedulazione_NuovaSalvataDueVolte_UnaRiga()
+        {
+            _server.ApriDatabase(Database);
+            clsDIFF_Schedulazione schedulazione = new clsDIFF_Schedulazione { id = 0, Login = "Admin", Password = "", DataIni = System.DateTime.Today, DataFine = new System.DateTime(2099, 12, 31),
+                                                                              DittaBF = "DEFAULT", OggettoBusiness = "DOC_MAG", ElencoTipiDoc = "B", CodIni = "0", CodFine = "999999999", isNew = true };
+            Assert.True(schedulazione.setDIFF_Schedulazione_Save(schedulazione), SqlServerStandIn.Messaggi());
+            schedulazione.ElencoTipiDoc = "B;T";
+            Assert.True(schedulazione.setDIFF_Schedulazione_Save(schedulazione), SqlServerStandIn.Messaggi());
+
+            clsDIFF_Schedulazione salvata = Assert.Single(schedulazione.GetDIFF_Schedulazione());
+            Assert.Equal(schedulazione.id, salvata.id);
+            Assert.Equal("B;T", salvata.ElencoTipiDoc);
+            Assert.False(schedulazione.isNew);
+        }
     }
 }
