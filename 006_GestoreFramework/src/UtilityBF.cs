@@ -35,6 +35,7 @@ namespace GestoreFramework
         {
             System.Text.StringBuilder strB = new System.Text.StringBuilder();
             bool bTrovato = false;
+            string valore;
             try
             {
 
@@ -78,10 +79,12 @@ namespace GestoreFramework
                             strB.Append(eleSeparati[i] + " " + isNull);
                             break;
                         case TypeOperat.Equals:
-                            strB.Append(eleSeparati[i] + equals + formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString()));
+                            valore = formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString());
+                            strB.Append(eleSeparati[i] + (valore == "null" && typeSep == TypeSep.TSAnd ? " " + isNull : equals + valore));
                             break;
                         case TypeOperat.NotEquals:
-                            strB.Append(eleSeparati[i] + notEquals + formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString()));
+                            valore = formatValue(oOggettiBus.TabellaGestionale, eleSeparati[i], dbAlternativo, dtr[eleSeparati[i]].ToString());
+                            strB.Append(eleSeparati[i] + (valore == "null" ? " " + notIsNull : notEquals + valore));
                             break;
                         case TypeOperat.NotOperat:
                             strB.Append(eleSeparati[i]);
@@ -118,7 +121,9 @@ namespace GestoreFramework
                 case "tinyint":
                 case "money":
                     decimal numero;
-                    if (value.Length == 0 || decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out numero))
+                    if (value.Length == 0)
+                        valToreturn = "null";
+                    else if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out numero))
                         valToreturn = value.ToString();
                     else
                         valToreturn = "'" + value.Replace("'", "''") + "'";
@@ -132,7 +137,7 @@ namespace GestoreFramework
                 case "date":
                 case "smalldatetime":
                 case "datetime":
-                    valToreturn = "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd") + "'";
+                    valToreturn = value.Length == 0 ? "null" : "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd") + "'";
                     break;
             }
             return valToreturn;

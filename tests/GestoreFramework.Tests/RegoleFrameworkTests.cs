@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using GestoreFramework;
 using GestoreMessaggi;
 using Utility;
@@ -132,6 +133,26 @@ namespace GestoreFramework.Tests
             Assert.Equal(schedulazione.id, salvata.id);
             Assert.Equal("B;T", salvata.ElencoTipiDoc);
             Assert.False(schedulazione.isNew);
+        }
+
+        // F29: a numeric key field that is null in the ERP row is a null test among the conditions and a null among the values.
+        [Fact]
+        public void CampiOggettiBus_NumeroNullo_TestNull()
+        {
+            _server.ApriDatabase(Database);
+            if (_server.DatabaseErp("AZ_REG", "ERP_Regole"))
+                _server.Scalare("ERP_Regole", "CREATE TABLE testord (td_tipork nvarchar(1) NOT NULL, td_anno smallint NOT NULL, td_numord int NULL)");
+            ClsBusOggetti oggetto = new ClsBusOggetti { TabellaGestionale = "testord", CampiSalvataggioDoc = "td_tipork,td_anno,td_numord" };
+            DataTable righe = new DataTable();
+            righe.Columns.Add("td_tipork", typeof(string));
+            righe.Columns.Add("td_anno", typeof(short));
+            righe.Columns.Add("td_numord", typeof(int));
+            DataRow riga = righe.Rows.Add("O", (short)2024, System.DBNull.Value);
+
+            Assert.Equal("td_tipork = 'O' And td_anno = 2024 And td_numord  Is null ",
+                         UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSAnd, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
+            Assert.Equal("td_tipork = 'O' , td_anno = 2024 , td_numord = null",
+                         UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSComma, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
         }
     }
 }
