@@ -743,7 +743,7 @@ namespace IntegrazioneSdk
             string strDitta = busSalvataggioSDK.DittaBUS;
 
             if (Login(strUtente, busSalvataggioSDK.AziendaBus, strDitta))
-                return Cancellazione(busSalvataggioSDK, ref MsgError, ref bret, true);
+                return Cancellazione(busSalvataggioSDK, ref MsgError, ref bret, true, bCancellaFascicolo);
             else
             {
                 bret = false;
@@ -753,9 +753,9 @@ namespace IntegrazioneSdk
 
         /// <summary>
         /// Static so it can be called without an instance; the document is built with a null owner.
-        /// Principal and non-principal data are removed first, then the dossiers.
+        /// Principal and non-principal data are removed first, then the dossiers when bCancellaFascicolo is true.
         /// </summary>
-        public static bool Cancellazione(ClsBusSalvataggio busSalvataggioSDK, ref string MsgError, ref bool bret, bool principale)
+        public static bool Cancellazione(ClsBusSalvataggio busSalvataggioSDK, ref string MsgError, ref bool bret, bool principale, bool bCancellaFascicolo = true)
         {
             ClsDocumento documento = new ClsDocumento(null);
             ClsInfoBus busSalvataggio = SetBusSalvataggio(busSalvataggioSDK);
@@ -806,7 +806,7 @@ namespace IntegrazioneSdk
                     if (((ClsBusSalvataggio)documento.BusSalvataggio).CodiceOggetto == "PRIMA_NOTA") bFascicoloNTSP = true;
                     // If the lookup returns false, no dossier is deleted and the method still
                     // returns true.
-                    if (documento.BusSalvataggio.GetFascicoli(out lstIdFascicoli, bFascicoloNTSP))
+                    if (bCancellaFascicolo && documento.BusSalvataggio.GetFascicoli(out lstIdFascicoli, bFascicoloNTSP))
                     {
                         foreach (int IdFascicolo in lstIdFascicoli)
                         {

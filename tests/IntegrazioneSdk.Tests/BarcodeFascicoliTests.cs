@@ -8,7 +8,7 @@ using Xunit;
 namespace IntegrazioneSdk.Tests
 {
     /// <summary>
-    /// S18 barcodes, S12 negative progressives, S16 dossier lookups (Ctx) and the module check of S4 archiving,
+    /// S18 barcodes, S12 negative progressives, S16 dossier lookups and S13 deletion (Ctx) and the module check of S4 archiving,
     /// after the administrator's login on the database made by
     /// LoginSdkTests. The rows the code reads (barcode object codes, dossier links, ERP identities) are inserted
     /// with the data layer's own parameterised Insert.
@@ -87,6 +87,26 @@ namespace IntegrazioneSdk.Tests
 
             Assert.True(sdk.SetBloccoFascicolo(fascicolo.Codice.Value, true, ref errore), errore);
             Assert.Equal("S", DB.Fascicoli_Testa.GetByPk(fascicolo.Codice.Value).Blocco);
+        }
+
+        // S13 (Ctx): deleting the data of an ERP job keeps its dossier when the caller asks to keep it, and deletes it otherwise.
+        [Fact]
+        public void Cancellazione_FascicoloTenutoSeNonRichiesto()
+        {
+            TestaFascicolo fascicolo = new TestaFascicolo(null) { Descrizione = "Commessa 91", DataApertura = DateTime.Today };
+            Assert.Equal(1, fascicolo.Insert());
+            Assert.Equal(1, new DB.BUS_FascicoliAutomatici { CodFascicolo = fascicolo.Codice, codditt = "D9", AziendaBusiness = "AZ", co_comme = 91 }.Insert());
+            ClsBusSalvataggio bus = new ClsBusSalvataggio { AziendaBus = "AZ", DittaBUS = "D9", UtenteBUS = "admin_erp", CodiceOggetto = "COMMESSE",
+                ListaInfoSalvataggio = new System.Collections.Generic.List<ClsInfoSalvataggio> { new ClsInfoSalvataggio { bPrincipale = true,
+                    ListCampiValore = new System.Collections.Generic.Dictionary<string, string> { { "codditt", "D9" }, { "co_comme", "91" } } } } };
+            string msg = "";
+            bool esito = true;
+
+            Assert.True(ClsIntegrazioneSdk.Cancellazione(bus, ref msg, ref esito, true, false), msg + LoginSdkTests.Messaggi());
+            Assert.NotNull(DB.Fascicoli_Testa.GetByPk(fascicolo.Codice.Value));
+
+            Assert.True(ClsIntegrazioneSdk.Cancellazione(bus, ref msg, ref esito, true, true), msg + LoginSdkTests.Messaggi());
+            Assert.Null(DB.Fascicoli_Testa.GetByPk(fascicolo.Codice.Value));
         }
 
         // S4 (M-Int): company and user are mapped to ERP identities, but the archiving login is refused,
