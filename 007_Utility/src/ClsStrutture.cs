@@ -461,9 +461,7 @@ namespace Utility
         }
 
         /// <summary>
-        /// Members are numbered in order, so ICC_ISVISIBILE is already 13 and ICC_ISDISISTEMA = 13
-        /// shares its value; a switch on these cannot tell them apart, and converting 13 to text
-        /// gives either name.
+        /// Members are numbered in order, from ICC_POSIZIONE = 0 to ICC_ISDISISTEMA = 14.
         /// </summary>
         public enum enumInfoSuCampoCategoria
         {
@@ -481,7 +479,7 @@ namespace Utility
             ICC_ISUNIVOCO,
             ICC_ISOBBLIGATORIO,
             ICC_ISVISIBILE,
-            ICC_ISDISISTEMA = 13,
+            ICC_ISDISISTEMA,
         }
         public enum enumInfoSuCampoTabellaDiBase
         {
