@@ -1009,7 +1009,7 @@ namespace GestoreFramework
         /// </summary>
         /// <param name="estensioniGestite"></param>
         /// <returns></returns>
-        public static bool TipiFileGestiti(string estensioniGestite)
+        public static bool TipiFileGestiti(out string estensioniGestite)
         {
             string nomeMetodo = "TipiFileGestiti";
             string Chiamante = Cls_Base.GetChiamante(NomeClasse, nomeMetodo);
@@ -1020,8 +1020,6 @@ namespace GestoreFramework
             {
                 bRitorno = false;
 
-                // estensioniGestite is a value parameter, so the string built here is not seen by
-                // the caller. Only the boolean return is passed back.
                 estensioniGestite = string.Empty;
 
                 // The result is ignored. On failure gruppiAppartenenza is empty, and the extension

@@ -69,6 +69,18 @@ namespace GestoreFramework.Tests
             Assert.Contains("non risulta essere associato a nessun gruppo", SqlServerStandIn.Messaggi());
         }
 
+        // F4: the file extensions handled for the logged-in user's groups come back to the caller, joined by commas.
+        [Fact]
+        public void TipiFileGestiti_EstensioniDeiGruppiDellUtente()
+        {
+            Assert.True(ClsSecurity.ImpostaDatiLogin("Admin", "", "DEFAULT", true), SqlServerStandIn.Messaggi());
+            Assert.Equal(1, new DB.TipiFileGestiti { CodGruppo = "ADMIN", Estensione = "pdf", Descrizione = "PDF" }.Insert());
+            string estensioni;
+
+            Assert.True(ClsFramework.TipiFileGestiti(out estensioni), SqlServerStandIn.Messaggi());
+            Assert.Equal("pdf", estensioni);
+        }
+
         // F7: the protected company DEFAULT is refused on delete and stays.
         [Fact]
         public void DeleteDitta_Default_Rifiutata()
