@@ -370,7 +370,7 @@ namespace DB
                 if (strWhere != string.Empty)
                     strQuery += " AND S.Principale='" + EscapeSql(sTipoPrincipale) + "'";
                 else
-                    strQuery += " WHERE S.Principale='" + EscapeSql(sTipoPrincipale) + "'";
+                    strQuery += " AND S.Principale='" + EscapeSql(sTipoPrincipale) + "'";
 
 
             SqlCommand cmd = CreateSqlCommandParameter(ListaValoriPrincipaleControllati);

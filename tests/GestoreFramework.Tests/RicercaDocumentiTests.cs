@@ -170,6 +170,8 @@ namespace GestoreFramework.Tests
             Assert.Equal("1001", ClsInfoBus.Get(_idDocumento, _categoria).ListaInfoSalvataggio.Single().ListCampiValore["an_conto"]);
 
             Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
+            // a key without main fields, searched among the main rows, finds the document's main row
+            Assert.NotEmpty(new ClsInfoBus(null) { ListaInfoSalvataggio = new List<ClsInfoSalvataggio>() }.GetIdRicercaPrincipali(true, _categoria, _idDocumento));
 
             ClsInfoBus chiave = ChiaveCliente("1001");
             Assert.Equal(new[] { "an_conto" }, chiave.GetElencoCampiPrincipali().Keys.ToArray());
