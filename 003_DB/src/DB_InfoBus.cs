@@ -667,7 +667,7 @@ namespace DB
                                 queryUnione += " UNION ";
                             }
 
-                            strQuery = "Select   BUS_SalvataggioDoc.*     from ( " + strQuery + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo ";
+                            strQuery = "Select   a.*     from ( " + strQuery + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo ";
 
                             queryUnione += strQuery;
                         }

@@ -172,6 +172,10 @@ namespace GestoreFramework.Tests
             Assert.Empty(ChiaveCliente("9999").GetRicercaDocumenti(true));
             // a key without main fields, searched among the main rows, finds the document's main row
             Assert.NotEmpty(new ClsInfoBus(null) { ListaInfoSalvataggio = new List<ClsInfoSalvataggio>() }.GetIdRicercaPrincipali(true, _categoria, _idDocumento));
+            // a user without rights on the category gets the link rows of the documents his visibility shows him
+            _server.Scalare(Database, "INSERT INTO UtenteVisibilita (CodCategoria, CodCampo, CodUtente, ValoreAttributo, Operatore, Lettura) SELECT CodScheda, NumCampo, 'Bianchi', 'Rossi', '=', 'S' FROM StrutturaProspettive WHERE Nome = 'Cliente' AND CodScheda = " + _categoria);
+            var righe = new DB.DB_InfoBus().GetBusDocRicerca("an_conto=@an_conto", new Dictionary<string, string> { { "an_conto", "1001" } }, false, "S", "DEFAULT", "Bianchi", false);
+            Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["ChiaveRecordCategoria"]));
 
             ClsInfoBus chiave = ChiaveCliente("1001");
             Assert.Equal(new[] { "an_conto" }, chiave.GetElencoCampiPrincipali().Keys.ToArray());
