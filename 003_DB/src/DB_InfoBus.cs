@@ -532,7 +532,7 @@ namespace DB
                             //se non ho chiave_cat alcuna allora l'utente non può vedere alcun documento di questa categoria.
 
                             query2 = "Select  distinct CodiceCategoria  , ChiaveRecordCategoria  " +
-                                    "  from ( " + query2 + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo ";
+                                    "  from ( " + query2 + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo And a.CodiceCategoria =" + idCat.ToString();
 
                             returnValue += query2;
                         }
@@ -667,7 +667,7 @@ namespace DB
                                 queryUnione += " UNION ";
                             }
 
-                            strQuery = "Select   a.*     from ( " + strQuery + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo ";
+                            strQuery = "Select   a.*     from ( " + strQuery + " )as a inner join ( " + queryUtente + " ) as b on a.ChiaveRecordCategoria=b.IdCampo And a.CodiceCategoria =" + idCat.ToString();
 
                             queryUnione += strQuery;
                         }

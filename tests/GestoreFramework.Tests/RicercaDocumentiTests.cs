@@ -174,8 +174,13 @@ namespace GestoreFramework.Tests
             Assert.NotEmpty(new ClsInfoBus(null) { ListaInfoSalvataggio = new List<ClsInfoSalvataggio>() }.GetIdRicercaPrincipali(true, _categoria, _idDocumento));
             // a user without rights on the category gets the link rows of the documents his visibility shows him
             _server.Scalare(Database, "INSERT INTO UtenteVisibilita (CodCategoria, CodCampo, CodUtente, ValoreAttributo, Operatore, Lettura) SELECT CodScheda, NumCampo, 'Bianchi', 'Rossi', '=', 'S' FROM StrutturaProspettive WHERE Nome = 'Cliente' AND CodScheda = " + _categoria);
-            var righe = new DB.DB_InfoBus().GetBusDocRicerca("an_conto=@an_conto", new Dictionary<string, string> { { "an_conto", "1001" } }, false, "S", "DEFAULT", "Bianchi", false);
+            // ... and not the key's link in another category whose record has the same number
+            _server.Scalare(Database, "INSERT INTO TestataProspettiva (Codice, Descrizione) VALUES (99, 'Altra')");
+            _server.Scalare(Database, "INSERT INTO BUS_SalvataggioDoc (Id, CodiceCategoria, ChiaveRecordCategoria, Principale, an_conto) SELECT MAX(Id) + 1, 99, " + _idDocumento + ", 'S', 1001 FROM BUS_SalvataggioDoc");
+            var chiave1001 = new Dictionary<string, string> { { "an_conto", "1001" } };
+            var righe = new DB.DB_InfoBus().GetBusDocRicerca("an_conto=@an_conto", chiave1001, false, "S", "DEFAULT", "Bianchi", false);
             Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["ChiaveRecordCategoria"]));
+            Assert.Equal(new[] { _categoria }, new DB.DB_InfoBus().GetListaDocumentiRicerca("an_conto=@an_conto", chiave1001, false, "S", false, false, null, "DEFAULT", "Bianchi", false, false).Keys);
 
             ClsInfoBus chiave = ChiaveCliente("1001");
             Assert.Equal(new[] { "an_conto" }, chiave.GetElencoCampiPrincipali().Keys.ToArray());
