@@ -772,7 +772,7 @@ namespace DB
             serieCorretta = this.Serie;
             registroCorretto = this.Registro;
             List<int> ret = new List<int>();
-            String strQuery = @"SELECT C.Codice as codice,C.Descrizione FROM BUS_LinkOggettiCategorie CB ";
+            String strQuery = @"SELECT CB.CodCategoria as codice FROM BUS_LinkOggettiCategorie CB ";
             if(!bPrimaNota)strQuery +=@"  JOIN TestataProspettiva C ON CB.CodCategoria=C.Codice ";
             strQuery += @" WHERE CB.AziendaBusiness=@codAziendaBus AND CB.CodOggetto=@CodOggetto AND CB.TipologiaOggetto=@TipologiaOggetto AND CB.Serie=@Serie AND CB.Registro=@Registro";
             if (ArchiviazioneAutomatica)

@@ -182,6 +182,13 @@ namespace GestoreFramework.Tests
             Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["ChiaveRecordCategoria"]));
             Assert.Equal(new[] { _categoria }, new DB.DB_InfoBus().GetListaDocumentiRicerca("an_conto=@an_conto", chiave1001, false, "S", false, false, null, "DEFAULT", "Bianchi", false, false).Keys);
 
+            // a prima-nota object finds the category of its link for any series and register
+            Assert.Equal(1, new DB.BUS_LinkOggettiCategorie { AziendaBusiness = "AZP", CodOggetto = "PRIMA_NOTA", ProgressivoTipo = 0, CodCategoria = _categoria, TipologiaOggetto = "P",
+                Serie = "*", Registro = "*", FiltroWhere = "" }.Insert());
+            string serie, registro;
+            var primaNota = new ClsInfoBus(null) { AziendaBus = "AZP", CodiceOggetto = "PRIMA_NOTA", TipoOggetto = "P", Serie = "A", Registro = "R" };
+            Assert.Equal(new List<int> { _categoria }, primaNota.GetCategorieArchiviazione(out serie, out registro, false, false, true));
+
             ClsInfoBus chiave = ChiaveCliente("1001");
             Assert.Equal(new[] { "an_conto" }, chiave.GetElencoCampiPrincipali().Keys.ToArray());
             Assert.Equal(3, chiave.ListaInfoSalvataggio[0].ListCampiValore.Count);
