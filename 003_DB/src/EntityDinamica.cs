@@ -2719,7 +2719,7 @@ namespace DB
 
                 //INSERT INO NEW TABLE DAL DATI DI QUELL VECCHIO
                 string sqlInsert = "INSERT INTO [" + ClsStrutture.Prefisso.T_ + recordTabella.Descrizione
-                    + "_Tempkkk] (" + sqlCampiUguali + ") SELECT " + sqlCampiUguali + " FROM [" + ClsStrutture.Prefisso.T_ + r.Descrizione + "]";
+                    + "_Tempkkk] (" + sqlCampiUguali + ") SELECT " + sqlCampiUgualiDistinct + " FROM [" + ClsStrutture.Prefisso.T_ + r.Descrizione + "]";
 
                 SqlCommand cmdInsert = new SqlCommand(sqlInsert);
 

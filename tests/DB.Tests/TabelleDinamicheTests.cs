@@ -60,6 +60,12 @@ namespace DB.Tests
             DataRow riga = (DataRow)Assert.Single(dati.Rows);
             Assert.Equal("Rossi Spa", riga["Descrizione"]);
             Assert.Equal("N", riga["Importato"]);
+
+            // ModificaTabellaBase renaming a field keeps its values under the new name
+            campi[1].Nome = "RagioneSociale";
+            Assert.True(EntityDinamica.ModificaTabellaBase(Tabelle.GetByPk(codice), campi, new List<DirittiGruppi>(), new List<DirittiDitta>(), out errore), errore);
+            dati = EntityDinamica.GetTabellaBase(false, codice, FiltroCodice("C001"), " AND ", new[] { "Codice" }, out errore);
+            Assert.Equal("Rossi Spa", ((DataRow)Assert.Single(dati.Rows))["RagioneSociale"]);
         }
 
         // D3: EliminaTabellaBase refuses a table that still has rows; after DeleteTabDinamicaTabBase empties it, it drops it.
