@@ -131,10 +131,10 @@ public static class BranotorSql
 
             // The lookup reads _idDbAlternativo, so the id has to be set before the call.
             _idDbAlternativo = idDbAlternativo;
-            ScriviConnessioneDbAlternativo(out strTipoDb, out NomeDb, out NomeServer, out UtenteDb, out passwordDb);
+            bool trovata = ScriviConnessioneDbAlternativo(out strTipoDb, out NomeDb, out NomeServer, out UtenteDb, out passwordDb);
             _idDbAlternativo = string.Empty;
 
-            return getStringaConnessione(strTipoDb, NomeServer, NomeDb, UtenteDb, passwordDb);
+            return trovata ? getStringaConnessione(strTipoDb, NomeServer, NomeDb, UtenteDb, passwordDb) : string.Empty;
         }
         catch(Exception)
         {

@@ -47,6 +47,8 @@ namespace DB.Tests
         public void IdDbSconosciuto_ErroreEDefaultRipristinato()
         {
             Assert.ThrowsAny<Exception>(() => BranotorSql.ExecuteReader("SELECT * FROM Utenti", "AziendaInesistente"));
+            // the readers that open their own connection with GetScringaconnessioneDbAlternativo fail too, not on the default database
+            Assert.ThrowsAny<InvalidOperationException>(() => new SqlConnection(BranotorSql.GetScringaconnessioneDbAlternativo("AziendaInesistente")).Open());
 
             Assert.Single(BranotorSql.ExecuteReader("SELECT * FROM BUS_Connessioni WHERE AziendaBusiness = '" + IdErp + "'").Rows);
             Assert.Equal("SQLSERVER", Assert.Single(BUS_Connessioni.GetBUS_ConnessioniAggiornamento(), c => c.AziendaBusiness == IdErp).TipoDatabase);
