@@ -1036,7 +1036,7 @@ namespace DB
                                 {
                                     strClustered = strClustered.TrimEnd(',');
                                     strChiavePrimaria = (string.Concat(new string[]
-                                   { "CONSTRAINT [dbo].[",  ClsStrutture.Prefisso.P_.ToString(),recordTestataProspettiva.Descrizione, "]ASC, CONSTRAINT [PK_",  ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] PRIMARY KEY CLUSTERED (", Environment.NewLine, strClustered, ") ON [PRIMARY]) ON [PRIMARY]" }));
+                                   { "CONSTRAINT [PK_",  ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] PRIMARY KEY CLUSTERED (", Environment.NewLine, strClustered, ") ON [PRIMARY]" }));
                                 }
                                 else
                                 {
