@@ -1022,7 +1022,7 @@ namespace DB
                    
                                     if (recordDescCategoria.ChiavePrimaria.Equals("S"))
                                     {
-                                        strClustered = strClustered + "[" + recordDescCategoria.Descrizione + "] ASC,";
+                                        strClustered = strClustered + "[" + recordDescCategoria.Nome + "] ASC,";
                                     }
 
                                     if (recordDescCategoria.ValDefault != null)

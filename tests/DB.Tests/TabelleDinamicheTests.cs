@@ -134,7 +134,7 @@ namespace DB.Tests
             // the older creation path (CreaNuovaCategoriaOld) makes the table with its key
             var campiVecchi = new List<StrutturaProspettive>
             {
-                new StrutturaProspettive { Nome = "IdCampo", Descrizione = "IdCampo", Tipo = "N", Lunghezza = 9, ChiavePrimaria = "S" },
+                new StrutturaProspettive { Nome = "IdCampo", Descrizione = "Id", Tipo = "N", Lunghezza = 9, ChiavePrimaria = "S" },
                 new StrutturaProspettive { Nome = "Numero", Descrizione = "Numero", Tipo = "A", Lunghezza = 20, ChiavePrimaria = "N" }
             };
             Assert.True(EntityDinamica.CreaNuovaCategoriaOld(new TestataProspettiva { Codice = 902, Descrizione = "Vecchie", Versioning = "N" }, campiVecchi,
