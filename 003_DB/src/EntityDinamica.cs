@@ -1028,7 +1028,7 @@ namespace DB
                                     if (recordDescCategoria.ValDefault != null)
                                     {
                                         Tipo tipoOp = Tipo.GetTipoGenericByLettera(recordDescCategoria.Tipo);
-                                        strDefault = (string.Concat(new string[] { " ALTER TABLE [", ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] ADD DEFAULT ( ", tipoOp.GetFormatoParametroByOperatore(recordDescCategoria.ValDefault), ") FOR [", recordDescCategoria.Nome, "]" }));
+                                        strDefault = (string.Concat(new string[] { strDefault, " ALTER TABLE [", ClsStrutture.Prefisso.P_.ToString(), recordTestataProspettiva.Descrizione, "] ADD DEFAULT ( ", tipoOp.GetFormatoParametroByOperatore(recordDescCategoria.ValDefault), ") FOR [", recordDescCategoria.Nome, "]" }));
                                     }
                                 }
 

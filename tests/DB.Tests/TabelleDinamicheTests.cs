@@ -131,15 +131,18 @@ namespace DB.Tests
             Assert.True(EntityDinamica.EliminaCategoria("D1", testata, campi, new List<DirittiDitta>(), new List<DirittiGruppi>(), new List<RegolaNomeFile>(), new List<UtenteVisibilita>(), null, new List<AS_CampiCategorie>(), new List<ClsBarcodeMappatura>(), out errore), errore);
             Assert.Empty(EntityDinamica.GetCategoria(false, 0, codice, null, null, "", " AND ", true, "admin", codice, out errore).Rows);
 
-            // the older creation path (CreaNuovaCategoriaOld) makes the table with its key
+            // the older creation path (CreaNuovaCategoriaOld) makes the table with its key ...
             var campiVecchi = new List<StrutturaProspettive>
             {
                 new StrutturaProspettive { Nome = "IdCampo", Descrizione = "Id", Tipo = "N", Lunghezza = 9, ChiavePrimaria = "S" },
-                new StrutturaProspettive { Nome = "Numero", Descrizione = "Numero", Tipo = "A", Lunghezza = 20, ChiavePrimaria = "N" }
+                new StrutturaProspettive { Nome = "Numero", Descrizione = "Numero", Tipo = "A", Lunghezza = 20, ChiavePrimaria = "N" },
+                new StrutturaProspettive { Nome = "Note", Descrizione = "Note", Tipo = "A", Lunghezza = 20, ChiavePrimaria = "N" }
             };
             Assert.True(EntityDinamica.CreaNuovaCategoriaOld(new TestataProspettiva { Codice = 902, Descrizione = "Vecchie", Versioning = "N" }, campiVecchi,
                 new List<DirittiGruppi>(), new List<DirittiDitta>(), null, null, out errore), errore);
             Assert.True(EntityDinamica.IsTabellaEsistente("P_Vecchie"));
+            // ... and every field has its default: a row given only its key is stored
+            Assert.Equal(1, EntityDinamica.InsertTabDinamicaCategorie(1, 902, new List<ClsValoriCorpoCategoria> { new ClsValoriCorpoCategoria { RecordStutturaProspettive = campiVecchi[0], Valore = "1" } }));
         }
     }
 }
