@@ -643,7 +643,7 @@ namespace DB
             }
             param.SqlDbType = System.Data.SqlDbType.VarChar;
             cmd.Parameters.Add(param);
-            cmd.CommandText = "DELETE Tabelle WHERE CodiceDitta = @Ditta  ";
+            cmd.CommandText = "DELETE [" + ClsStrutture.Prefisso.T_ + Descrizione + "] WHERE CodiceDitta = @Ditta  ";
             return cmd;
         }
 

@@ -85,6 +85,14 @@ namespace DB.Tests
             Assert.True(EntityDinamica.EliminaTabellaBase(false, tabella, campi, new List<DirittiDitta>(), new List<DirittiGruppi>(), out errore), errore);
             Assert.False(EntityDinamica.IsTabellaEsistente("T_Fornitori"));
             Assert.Null(Tabelle.GetByPk(codice));
+
+            // a table's company delete command removes only that company's rows
+            var campiDitta = new List<CampiTabella> { Campo("CodiceDitta", 10, true, null) };
+            Tabelle agenti = CreaTabella("Agenti", campiDitta);
+            foreach (string ditta in new[] { "D1", "D2" })
+                EntityDinamica.InsertTabDinamicaTabelleBase(agenti.Codice.Value, Valori(campiDitta, ditta, "A001"));
+            Assert.Equal(1, BranotorSql.ExecuteNonQuery(agenti.GetDeleteCommand("D1")));
+            Assert.Equal(1, EntityDinamica.GetNumeroRecordTabellaDinamica(ClsStrutture.Prefisso.T_, "Agenti"));
         }
             // D3: EseguiSalvataggioCategoria (Insert) creates P_<name>; a document row is inserted, read back by GetCategoria
         // (visibility not applied) and deleted by DeleteTabDinamicaCategorie. Before it the form has no fields: highest position 0.
