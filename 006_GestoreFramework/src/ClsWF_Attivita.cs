@@ -374,7 +374,7 @@ namespace GestoreFramework
 		#region Metodi Insert Update e Delete
 
 		/// <summary>
-		/// Returns the data layer's result, or -1 when validation fails or an exception is caught.
+		/// Returns 1 when the row is inserted, or -1 when validation fails or an exception is caught.
 		/// </summary>
 		public int Insert()
 		{
@@ -385,13 +385,14 @@ namespace GestoreFramework
 			{
 				if(Valida())
 				{
-					// The new id is the current maximum plus one, read just before the insert. Two
-					// inserts running at the same time can read the same maximum; for example,
-					// both see 41 and both try to write 42.
-					IdAttivitaWorkFlow = DB.WF_Attivita.GetMax() + 1;
-
+					// The new id is the current maximum plus one, read under lock in the same
+					// transaction as the insert, so two inserts running at the same time wait for
+					// each other instead of both writing the same id.
                     DB.WF_Attivita db = ValorizzaRecordByDB();
-                    return db.Insert();
+                    System.Data.SqlClient.SqlCommand cmd = db.GetInsertCommand();
+                    cmd.CommandText = "declare @ID as int select @ID = isnull(max(IdAttivitaWorkFlow),0) + 1 FROM WF_Attivita WITH (UPDLOCK, HOLDLOCK) " + cmd.CommandText.Replace("VALUES (@IdAttivitaWorkFlow,", "VALUES (@ID,") + " SELECT @ID";
+                    IdAttivitaWorkFlow = Convert.ToInt32(BranotorSql.ExecuteScalar(cmd));
+                    return 1;
 				}
 				else
 					return -1;
