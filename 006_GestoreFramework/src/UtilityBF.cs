@@ -120,6 +120,8 @@ namespace GestoreFramework
                 case "int":
                 case "tinyint":
                 case "money":
+                case "float":
+                case "real":
                     decimal numero;
                     if (value.Length == 0)
                         valToreturn = "null";
@@ -131,12 +133,15 @@ namespace GestoreFramework
                 case "varchar":
                 case "nvarchar":
                 case "char":
+                case "nchar":
+                case "uniqueidentifier":
                 case "text":
                     valToreturn = "'" + value.Replace("'", "''") + "'";
                     break;
                 case "date":
                 case "smalldatetime":
                 case "datetime":
+                case "datetime2":
                     valToreturn = value.Length == 0 ? "null" : "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd") + "'";
                     break;
             }

@@ -141,7 +141,10 @@ namespace GestoreFramework.Tests
         {
             _server.ApriDatabase(Database);
             if (_server.DatabaseErp("AZ_REG", "ERP_Regole"))
+            {
                 _server.Scalare("ERP_Regole", "CREATE TABLE testord (td_tipork nvarchar(1) NOT NULL, td_anno smallint NOT NULL, td_numord int NULL)");
+                _server.Scalare("ERP_Regole", "CREATE TABLE movmag (mm_peso float NULL, mm_volume real NULL, mm_codice nchar(3) NULL, mm_guid uniqueidentifier NULL, mm_data2 datetime2 NULL)");
+            }
             ClsBusOggetti oggetto = new ClsBusOggetti { TabellaGestionale = "testord", CampiSalvataggioDoc = "td_tipork,td_anno,td_numord" };
             DataTable righe = new DataTable();
             righe.Columns.Add("td_tipork", typeof(string));
@@ -153,6 +156,18 @@ namespace GestoreFramework.Tests
                          UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSAnd, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
             Assert.Equal("td_tipork = 'O' , td_anno = 2024 , td_numord = null",
                          UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSComma, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
+
+            // F29: float, real, nchar, uniqueidentifier and datetime2 key fields get their value after the operator.
+            oggetto = new ClsBusOggetti { TabellaGestionale = "movmag", CampiSalvataggioDoc = "mm_peso,mm_volume,mm_codice,mm_guid,mm_data2" };
+            righe = new DataTable();
+            righe.Columns.Add("mm_peso", typeof(double));
+            righe.Columns.Add("mm_volume", typeof(float));
+            righe.Columns.Add("mm_codice", typeof(string));
+            righe.Columns.Add("mm_guid", typeof(System.Guid));
+            righe.Columns.Add("mm_data2", typeof(System.DateTime));
+            riga = righe.Rows.Add(2.5, 1.25f, "A01", new System.Guid("0f8fad5b-d9cb-469f-a165-70867728950e"), new System.DateTime(2024, 3, 5));
+            Assert.Equal("mm_peso = 2.5 And mm_volume = 1.25 And mm_codice = 'A01' And mm_guid = '0f8fad5b-d9cb-469f-a165-70867728950e' And mm_data2 = '2024-03-05'",
+                         UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSAnd, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
         }
     }
 }
