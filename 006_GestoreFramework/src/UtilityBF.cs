@@ -125,8 +125,8 @@ namespace GestoreFramework
                     decimal numero;
                     if (value.Length == 0)
                         valToreturn = "null";
-                    else if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out numero))
-                        valToreturn = value.ToString();
+                    else if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out numero))
+                        valToreturn = numero.ToString(CultureInfo.InvariantCulture);
                     else
                         valToreturn = "'" + value.Replace("'", "''") + "'";
                     break;
