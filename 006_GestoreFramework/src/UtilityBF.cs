@@ -142,7 +142,7 @@ namespace GestoreFramework
                 case "smalldatetime":
                 case "datetime":
                 case "datetime2":
-                    valToreturn = value.Length == 0 ? "null" : "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd") + "'";
+                    valToreturn = value.Length == 0 ? "null" : "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
                     break;
             }
             return valToreturn;

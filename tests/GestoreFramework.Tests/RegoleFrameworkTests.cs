@@ -143,7 +143,7 @@ namespace GestoreFramework.Tests
             if (_server.DatabaseErp("AZ_REG", "ERP_Regole"))
             {
                 _server.Scalare("ERP_Regole", "CREATE TABLE testord (td_tipork nvarchar(1) NOT NULL, td_anno smallint NOT NULL, td_numord int NULL)");
-                _server.Scalare("ERP_Regole", "CREATE TABLE movmag (mm_peso float NULL, mm_volume real NULL, mm_codice nchar(3) NULL, mm_guid uniqueidentifier NULL, mm_data2 datetime2 NULL, mm_prezzo decimal(18,4) NULL)");
+                _server.Scalare("ERP_Regole", "CREATE TABLE movmag (mm_peso float NULL, mm_volume real NULL, mm_codice nchar(3) NULL, mm_guid uniqueidentifier NULL, mm_data2 datetime2 NULL, mm_prezzo decimal(18,4) NULL, mm_data datetime NULL)");
             }
             ClsBusOggetti oggetto = new ClsBusOggetti { TabellaGestionale = "testord", CampiSalvataggioDoc = "td_tipork,td_anno,td_numord" };
             DataTable righe = new DataTable();
@@ -158,8 +158,8 @@ namespace GestoreFramework.Tests
                          UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSComma, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
 
             // F29: float, real, nchar, uniqueidentifier and datetime2 key fields get their value after the operator;
-            // numbers are written with a point also under a culture with a decimal comma.
-            oggetto = new ClsBusOggetti { TabellaGestionale = "movmag", CampiSalvataggioDoc = "mm_peso,mm_volume,mm_codice,mm_guid,mm_data2,mm_prezzo" };
+            // numbers are written with a point also under a culture with a decimal comma; dates keep their time.
+            oggetto = new ClsBusOggetti { TabellaGestionale = "movmag", CampiSalvataggioDoc = "mm_peso,mm_volume,mm_codice,mm_guid,mm_data2,mm_prezzo,mm_data" };
             righe = new DataTable();
             righe.Columns.Add("mm_peso", typeof(double));
             righe.Columns.Add("mm_volume", typeof(float));
@@ -167,12 +167,13 @@ namespace GestoreFramework.Tests
             righe.Columns.Add("mm_guid", typeof(System.Guid));
             righe.Columns.Add("mm_data2", typeof(System.DateTime));
             righe.Columns.Add("mm_prezzo", typeof(decimal));
-            riga = righe.Rows.Add(2.5, 1.25f, "A01", new System.Guid("0f8fad5b-d9cb-469f-a165-70867728950e"), new System.DateTime(2024, 3, 5), 12.5m);
+            righe.Columns.Add("mm_data", typeof(System.DateTime));
+            riga = righe.Rows.Add(2.5, 1.25f, "A01", new System.Guid("0f8fad5b-d9cb-469f-a165-70867728950e"), new System.DateTime(2024, 3, 5), 12.5m, new System.DateTime(2024, 3, 5, 10, 15, 30));
             System.Globalization.CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
             try
             {
-                Assert.Equal("mm_peso = 2.5 And mm_volume = 1.25 And mm_codice = 'A01' And mm_guid = '0f8fad5b-d9cb-469f-a165-70867728950e' And mm_data2 = '2024-03-05' And mm_prezzo = 12.5",
+                Assert.Equal("mm_peso = 2.5 And mm_volume = 1.25 And mm_codice = 'A01' And mm_guid = '0f8fad5b-d9cb-469f-a165-70867728950e' And mm_data2 = '2024-03-05 00:00:00' And mm_prezzo = 12.5 And mm_data = '2024-03-05 10:15:30'",
                              UtilityBF.get_ListFildsOggettiBus(oggetto, UtilityBF.TypeSep.TSAnd, UtilityBF.TypeOperat.Equals, riga, "AZ_REG"));
             }
             finally
