@@ -391,7 +391,7 @@ namespace GestoreFramework
                         Directory = ClsCategoria.TrovaNomeCategoria(item.idCategoria);
 
 
-                    AddFileToZip(zipFilePath, filepath, Directory, commento);
+                    AddFileToZip(zipFilePath, filepath, Directory, bCommenta ? commento : "");
                 }
 
                 return true;

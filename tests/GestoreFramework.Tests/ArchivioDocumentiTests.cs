@@ -162,6 +162,12 @@ namespace GestoreFramework.Tests
             string destinazione = Path.Combine(_archivio, "scaricato-" + id + ".txt");
             Assert.True(letto.DowloadFile(destinazione), SqlServerStandIn.Messaggi());
             Assert.Equal("testo preventivo", File.ReadAllText(destinazione));
+
+            // F24: exported into a zip with no comment asked for, the zip carries none
+            string zip = Path.Combine(_archivio, "export-" + id + ".zip"), pathTmp, errore;
+            Assert.True(ClsZip.CompattaZipOld(new List<Documento> { new Documento(codice, id) }, zip, false, false, "", false, "nota", out pathTmp, out errore), errore);
+            using (System.IO.Packaging.Package pacchetto = System.IO.Packaging.Package.Open(zip, FileMode.Open, FileAccess.Read))
+                Assert.True(string.IsNullOrEmpty(pacchetto.PackageProperties.Description));
         }
 
         // F19: deleting removes the row and moves the archived file to the user's folder of unlinked files.
