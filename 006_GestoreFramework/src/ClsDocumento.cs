@@ -2542,9 +2542,9 @@ namespace GestoreFramework
                         {
                             if (ClsGestoreFiles.TrovaCartellaBaseFileIndicizzati(ref APP4))
                             {
-                                string dest = ClsGestoreFiles.GetPathFileScollegati(t, ut.CartellaScollegati, APP4);
-                                // dest is computed before APP4 is rewritten, so the signed copy is
-                                // named after the indexed file plus its signature extension.
+                                string dest = ClsGestoreFiles.GetPathFileScollegati(t, ut.CartellaScollegati, APP4 + "\\" + pathFileAssociato_Relativo);
+                                // dest is named after the indexed file, so the signed copy gets
+                                // that name plus its signature extension.
                                 APP4 = APP4 + "\\" + pathFileAssociato_Relativo.Replace(@"Cartella Indicizzati", @"Cartella Firmati");
                                 if (ClsGestoreFiles.EsistenzaFile(APP4 + ".p7m"))
                                 {
