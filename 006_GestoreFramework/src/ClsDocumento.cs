@@ -2275,7 +2275,7 @@ namespace GestoreFramework
         /// <summary>
         /// Deletes the record and its file, then optionally deletes the child revisions. When
         /// StampaErr is false, messages are muted and collected into logErr. The previous message
-        /// mode is restored before returning on the normal paths.
+        /// mode is restored before returning.
         /// </summary>
         public bool CancellaDocumento(bool cancellaStorico, bool StampaErr, bool ByPassControlli, bool FromFE, out string logErr)
         {
@@ -2294,6 +2294,7 @@ namespace GestoreFramework
                 if (isFE && !FromFE)
                 {
                     ClsGestioneMessaggi.GeneraErrore(senderPerGestore,chiamante, clsErrori.enumTipoErrore.NON_E_POSSIBILE_CANCELLARE_FILE_FE, ClsStrutture.enumTipoErrore.SEGNALAZIONE);
+                    ClsGestioneMessaggi.TipoMessaggio = tipoMSGTemp;
                     return false;
                 }
 
@@ -2382,6 +2383,7 @@ namespace GestoreFramework
             catch (Exception ex)
             {
                 ClsGestioneMessaggi.GeneraErrore(this.senderPerGestore, chiamante, ex.ToString(), ClsStrutture.enumTipoErrore.SEGNALAZIONE);
+                ClsGestioneMessaggi.TipoMessaggio = tipoMSGTemp;
                 return false;
             }
 

@@ -185,6 +185,14 @@ namespace GestoreFramework.Tests
             Assert.True(utente.SetUtente(), SqlServerStandIn.Messaggi());
 
             ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, doc.IdDocumento.Value);
+            // as an FE document it is refused outside the FE entry; the muted messages are switched back
+            string log;
+            letto.IsFE = true;
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.NoMessage;
+            Assert.False(letto.CancellaDocumento(false, false, false, false, out log));
+            Assert.Equal(ClsStrutture.enumMessaggeType.NoMessage, ClsGestioneMessaggi.TipoMessaggio);
+            ClsGestioneMessaggi.TipoMessaggio = ClsStrutture.enumMessaggeType.ARRAY_DI_MESSAGGI;
+            letto.IsFE = false;
             Assert.True(letto.CancellaDocumento(), SqlServerStandIn.Messaggi());
 
             Assert.Equal(0, Convert.ToInt32(_server.Scalare(Database, "SELECT COUNT(*) FROM [P_Fatture] WHERE IdCampo = " + doc.IdDocumento)));
