@@ -1349,7 +1349,7 @@ namespace GestoreFramework
                 }
                 if (string.IsNullOrEmpty(pathAbsolutoFile))
                 {
-                    pathAbsolutoFile = pathCompletoFile.Replace(@"Cartella Indicizzati", @"Cartella Firmati") + ".p7m";
+                    pathAbsolutoFile = PathCompletoFile.Replace(@"Cartella Indicizzati", @"Cartella Firmati") + ".p7m";
                 }
 
                 if (!ClsGestoreFiles.EsistenzaCartella(System.IO.Path.GetDirectoryName(pathAbsolutoFile)))
