@@ -2836,11 +2836,10 @@ namespace GestoreFramework
             string ret = string.Empty;
             try
             {
-                // This reads the cached pathCompletoFile field, not the property, so it reports
-                // "not found" until the path has been resolved once.
-                if (System.IO.File.Exists(pathCompletoFile))
+                // The PathCompletoFile property resolves the path on a freshly loaded document.
+                if (System.IO.File.Exists(PathCompletoFile))
                 {
-                    System.IO.FileInfo fi = new System.IO.FileInfo(pathCompletoFile);
+                    System.IO.FileInfo fi = new System.IO.FileInfo(PathCompletoFile);
                     ValoriCorpoDocumento v = this.ValoriCorpo.Find(c => c.CorpoCat.Nome.Equals("NomeFileOriginale"));
                     if (v != null)
                     {

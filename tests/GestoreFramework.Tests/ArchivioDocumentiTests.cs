@@ -157,6 +157,7 @@ namespace GestoreFramework.Tests
             ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, id);
 
             Assert.True(letto != null, SqlServerStandIn.Messaggi());
+            Assert.StartsWith("Nome file originale: preventivo.txt", letto.getInfoFile());
             Assert.Equal("Rossi", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore);
             Assert.Equal("preventivo.txt", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "NomeFileOriginale").Valore);
             string destinazione = Path.Combine(_archivio, "scaricato-" + id + ".txt");
