@@ -608,8 +608,7 @@ namespace GestoreFramework
         }
 
         /// <summary>
-        /// A null or empty value always fails here, with a message showing the type's default
-        /// value.
+        /// A null or empty value passes; whether it is allowed is decided by ValidaObbligatorio.
         /// </summary>
         private static bool ValidaTipo(CorpoTabellaBase colonnaCorrente)
         {
@@ -627,8 +626,7 @@ namespace GestoreFramework
                     return true;
                 }
 
-                ClsGestioneMessaggi.GeneraErrore(senderStatico, chiamante, colonnaCorrente.Nome + " - " + "DEFAULT: " + "'" + Utility.Tipo.GetValDefaultByTipo(colonnaCorrente.Tipo) + "'", enumTipoErrore.Eccezione);
-                return false;
+                return true;
                
             }
             catch (Exception exc)

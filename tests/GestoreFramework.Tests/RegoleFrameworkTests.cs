@@ -56,6 +56,15 @@ namespace GestoreFramework.Tests
             Assert.False(obbligatorio.ValidaValore(string.Empty, out valRet));
         }
 
+        // F36: a row of a document type may leave an optional column empty; a required one is refused.
+        [Fact]
+        public void RigaTipoDocumento_ColonnaFacoltativaVuotaAccettata()
+        {
+            ClsTipoDocumento tipo = new ClsTipoDocumento(null);
+            Assert.True(tipo.ValidaInserimentoRigaTabellaBase(new CorpoTabellaBase(null) { Nome = "Note", Tipo = "A", Obbligatorio = "N", Autoincrementante = "N" }, 1), SqlServerStandIn.Messaggi());
+            Assert.False(tipo.ValidaInserimentoRigaTabellaBase(new CorpoTabellaBase(null) { Nome = "Note", Tipo = "A", Obbligatorio = "S", Autoincrementante = "N" }, 1));
+        }
+
         [Fact]
         public void SegmentoBarcode_RegoleAttributoECostante()
         {
