@@ -1874,12 +1874,11 @@ namespace GestoreFramework
         /// <param name="bTabellaTrovata"></param>
         /// <param name="tabellaGestionale"></param>
         /// <returns></returns>
-        public static bool GetTabellaGestionalePerRecuperoDatiTipo(string azienda, string oggetto, int progressivoTipo, int codCategoria, string serie, string registro, string FiltroWhere, bool bVisMsgTabNonTrovata, out bool bTabellaTrovata, string tabellaGestionale)
+        public static bool GetTabellaGestionalePerRecuperoDatiTipo(string azienda, string oggetto, int progressivoTipo, int codCategoria, string serie, string registro, string FiltroWhere, bool bVisMsgTabNonTrovata, out bool bTabellaTrovata, out string tabellaGestionale)
         {
             string metodo = "GetTabellaGestionalePerRecuperoDati";
             string chiamante = GetChiamante(NomeClasse, metodo);
-            // The method resets its own copy of the table name. The caller receives only the two
-            // booleans.
+            // The table name found is returned to the caller.
             tabellaGestionale = string.Empty;
             bTabellaTrovata = false;
             try

@@ -250,6 +250,15 @@ namespace GestoreFramework.Tests
             Assert.True(ClsBUSLinkOggettiCategorie.FascicolazioneAutomaticaPossibile("AZF", "ORDINI", "O", "A", "R", new Dictionary<string, string>(),
                 out idWorkFlow, out tabella, out filtroWhere, out contabilizzazione), SqlServerStandIn.Messaggi());
             Assert.Equal("serie A", tabella);
+
+            // the ERP table of the link with a given progressive comes back to the caller
+            if (_server.DatabaseErp("ERP1", "Erp_Ricerca"))
+                BranotorSql.ExecuteNonQuery(new System.Data.SqlClient.SqlCommand("CREATE TABLE anagra (an_conto int, an_descr1 varchar(50))"), "ERP1");
+            Assert.Equal(1, new DB.BUS_LinkOggettiCategorie { AziendaBusiness = "ERP1", CodOggetto = "CLIENTI", ProgressivoTipo = 3, CodCategoria = _categoria, TipologiaOggetto = "O",
+                Serie = "*", Registro = "*", FascicoloAutomatico = "N", FiltroWhere = "", TabellaGestionale = "anagra" }.Insert());
+            bool trovata;
+            Assert.True(ClsTestaAssociazioneCategoriaGestionale.GetTabellaGestionalePerRecuperoDatiTipo("ERP1", "CLIENTI", 3, _categoria, "*", "*", "", false, out trovata, out tabella), SqlServerStandIn.Messaggi());
+            Assert.Equal("anagra", tabella);
         }
 
         // F20: a saved search reloaded with its filters applies them (an id nobody has finds nothing).
