@@ -310,8 +310,8 @@ namespace GisFileInstaller
         }
 
         /// <summary>
-        /// Each line must be "code;description"; a line with no ';' throws IndexOutOfRangeException
-        /// at codici[1], and fields after the second are ignored.
+        /// Each line must be "code;description"; a blank line or a line with no ';' is skipped, and
+        /// fields after the second are ignored.
         /// </summary>
         private void avviaImportazioneDocumenti(String oggetto, StreamReader sr)
         {
@@ -330,6 +330,7 @@ namespace GisFileInstaller
                 s = sr.ReadLine(); // codice riga
 
                 String[] codici = s.Split(';');
+                if (codici.Length < 2) continue;
                 oggettoDoc = oggetto;
                 // Single quotes are doubled so values can sit inside the T-SQL string literals.
                 codice = codici[0].Replace("'", "''");
