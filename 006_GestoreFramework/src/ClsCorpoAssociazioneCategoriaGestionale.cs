@@ -331,9 +331,9 @@ namespace GestoreFramework
                 // Convert.ToInt32 turns a null ProgressivoTipo or CodCategoria into 0, so the
                 // query then runs with 0 for those keys.
                 DataTable dt = QueryCustom.GetCampiUnivociMappati(AziendaBusiness, CodOggetto, Convert.ToInt32(ProgressivoTipo), Convert.ToInt32(CodCategoria), Serie, Registro);
-                // Each returned row is a field that is still unlinked. The method returns false on
-                // the first row whether or not the field is unique, so only one field is logged
-                // per call. It returns true only when the table is empty.
+                // Each returned row is a field that is still unlinked, unique fields first. A unique
+                // one makes the method return false at once; any other is only logged as a warning
+                // and the scan goes on, so the method returns true when no unique field is unlinked.
                 foreach (DataRow row in dt.Rows)
                 {
                     if (row["Univoco"].ToString().Equals("S"))
@@ -344,7 +344,7 @@ namespace GestoreFramework
                     else
                     {
                         ClsGestoreFiles.CustomLog("WARNING: Non è stato associato il campo " + row["Descrizione"].ToString() + " della tabella di " + ClsFramework.TipoProgramma + "; tale campo è obbligatorio e pertanto è consigliato che venga associato ad un qualche campo della tabella del gestionale. Tuttavia non associare tale campo non impedirà il corretto funzionamento della procedura di integrazione", false);
-                        return false;
+                        continue;
                     }
                 }
                 return true;

@@ -190,5 +190,17 @@ namespace GestoreFramework.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
             }
         }
+
+        // F29: a mandatory field of the category not linked to an ERP field is only a warning for the mapping check; a unique one fails it.
+        [Fact]
+        public void CorpoAssociazione_CampoObbligatorioNonAssociato_SoloAvviso()
+        {
+            _server.ApriDatabase(Database);
+            _server.Scalare(Database, "INSERT INTO StrutturaProspettive (CodScheda, NumCampo, Nome, Descrizione, Univoco, Obbligatorio, Visibile) VALUES (901, 1, 'Cliente', 'Cliente', 'N', 'S', 'S')");
+            ClsCorpoAssociazioneCategoriaGestionale corpo = new ClsCorpoAssociazioneCategoriaGestionale { AziendaBusiness = "AZ_REG", CodOggetto = "ORDINI", ProgressivoTipo = 1, CodCategoria = 901, Serie = "A", Registro = "" };
+            Assert.True(corpo.ControllaCorrettezzaCampi1(), SqlServerStandIn.Messaggi());
+            _server.Scalare(Database, "UPDATE StrutturaProspettive SET Univoco = 'S' WHERE CodScheda = 901");
+            Assert.False(corpo.ControllaCorrettezzaCampi1());
+        }
     }
 }
