@@ -331,6 +331,8 @@ namespace GestoreFramework
                 // Convert.ToInt32 turns a null ProgressivoTipo or CodCategoria into 0, so the
                 // query then runs with 0 for those keys.
                 DataTable dt = QueryCustom.GetCampiUnivociMappati(AziendaBusiness, CodOggetto, Convert.ToInt32(ProgressivoTipo), Convert.ToInt32(CodCategoria), Serie, Registro);
+                // The query gives null, not an empty table, when every such field is linked.
+                if (dt == null) return true;
                 // Each returned row is a field that is still unlinked, unique fields first. A unique
                 // one makes the method return false at once; any other is only logged as a warning
                 // and the scan goes on, so the method returns true when no unique field is unlinked.

@@ -191,7 +191,7 @@ namespace GestoreFramework.Tests
             }
         }
 
-        // F29: a mandatory field of the category not linked to an ERP field is only a warning for the mapping check; a unique one fails it.
+        // F29: a mandatory field of the category not linked to an ERP field is only a warning for the mapping check; a unique one fails it; a linked one passes.
         [Fact]
         public void CorpoAssociazione_CampoObbligatorioNonAssociato_SoloAvviso()
         {
@@ -201,6 +201,9 @@ namespace GestoreFramework.Tests
             Assert.True(corpo.ControllaCorrettezzaCampi1(), SqlServerStandIn.Messaggi());
             _server.Scalare(Database, "UPDATE StrutturaProspettive SET Univoco = 'S' WHERE CodScheda = 901");
             Assert.False(corpo.ControllaCorrettezzaCampi1());
+            // once the field is linked, nothing is left unlinked
+            _server.Scalare(Database, "INSERT INTO BUS_Link_CampiOggetto_CampiCategoria (AziendaBusiness, CodOggetto, ProgressivoTipo, CodCategoria, NomeCampoBus, CodiceCampoBed, Serie, Registro) VALUES ('AZ_REG', 'ORDINI', 1, 901, 'td_conto', 1, 'A', '')");
+            Assert.True(corpo.ControllaCorrettezzaCampi1(), SqlServerStandIn.Messaggi());
         }
     }
 }
