@@ -542,10 +542,14 @@ namespace GestoreFramework
                     linkrec.TipologiaOggetto = tipologiaOggetto;
                     linkrec.Serie = serie;
                     linkrec.Registro = registro;
-                    // The result of Insert is ignored. Insert logs and swallows its own
-                    // exceptions, so this inner catch only sees errors raised while the record is
-                    // built.
-                    linkrec.Insert();
+                    // Insert logs and swallows its own exceptions and returns 0 for them (a key
+                    // already stored, a field too long for its column), so that result fails the
+                    // method; this inner catch only sees errors raised while the record is built.
+                    if (linkrec.Insert() == 0)
+                    {
+                        progressivoReturned = progressivoRec;
+                        return false;
+                    }
                 }
                 catch (Exception ex)
                 {

@@ -127,7 +127,7 @@ namespace GestoreFramework.Tests
             Assert.NotEqual("", errore);
         }
 
-        // F31: a new schedule saved and then saved again after a change stays one row, with the change.
+        // F31: a new schedule saved and then saved again after a change stays one row, with the change; an association header.
         [Fact]
         public void Schedulazione_NuovaSalvataDueVolte_UnaRiga()
         {
@@ -142,6 +142,11 @@ namespace GestoreFramework.Tests
             Assert.Equal(schedulazione.id, salvata.id);
             Assert.Equal("B;T", salvata.ElencoTipiDoc);
             Assert.False(schedulazione.isNew);
+
+            // the header of a deferred association: created once; the same header again is refused, not reported as created
+            int progressivo;
+            Assert.True(ClsDIFF_LinkOggettiCategorie.CreazioneAssociazioneCategorie_OggettiGestionale("DEFAULT", "DOC_MAG", 1, "B", "A", "", false, false, false, out progressivo, "testmag"), SqlServerStandIn.Messaggi());
+            Assert.False(ClsDIFF_LinkOggettiCategorie.CreazioneAssociazioneCategorie_OggettiGestionale("DEFAULT", "DOC_MAG", 1, "B", "A", "", false, false, false, out progressivo, "testmag"));
         }
 
         // F29: a numeric key field that is null in the ERP row is a null test among the conditions and a null among the values.
