@@ -2905,7 +2905,7 @@ namespace GestoreFramework
                 {
                     object impronta = null;
 
-                    objFirmaDigitale.ImprontaFile(this.pathCompletoFile, ref impronta);
+                    objFirmaDigitale.ImprontaFile(this.PathCompletoFile, ref impronta);
 
                     return impronta;
                 }

@@ -157,6 +157,9 @@ namespace GestoreFramework.Tests
             ClsDocumento letto = ClsDocumento.GetDocumentoById(codice, id);
 
             Assert.True(letto != null, SqlServerStandIn.Messaggi());
+            // the fingerprint of a freshly loaded document is taken from its resolved file
+            string erroreImpronta;
+            Assert.True(letto.TrovaImprontaFile(out erroreImpronta) is byte[], erroreImpronta);
             Assert.StartsWith("Nome file originale: preventivo.txt", letto.getInfoFile());
             Assert.Equal("Rossi", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "Cliente").Valore);
             Assert.Equal("preventivo.txt", letto.ValoriCorpo.Find(v => v.CorpoCat.Nome == "NomeFileOriginale").Valore);
