@@ -3859,7 +3859,7 @@ namespace GestoreFramework
                         {
                             using (Package p = System.IO.Packaging.Package.Open(pathZip, FileMode.OpenOrCreate))
                             {
-                                System.Uri u = PackUriHelper.CreatePartUri(new System.Uri(path, UriKind.Relative));
+                                System.Uri u = PackUriHelper.CreatePartUri(new System.Uri(".\\" + System.IO.Path.GetFileName(path), UriKind.Relative));
                                 if (p.PartExists(u))
                                 {
                                     p.DeletePart(u);
