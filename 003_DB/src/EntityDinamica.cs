@@ -488,8 +488,8 @@ namespace DB
                             filtro.CodCategoria = idCategoria;
                             filtro.NomeFiltro = row["nomeF"].ToString();
                             filtro.Operatore = row["Operatore"].ToString();
-                            filtro.Valore = row["VALOREATTRIBUTO"].ToString().Replace("'", "''");
-                            if (row["VALOREATTRIBUTO2"] != null) filtro.Valore2 = row["VALOREATTRIBUTO2"].ToString().Replace("'", "''");
+                            filtro.Valore = row["VALOREATTRIBUTO"].ToString();
+                            if (row["VALOREATTRIBUTO2"] != null) filtro.Valore2 = row["VALOREATTRIBUTO2"].ToString();
                             filtro.Tipo = Tipo.GetTipoGenericByLettera(row["TipoF"].ToString());
 
 
@@ -647,8 +647,8 @@ namespace DB
                             filtro.CodCategoria = idCategoria;
                             filtro.NomeFiltro = row["nomeF"].ToString();
                             filtro.Operatore = row["Operatore"].ToString();
-                            filtro.Valore = row["VALOREATTRIBUTO"].ToString().Replace("'", "''");
-                            if (row["VALOREATTRIBUTO2"] != null) filtro.Valore2 = row["VALOREATTRIBUTO2"].ToString().Replace("'", "''");
+                            filtro.Valore = row["VALOREATTRIBUTO"].ToString();
+                            if (row["VALOREATTRIBUTO2"] != null) filtro.Valore2 = row["VALOREATTRIBUTO2"].ToString();
                             filtro.Tipo = Tipo.GetTipoGenericByLettera(row["TipoF"].ToString());
 
 

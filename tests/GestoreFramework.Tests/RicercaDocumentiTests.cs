@@ -181,6 +181,9 @@ namespace GestoreFramework.Tests
             var righe = new DB.DB_InfoBus().GetBusDocRicerca("an_conto=@an_conto", chiave1001, false, "S", "DEFAULT", "Bianchi", false);
             Assert.Equal(_idDocumento, Convert.ToInt32(Assert.Single(righe.Rows.Cast<System.Data.DataRow>())["ChiaveRecordCategoria"]));
             Assert.Equal(new[] { _categoria }, new DB.DB_InfoBus().GetListaDocumentiRicerca("an_conto=@an_conto", chiave1001, false, "S", false, false, null, "DEFAULT", "Bianchi", false, false).Keys);
+            // a visibility value with an apostrophe has its quotes doubled once
+            _server.Scalare(Database, "INSERT INTO UtenteVisibilita (CodCategoria, CodCampo, CodUtente, ValoreAttributo, Operatore, Lettura) SELECT CodScheda, NumCampo, 'Neri', 'D''Amico', '=', 'S' FROM StrutturaProspettive WHERE Nome = 'Cliente' AND CodScheda = " + _categoria);
+            Assert.Contains("'D''Amico'", DB.EntityDinamica.EstraiWhereVisibilitaEstesa("Neri", _categoria, false, ClsStrutture.enumPermessi.visualizza));
 
             // a prima-nota object finds the category of its link for any series and register
             Assert.Equal(1, new DB.BUS_LinkOggettiCategorie { AziendaBusiness = "AZP", CodOggetto = "PRIMA_NOTA", ProgressivoTipo = 0, CodCategoria = _categoria, TipologiaOggetto = "P",
